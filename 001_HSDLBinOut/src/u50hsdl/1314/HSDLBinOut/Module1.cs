@@ -1,0 +1,484 @@
+using GalleRex.QD81DL96.HSDLUtil.Common;
+
+using GalleRex.QD81DL96.HSDLUtil.StructureDefine;
+using GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer1;
+using GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2;
+using GalleRex.QD81DL96.HSDLUtil.StructureDefine.HardwareFileVer2;
+using GalleRex.QD81DL96.HSDLUtil.Data;
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
+
+
+internal partial class Module1
+{
+    #region ADP_REPORTTRIGGERDATA
+    internal unsafe static _REPORTTRIGGERDATASTRUCT* adp(_REPORTTRIGGERDATASTRUCT* t, ReportTriggerData src)
+    {
+        t->_BSYNCHRONOUS = src.BSynchronous ? (sbyte)1 : (sbyte)0;
+        t->_BCOMPLEX = src.BComplex ? (sbyte)1 : (sbyte)0;
+        t->_ICOMPLEXTYPE = (sbyte)src.ComplexType;
+        t->_ICOMBINATIONTYPE = (sbyte)src.CombinationType;
+        t->_ICOUNTTYPE = (sbyte)src.CountType;
+        t->_ICOUNTCONDITIONTYPE = (sbyte)src.CountConditionType;
+        t->_ICOUNT = src.ICount;
+        t->_IORDERTYPE = (sbyte)src.OrderType;
+        t->_IRESERVE3 = src.BTimeout ? (sbyte)1 : (sbyte)0;
+        if (!src.BComplex)
+        {
+            #region ADP_REPORTTRIGGERDATA_SIMPLE
+            acn(&t->SC, src.SimpleConditionData);
+            #endregion
+        }
+        else
+        {
+            #region ADP_REPORTTRIGGERDATA_COMPLEX
+            switch (src.ComplexType)
+            {
+                case ComplexConditionType.Compare:
+                    #region COMPLEX_COMPARE
+
+                    for (int i = 0; i < 8; i++)
+                    {
+                        _TRIGGERCONDITIONCOMPAREDATASTRUCT* ptrBuf = (_TRIGGERCONDITIONCOMPAREDATASTRUCT*)((int)&t->_COMPARE_ARRAY + (i * 59));
+                        acn(ptrBuf, src.ConditionCompareDataArray[i]);
+                    }
+                    #endregion
+                    break;
+
+                case ComplexConditionType.Count:
+                    #region COMPLEX_COUNT
+
+                    for (int i = 0; i < 3; i++)
+                    {
+                        _CONDITIONDATASTRUCT* conAry = (&t->_CONDITIONCOUNT_ARRAY._CONDITION);
+                        conAry += i;
+                        acm(conAry, src.ConditionCountDataArray[i]);
+                    }
+                    #endregion
+                    break;
+
+                case ComplexConditionType.Order:
+                    #region COMPLEX_ORDER
+                    for (int i = 0; i < 4; i++)
+                    {
+                        sbyte* opt = (sbyte*)((int)&t->_CONDITIONORDER_ARRAY + (i * 26));
+
+                        var ary_CondOrder = src.ConditionOrderDataArray[i];
+
+                        if (ary_CondOrder == null)
+                        {
+                            //情報なし　ブランクセット
+                            *opt = 0;
+                        }
+                        else
+                        {
+                            //情報あり
+                            *opt = 1;
+
+                            //条件書式
+                            _CONDITIONDATASTRUCT* conAry = (_CONDITIONDATASTRUCT*)((int)opt + sizeof(byte));
+                            acm(conAry, ary_CondOrder.ConditionData);
+
+                            //タイムアウト値
+                            *(int*)(opt + 22) = ary_CondOrder.ITimeout;
+                        }
+
+                    }
+
+                    #endregion
+
+                    break;
+            }
+            #endregion
+        }
+        return t;
+    }
+    #endregion
+
+    #region ADQ_REPORTFILTERDATA
+    internal unsafe static _REPORTFILTERDATASTRUCT* adq(_REPORTFILTERDATASTRUCT* t, ReportFilterData src)
+    {
+        ReportFilterData defData = new ReportFilterData();
+        t->_IEXETYPE = (sbyte)defData.ExeType;
+        t->_IFILTERCOMBINATIONTYPE = (sbyte)defData.FilterCombinationType;
+        for (int i = 0; i < 8; i++)
+        {
+            _FILTERDETAILDATASTRUCT* ptrFltDtl = (_FILTERDETAILDATASTRUCT*)((int)&t->_DETAIL + (i * 52));
+            acs(ptrFltDtl, defData.FilterDetailDataArray[i]);
+        }
+        if (src.BFilter)
+        {
+            bool existCond = false;
+            for (int i = 0; i < 8; i++)
+            {
+                if (src.FilterDetailDataArray[i] != null)
+                {
+                    existCond = true;
+                    break;
+                }
+            }
+            if (existCond == false)
+            {
+                AssertInfo asrt = new AssertInfo("REPORTFILTERDATASTRUCT(UNIT)", "FILTER DATA OUTPUT", "", "CONDITION NOT FOUNT");
+                DataManager mgr = DataManager.GetInstance();
+                mgr.AddAssertInfo(asrt);
+            }
+            else
+            {
+                t->_IEXETYPE = ((sbyte)src.ExeType);
+                t->_IFILTERCOMBINATIONTYPE = ((sbyte)src.FilterCombinationType);
+                for (int i = 0; i < 8; i++)
+                {
+                    _FILTERDETAILDATASTRUCT* ptrFltDtl = (_FILTERDETAILDATASTRUCT*)((int)&t->_DETAIL+(i*52));
+                    acs(ptrFltDtl,src.FilterDetailDataArray[i]);
+                }
+
+            }
+        }
+        else
+        {
+            t->_IEXETYPE = (sbyte)2;
+        }
+        return t;
+    }
+    #endregion
+
+    #region ADR_REPORTSAVEDATA
+    internal unsafe static _REPORTSAVEDATASTRUCT* adr(_REPORTSAVEDATASTRUCT* t, ReportSaveData src)
+    {
+        xi((hg*)t->_SZFILENAME, src.StrFileName);
+
+        t->_FILENAMEDATA._BADDNAME = src.SaveFileNameData.BAddName ? (sbyte)1 : (sbyte)0;
+        t->_FILENAMEDATA._IRESERVE1 = 0;
+        t->_FILENAMEDATA._SZADDSTRING = 0;
+        t->_IFILECOUNT = src.IFileCount;
+        t->_IFILEEXCESSTYPE = (sbyte)src.FileExcessType;
+        return t;
+    }
+    #endregion
+
+    #region ADS_REPORTTRANSFERDATA
+    internal unsafe static _REPORTTRANSFERDATASTRUCT* ads(_REPORTTRANSFERDATASTRUCT* t, ReportTransferData src)
+    {
+        t->_BFTPTRANSFER = src.BFtpTransfer ? (sbyte)1 : (sbyte)0;
+        t->_IFTPDATAINDEX1 = src.IFtpDataIndex1;
+        t->_IFTPDATAINDEX2 = src.IFtpDataIndex2;
+        t->_IFTPDATAINDEX3 = src.IFtpDataIndex3;
+        t->_BMAILSEND = src.BMailSend ? (sbyte)1 : (sbyte)0;
+        t->_IMAILDETAILDATAINDEX1 = src.IMailDetailDataIndex1;
+        t->_IMAILDETAILDATAINDEX2 = src.IMailDetailDataIndex2;
+        t->_IMAILDETAILDATAINDEX3 = src.IMailDetailDataIndex3;
+        return t;
+    }
+    #endregion
+
+    #region  ADT_REPORTEXCELINFO
+    internal unsafe static _REPORTEXCELINFOSTRUCT* adt(_REPORTEXCELINFOSTRUCT* t, ReportExcelInfo src)
+    {
+        t->_B1904DATE = src.B1904Date ? (sbyte)1 : (sbyte)0;
+        t->_ISSTOFFSET = src.ISSTOffet;
+        t->_ISTRINGADDOFFSET = src.IStringAddOffset;
+        t->_IWORKBOOKSIZEOFFSET = src.IWorkbookSizeOffset;
+        t->_IWORKBOOKCURRENTSIZE = src.IWorkbookCurrentSize;
+        t->_IWORKBOOKLIMITSIZE = src.IWorkbookLimitSize;
+        t->_IWORKBOOKSHEETOFFSET = src.IWorkbookSheetOffset;
+        t->_IEXTSSTOFFSET = src.IEXTSSTOffet;
+        return t;
+    }
+    #endregion
+
+    #region ADU_REPORTEXCELDATA
+    internal unsafe static _REPORTEXCELDATASTRUCT* adu(_REPORTEXCELDATASTRUCT* t, ReportExcelData src)
+    {
+        for (int i = 0; i < 64; i++)
+        {
+            t->_FILEOFFSET_ARRAY[i] = src.IFileOffsetArray[i];
+        }
+        adt(&t->_EXCELINFO, src.ReportExcelInfo);
+
+        return t;
+    }
+    #endregion
+
+    #region ADV_REPORTSETTINGDATA
+    internal unsafe static _REPORTSETTINGDATASTRUCT* adv(_REPORTSETTINGDATASTRUCT* t, ReportSettingData src)
+    {
+        xi((hg*)t->_SZREPORTNAME, src.StrReportName);
+        t->_ISAMETIMEFORWARDGROUPNO = src.ISameTimeForwardGroupNo;
+
+        for (int i = 0; i < 256; i++)
+        {
+            _DEVICEDATASTRUCT* opt = (_DEVICEDATASTRUCT*)((int)&t->_DEVSETTINGS_ARRAY + (i * 86));
+            ach(opt, src.DeviceDataArray[i]);
+        }
+
+        ReportIntervalData rptItv = src.ReportIntervalData;
+        t->_IREPORTINTERVALTIME = (sbyte)rptItv.CollectionIntervalType;
+        t->_ITESTINTERVALTIME = (sbyte)rptItv.CheckIntervalType;
+        t->_ITIMINGUNIT = (sbyte)rptItv.CollectionUnitType;
+        t->_IMILLISEC = rptItv.IMilliSecond;
+        t->_ISEC = rptItv.ISecond;
+        t->_IEVENTREPEATSETTING = (sbyte)(rptItv.BContinuous ? 1 : 0);
+
+        for (int i = 0; i < 64; i++)
+        {
+            _REPORTLAYOUTDATASTRUCT* opt = (_REPORTLAYOUTDATASTRUCT*)((int)&t->_REPORTLAYOUT_ARRAY + (i * 566));
+            ado(opt, src.ReportLayoutDataArray[i]);
+        }
+
+        adp(&t->_REPORTTRIGGERDATA, src.ReportTriggerData);
+
+        adq(&t->_REPORTFILTERDATA, src.ReportFilterData);
+
+        adr(&t->_REPORTSAVEDATA, src.ReportSaveData);
+
+        ads(&t->_REPORTTRANSFERDATA, src.ReportTransferData);
+
+        adu(&t->_REPORTEXCELDATA, src.ReportExcelData);
+
+        return t;
+    }
+    #endregion
+
+    #region ADW_OPERATIONMODEDATASTRUCT
+    internal unsafe static tag_OPERATIONMODEDATASTRUCT* adw(tag_OPERATIONMODEDATASTRUCT* t, OperationModeData src)
+    {
+        t->_ISIZE = (sizeof(tag_OPERATIONMODEDATASTRUCT));
+        OperationModeData def = new OperationModeData();
+        t->_BEXEVENTMODE = def.BExEventMode ? (sbyte)1 : (sbyte)0;
+        t->_BEXEVENTMODE = src.BExEventMode ? (sbyte)1 : (sbyte)0;
+        return t;
+    }
+    #endregion
+
+    #region ADX_OPERATIONMODEDATASTRUCT_DEF
+    internal unsafe static void adx(tag_OPERATIONMODEDATASTRUCT* t)
+    {
+        t->_ISIZE = (sizeof(tag_OPERATIONMODEDATASTRUCT));
+        OperationModeData def = new OperationModeData();
+        t->_BEXEVENTMODE = def.BExEventMode ? (sbyte)1 : (sbyte)0;
+    }
+    #endregion
+
+    #region ADY_EXEVENTOUTPUTWORDTYPEDATASTRUCT
+    internal unsafe static tag_EXEVENTOUTPUTWORDTYPEDATASTRUCT* ady(tag_EXEVENTOUTPUTWORDTYPEDATASTRUCT* t, OutputTypeData src)
+    {
+        OutputTypeData def = new OutputTypeData();
+        t->_INUMBERCSVOUTPUTTYPE = (sbyte)def.NumberCsvOutputType;
+        t->_IDIGIT = def.IDigit;
+
+        t->_INUMBERCSVOUTPUTTYPE = (sbyte)src.NumberCsvOutputType;
+        t->_IDIGIT = src.IDigit;
+
+        return t;
+    }
+    #endregion
+
+    #region ADZ_EXEVENTOUTPUTWORDTYPEDATASTRUCT_DEF
+    internal unsafe static void adz(tag_EXEVENTOUTPUTWORDTYPEDATASTRUCT* t)
+    {
+        OutputTypeData def = new OutputTypeData();
+        t->_INUMBERCSVOUTPUTTYPE = (sbyte)def.NumberCsvOutputType;
+        t->_IDIGIT = def.IDigit;
+    }
+    #endregion
+    #region AEA_EXEVENTCONDITIONCURRENTVALUESTRUCT
+    internal unsafe static tag_EXEVENTCONDITIONCURRENTVALUESTRUCT* aea(tag_EXEVENTCONDITIONCURRENTVALUESTRUCT* t, ExEventConditionCurrentValueData src)
+    {
+        aeb(t);
+
+
+        if (src != null)
+        {
+            // デバイスデータ有り
+            t->_BUSED = 1;
+
+            DeviceData DevDataBuf = src.DeviceData;
+
+            // デバイス指定
+            xo((hj*)t->_DEVICESTR, DevDataBuf.StrDeviceStart);
+
+            // データタイプ
+            t->_IDATATYPE = (sbyte)DevDataBuf.DataType;
+
+            // サイズ
+            if (DevDataBuf.DataType == DataType.WordStr)
+            {
+                // Word文字列の場合
+                t->_ISTRLEN = (short)(DevDataBuf.ISize);
+            }
+            else
+            {
+                // その他
+                t->_ISTRLEN = 0;
+            }
+
+            // 出力フォーマット
+            OutputTypeData typeDef = new OutputTypeData();
+            OutputTypeData typeDs = DevDataBuf.OutputTypeData;
+            t->_OUTPUTTYPEDATASTRUCT._INUMBERCSVOUTPUTTYPE = (sbyte)typeDef.NumberCsvOutputType;
+            t->_OUTPUTTYPEDATASTRUCT._IDIGIT = typeDef.IDigit;
+            t->_OUTPUTTYPEDATASTRUCT._INUMBERCSVOUTPUTTYPE = (sbyte)typeDs.NumberCsvOutputType;
+            t->_OUTPUTTYPEDATASTRUCT._IDIGIT = typeDs.IDigit;
+        }
+
+        return t;
+    }
+    #endregion
+
+    #region AEB_EXEVENTCONDITIONCURRENTVALUESTRUCT_DEF
+    internal unsafe static void aeb(tag_EXEVENTCONDITIONCURRENTVALUESTRUCT* t)
+    {
+        t->_ISIZE = (sizeof(tag_EXEVENTCONDITIONCURRENTVALUESTRUCT));
+
+        ExEventConditionCurrentValueData currentValDef = new ExEventConditionCurrentValueData();
+        t->_BUSED = 0;
+        DeviceData DevDef = currentValDef.DeviceData;
+        OutputTypeData OutDef = DevDef.OutputTypeData;
+
+        xo((hj*)t->_DEVICESTR, DevDef.StrDeviceStart);
+
+        t->_IDATATYPE = (sbyte)DevDef.DataType;
+        t->_ISTRLEN = (short)DevDef.ISize;
+
+        t->_OUTPUTTYPEDATASTRUCT._INUMBERCSVOUTPUTTYPE = (sbyte)OutDef.NumberCsvOutputType;
+        t->_OUTPUTTYPEDATASTRUCT._IDIGIT = OutDef.IDigit;
+
+    }
+    #endregion
+
+    #region AEC_EXEVENTCONDITIONMONITORINGSTRUCT
+    internal unsafe static tag_EXEVENTCONDITIONMONITORINGSTRUCT* aec(tag_EXEVENTCONDITIONMONITORINGSTRUCT* t, ExEventConditionMonitoringData src)
+    {
+        aed(t);
+
+        if (src != null)
+        {
+            xo((hj*)t->_DEVICESTR, src.DeviceData.StrDeviceStart);
+            t->_IDATATYPE = (sbyte)src.DeviceData.DataType;
+            t->_ICOMPARECONDITIONTYPE = (sbyte)src.CompareConditionType;
+            t->_IWORDVAL = src.WordValue;
+            t->_IBITVALUETYPE = (sbyte)src.BitValueType;
+
+            xi((hg*)t->_SZCOMMENT, src.Comment);
+
+            t->_IMONITORINGDEVICEREADTYPE = (sbyte)src.DeviceTypeData.MonitoringDeviceReadType;
+            t->_IRANDOMREADGROUPREFERENCEINDEX = (short)src.DeviceTypeData.RandomReadGroupReferenceIndex;
+            t->_IRANDOMREADGROUPREFERENCETYPE = (sbyte)src.DeviceTypeData.RandomReadGroupReferenceType;
+            t->_IBATCHREADGROUPINDEX = (short)src.DeviceTypeData.BatchReadGroupIndex;
+            t->_IBATCHREADDEVICEOFFSET = (short)src.DeviceTypeData.BatchReadDeviceOffset;
+        }
+        return t;
+    }
+    #endregion
+
+    #region AED_EXEVENTCONDITIONMONITORINGSTRUCT_DEF
+    internal unsafe static void aed(tag_EXEVENTCONDITIONMONITORINGSTRUCT* t)
+    {
+        t->_ISIZE = (sizeof(tag_EXEVENTCONDITIONMONITORINGSTRUCT));
+
+        ExEventConditionMonitoringData monitorDataDef = new ExEventConditionMonitoringData();
+
+        xo((hj*)t->_DEVICESTR, monitorDataDef.DeviceData.StrDeviceStart);
+
+        t->_IDATATYPE = (sbyte)monitorDataDef.DeviceData.DataType;
+        t->_ICOMPARECONDITIONTYPE = (sbyte)monitorDataDef.CompareConditionType;
+        t->_IWORDVAL = monitorDataDef.WordValue;
+        t->_IBITVALUETYPE = (sbyte)monitorDataDef.BitValueType;
+
+        xi((hg*)t->_SZCOMMENT, monitorDataDef.Comment);
+
+        t->_IMONITORINGDEVICEREADTYPE = (sbyte)monitorDataDef.DeviceTypeData.MonitoringDeviceReadType;
+        t->_IRANDOMREADGROUPREFERENCEINDEX = (short)monitorDataDef.DeviceTypeData.RandomReadGroupReferenceIndex;
+        t->_IRANDOMREADGROUPREFERENCETYPE = (sbyte)monitorDataDef.DeviceTypeData.RandomReadGroupReferenceType;
+        t->_IBATCHREADGROUPINDEX = (short)monitorDataDef.DeviceTypeData.BatchReadGroupIndex;
+        t->_IBATCHREADDEVICEOFFSET = (short)monitorDataDef.DeviceTypeData.BatchReadDeviceOffset;
+    }
+    #endregion
+
+    #region AEE_EXEVENTCONDITIONSTRUCT
+    internal unsafe static tag_EXEVENTCONDITIONSTRUCT* aee(tag_EXEVENTCONDITIONSTRUCT* t, ExEventConditionData src)
+    {
+        aef(t);
+
+        if (src != null)
+        {
+            t->_BUSED = 1;
+
+            xi((hg*)t->_SZEVENTNAME, src.EventName);
+
+            aec(&t->_MONITORDATA1, src.MonitoringData1);
+            aec(&t->_MONITORDATA2, src.MonitoringData2);
+
+            for (int i = 0; i < 10; i++)
+            {
+                tag_EXEVENTCONDITIONCURRENTVALUESTRUCT* ptrBuf;
+                unsafe
+                {
+                    ptrBuf = (tag_EXEVENTCONDITIONCURRENTVALUESTRUCT*)((int)&t->_CURRENTVALUEDATA + (i * 29));
+                }
+                if (src.CurrentValueDataArray[i] != null)
+                {
+
+                    aea(ptrBuf, src.CurrentValueDataArray[i]);
+                }
+
+
+            }
+        }
+        return t;
+    }
+    #endregion
+
+    #region AEF_EXEVENTCONDITIONSTRUCT_DEF
+    internal unsafe static void aef(tag_EXEVENTCONDITIONSTRUCT* t)
+    {
+        t->_ISIZE = (sizeof(tag_EXEVENTCONDITIONSTRUCT));
+
+        t->_BUSED = 0;
+
+        ExEventConditionData condDef = new ExEventConditionData();
+
+        xi((hg*)t->_SZEVENTNAME, condDef.EventName);
+
+        aec(&t->_MONITORDATA1, condDef.MonitoringData1);
+        aec(&t->_MONITORDATA2, condDef.MonitoringData2);
+        unsafe
+        {
+            tag_EXEVENTCONDITIONCURRENTVALUESTRUCT* ptrBuf = (&t->_CURRENTVALUEDATA._VALSTRUCT);
+
+            for (uint uiLoop = 0; uiLoop < 10; uiLoop++)
+            {
+                aeb(ptrBuf);
+                ptrBuf += 1;
+            }
+
+
+        }
+    }
+    #endregion
+
+    #region AEG_EXEVENTCONDITIONDEVICEBATCHREADSTRUCT
+    internal unsafe static tag_EXEVENTCONDITIONDEVICEBATCHREADSTRUCT* aeg(tag_EXEVENTCONDITIONDEVICEBATCHREADSTRUCT* t, ExEventConditionDeviceBatchReadData src)
+    {
+        t->_ISIZE = 23;
+
+        ExEventConditionDeviceBatchReadData dataDef = new ExEventConditionDeviceBatchReadData();
+
+        t->_BUSED = 0;
+
+        xo((hj*)t->_DEVICESTR, dataDef.ExDeviceInfo.DeviceHead);
+
+        t->_ICOUNT = (short)dataDef.Count;
+
+        if (src != null)
+        {
+            t->_BUSED = 1;
+            xo((hj*)t->_DEVICESTR, src.ExDeviceInfo.DeviceHead);
+            t->_ICOUNT = (short)src.Count;
+        }
+
+        return t;
+    }
+    #endregion
+}

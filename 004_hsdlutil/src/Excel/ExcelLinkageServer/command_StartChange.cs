@@ -1,0 +1,46 @@
+using System.Windows.Forms;
+
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
+using GalleRex.QD81DL96.HSDLUtil.Data.Error;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
+using GalleRex.QD81DL96.HSDLUtil.Excel;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Error;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
+{
+    /// <summary>
+    /// ExcelLinkageサーバーのコマンド：StartChange
+    /// </summary>
+    class Command_StartChange : BaseCommand
+    {
+
+        /// <summary>
+        /// コマンド名の取得
+        /// </summary>
+        /// <returns></returns>
+        protected override string getCommandName()
+        {
+            return "StartChange";
+        }
+
+        /// <summary>
+        /// コマンドを実行する
+        /// </summary>
+        /// <param name="commandLine"></param>
+        /// <param name="dataManager"></param>
+        /// <param name="iReportIndex"></param>
+        /// <param name="parameter"></param>
+        /// <returns></returns>
+        public override ResponseParameter execute(string[] commandLine, DataManager dataManager, int iReportIndex, CommandParameter parameter)
+        {
+            ResponseParameter rp = new ResponseParameter();
+            rp.Status = 0;
+
+            dataManager.StartChange();
+
+            return rp;
+        }
+
+    }
+}

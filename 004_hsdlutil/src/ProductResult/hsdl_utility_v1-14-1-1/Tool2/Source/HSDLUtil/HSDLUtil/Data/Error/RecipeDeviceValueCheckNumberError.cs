@@ -1,0 +1,38 @@
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
+using Resources = GalleRex.QD81DL96.HSDLUtil.Properties.Resources;
+using System.Windows.Forms;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
+{
+    /// <summary>
+    /// レシピチェック数 エラークラス
+    /// </summary>
+    public class RecipeDeviceValueCheckNumberError : CtrlError
+    {
+        #region フィールド(非公開)
+
+        /// <summary>
+        /// クラスコードを表す定数
+        /// </summary> 
+        private const ushort CLASS_CODE = 0x1500;
+
+        #endregion
+
+        #region メソッド(公開)
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="guiScreenId">画面ID</param>
+        /// <param name="guiUniqueCode">画面一意コード</param>
+		public RecipeDeviceValueCheckNumberError(ushort guiScreenId, ushort guiUniqueCode)
+			: base(GuiIconIdType.Alarm, guiScreenId, guiUniqueCode, Resources.RecipeDeviceValueCheckNumberErrorMessage)
+        {
+        }
+
+        #endregion
+    }
+}

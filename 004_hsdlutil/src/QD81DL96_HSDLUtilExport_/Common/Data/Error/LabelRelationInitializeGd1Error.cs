@@ -1,0 +1,35 @@
+using System.Windows.Forms;
+
+using GalleRex.QD81DL96.HSDLUtil;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
+using GalleRex.QD81DL96.HSDLUtil.Properties;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
+{
+    /// <summary>
+    /// ラベル関連GD1初期化エラークラスの定義
+    /// </summary>
+    public class LabelRelationInitializeGd1Error : CtrlError
+    {
+        /// <summary>
+        /// CLASS画面番号
+        /// </summary>
+        private const ushort CLASS_CODE = 0x1500;
+        
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="guiScreenId">GUI画面識別(HSDLUtilファイル依存)</param>
+        /// <param name="guiUniqueCode">GUI画面一意コード(HSDLUtil.dllファイル非依存)</param>
+        public LabelRelationInitializeGd1Error(ushort guiScreenId
+                                                        , ushort guiUniqueCode
+                                                        )
+                 : base(GuiIconIdType.ERROR
+                      , guiScreenId
+                      , guiUniqueCode
+                      , Resources.LabelRelationInitializeGd1ErrorMessage
+                      )
+        {
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Error
+{
+    /// <summary>
+    /// レシピファイルフォーマットチェックエラー(デバイス値エラー)
+    /// </summary>
+    public class OpenRecipeFileFormatCheckDeviceValueError : OpenRecipeFileFormatCheckError
+    {
+        /// <summary>
+        /// エラー発生部署により付与する識別コード
+        /// </summary>
+        private const ushort CLASS_CODE = 0x1500;
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="guiScreenId">エラーの発生画面ID</param>
+        /// <param name="guiUniqueCode">画面ユニークなエラー識別番号</param>
+        /// <param name="row">エラー発生行番号（Gridの行番号）</param>
+        /// <param name="col">エラー発生列番号（Gridの列番号）</param>
+        /// <param name="arg1">引数１</param>
+        /// <param name="arg2">引数２</param>
+        public OpenRecipeFileFormatCheckDeviceValueError(ushort guiScreenId, ushort guiUniqueCode, int row, int col, string arg1, string arg2)
+        : base(guiScreenId, guiUniqueCode, row, col)
+        {
+            this._errorTitle = String.Format(GalleRex.QD81DL96.HSDLUtil.Properties.Resources.OpenRecipeFileFormatCheckDeviceValueErrorMessageFormat, arg1, arg2);
+        }
+    }
+}

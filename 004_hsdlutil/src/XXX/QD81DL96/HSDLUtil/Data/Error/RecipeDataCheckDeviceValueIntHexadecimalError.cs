@@ -1,0 +1,29 @@
+using System;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
+{
+    /// <summary>
+    /// レシピデータチェックエラー（デバイス値整数値(16進数)エラー）
+    /// </summary>
+    public class RecipeDataCheckDeviceValueIntHexadecimalError : RecipeDataCheckError
+    {
+        /// <summary>
+        /// エラー発生部署により付与する識別コード
+        /// </summary>
+        private const ushort CLASS_CODE = 0x1500;
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="guiScreenId">エラーの発生画面ID</param>
+        /// <param name="guiUniqueCode">画面ユニークなエラー識別番号</param>
+        /// <param name="row">エラー発生行番号（Gridの行番号）</param>
+        /// <param name="col">エラー発生列番号（Gridの列番号）</param>
+        /// <param name="arg1">引数１</param>
+        public RecipeDataCheckDeviceValueIntHexadecimalError(ushort guiScreenId, ushort guiUniqueCode, int row, int col, string arg1)
+        : base(guiScreenId, guiUniqueCode, row, col)
+        {
+            this._errorTitle = String.Format(GalleRex.QD81DL96.HSDLUtil.Properties.Resources.RecipeDataCheckDeviceValueIntHexadecimalErrorMessageFormat, arg1);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
+{
+    /// <summary>
+    /// デバイス置換デバイス終了チェックエラー
+    /// </summary>
+    public class ReplaceDeviceDeviceEndCheckError : Ctrl.Common.CtrlError
+    {
+        /// <summary>
+        /// エラー発生部署により付与する識別コード
+        /// </summary>
+        private const ushort CLASS_CODE = 0x1500;
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="guiScreenId">エラーの発生画面ID</param>
+        /// <param name="guiUniqueCode">画面ユニークなエラー識別番号</param>
+        public ReplaceDeviceDeviceEndCheckError(ushort guiScreenId, ushort guiUniqueCode)
+        : base(GuiIconIdType.EXCLAMATION_MARK, guiScreenId, guiUniqueCode, null)
+        {
+            this._errorTitle = String.Format(GalleRex.QD81DL96.HSDLUtil.Properties.Resources.ReplaceDeviceDeviceEndCheckErrorMessage);
+        }
+    }
+}

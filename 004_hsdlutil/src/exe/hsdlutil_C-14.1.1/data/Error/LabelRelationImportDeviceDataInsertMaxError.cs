@@ -1,0 +1,26 @@
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
+using GalleRex.QD81DL96.HSDLUtil.Properties;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
+{
+    /// <summary>
+    /// LabelRelationImportDeviceDataInsertMaxErrorクラス
+    /// </summary>
+    public class LabelRelationImportDeviceDataInsertMaxError : CtrlError
+    {
+        /// <summary>
+        /// CLASSコード
+        /// </summary>
+        private const ushort CLASS_CODE = 0x1500;
+        
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="guiScreenId">GUI画面ID</param>
+        /// <param name="guiUniqueCode">GUI固有コード</param>
+        public LabelRelationImportDeviceDataInsertMaxError(ushort guiScreenId, ushort guiUniqueCode)
+            : base(GuiIconIdType.ERROR, guiScreenId, guiUniqueCode, Resources.LabelRelationImportDeviceDataInsertMaxErrorMessage)
+        {
+        }
+    }
+}

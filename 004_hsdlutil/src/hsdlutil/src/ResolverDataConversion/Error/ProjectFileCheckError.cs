@@ -1,0 +1,16 @@
+using System;
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Properties;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
+{
+    class ProjectFileCheckError : SettingFileBinOutError
+    {
+        const UInt16 CLASS_CODE = 0x15FF;
+
+
+        public ProjectFileCheckError(AppErrorCode _errorCode)
+            : base(_errorCode, Resources.ProjectFileChecksumErrorMessage)
+        { }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using P = GalleRex.QD81DL96.HSDLUtil.Properties;
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
+{
+    /// <summary>
+    /// 日付整合性チェック時の存在しない日付エラー場合のエラー情報
+    /// </summary>
+    public class DateCheckError : DataManagerError
+    {
+        /// <summary>クラスコード</summary>
+        private const UInt16 CLASS_CODE = 5376;
+        #region Constructor
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="_errorCode">発生事象情報</param>
+        public DateCheckError(AppErrorCode _errorCode)
+            : base(_errorCode, P.Resources.DateCheckErrorMessage)
+        {
+        }
+        #endregion
+    }
+}

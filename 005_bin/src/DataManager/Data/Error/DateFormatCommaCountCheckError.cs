@@ -1,0 +1,15 @@
+using System;
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Properties;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
+{
+    public class DateFormatCommaCountCheckError : DataManagerError
+    {
+        private const UInt16 CLASS_CODE = 0x1500;
+
+        public DateFormatCommaCountCheckError(AppErrorCode _errorCode) : base(_errorCode, Properties.Resources.DateFormatCommaCountCheckErrorMessage)
+        {
+        }
+    }
+}

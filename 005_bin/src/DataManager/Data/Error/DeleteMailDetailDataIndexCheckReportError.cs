@@ -1,0 +1,16 @@
+using System;
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Properties;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
+{
+    public class DeleteMailDetailDataIndexCheckReportError : DataManagerError
+    {
+        private const UInt16 CLASS_CODE = 0x1500;
+
+        public DeleteMailDetailDataIndexCheckReportError(AppErrorCode _errorCode, string itemName) : base(_errorCode, null)
+        {
+            _errorTitle = string.Format(Properties.Resources.DeleteMailDetailDataIndexCheckReportErrorMessageFormat, itemName);
+        }
+    }
+}

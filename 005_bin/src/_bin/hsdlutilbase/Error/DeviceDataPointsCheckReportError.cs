@@ -1,0 +1,16 @@
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Properties;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
+{
+  public class DeviceDataPointsCheckReportError : DataManagerError
+  {
+    //クラスコード
+    private const ushort CLASS_CODE = 0x1500;
+
+    public DeviceDataPointsCheckReportError(AppErrorCode _errorCode)
+      : base(_errorCode, Resources.DeviceDataPointsCheckReportErrorMessage)
+    {
+    }
+  }
+}

@@ -1,0 +1,19 @@
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Properties;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
+{ 
+    /// <summary>
+    /// ゲートウェイのフォーマットのエラー
+    /// </summary>
+    public class GatewayFormatError : DataManagerError
+    {
+        //クラスコード
+        private const ushort CLASS_CODE = 0x1502;
+
+        public GatewayFormatError(AppErrorCode _errorCode)
+          : base(_errorCode, Resources.GatewayFormatErrorMessage)
+        {
+        }
+    }
+}

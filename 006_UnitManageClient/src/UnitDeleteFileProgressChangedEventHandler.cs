@@ -1,0 +1,4 @@
+namespace GalleRex.HsDataLoggerUnit
+{
+    public delegate void UnitDeleteFileProgressChangedEventHandler( object sender, int deleteCount );
+}

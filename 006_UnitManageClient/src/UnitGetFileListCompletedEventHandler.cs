@@ -1,0 +1,4 @@
+namespace GalleRex.HsDataLoggerUnit
+{
+    public delegate void UnitGetFileListCompletedEventHandler( object sender, bool isError, bool isCanceled, UnitManageClientException exceptionObject, UnitFileInfo[] fileList );
+}

@@ -1,0 +1,4 @@
+namespace GalleRex.HsDataLoggerUnit
+{
+    public delegate void UnitGetFileListProgressChangedEventHandler( object sender, int fileCount );
+}

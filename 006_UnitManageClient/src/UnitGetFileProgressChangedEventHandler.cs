@@ -1,0 +1,4 @@
+namespace GalleRex.HsDataLoggerUnit
+{
+    public delegate void UnitGetFileProgressChangedEventHandler( object sender, long currentReceiveSize, long totalReceiveSize );
+}

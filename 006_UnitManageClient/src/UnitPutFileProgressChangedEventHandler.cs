@@ -1,0 +1,4 @@
+namespace GalleRex.HsDataLoggerUnit
+{
+    public delegate void UnitPutFileProgressChangedEventHandler( object sender, long currentSendSize, long totalSendSize );
+}
