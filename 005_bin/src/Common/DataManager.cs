@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using GalleRex.QD81DL96.HSDLUtil.Consts;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Common

@@ -1,5 +1,4 @@
 using System;
-using GalleRex.QD81DL96.HSDLUtil.Data;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail

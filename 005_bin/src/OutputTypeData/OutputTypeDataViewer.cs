@@ -277,12 +277,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             if (!AppUtil.GetRegistryPcSeriesTypeEnabled())
             {
                 dataManagerCheckResult = CheckDevice(device, 1,
-                    PcSeriesType.Q, out normalizeText, out deviceInfo);
+                    PcSeriesType.QCpuQ, out normalizeText, out deviceInfo);
             }
             else
             {
                 dataManagerCheckResult = CheckDevice(device, 1,
-                    PcSeriesType.QS, out normalizeText, out deviceInfo);
+                    PcSeriesType.None, out normalizeText, out deviceInfo);
             }
             if (!dataManagerCheckResult.IsError)
             {

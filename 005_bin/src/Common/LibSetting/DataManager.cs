@@ -8,7 +8,6 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
 using System.Text.RegularExpressions;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using GalleRex.QD81DL96.HSDLUtil.DetailCommand;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 {
@@ -407,7 +406,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             // 数値の場合
             if (compareDataType == CompareDataType.Number
-                && eventConditionCompareData.CompareConditionType != CompareConditionType.MaskedValueChanged
+                && eventConditionCompareData.CompareConditionType != CompareConditionType.ValueChanged
                 && eventConditionCompareData.CompareConditionType != CompareConditionType.ValueChanged)
             {
                 if (eventConditionCompareData.BRestore
@@ -817,7 +816,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         public static String GetSaveFileNameOutputTypeData(DataType dataType, OutputTypeData outputTypeData)
         {
             StringBuilder builder = new StringBuilder();
-            if (dataType == DataType.Error)
+            if (dataType == DataType.None)
             {
                 return builder.ToString();
             }

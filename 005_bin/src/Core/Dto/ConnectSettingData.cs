@@ -106,11 +106,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             get
             {
                 if (_connectType == ConnectType.Ip)
-                    return UnitConnectType.IP;
+                    return UnitConnectType.IP_ADDRESS;
                 else if (_connectType == ConnectType.Direct)
-                    return UnitConnectType.Direct;
+                    return UnitConnectType.ETHER_DIRECT;
                 else
-                    return UnitConnectType.IP;
+                    return UnitConnectType.IP_ADDRESS;
             }
         }
         /// <summary>プロパティ_ステータスバー接続情報欄表示用の文字列IPアドレス情報</summary>

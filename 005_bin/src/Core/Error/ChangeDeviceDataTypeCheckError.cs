@@ -25,11 +25,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
                         _errorTitle = P.Resources.ChangeDeviceDataTypeCheckLoggingBitErrorMessage;
                         break;
 
-                    case CompareDataType.Number32bit:
-                    case CompareDataType.Number16bit:
-                    case CompareDataType.Number64bit:
-                    case CompareDataType.NumberFloat32bit:
-                    case CompareDataType.NumberFloat64bit:
+                    case CompareDataType.Number:
                     default:
                         _errorTitle = P.Resources.ChangeDeviceDataTypeCheckLoggingNumberErrorMessage;
                         break;
@@ -49,11 +45,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
                     case CompareDataType.Bit:
                         _errorTitle = P.Resources.ChangeDeviceDataTypeCheckEventBitErrorMessage;
                         break;
-                    case CompareDataType.Number32bit:
-                    case CompareDataType.Number16bit:
-                    case CompareDataType.Number64bit:
-                    case CompareDataType.NumberFloat32bit:
-                    case CompareDataType.NumberFloat64bit:
+                    case CompareDataType.Number:
                     default:
                         _errorTitle = P.Resources.ChangeDeviceDataTypeCheckEventNumberErrorMessage;
                         break;
@@ -72,11 +64,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
                     case CompareDataType.Bit:
                         _errorTitle = P.Resources.ChangeDeviceDataTypeCheckReportBitErrorMessage;
                         break;
-                    case CompareDataType.Number32bit:
-                    case CompareDataType.Number16bit:
-                    case CompareDataType.Number64bit:
-                    case CompareDataType.NumberFloat32bit:
-                    case CompareDataType.NumberFloat64bit:
+                    case CompareDataType.Number:
                     default:
                         _errorTitle = P.Resources.ChangeDeviceDataTypeCheckReportNumberErrorMessage;
                         break;

@@ -2,22 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
-using GalleRex.QD81DL96.HSDLUtil.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Data.Error;
-using GalleRex.QD81DL96.HSDLUtil.Data.Resource;
-using UnitManageClient;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 {
     public partial class DataManager
     {
         #region プロパティ
-        public SettingData SettingData
-        {
-            set;
-            get;
-        }
         #endregion
 
         #region 入力チェック

@@ -5,12 +5,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common {
 	public partial class DataManager {
 		#region プロパティ
 
-		/// <summary>
-		/// ユーザーが設定したSettingDataを保持する変数です。
-		/// 基本的にはここにXMLから読み取った値が格納されています。
-		/// </summary>
-		public GalleRex.QD81DL96.HSDLUtil.Data.Detail.SettingData SettingData { get; set; }
-
 		#endregion
 
 		#region 公開静的メソッド

@@ -1,4 +1,3 @@
-using GalleRex.QD81DL96.HSDLUtil.Data.Base;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 {

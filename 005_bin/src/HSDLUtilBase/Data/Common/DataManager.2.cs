@@ -3,12 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Data.Resource;
-using GalleRex.QD81DL96.HSDLUtil.Device;
-using GalleRex.QD81DL96.HSDLUtil.Utility;
-using UnitManageClient.Resource;
-using HSDLUtilBase;
-using UnitManageClient.UnitManager;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 {

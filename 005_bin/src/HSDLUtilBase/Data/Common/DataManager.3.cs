@@ -1,16 +1,9 @@
 using System.Text;
 using System.Collections.Generic;
 
-using Common;
 
-using Common.Logging.Log;
-using Common.Logging.LogManager;
-using Common.Logging.LogType;
-using Common.BusyindicatorManager;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Util;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
-using GalleRex.QD81DL96.HSDLUtil.FileType;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 {

@@ -1,7 +1,5 @@
 using System;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using Unit = UnitManageClient.Data.Detail.Unit;
-using Device = UnitManageClient.Data.Detail.Device;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 {

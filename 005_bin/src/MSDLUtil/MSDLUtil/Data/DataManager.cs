@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using GalleRex.QD81DL96.HSDLUtil.Manager;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 
 

@@ -508,11 +508,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             PcSeriesType pcSeriesType;
             if (AppUtil.GetRegistryPcSeriesTypeEnabled())
             {
-                pcSeriesType = PcSeriesType.QLR;
+                pcSeriesType = PcSeriesType.None;
             }
             else
             {
-                pcSeriesType = PcSeriesType.FX;
+                pcSeriesType = PcSeriesType.QCpuQ;
             }
 
             result = DataManager.CheckDevice(device, 1, pcSeriesType, out message, out deviceInfo);
@@ -530,7 +530,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             string message;
             DeviceInfo deviceInfo;
             PcSeriesType pcSeriesType;
-            pcSeriesType = PcSeriesType.QLR;
+            pcSeriesType = PcSeriesType.None;
 
             DataManagerCheckResult checkResult = DataManager.CheckDevice(device, 1, pcSeriesType, out message, out deviceInfo);
 

@@ -10,14 +10,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
     public partial class DataManager
     {
         #region 保存データ
-        /// <summary>
-        /// 設定データ
-        /// </summary>
-        public GalleRex.QD81DL96.HSDLUtil.Data.Detail.SettingData SettingData
-        {
-            get;
-            set;
-        }
         #endregion
 
         #region チェック

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Resources;
-using GalleRex.QD81DL96.HSDLUtil.Common;
-using GalleRex.QD81DL96.HSDLUtil.CsvFormat;
-using GalleRex.QD81DL96.HSDLUtil.Helper;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
@@ -913,7 +910,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             int deviceBitNo = exDeviceInfo.DeviceBitNo;
 
             //デバイス種別
-            if (exDeviceInfo.DeviceType == ExDeviceType.NONE)
+            if (exDeviceInfo.DeviceType == DeviceType.None)
             {
                 return string.Empty;
             }

@@ -1,4 +1,3 @@
-using Codeplex.Data;
 
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 

@@ -347,6 +347,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                                     Resources.SummaryReportLayoutDataLoggingFormat,
                                     reportLayoutData.StrComment,
                                     strEventName,
+                                    string.Empty,
                                     outputDirectionTypeText,
                                     loggingDirectionTypeText);
                                 break;
@@ -528,7 +529,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         public static long GetScaleTransformValue(string text)
         {
             long editLValue;
-            CheckResult result = CheckScaleTransformValue(text, out editLValue);
+            DataManagerCheckResult result = CheckScaleTransformValue(text, out editLValue);
 
             if (result.IsError)
             {
@@ -559,7 +560,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         public static int GetNormalLoggingValue(string text)
         {
             int intValue;
-            CheckResult result = CheckNumberNormalLogging(text, out intValue);
+            DataManagerCheckResult result = CheckNumberNormalLogging(text, out intValue);
 
             if (result.IsError)
             {
@@ -593,7 +594,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         {
             StringBuilder str = new StringBuilder();
 
-            if (dataType == DataType.Empty)
+            if (dataType == DataType.None)
             {
                 return str.ToString();
             }
@@ -703,7 +704,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         public static string GetDeviceEnd(string device, DataType dataType, int size, int accessCpuIndex)
         {
             string stringValue;
-            CheckResult result = CheckDeviceEnd(device, dataType, size, 1, accessCpuIndex, out stringValue);
+            DataManagerCheckResult result = CheckDeviceEnd(device, dataType, size, 1, accessCpuIndex, out stringValue);
 
             if (result.IsError)
             {
@@ -724,7 +725,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         public static string GetReportLayoutDeviceEnd(string device, DataType dataType, int size, int count, int accessCpuIndex)
         {
             string stringValue;
-            CheckResult result = CheckReportLayoutDeviceEnd(device, dataType, size, count, accessCpuIndex, out stringValue);
+            DataManagerCheckResult result = CheckReportLayoutDeviceEnd(device, dataType, size, count, accessCpuIndex, out stringValue);
 
             if (result.IsError)
             {
@@ -754,7 +755,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             string stringValue;
             DeviceInfo deviceInfo;
 
-            CheckResult result = CheckDevice(device, interval + 1, pcSeriesType, out stringValue, out deviceInfo);
+            DataManagerCheckResult result = CheckDevice(device, interval + 1, pcSeriesType, out stringValue, out deviceInfo);
 
             if (result.IsError)
             {
@@ -771,7 +772,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         {
             string stringValue;
             DeviceInfo deviceInfo;
-            CheckDevice(device, 1, PcSeriesType.Empty, out stringValue, out deviceInfo);
+            CheckDevice(device, 1, PcSeriesType.None, out stringValue, out deviceInfo);
 
             return deviceInfo.DeviceType;
         }
@@ -783,7 +784,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         {
             string stringValue;
             DeviceInfo deviceInfo;
-            CheckDevice(device, 1, PcSeriesType.Empty, out stringValue, out deviceInfo);
+            CheckDevice(device, 1, PcSeriesType.None, out stringValue, out deviceInfo);
 
             return deviceInfo.IDeviceDegit;
         }
@@ -794,7 +795,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         public static void GetDeviceInfo(string device, out DeviceInfo deviceInfo)
         {
             string stringValue;
-            CheckDevice(device, 1, PcSeriesType.Empty, out stringValue, out deviceInfo);
+            CheckDevice(device, 1, PcSeriesType.None, out stringValue, out deviceInfo);
         }
 
         /// <summary>

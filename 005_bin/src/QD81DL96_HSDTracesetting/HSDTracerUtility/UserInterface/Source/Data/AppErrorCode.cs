@@ -11,10 +11,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
 		public DataManagerErrorCode(ushort _libraryFunctionId, ushort _libraryUniqueCode)
         {
-			_guiIconId = (ushort)GuiIconErrorCode.DataManager;
-            _guiScreenId = (ushort)GuiScreenError.None;
-            _guiUniqueCode = (ushort)GuiUniqueError.None;
-            _libraryId = (ushort)GuiLibraryError.DataManager;
+			_guiIconId = (ushort)GuiIconIdType.Error;
+            _guiScreenId = 0;
+            _guiUniqueCode = 0;
+            _libraryId = (ushort)LibraryIdType.Data;
             this._libraryFunctionId = _libraryFunctionId;
             this._libraryUniqueCode = _libraryUniqueCode;
         }

@@ -98,7 +98,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             set
             {
                 ScaleTransform _transform;
-                AppErrorCode _appErrorCode = DataManager.CheckScaleTransform(value, out _transform);
+                DataManagerCheckResult _appErrorCode = DataManager.CheckScaleTransform(value, out _transform);
 
                 if (!_appErrorCode.IsError)
                 {

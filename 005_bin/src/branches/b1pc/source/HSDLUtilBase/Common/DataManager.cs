@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Data.Error;
-using GalleRex.QD81DL96.HSDLUtil.Setting.Error;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 
-using GalleRex.QD81DL96.HSDLUtil.Extension;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 {

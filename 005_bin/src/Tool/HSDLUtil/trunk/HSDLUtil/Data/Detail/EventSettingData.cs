@@ -4,7 +4,6 @@ using System.Text;
 
 using GalleRex.QD81DL96.HSDLUtil.Properties;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using GalleRex.QD81DL96.HSDLUtil.Extension;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 {

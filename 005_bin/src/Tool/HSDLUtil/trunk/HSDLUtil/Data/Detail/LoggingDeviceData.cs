@@ -1,6 +1,5 @@
 using System;
 
-using GalleRex.QD81DL96.HSDLUtil.Extension;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using GalleRex.QD81DL96.HSDLUtil.Extension;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 {
