@@ -165,8 +165,8 @@ namespace GalleRex.HsDataLoggerUnit
             ReqParmNo = 0;
             RspParmNo = 0;
             IsDisconnected = false;
-            TxPktBuf = new byte[EtherPacket.MAX_PKT_SIZE];
-            RxPktBuf = new byte[EtherPacket.MAX_PKT_SIZE];
+            TxPktBuf = new byte[EtherPacket.MAX_PKT_LEN];
+            RxPktBuf = new byte[EtherPacket.MAX_PKT_LEN];
             RxPktLen = 0;
             TxPktLen = 0;
             PrvRxSeqNo = 0;
@@ -187,8 +187,8 @@ namespace GalleRex.HsDataLoggerUnit
             DstrbTxEndPoint = null;
             DstrbRxEndPoint = null;
             DstrbPeerEndPoint = null;
-            DstrbTxBuf = new byte[EtherPacket.MAX_PKT_SIZE];
-            DstrbRxBuf = new byte[EtherPacket.MAX_PKT_SIZE];
+            DstrbTxBuf = new byte[EtherPacket.MAX_PKT_LEN];
+            DstrbRxBuf = new byte[EtherPacket.MAX_PKT_LEN];
             DstrbRxPktLen = 0;
             DstrbTxPktLen = 0;
             DstrbRxSeqNo = 0;
@@ -240,23 +240,23 @@ namespace GalleRex.HsDataLoggerUnit
                 ConnectSub(dstrbMyPort, userName, password, out PeerPort, out DstrbPeerPort, timeout, cancelCheck);
                 switch (Header.PktStatus)
                 {
-                    case EtherPacket.PKT_CONNECT_RSP_INVALID_REQUEST:
-                    case EtherPacket.PKT_CONNECT_RSP_INVALID_PARAMETER:
+                    case EtherPacket.PKT_STS_UNSUPP:
+                    case EtherPacket.PKT_STS_INVLD:
                         throw new UnitManageClientException(UnitManageClientError.INVALID_REQUEST,
                                 ERR_COMM, LibErrorInfo.UNIQUE_CODE(1));
-                    case EtherPacket.PKT_CONNECT_RSP_INVALID_USER:
+                    case EtherPacket.CONNECT_STS_INVLD_USER:
                         throw new UnitManageClientException(UnitManageClientError.INVALID_USER,
                                 ERR_COMM, LibErrorInfo.UNIQUE_CODE(2));
-                    case EtherPacket.PKT_CONNECT_RSP_INVALID_PASSWORD:
+                    case EtherPacket.CONNECT_STS_INVLD_PSWD:
                         throw new UnitManageClientException(UnitManageClientError.INVALID_PASSWORD,
                                 ERR_COMM, LibErrorInfo.UNIQUE_CODE(3));
-                    case EtherPacket.PKT_CONNECT_RSP_CONNECT_OVER:
+                    case EtherPacket.CONNECT_STS_CNCT_OVER:
                         throw new UnitManageClientException(UnitManageClientError.CONNECT_OVER,
                                 ERR_COMM, LibErrorInfo.UNIQUE_CODE(4));
-                    case EtherPacket.PKT_CONNECT_RSP_CONNECT_ALREADY:
+                    case EtherPacket.CONNECT_STS_CNCT_ALRDY:
                         throw new UnitManageClientException(UnitManageClientError.CONNECT_ALREADY,
                                 ERR_COMM, LibErrorInfo.UNIQUE_CODE(5));
-                    case EtherPacket.PKT_CONNECT_RSP_OK:
+                    case EtherPacket.PKT_STS_OK:
                         PeerEndPoint = new IPEndPoint(PeerEndPoint.Address, PeerPort); //受信した通信相手のIPアドレスと、割り当て済のポート番号、接続要求応答制御情報から受信したポート番号からエンドポイントを生成する
                         TxEndPoint = new IPEndPoint(IPAddress.Broadcast, PeerPort);
                         RxEndPoint = new IPEndPoint(IPAddress.Any, 0);
@@ -395,14 +395,14 @@ namespace GalleRex.HsDataLoggerUnit
                     continue;
                 }
                 //受信パケット長チェック
-                if ((len < EtherPacket.HEADER_SIZE) || (len > EtherPacket.MAX_PKT_SIZE))
+                if ((len < EtherPacket.HDR_LEN) || (len > EtherPacket.MAX_PKT_LEN))
                 {
                     continue;
                 }
                 //受信パケットヘッダをパースする
                 EtherPacket.ParseHeader(RxPktBuf, len, Header);
                 //マジックナンバーをチェックする
-                if (Header.Magic != EtherPacket.MAGIC_CODE_LEVEL1)
+                if (Header.Magic != EtherPacket.MAGIC_VALUE)
                 {
                     continue;
                 }
@@ -412,7 +412,7 @@ namespace GalleRex.HsDataLoggerUnit
                     continue;
                 }
                 //受信パケット種別が問い合わせ応答であることをチェックする
-                if (Header.PktType != EtherPacket.PKT_LOOKUP_RESPONSE)
+                if (Header.PktType != EtherPacket.PKT_TYPE_LOOKUP_RSP)
                 {
                     continue;
                 }
@@ -609,14 +609,14 @@ namespace GalleRex.HsDataLoggerUnit
                     continue;
                 }
                 //受信パケット長チェック
-                if ((len < EtherPacket.HEADER_SIZE) || (len > EtherPacket.MAX_PKT_SIZE))
+                if ((len < EtherPacket.HDR_LEN) || (len > EtherPacket.MAX_PKT_LEN))
                 {
                     continue;
                 }
                 //受信パケットヘッダをパースする
                 EtherPacket.ParseHeader(RxPktBuf, len, Header);
                 //マジックナンバーをチェックする
-                if (Header.Magic != EtherPacket.MAGIC_CODE_LEVEL1)
+                if (Header.Magic != EtherPacket.MAGIC_VALUE)
                 {
                     continue;
                 }
@@ -625,7 +625,7 @@ namespace GalleRex.HsDataLoggerUnit
                 {
                     continue;
                 }
-                if (Header.PktType == EtherPacket.PKT_CONNECT_RESPONSE)
+                if (Header.PktType == EtherPacket.PKT_TYPE_CONNECT_RSP)
                 {
                     try
                     {
@@ -641,7 +641,7 @@ namespace GalleRex.HsDataLoggerUnit
                     }
                     break;
                 }
-                else if (Header.PktType == EtherPacket.PKT_DISCONNECT_RESPONSE)
+                else if (Header.PktType == EtherPacket.PKT_TYPE_DISCONNECT_RSP)
                 {
                     IsDisconnected = true;
                     throw new UnitManageClientException(UnitManageClientError.DISCONNECTED,
@@ -850,14 +850,14 @@ namespace GalleRex.HsDataLoggerUnit
                     continue;
                 }
                 //受信パケット長チェック
-                if ((recvLen < EtherPacket.HEADER_SIZE) || (recvLen > EtherPacket.MAX_PKT_SIZE))
+                if ((recvLen < EtherPacket.HDR_LEN) || (recvLen > EtherPacket.MAX_PKT_LEN))
                 {
                     continue;
                 }
                 //受信パケットヘッダをパースする
                 EtherPacket.ParseHeader(buf, recvLen, Header);
                 //マジックナンバーをチェックする
-                if (Header.Magic != EtherPacket.MAGIC_CODE_LEVEL1)
+                if (Header.Magic != EtherPacket.MAGIC_VALUE)
                 {
                     continue;
                 }
@@ -934,7 +934,7 @@ namespace GalleRex.HsDataLoggerUnit
                 throw CanceledExceptionObject;
             }
             bool recvFlag = RecvSub(RxPktBuf, out RxPktLen, timeout, cancelCheck);
-            if(Header.PktType == EtherPacket.PKT_DISCONNECT_RESPONSE) //拡張ユニット側からのリクエストによる切断
+            if(Header.PktType == EtherPacket.PKT_TYPE_DISCONNECT_RSP) //拡張ユニット側からのリクエストによる切断
             {
                 IsDisconnected = true;
                 throw new UnitManageClientException(UnitManageClientError.DISCONNECTED,
@@ -1047,9 +1047,9 @@ namespace GalleRex.HsDataLoggerUnit
                 bool recvFlag = RecvPacket(rxPktWaitTime, cancelCheck);
                 if (recvFlag)
                 { 
-                    if (Header.PktType == EtherPacket.PKT_USER_RESPONSE)
+                    if (Header.PktType == EtherPacket.PKT_TYPE_USERDEF_RSP)
                     {
-                        if (Header.PktStatus != EtherPacket.PKT_USER_RSP_STS_OK)
+                        if (Header.PktStatus != EtherPacket.PKT_STS_OK)
                         {
                             throw new UnitManageClientException(UnitManageClientError.INVALID_REQUEST,
                                     ERR_COMM, LibErrorInfo.UNIQUE_CODE(32));
@@ -1220,7 +1220,7 @@ namespace GalleRex.HsDataLoggerUnit
             frgmNo = 0;
             if (reqParmLen > 0) //分割数 = 要求ﾊﾟﾗﾒｰﾀ長 / ﾊﾟｹｯﾄﾃﾞｰﾀ最大長(端数切上)
             {
-                maxFrgmNo = (uint)((reqParmLen - 1) / EtherPacket.MAX_DATA_SIZE);
+                maxFrgmNo = (uint)((reqParmLen - 1) / EtherPacket.USERDEF_MAX_PRMLEN);
             }
             else
             {
@@ -1229,16 +1229,16 @@ namespace GalleRex.HsDataLoggerUnit
 
             while (true)
             {
-                int ofst = EtherPacket.MAX_DATA_SIZE * (int)frgmNo; //要求ﾊﾟﾗﾒｰﾀの位置
+                int ofst = EtherPacket.USERDEF_MAX_PRMLEN * (int)frgmNo; //要求ﾊﾟﾗﾒｰﾀの位置
                 int len;
-                if ((reqParmLen - ofst) <= EtherPacket.MAX_DATA_SIZE) //要求ﾊﾟﾗﾒｰﾀが作るパケット(ﾊﾟｹｯﾄﾃﾞｰﾀ最大長「1412」byte)以内の場合
+                if ((reqParmLen - ofst) <= EtherPacket.USERDEF_MAX_PRMLEN) //要求ﾊﾟﾗﾒｰﾀが作るパケット(ﾊﾟｹｯﾄﾃﾞｰﾀ最大長「1412」byte)以内の場合
                 {
                     len = reqParmLen - ofst; //ﾊﾟﾗﾒｰﾀ長
                     isReqParmLast = true; //最後の分割パケット要求パラメタ
                 }
                 else//分割ﾊﾟｹｯﾄ
                 {
-                    len = EtherPacket.MAX_DATA_SIZE; //ﾊﾟﾗﾒｰﾀ長「1412」
+                    len = EtherPacket.USERDEF_MAX_PRMLEN; //ﾊﾟﾗﾒｰﾀ長「1412」
                     isReqParmLast = false; //最後の分割パケットではない
                 }
                 TxPktLen = EtherPacket.MakeUserDefRequest(TxPktBuf, PeerIPAddr, SeqNo, ReqNo, ReqParmNo, reqParmLen,
@@ -1727,7 +1727,7 @@ namespace GalleRex.HsDataLoggerUnit
         /// <returns>パラメタバッファサイズ</returns>
         public override int GetParmBufSize()
         {
-            return EtherPacket.MAX_DATA_SIZE;
+            return EtherPacket.USERDEF_MAX_PRMLEN;
         }
 
         /// <summary>
@@ -2000,14 +2000,14 @@ namespace GalleRex.HsDataLoggerUnit
                     continue;
                 }
                 //受信パケット長チェック
-                if ((recvLen < EtherPacket.HEADER_SIZE) || (recvLen > EtherPacket.MAX_PKT_SIZE))
+                if ((recvLen < EtherPacket.HDR_LEN) || (recvLen > EtherPacket.MAX_PKT_LEN))
                 {
                     continue;
                 }
                 //受信パケットヘッダをパースする
                 EtherPacket.ParseDstrbHeader(buf, recvLen, DstrbHeader);
                 //マジックナンバーをチェックする
-                if (DstrbHeader.Magic != EtherPacket.MAGIC_CODE_LEVEL2)
+                if (DstrbHeader.Magic != EtherPacket.DSTRB_MAGIC_VALUE)
                 {
                     continue;
                 }
@@ -2047,7 +2047,7 @@ namespace GalleRex.HsDataLoggerUnit
             while (true)
             { 
                 DstrbRecvSub(DstrbRxBuf, out DstrbRxPktLen, timeout);
-                if (DstrbHeader.PktType == EtherPacket.PKT_DSTRB_DISCONNECT_REQ) //拡張ユニット側からのリクエストによる切断
+                if (DstrbHeader.PktType == EtherPacket.DSTRB_PKT_TYPE_DISCNCT) //拡張ユニット側からのリクエストによる切断
                 {
                     IsDisconnected = true;
                     throw new UnitManageClientException(UnitManageClientError.DISCONNECTED,
@@ -2211,11 +2211,11 @@ namespace GalleRex.HsDataLoggerUnit
             {
                 DstrbRecvPacketSub(-1); //データ分配ソケット受信パケットを受け渡す
 
-                if (DstrbHeader.PktType == EtherPacket.PKT_DSTRB_DATA_REQ) //パケット種別：データブロック受信要求の場合、分配データ受信パケットの解析(分配データ)処理を行う。
+                if (DstrbHeader.PktType == EtherPacket.DSTRB_PKT_TYPE_DATA) //パケット種別：データブロック受信要求の場合、分配データ受信パケットの解析(分配データ)処理を行う。
                 {
                     ret = DstrbProcDstrbDataReq(-1);
                 }
-                else if (DstrbHeader.PktType == EtherPacket.PKT_DSTRB_UNIT_STATUS_REQ)
+                else if (DstrbHeader.PktType == EtherPacket.DSTRB_PKT_TYPE_UNITSTS)
                 {
                     ret = DstrbProcUnitStsReq(-1);
                 }

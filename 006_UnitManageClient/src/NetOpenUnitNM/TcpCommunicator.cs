@@ -53,6 +53,11 @@ namespace GalleRex.HsDataLoggerUnit
         private const int TMOUT_TYPE_TXNOP = 3;
 
         /// <summary>
+        /// エラー情報の機能ID
+        /// </summary>
+        private const ushort ComponentNoAPI = LibErrorInfo.TCP_COMMUNICATOR_FUNC_ID;
+
+        /// <summary>
         /// IPアドレスオブジェクト
         /// </summary>
         private IPAddress IPAddr;
@@ -204,8 +209,8 @@ namespace GalleRex.HsDataLoggerUnit
             ReqParmNo = 0;  // 要求電文パラメータシーケンス番号
             RspParmNo = 0;  // 応答電文パラメータシーケンス番号
 
-            TxPktBuf = new byte[TcpPacket.MAX_PACKET];  // 送信パケットバッファ
-            RxPktBuf = new byte[TcpPacket.MAX_PACKET];  // 受信パケットバッファ
+            TxPktBuf = new byte[TcpPacket.MAX_PKT_LEN];  // 送信パケットバッファ
+            RxPktBuf = new byte[TcpPacket.MAX_PKT_LEN];  // 受信パケットバッファ
             TmpBuf = new byte[80];   // 一時バッファ(送受兼用)
 
             RxPktLen = 0;   // 受信パケットサイズ
@@ -740,7 +745,7 @@ namespace GalleRex.HsDataLoggerUnit
                 }
             }
 
-            if (TcpPacket.MAX_PACKET >= RxPktLen)
+            if (TcpPacket.MAX_PKT_LEN >= RxPktLen)
             {
                 // 対向機器からの残りの電文データを受信
                 try
@@ -748,7 +753,7 @@ namespace GalleRex.HsDataLoggerUnit
                     RecvSub(RxPktBuf, RxCurLen, RxPktLen - RxCurLen, out actualLength, timeout, cancelCheck);
                     RxCurLen = 0;
                     // 受信パケットサイズが異常の場合が判定
-                    if (RxPktLen < TcpPacket.HEADER_SIZE)
+                    if (RxPktLen < TcpPacket.HDR_LEN)
                     {
                         // ヘッダサイズ不正により不正データ
                         RxPktLen = 0;
@@ -776,7 +781,7 @@ namespace GalleRex.HsDataLoggerUnit
             else
             {
                 // 受信パケットが最大値を超えているので、受信バッファ最大値だけ繰り返し受信し、最終的には破棄する
-                int wSize = TcpPacket.MAX_PACKET;
+                int wSize = TcpPacket.MAX_PKT_LEN;
                 while ((RxCurLen) < RxPktLen)   //パケットを受信するまでループ
                 {
                     if (wSize >= (RxPktLen - RxCurLen))
@@ -860,29 +865,29 @@ namespace GalleRex.HsDataLoggerUnit
                 // パケットを受信します。
                 this.RecvPacket(timeout, cancelCheck);
 
-                if (Header.PktType == TcpPacket.PKT_TP_CONN_RESP)
+                if (Header.PktType == TcpPacket.PKT_TYPE_CONNECT_RSP)
                 {
 
                     switch (Header.PktStatus)
                     {
-                        case TcpPacket.PKT_STS_ERR_REQUEST:
-                        case TcpPacket.PKT_STS_ERR_REQUEST2:
+                        case TcpPacket.PKT_STS_UNSUPP:
+                        case TcpPacket.PKT_STS_INVLD:
                             // 要求が不正の場合
                             throw new UnitManageClientException(UnitManageClientError.INVALID_REQUEST, ComponentNoAPI, LibErrorInfo.UNIQUE_CODE(21));
-                        case TcpPacket.PKT_STS_ERR_USER:
+                        case TcpPacket.CONNECT_STS_INVLD_USER:
                             // ユーザが無効の場合
                             throw new UnitManageClientException(UnitManageClientError.INVALID_USER, ComponentNoAPI, LibErrorInfo.UNIQUE_CODE(22));
-                        case TcpPacket.PKT_STS_ERR_PASSWORD:
+                        case TcpPacket.CONNECT_STS_INVLD_PSWD:
                             // パスワードが無効の場合
                             throw new UnitManageClientException(UnitManageClientError.INVALID_PASSWORD, ComponentNoAPI, LibErrorInfo.UNIQUE_CODE(23));
-                        case TcpPacket.PKT_STS_ERR_CONNECT:
+                        case TcpPacket.CONNECT_STS_CNCT_OVER:
                             // 接続できない場合
                             throw new UnitManageClientException(UnitManageClientError.CONNECT_OVER, ComponentNoAPI, LibErrorInfo.UNIQUE_CODE(24));
-                        case TcpPacket.PKT_STS_ERR_ETC:
+                        case TcpPacket.PKT_STS_ERROR:
                         default:
                             // その他の場合
                             throw new UnitManageClientException(UnitManageClientError.CONNECT_UNIT_ERROR, ComponentNoAPI, LibErrorInfo.UNIQUE_CODE(25));
-                        case TcpPacket.PKT_STS_NORMAL:
+                        case TcpPacket.PKT_STS_OK:
                             try
                             {
                                 TcpPacket.ParseConnectResponse(RxPktBuf, RxPktLen, out dstrbSvrPort);
@@ -1027,9 +1032,9 @@ namespace GalleRex.HsDataLoggerUnit
                     // パケットを受信（取得した場合は解析も行っている）
                     RecvPacket(rxPktWaitTime, cancelCheck);
 
-                    if (Header.PktType == TcpPacket.PKT_TP_UDEF_RESP)
+                    if (Header.PktType == TcpPacket.PKT_TYPE_USERDEF_RSP)
                     {
-                        if (Header.PktStatus != TcpPacket.PKT_STS_NORMAL)
+                        if (Header.PktStatus != TcpPacket.PKT_STS_OK)
                         {
                             // ステータスが不正
                             throw new UnitManageClientException(UnitManageClientError.INVALID_REQUEST, ComponentNoAPI, LibErrorInfo.UNIQUE_CODE(28));
@@ -1184,16 +1189,16 @@ namespace GalleRex.HsDataLoggerUnit
             {
                 ReqParmNo = 0;
                 RspParmNo = 0;
-                reqFlgs |= TcpPacket.UDEF_REQ_FLG_FST;
+                reqFlgs |= TcpPacket.USERDEF_PFRST;
             }
             if (isLast)
             {
-                reqFlgs |= TcpPacket.UDEF_REQ_FLG_LST;
+                reqFlgs |= TcpPacket.USERDEF_PLAST;
             }
             frgmNoIdx = 0;
             if (reqParmLen > 0)
             {
-                lastFrgmNo = (uint)((reqParmLen - 1) / TcpPacket.UDEF_MAX_REQ_PARM_LEN);
+                lastFrgmNo = (uint)((reqParmLen - 1) / TcpPacket.USERDEF_MAX_PRMLEN);
             }
             else
             {
@@ -1202,21 +1207,21 @@ namespace GalleRex.HsDataLoggerUnit
 
             while (true)
             {
-                int reqParmOffs = TcpPacket.UDEF_MAX_REQ_PARM_LEN * (int)frgmNoIdx;
+                int reqParmOffs = TcpPacket.USERDEF_MAX_PRMLEN * (int)frgmNoIdx;
                 int thisParmLen;    // 送るパラメータの長さ
-                if ((reqParmLen - reqParmOffs) <= TcpPacket.UDEF_MAX_REQ_PARM_LEN)
+                if ((reqParmLen - reqParmOffs) <= TcpPacket.USERDEF_MAX_PRMLEN)
                 {
                     thisParmLen = reqParmLen - reqParmOffs;
                     isFrgmLast = true;
                 }
                 else
                 {
-                    thisParmLen = TcpPacket.UDEF_MAX_REQ_PARM_LEN;
+                    thisParmLen = TcpPacket.USERDEF_MAX_PRMLEN;
                     isFrgmLast = false;
                 }
 
                 int pktLen = TcpPacket.MakeUserDefRequest(TxPktBuf, SeqNo, ReqNo, ReqParmNo,
-                                reqParmLen, frgmNoIdx, TcpPacket.UDEF_SUBTP_REQ, reqFlgs,
+                                reqParmLen, frgmNoIdx, TcpPacket.USERDEF_NRML, reqFlgs,
                                 reqCode, reqParm, reqParmOffs, thisParmLen) ;
 
                 // パケットを送信
@@ -1227,7 +1232,7 @@ namespace GalleRex.HsDataLoggerUnit
                     // ユーザ定義応答制御電文受信
                     RecvUserDefRspPkt(userDefRsp, timeout, cancelCheck);
 
-                    if (userDefRsp.SubType == TcpPacket.UDEF_SUBTP_RSP)
+                    if (userDefRsp.SubType == TcpPacket.USERDEF_NRML)
                     {
                         // 要求が通常の応答型要求であった場合
                         if (!(isFrgmLast)) /* フラグメント分割された要求の場合 */
@@ -1237,12 +1242,12 @@ namespace GalleRex.HsDataLoggerUnit
                         }
                         return;
                     }
-                    if (userDefRsp.SubType == TcpPacket.UDEF_SUBTP_ABT_REQ)
+                    if (userDefRsp.SubType == TcpPacket.USERDEF_PABRT)
                     {
                         // 中断要求
                         return;
                     }
-                    if (userDefRsp.SubType == TcpPacket.UDEF_SUBTP_FRGM_REQ)
+                    if (userDefRsp.SubType == TcpPacket.USERDEF_FTXOK)
                     {
                         // 送信することを対向機器が要求している場合
                         frgmNoIdx = userDefRsp.FrgmNo;
@@ -1254,7 +1259,7 @@ namespace GalleRex.HsDataLoggerUnit
                         // 要求電文を再送してパケット受信ループに戻る
                         break;
                     }
-                    else if (userDefRsp.SubType == TcpPacket.UDEF_SUBTP_CNT_RSP)
+                    else if (userDefRsp.SubType == TcpPacket.USERDEF_PTXOK)
                     {
                         // 次の要求を対向機器が待っている場合
                         if (!isLast)
@@ -1267,7 +1272,7 @@ namespace GalleRex.HsDataLoggerUnit
                         // 最後の要求、またはフラグメントを送り切っていない場合は異常終了
                         throw new UnitManageClientException(UnitManageClientError.ABORTED_BY_PEER, ComponentNoAPI, LibErrorInfo.UNIQUE_CODE(34));
                     }
-                    else if (userDefRsp.SubType == TcpPacket.UDEF_SUBTP_PRGRS_ACK)
+                    else if (userDefRsp.SubType == TcpPacket.USERDEF_PRGRS)
                     {
                         if (isLast)
                         {
@@ -1305,7 +1310,7 @@ namespace GalleRex.HsDataLoggerUnit
 
             uint frgmNoIdx = 0; // 応答パラメータの何フラグメント目かの値
             int rspParmTotalFrgmLen = 0;    // 応答パラメータの累積バッファ長
-            if ((needRecv == false) && (userDefRsp.SubType != TcpPacket.UDEF_SUBTP_RSP))
+            if ((needRecv == false) && (userDefRsp.SubType != TcpPacket.USERDEF_NRML))
             {
                 // 応答を受信するまで次の要求を行わない場合で、非応答型の電文の場合には即抜ける
                 return;
@@ -1324,7 +1329,7 @@ namespace GalleRex.HsDataLoggerUnit
                     needRecv = true;
                 }
 
-                if (UserDefRsp.SubType == TcpPacket.UDEF_SUBTP_RSP)
+                if (UserDefRsp.SubType == TcpPacket.USERDEF_NRML)
                 {
                     if (frgmNoIdx == 0)
                     {
@@ -1332,7 +1337,7 @@ namespace GalleRex.HsDataLoggerUnit
                         {
                             rspParmLen = userDefRsp.TtlParmLen; /* パラメータ総バッファ長 */
                             rspCode = userDefRsp.Code;/* 応答コード */
-                            if ((userDefRsp.Flag & TcpPacket.UDEF_RSP_FLG_LST) != 0)
+                            if ((userDefRsp.Flag & TcpPacket.USERDEF_PLAST) != 0)
                             {
                                 isLast = true;/* 最終フラグ */
                             }
@@ -1371,19 +1376,19 @@ namespace GalleRex.HsDataLoggerUnit
 
                     // 受信しきれなかった場合には、1つフラグメントを要求
                     int pktLen = TcpPacket.MakeUserDefRequest(TxPktBuf, SeqNo, ReqNo, RspParmNo,
-                        0, frgmNoIdx, TcpPacket.UDEF_SUBTP_FRGM_REQ, 0x00, 0, null, 0, 0);
+                        0, frgmNoIdx, TcpPacket.USERDEF_FTXOK, 0x00, 0, null, 0, 0);
 
                     // パケットを送信
                     SendUserDefReqPkt(TxPktBuf, pktLen, timeout, cancelCheck);
                 }
                 else
                 {
-                    if (UserDefRsp.SubType == TcpPacket.UDEF_SUBTP_ABT_REQ)
+                    if (UserDefRsp.SubType == TcpPacket.USERDEF_PABRT)
                     {
                         // 中断要求
                         return;
                     }
-                    else if (UserDefRsp.SubType == TcpPacket.UDEF_SUBTP_PRGRS_ACK)
+                    else if (UserDefRsp.SubType == TcpPacket.USERDEF_PRGRS)
                     {
                         if (frgmNoIdx == 0)
                         {
@@ -1435,7 +1440,7 @@ namespace GalleRex.HsDataLoggerUnit
                 {
                     RecvUserDefResponse(UserDefRsp, needRecv, out rspCode, rspParm, out rspParmLen, out isLastRsp, timeout, cancelCheck);
 
-                    if (UserDefRsp.SubType == TcpPacket.UDEF_SUBTP_RSP)
+                    if (UserDefRsp.SubType == TcpPacket.USERDEF_NRML)
                     {
                         // 通常の応答型
                         if (isLastRsp)
@@ -1450,19 +1455,19 @@ namespace GalleRex.HsDataLoggerUnit
                         runNext = true;
                         break;
                     }
-                    else if (UserDefRsp.SubType == TcpPacket.UDEF_SUBTP_CNT_RSP)
+                    else if (UserDefRsp.SubType == TcpPacket.USERDEF_PTXOK)
                     {
                         // 要求パラメータの番号を加算
                         ReqParmNo++;
                         runNext = false;
                         break;
                     }
-                    else if (UserDefRsp.SubType == TcpPacket.UDEF_SUBTP_ABT_REQ)
+                    else if (UserDefRsp.SubType == TcpPacket.USERDEF_PABRT)
                     {
                         // 中断要求
                         throw new UnitManageClientException(UnitManageClientError.ABORTED_BY_PEER, ComponentNoAPI, LibErrorInfo.UNIQUE_CODE(35));
                     }
-                    else if (UserDefRsp.SubType == TcpPacket.UDEF_SUBTP_PRGRS_ACK)
+                    else if (UserDefRsp.SubType == TcpPacket.USERDEF_PRGRS)
                     {
                         // 対向機器での処理中の状況を受け取った。
                         NotifyReqPrgrssChanged(sender, UserDefRsp.PrgrsCurVal, UserDefRsp.PrgrsTtlVal);
@@ -1529,7 +1534,7 @@ namespace GalleRex.HsDataLoggerUnit
                 {
                     RecvUserDefResponse(UserDefRsp, needRecv, out rspCode, rspParm, out rspParmLen, out isLastRsp, timeout, cancelCheck);
 
-                    if (UserDefRsp.SubType == TcpPacket.UDEF_SUBTP_RSP)
+                    if (UserDefRsp.SubType == TcpPacket.USERDEF_NRML)
                     {
                         // 通常の応答型
                         if (isLastRsp)
@@ -1544,19 +1549,19 @@ namespace GalleRex.HsDataLoggerUnit
                         runNext = true;
                         break;
                     }
-                    else if (UserDefRsp.SubType == TcpPacket.UDEF_SUBTP_CNT_RSP)
+                    else if (UserDefRsp.SubType == TcpPacket.USERDEF_PTXOK)
                     {
                         // 要求パラメータの番号を加算
                         ReqParmNo++;
                         runNext = false;
                         break;
                     }
-                    else if (UserDefRsp.SubType == TcpPacket.UDEF_SUBTP_ABT_REQ)
+                    else if (UserDefRsp.SubType == TcpPacket.USERDEF_PABRT)
                     {
                         // 中断要求
                         throw new UnitManageClientException(UnitManageClientError.ABORTED_BY_PEER, ComponentNoAPI, LibErrorInfo.UNIQUE_CODE(36));
                     }
-                    else if (UserDefRsp.SubType == TcpPacket.UDEF_SUBTP_PRGRS_ACK)
+                    else if (UserDefRsp.SubType == TcpPacket.USERDEF_PRGRS)
                     {
                         // 対向機器での処理中の状況を受け取った。
                         NotifyReqPrgrssChanged(sender, UserDefRsp.PrgrsCurVal, UserDefRsp.PrgrsTtlVal);
@@ -1607,7 +1612,7 @@ namespace GalleRex.HsDataLoggerUnit
 
             // 要求情報送信
             int pktLen = TcpPacket.MakeUserDefRequest(TxPktBuf, SeqNo, ReqNo, RspParmNo,
-                0, 0, TcpPacket.UDEF_SUBTP_CNT_REQ, 0x00, 0, null, 0, 0);
+                0, 0, TcpPacket.USERDEF_PTXOK, 0x00, 0, null, 0, 0);
 
             try
             {
@@ -1619,7 +1624,7 @@ namespace GalleRex.HsDataLoggerUnit
                 {
                     RecvUserDefResponse(UserDefRsp, true, out rspCode, rspParm,
                                         out rspParmLen, out isLastRsp, timeout, cancelCheck);
-                    if (UserDefRsp.SubType == TcpPacket.UDEF_SUBTP_RSP)
+                    if (UserDefRsp.SubType == TcpPacket.USERDEF_NRML)
                     {
                         if (isLastRsp)
                         {
@@ -1632,7 +1637,7 @@ namespace GalleRex.HsDataLoggerUnit
                         }
                         return;
                     }
-                    if (UserDefRsp.SubType == TcpPacket.UDEF_SUBTP_ABT_REQ)
+                    if (UserDefRsp.SubType == TcpPacket.USERDEF_PABRT)
                     {
                         // 中断要求
                         break;
@@ -1672,7 +1677,7 @@ namespace GalleRex.HsDataLoggerUnit
         {
             // 要求情報送信
             int pktLen = TcpPacket.MakeUserDefRequest(TxPktBuf, SeqNo, ReqNo, 0,
-                0, 0, TcpPacket.UDEF_SUBTP_ABT_REQ, 0x00, 0, null, 0, 0);
+                0, 0, TcpPacket.USERDEF_PABRT, 0x00, 0, null, 0, 0);
 
             // パケットを送信
             SendPacket(TxPktBuf, pktLen, timeout, cancelCheck);
@@ -1681,7 +1686,7 @@ namespace GalleRex.HsDataLoggerUnit
             do
             {
                 RecvUserDefRspPkt(UserDefRsp, timeout, cancelCheck);
-            } while (UserDefRsp.SubType != TcpPacket.UDEF_SUBTP_ABT_REQ);    // 中断要求の応答が返ったら終了
+            } while (UserDefRsp.SubType != TcpPacket.USERDEF_PABRT);    // 中断要求の応答が返ったら終了
         }
 
         /// <summary>
@@ -1694,7 +1699,7 @@ namespace GalleRex.HsDataLoggerUnit
         {
             // 要求情報送信
             int pktLen = TcpPacket.MakeUserDefRequest(TxPktBuf, SeqNo, ReqNo, 0,
-                0, 0, TcpPacket.UDEF_SUBTP_ABT_REQ, 0x00, 0, null, 0, 0);
+                0, 0, TcpPacket.USERDEF_PABRT, 0x00, 0, null, 0, 0);
 
             // パケットを送信
             SendPacket(TxPktBuf, pktLen, timeout, cancelCheck);
@@ -1703,7 +1708,7 @@ namespace GalleRex.HsDataLoggerUnit
             do
             {
                 RecvUserDefRspPkt(UserDefRsp, timeout, cancelCheck);
-            } while (UserDefRsp.SubType != TcpPacket.UDEF_SUBTP_ABT_REQ);    // 中断要求の応答が返ったら終了
+            } while (UserDefRsp.SubType != TcpPacket.USERDEF_PABRT);    // 中断要求の応答が返ったら終了
         }
 
         /// <summary>
@@ -1721,7 +1726,7 @@ namespace GalleRex.HsDataLoggerUnit
         /// <returns>バッファサイズ取得</returns>
         public override int GetParmBufSize()
         {
-            return TcpPacket.UDEF_MAX_RSP_PARM_LEN;
+            return TcpPacket.USERDEF_MAX_PRMLEN;
         }
 
         /// <summary>
@@ -1945,15 +1950,15 @@ namespace GalleRex.HsDataLoggerUnit
             while (true)
             {
                 // ヘッダ情報取得
-                DstrbRecvSub(DstrbTmpBuf, 0, TcpPacket.DSTRB_HEADER_SIZE);
-                TcpPacket.ParseDstrbHeader(DstrbTmpBuf, TcpPacket.DSTRB_HEADER_SIZE, header);
+                DstrbRecvSub(DstrbTmpBuf, 0, TcpPacket.DSTRB_HDR_LEN);
+                TcpPacket.ParseDstrbHeader(DstrbTmpBuf, TcpPacket.DSTRB_HDR_LEN, header);
 
-                if (header.PktSize >= TcpPacket.DSTRB_HEADER_SIZE + 1)
+                if (header.PktSize >= TcpPacket.DSTRB_HDR_LEN + 1)
                 {
                     // データ部分とターミネータのバッファ作成
-                    dataBufLen = (int)(header.PktSize - TcpPacket.DSTRB_HEADER_SIZE) - 1;
+                    dataBufLen = (int)(header.PktSize - TcpPacket.DSTRB_HDR_LEN) - 1;
                     // 実際に受信したデータ量に合わせてバッファを拡張しながら受信する
-                    dataBuf = new byte[Math.Min(dataBufLen, TcpPacket.MAX_PACKET)];
+                    dataBuf = new byte[Math.Min(dataBufLen, TcpPacket.MAX_PKT_LEN)];
                     int receivedLen = 0;
                     while (receivedLen < dataBufLen)
                     {
@@ -2002,12 +2007,12 @@ namespace GalleRex.HsDataLoggerUnit
             do
             {
                 data = DstrbRecvPacketSub(DstrbHeader);
-                if (DstrbHeader.PktType == TcpPacket.DSTRB_TP_DATALOG)
+                if (DstrbHeader.PktType == TcpPacket.DSTRB_PKT_TYPE_DATA)
                 {
                     // データロガー配信データ取得
                     return new DistributeData(data);
                 }
-                else if (DstrbHeader.PktType == TcpPacket.DSTRB_TP_UNIT_STS)
+                else if (DstrbHeader.PktType == TcpPacket.DSTRB_PKT_TYPE_UNITSTS)
                 {
                     // 1分間のユニット状態の配信データ取得
                     try

@@ -36,6 +36,7 @@ namespace GalleRex.HsDataLoggerUnit
 		public const uint	MAGIC_VALUE			= 0xfafdfbfc;
 		public const int	MAX_PKT_LEN			= 1472;
 		public const int	MIN_PKT_LEN			= 36;
+		public const uint	BROADCAST_IP_ADDR	= 0xffffffff;	// ブロードキャスト宛先IP
 		//---------------------------------------------------------------------
 		// パケットの種別
 		//---------------------------------------------------------------------

@@ -23,6 +23,8 @@ namespace GalleRex.HsDataLoggerUnit
 		public const int HDR_LEN   = 16;	// ヘッダ部長
 		public const int MAX_PKT_LEN = 8712 + 48;	// パケット最大長　※１
 		public const int MIN_PKT_LEN = 16 + 1;	// パケット最小長　ヘッダ部＋データ部（１バイト以上）
+		public const int PKT_SIZE_LEN = 2;	// パケット全体長フィールドのサイズ
+		public const byte END_CD = 0;	// 終端コード（各Make～が末尾に書く値）
 	
 		public const ushort PKT_TYPE_RSP_BIT   = 0x8000;	// パケット種別・応答ビット
 		public const ushort PKT_TYPE_TYPE_BITS = 0x7fff;	// パケット種別ビット
