@@ -3,6 +3,7 @@ using System.Diagnostics;
 using GalleRex.QD81DL96.HSDLUtil;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal partial class Module1
 {
@@ -503,4 +504,5 @@ internal partial class Module1
     }
     #endregion
 
+}
 }

@@ -2,6 +2,7 @@ using H = GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using U_S = GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer1;
 using U_L = GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using U_L_ = GalleRex.QD81DL96.HSDLUtil.Data.Detail;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 unsafe partial class Module1
 {
@@ -20,39 +21,39 @@ unsafe partial class Module1
       *(sbyte *)(p + 79) = (sbyte)(_data.BTimeout ? 1 : 0);
 
       for (int i = 0; i < 8; i++) {
-        uo((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 80 + i * 69), _data.ConditionCompareDataArray[i]);
+        SetTriggerConditionCompareStruct((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 80 + i * 69), _data.ConditionCompareDataArray[i]);
       }
 
       for (int i = 0; i < 3; i++) {
-        um((U_S._CONDITIONDATASTRUCT *)(p + 632 + i * 31), _data.ConditionCountDataArray[i]);
+        SetConditionStruct((U_S._CONDITIONDATASTRUCT *)(p + 632 + i * 31), _data.ConditionCountDataArray[i]);
       }
 
       for (int i = 0; i < 4; i++) {
-        uq((U_S._CONDITIONORDERDATASTRUCT *)(p + 725 + i * 36), _data.ConditionOrderDataArray[i]);
+        SetConditionOrderStruct((U_S._CONDITIONORDERDATASTRUCT *)(p + 725 + i * 36), _data.ConditionOrderDataArray[i]);
       }
 
       *(sbyte *)p = (sbyte)(src.BComplex ? 1 : 0);
 
       if (src.BComplex == false) {
-        uo((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 2), src.SimpleConditionData);
+        SetTriggerConditionCompareStruct((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 2), src.SimpleConditionData);
       } else {
         *(sbyte *)(p + 1) = (sbyte)src.ComplexType;
 
-        if (src.ComplexType == U_L.ComplexType.ComplexTypeMultipleCondition) {
+        if (src.ComplexType == U_L.ComplexType.Compare) {
           *(sbyte *)(p + 71) = (sbyte)src.CombinationType;
 
           for (int i = 0; i < 8; i++) {
-            uo((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 80 + i * 69), src.ConditionCompareDataArray[i]);
+            SetTriggerConditionCompareStruct((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 80 + i * 69), src.ConditionCompareDataArray[i]);
           }
-        } else if (src.ComplexType == U_L.ComplexType.ComplexTypeCountCondition) {
+        } else if (src.ComplexType == U_L.ComplexType.Count) {
           *(sbyte *)(p + 72) = (sbyte)src.CountType;
           *(sbyte *)(p + 73) = (sbyte)src.CountConditionType;
           *(int *)(p + 74) = src.ICount;
 
           for (int i = 0; i < 3; i++) {
-            um((U_S._CONDITIONDATASTRUCT *)(p + 632 + i * 31), src.ConditionCountDataArray[i]);
+            SetConditionStruct((U_S._CONDITIONDATASTRUCT *)(p + 632 + i * 31), src.ConditionCountDataArray[i]);
           }
-        } else if (src.ComplexType == U_L.ComplexType.ComplexTypeOrderCondition) {
+        } else if (src.ComplexType == U_L.ComplexType.Order) {
           *(sbyte *)(p + 78) = (sbyte)src.OrderType;
           *(sbyte *)(p + 79) = (sbyte)(src.BTimeout ? 1 : 0);
 
@@ -62,7 +63,7 @@ unsafe partial class Module1
 
             if (_data_ != null) {
               *(sbyte *)_item = 1;
-              um((U_S._CONDITIONDATASTRUCT *)(_item + 1), _data_.ConditionData);
+              SetConditionStruct((U_S._CONDITIONDATASTRUCT *)(_item + 1), _data_.ConditionData);
 
               if (_data_.ConditionData == null) {
                 H.ConditionOrderData _default = new H.ConditionOrderData();
@@ -92,7 +93,7 @@ unsafe partial class Module1
       bool _value = (*(sbyte *)p != 0);
       _data.BComplex = _value;
       _data.ComplexType = (U_L.ComplexType)(*(sbyte *)(p + 1));
-      _data.SimpleConditionData = up((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 2));
+      _data.SimpleConditionData = GetTriggerConditionCompareData((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 2));
       _data.CombinationType = (U_L.CombinationType)(*(sbyte *)(p + 71));
       _data.CountType = (U_L.CountType)(*(sbyte *)(p + 72));
       _data.CountConditionType = (U_L.CompareConditionType)(*(sbyte *)(p + 73));
@@ -101,11 +102,11 @@ unsafe partial class Module1
       _data.BTimeout = (*(sbyte *)(p + 79) != 0);
 
       for (int i = 0; i < 8; i++) {
-        _data.ConditionCompareDataArray[i] = up((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 80 + i * 69));
+        _data.ConditionCompareDataArray[i] = GetTriggerConditionCompareData((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 80 + i * 69));
       }
 
       for (int i = 0; i < 3; i++) {
-        _data.ConditionCountDataArray[i] = un((U_S._CONDITIONDATASTRUCT *)(p + 632 + i * 31));
+        _data.ConditionCountDataArray[i] = GetConditionData((U_S._CONDITIONDATASTRUCT *)(p + 632 + i * 31));
       }
 
       for (int i = 0; i < 4; i++) {
@@ -113,7 +114,7 @@ unsafe partial class Module1
         H.ConditionOrderData _data_ = (*(sbyte *)_data_source == 0) ? null : new H.ConditionOrderData();
 
         if (*(sbyte *)_data_source != 0) {
-          _data_.ConditionData = un((U_S._CONDITIONDATASTRUCT *)(_data_source + 1));
+          _data_.ConditionData = GetConditionData((U_S._CONDITIONDATASTRUCT *)(_data_source + 1));
           _data_.ITimeout = *(int *)(_data_source + 32);
         }
 
@@ -164,7 +165,7 @@ unsafe partial class Module1
       *(sbyte *)p = 1;
       H.FilterDetailData _data = new H.FilterDetailData();
       *(sbyte *)(p + 1) = (sbyte)_data.FilterType;
-      um((U_S._CONDITIONDATASTRUCT *)(p + 2), _data.ConditionData);
+      SetConditionStruct((U_S._CONDITIONDATASTRUCT *)(p + 2), _data.ConditionData);
       *(sbyte *)(p + 33) = (sbyte)(_data.BMonday ? 1 : 0);
       *(sbyte *)(p + 34) = (sbyte)(_data.BTuesday ? 1 : 0);
       *(sbyte *)(p + 35) = (sbyte)(_data.BWednesday ? 1 : 0);
@@ -187,21 +188,21 @@ unsafe partial class Module1
       *(sbyte *)(p + 1) = (sbyte)src.FilterType;
 
       switch (src.FilterType) {
-        case U_L.FilterType.FilterTypeDetailCondition:
-          um((U_S._CONDITIONDATASTRUCT *)(p + 2), src.ConditionData);
+        case U_L.FilterType.Device:
+          SetConditionStruct((U_S._CONDITIONDATASTRUCT *)(p + 2), src.ConditionData);
           break;
 
-        case U_L.FilterType.FilterTypeDateRange:
+        case U_L.FilterType.Date:
           uu((U_S._DATERANGEDATASTRUCT *)(p + 46), src.DateRangeDataArray[0]);
           uu((U_S._DATERANGEDATASTRUCT *)(p + 48), src.DateRangeDataArray[1]);
           break;
 
-        case U_L.FilterType.FilterTypeTimeRange:
+        case U_L.FilterType.Time:
           uw((U_S._TIMERANGEDATASTRUCT *)(p + 50), src.TimeRangeDataArray[0]);
           uw((U_S._TIMERANGEDATASTRUCT *)(p + 53), src.TimeRangeDataArray[1]);
           break;
 
-        case U_L.FilterType.FilterTypeWeekCondition:
+        case U_L.FilterType.Week:
           *(sbyte *)(p + 33) = (sbyte)(src.BMonday ? 1 : 0);
           *(sbyte *)(p + 34) = (sbyte)(src.BTuesday ? 1 : 0);
           *(sbyte *)(p + 35) = (sbyte)(src.BWednesday ? 1 : 0);
@@ -224,4 +225,5 @@ unsafe partial class Module1
 
       return t;
     }
+}
 }

@@ -9,8 +9,6 @@ using GalleRex.QD81DL96.HSDLUtil.StructureDefine;
 using GalleRex.QD81DL96.HSDLUtil.Excel;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
-using GalleRex.QD81DL96.HSDLUtil.StructureDefine.Client;
-using UNITMANAGECLIENT;
 using GalleRex.QD81DL96.HSDLUtilBase;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
@@ -49,7 +47,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         {
             DataManager dataManager = DataManager.GetInstance();
 
-            if (DataManagerStatusType.NOT_CONFIRMED_STATUS == dataManager.Status)
+            if (DataManagerStatusType.Changing == dataManager.Status)
             {
                 // 未コミット状態でシリアライズすると矛盾が残っている可能性あり
                 dataManager.AddAssertInfo(new AssertInfo("DataManager",
@@ -1971,7 +1969,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                 else
                 {
                     logAllList[i] = this.GetSameSendLoggingIndexs(
-                        SettingType.LOGGING_SETTING, i);
+                        SettingType.Logging, i);
                     logAllList[i].Add(i);
                 }
             }
@@ -1989,7 +1987,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                 else
                 {
                     logAllList[i + offset] = this.GetSameSendLoggingIndexs(
-                        SettingType.EVENT_SETTING, i);
+                        SettingType.Event, i);
 
                     // 設定のインデックスを戻しておく
                     logAllList[i + offset].Add(i + SIZEDEFINE.LOGGING_SETTING_SIZE);
@@ -2009,7 +2007,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                 else
                 {
                     logAllList[i + offset] = this.GetSameSendLoggingIndexs(
-                        SettingType.REPORT_SETTING, i);
+                        SettingType.Report, i);
 
                     // 設定のインデックスを戻しておく
                     logAllList[i + offset].Add(i + SIZEDEFINE.LOGGING_SETTING_SIZE
@@ -2199,13 +2197,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             switch (scanType)
             {
-                case (ScanType.ALL):
+                case (ScanType.All):
                     this.SynchroSendGroupNumberCalcForScanAll();
                     break;
-                case (ScanType.ONE):
+                case (ScanType.One):
                     this.SynchroSendGroupNumberCalcForScanOne();
                     break;
-                case (ScanType.TRIGGER):
+                case (ScanType.Trigger):
                     this.SynchroSendGroupNumberCalcForScanTrigger();
                     break;
                 default:
@@ -2235,7 +2233,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             switch (settingType)
             {
                 // ロギング
-                case (SettingType.LOGGING_SETTING):
+                case (SettingType.Logging):
                     {
                         // 現在の同時刻順送信判定対象のロギング設定
                         LoggingSettingData current =
@@ -2247,13 +2245,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                         }
 
                         // 通常データロギングで周期グループを持たない（時刻情報を持っていない）
-                        if (current.LoggingTypeData.LoggingType == LoggingType.GENERAL)
+                        if (current.LoggingTypeData.LoggingType == LoggingType.Always)
                         {
                             return new List<int>();
                         }
                         // トリガロギング
                         else if (current.LoggingTypeData.LoggingType ==
-                            LoggingType.TRIGGER)
+                            LoggingType.Trigger)
                         {
                             // 【単一条件】のインデックスの生成
                             List<int> targetSettingList = new List<int>();
@@ -2269,7 +2267,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
                                     // イベント
                                     if (compareData.TriggerConditionType ==
-                                        TriggerConditionType.EVENT)
+                                        TriggerConditionType.Event)
                                     {
                                         // 単一条件のイベント設定インデックス
                                         int eventIndex =
@@ -2292,8 +2290,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                             else
                             {
                                 // 複数条件全てを参照する場合は回帰プロセスが必要
-                                if ((current.LoggingTriggerData.ComplexType == ComplexType.COMPLEX) &&
-                                    (current.LoggingTriggerData.CombinationType == CombinationType.ALL) &&
+                                if ((current.LoggingTriggerData.ComplexType == ComplexType.Compare) &&
+                                    (current.LoggingTriggerData.CombinationType == CombinationType.And) &&
                                     (null != current.LoggingTriggerData.ConditionCompareDataArray))
                                 {
                                     for (int first = 0;
@@ -2309,7 +2307,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
                                             // イベント
                                             if (compareData.TriggerConditionType ==
-                                                TriggerConditionType.EVENT)
+                                                TriggerConditionType.Event)
                                             {
                                                 // 単一条件のイベント設定インデックス
                                                 int eventIndex =
@@ -2332,7 +2330,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     break;
 
                 // イベント
-                case (SettingType.EVENT_SETTING):
+                case (SettingType.Event):
                     {
                         EventSettingData current =
                             dataManager.SettingData.EventSettingDataArray[index];
@@ -2347,7 +2345,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     }
 
                 // レポート
-                case (SettingType.REPORT_SETTING):
+                case (SettingType.Report):
                     {
                         // 現在の同時刻順送信判定対象のレポート設定
                         ReportSettingData current =
@@ -2371,7 +2369,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                                     current.ReportLayoutDataArray[i].LoggingLayoutData;
                                 if (null != logging)
                                 {
-                                    if (ReportSettingType.LOGGING ==
+                                    if (ReportSettingType.Logging ==
                                         current.ReportLayoutDataArray[i].ReportSettingType)
                                     {
                                         // ロギング設定のインデックスはそのままに
@@ -2381,7 +2379,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                                             allList.Add(num);
                                         }
                                     }
-                                    else if (ReportSettingType.EVENT ==
+                                    else if (ReportSettingType.Event ==
                                         current.ReportLayoutDataArray[i].ReportSettingType)
                                     {
                                         int num = logging.ILoggingNum;
@@ -2409,7 +2407,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
                                 // イベント設定
                                 if (compareData.TriggerConditionType ==
-                                    TriggerConditionType.EVENT)
+                                    TriggerConditionType.Event)
                                 {
                                     // 単一条件のイベント設定インデックス
                                     int eventIndex =
@@ -2427,7 +2425,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                                 // ロギングのトリガ
                                 // 未設定は番号に－１をセットする
                                 else if (compareData.TriggerConditionType ==
-                                    TriggerConditionType.LGG_TRG)
+                                    TriggerConditionType.Logging)
                                 {
                                     // 単一条件のロギング設定インデックス
                                     int triggerIndex =
@@ -2447,8 +2445,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                         else
                         {
                             // 複数条件全てを参照する場合は回帰プロセスが必要
-                            if ((current.ReportTriggerData.ComplexType == ComplexType.COMPLEX) &&
-                                (current.ReportTriggerData.CombinationType == CombinationType.ALL) &&
+                            if ((current.ReportTriggerData.ComplexType == ComplexType.Compare) &&
+                                (current.ReportTriggerData.CombinationType == CombinationType.And) &&
                                 (null != current.ReportTriggerData.ConditionCompareDataArray))
                             {
                                 for (int first = 0;
@@ -2464,7 +2462,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
                                         // イベント設定
                                         if (compareData.TriggerConditionType ==
-                                            TriggerConditionType.EVENT)
+                                            TriggerConditionType.Event)
                                         {
                                             // 単一条件のイベント設定インデックス
                                             int eventIndex =
@@ -2479,7 +2477,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                                         // ロギングのトリガ
                                         // 未設定は番号に－１をセットする
                                         else if (compareData.TriggerConditionType ==
-                                            TriggerConditionType.LGG_TRG)
+                                            TriggerConditionType.Logging)
                                         {
                                             // 単一条件のロギング設定インデックス
                                             int triggerIndex =
@@ -2527,7 +2525,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                 else
                 {
                     logAllList[i] = this.GetCheckIntervalIndexs(
-                        SettingType.LOGGING_SETTING, i);
+                        SettingType.Logging, i);
                     logAllList[i].Add(i);
                 }
             }
@@ -2545,7 +2543,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                 else
                 {
                     logAllList[i + offset] = this.GetCheckIntervalIndexs(
-                        SettingType.EVENT_SETTING, i);
+                        SettingType.Event, i);
 
                     // 設定のインデックスを戻しておく
                     logAllList[i + offset].Add(i + SIZEDEFINE.LOGGING_SETTING_SIZE);
@@ -2565,7 +2563,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                 else
                 {
                     logAllList[i + offset] = this.GetCheckIntervalIndexs(
-                        SettingType.REPORT_SETTING, i);
+                        SettingType.Report, i);
 
                     // 設定のインデックスを戻しておく
                     logAllList[i + offset].Add(i + SIZEDEFINE.LOGGING_SETTING_SIZE
@@ -2701,7 +2699,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             switch (settingType)
             {
                 // ロギング
-                case (SettingType.LOGGING_SETTING):
+                case (SettingType.Logging):
                     {
                         // 現在の同時刻順送信判定対象のロギング設定
                         LoggingSettingData current =
@@ -2713,13 +2711,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                         }
 
                         // 通常データロギングで周期グループを持たない（時刻情報を持っていない）
-                        if (current.LoggingTypeData.LoggingType == LoggingType.GENERAL)
+                        if (current.LoggingTypeData.LoggingType == LoggingType.Always)
                         {
                             return new List<int>();
                         }
                         // トリガロギング
                         else if (current.LoggingTypeData.LoggingType ==
-                            LoggingType.TRIGGER)
+                            LoggingType.Trigger)
                         {
                             // 【単一条件】のインデックスの生成
                             List<int> targetSettingList = new List<int>();
@@ -2735,7 +2733,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
                                     // イベント
                                     if (compareData.TriggerConditionType ==
-                                        TriggerConditionType.EVENT)
+                                        TriggerConditionType.Event)
                                     {
                                         // 単一条件のイベント設定インデックス
                                         int eventIndex =
@@ -2758,8 +2756,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                             else
                             {
                                 // 複数条件全てを参照する場合は回帰プロセスが必要
-                                if ((current.LoggingTriggerData.ComplexType == ComplexType.COMPLEX) &&
-                                    (current.LoggingTriggerData.CombinationType == CombinationType.ALL) &&
+                                if ((current.LoggingTriggerData.ComplexType == ComplexType.Compare) &&
+                                    (current.LoggingTriggerData.CombinationType == CombinationType.And) &&
                                     (null != current.LoggingTriggerData.ConditionCompareDataArray))
                                 {
                                     for (int first = 0;
@@ -2775,7 +2773,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
                                             // イベント
                                             if (compareData.TriggerConditionType ==
-                                                TriggerConditionType.EVENT)
+                                                TriggerConditionType.Event)
                                             {
                                                 // 単一条件のイベント設定インデックス
                                                 int eventIndex =
@@ -2798,7 +2796,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     break;
 
                 // イベント
-                case (SettingType.EVENT_SETTING):
+                case (SettingType.Event):
                     {
                         EventSettingData current =
                             dataManager.SettingData.EventSettingDataArray[index];
@@ -2813,7 +2811,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     }
 
                 // レポート
-                case (SettingType.REPORT_SETTING):
+                case (SettingType.Report):
                     {
                         // 現在の同時刻順送信判定対象のレポート設定
                         ReportSettingData current =
@@ -2838,7 +2836,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
                                 // イベント設定
                                 if (compareData.TriggerConditionType ==
-                                    TriggerConditionType.EVENT)
+                                    TriggerConditionType.Event)
                                 {
                                     // 単一条件のイベント設定インデックス
                                     int eventIndex =
@@ -2856,7 +2854,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                                 // ロギングのトリガ
                                 // 未設定は番号に－１をセットする
                                 else if (compareData.TriggerConditionType ==
-                                    TriggerConditionType.LGG_TRG)
+                                    TriggerConditionType.Logging)
                                 {
                                     // 単一条件のロギング設定インデックス
                                     int triggerIndex =
@@ -2876,8 +2874,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                         else
                         {
                             // 複数条件全てを参照する場合は回帰プロセスが必要
-                            if ((current.ReportTriggerData.ComplexType == ComplexType.COMPLEX) &&
-                                (current.ReportTriggerData.CombinationType == CombinationType.ALL) &&
+                            if ((current.ReportTriggerData.ComplexType == ComplexType.Compare) &&
+                                (current.ReportTriggerData.CombinationType == CombinationType.And) &&
                                 (null != current.ReportTriggerData.ConditionCompareDataArray))
                             {
                                 for (int first = 0;
@@ -2893,7 +2891,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
                                         // イベント設定
                                         if (compareData.TriggerConditionType ==
-                                            TriggerConditionType.EVENT)
+                                            TriggerConditionType.Event)
                                         {
                                             // 単一条件のイベント設定インデックス
                                             int eventIndex =
@@ -2908,7 +2906,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                                         // ロギングのトリガ
                                         // 未設定は番号に－１をセットする
                                         else if (compareData.TriggerConditionType ==
-                                            TriggerConditionType.LGG_TRG)
+                                            TriggerConditionType.Logging)
                                         {
                                             // 単一条件のロギング設定インデックス
                                             int triggerIndex =
@@ -2977,7 +2975,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
                     switch (layoutData.ReportSettingType)
                     {
-                        case ReportSettingType.LOGGING:
+                        case ReportSettingType.Logging:
                             {
                                 // 範囲外アクセス
                                 if (loggingNum < 0 || loggingSettingData.Length <= loggingNum) { continue; }
@@ -2989,7 +2987,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                                 break;
                             }
 
-                        case ReportSettingType.EVENT:
+                        case ReportSettingType.Event:
                             if (loggingNum >= 0 && eventSettingData.Length > loggingNum)
                             {
                                 EventSettingData setting = eventSettingData[loggingNum];
@@ -3032,23 +3030,23 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                         // 左辺
                         ExDeviceInfo l = DataManager.GetExDeviceInfo(
                                 cond.MonitoringData1.DeviceData.StrDeviceStart,
-                                ExEventDeviceType.LIDX52Q);
+                                ExEventDeviceType.Monitoring);
 
                         // 比較抜きにしてリストに登録
                         resultList.Add(l);
                         // 番号とデバイス紐付け用
                         resultExCondInfoList.Add(new ExEventConditionInfo
-                            ((short)offset, ExEventMonitoringConditionType.LIDLEFT));
+                            ((short)offset, ExEventMonitoringConditionType.Condition1));
 
                         // 右辺
                         ExDeviceInfo r = DataManager.GetExDeviceInfo(
                             cond.MonitoringData2.DeviceData.StrDeviceStart,
-                            ExEventDeviceType.LIDX52Q);
+                            ExEventDeviceType.Monitoring);
                         // 比較抜きにしてリストに登録
                         resultList.Add(r);
                         // 番号とデバイス紐付け用
                         resultExCondInfoList.Add(new ExEventConditionInfo((short)offset,
-                            ExEventMonitoringConditionType.LIDRIGHT));
+                            ExEventMonitoringConditionType.Condition2));
 
                         offset++;
                     }

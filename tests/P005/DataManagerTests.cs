@@ -124,5 +124,33 @@ namespace HSDL.Tests.P005
             Assert.IsType<SaveFileNameFormatCheckQuotationRequiredError>(DataManager.CheckSaveFileNameFormat("LOG_YYYY").ErrorList[0]);
             Assert.IsType<SaveFileNameFormatCheckQuotationConsistencyError>(DataManager.CheckSaveFileNameFormat("\"LOG_YYYY").ErrorList[0]);
         }
+
+        [Fact]
+        public void ContinuousDevicesMustFollowOn()
+        {
+            DataManager dataManager = Fresh();
+            dataManager.StartChange();
+            SettingData settingData = dataManager.SettingData;
+            LoggingSettingData logging = new LoggingSettingData();
+            string[] devices = { "D100", "D101", "D103" };
+            for (int i = 0; i < devices.Length; i++)
+            {
+                DeviceData deviceData = new DeviceData();
+                deviceData.DeviceDataType = DeviceDataType.Logging;
+                deviceData.StrDeviceStart = devices[i];
+                deviceData.DataType = DataType.Int;
+                deviceData.ISize = 1;
+                logging.DeviceDataArray[i] = deviceData;
+                logging.LoggingDeviceData.IDeviceDataIndexArray[i] = i;
+            }
+            settingData.LoggingSettingDataArray[0] = logging;
+            dataManager.SettingData = settingData;
+
+            DataManagerCheckResult result = DataManager.CheckDeviceContinuous(SettingType.Logging, 0);
+            DeviceContinuousCheckNotContinuousError error = Assert.IsType<DeviceContinuousCheckNotContinuousError>(Assert.Single(result.ErrorList));
+            Assert.Equal(1, error.Index1);
+            Assert.Equal(2, error.Index2);
+            dataManager.Rollback();
+        }
     }
 }

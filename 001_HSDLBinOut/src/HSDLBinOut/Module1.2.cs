@@ -2,6 +2,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer1;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal partial class Module1
 {
@@ -21,7 +22,7 @@ internal partial class Module1
         {
             filterDetailData = new FilterDetailData();
             filterDetailData.FilterType = (GalleRex.QD81DL96.HSDLUtil.Data.Common.FilterType)(*((sbyte*)t + 1));
-            filterDetailData.ConditionData = ReadConditionData((_CONDITIONDATASTRUCT*)((byte*)t + 2));
+            filterDetailData.ConditionData = GetConditionData((_CONDITIONDATASTRUCT*)((byte*)t + 2));
             byte num = (*((sbyte*)t + 33) != 0 ? (byte)1 : (byte)0);
             filterDetailData.BMonday = (bool)(num != 0);
             byte num1 = (*((sbyte*)t + 34) != 0 ? (byte)1 : (byte)0);
@@ -81,7 +82,7 @@ internal partial class Module1
         _LOGGINGFILTERDATASTRUCTPointer = (_LOGGINGFILTERDATASTRUCT*)((byte*)t + 2);
         do
         {
-            WriteFilterDetailData((_FILTERDETAILDATASTRUCT*)_LOGGINGFILTERDATASTRUCTPointer, loggingFilterDatum.FilterDetailDataArray[num]);
+            uy((_FILTERDETAILDATASTRUCT*)_LOGGINGFILTERDATASTRUCTPointer, loggingFilterDatum.FilterDetailDataArray[num]);
             num++;
             _LOGGINGFILTERDATASTRUCTPointer = (_LOGGINGFILTERDATASTRUCT*)((byte*)_LOGGINGFILTERDATASTRUCTPointer + 56);
         }
@@ -110,7 +111,7 @@ internal partial class Module1
                 _LOGGINGFILTERDATASTRUCTPointer = (_LOGGINGFILTERDATASTRUCT*)((byte*)t + 2);
                 while (true)
                 {
-                    WriteFilterDetailData((_FILTERDETAILDATASTRUCT*)_LOGGINGFILTERDATASTRUCTPointer, src.FilterDetailDataArray[num2]);
+                    uy((_FILTERDETAILDATASTRUCT*)_LOGGINGFILTERDATASTRUCTPointer, src.FilterDetailDataArray[num2]);
                     num2++;
                     _LOGGINGFILTERDATASTRUCTPointer = (_LOGGINGFILTERDATASTRUCT*)((byte*)_LOGGINGFILTERDATASTRUCTPointer + 56);
                     if (num2 >= 8)
@@ -189,15 +190,15 @@ internal partial class Module1
         *((sbyte*)t + 1) = (sbyte)(loggingCsvDatum.BDateFormat ? 1 : 0);
         Module1.WriteCString((CString*)((byte*)t + 2), loggingCsvDatum.StrDateTitle);
         LoggingIntervalData loggingIntervalData = CSettingBinary.loggingSettingData.LoggingIntervalData;
-        if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.MILLISECOND)
+        if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed)
         {
             Module1.WriteCString((CString*)((byte*)t + 34), "YYYY/MM/DD hh:mm:ss.sss");
         }
-        else if (loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.UNIT_100MS)
+        else if (loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Interval)
         {
             Module1.WriteCString((CString*)((byte*)t + 34), "YYYY/MM/DD hh:mm:ss.s");
         }
-        else if (loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.UNIT_SECOND)
+        else if (loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Second)
         {
             Module1.WriteCString((CString*)((byte*)t + 34), "YYYY/MM/DD hh:mm:ss");
         }
@@ -219,12 +220,12 @@ internal partial class Module1
                 Module1.WriteCString((CString*)((byte*)t + 34), src.StrDateFormat);
             }
         }
-        if (CSettingBinary._setttingType != SettingType.NORMAL)
+        if (CSettingBinary._setttingType != SettingType.Logging)
         {
             AssertInfo assertInfo = new AssertInfo("LOGGINGCSVDATASTRUCT", "this setting is Trigger ", "", "not logging");
             DataManager.GetInstance().AddAssertInfo(assertInfo);
         }
-        else if (CSettingBinary.loggingSettingData.LoggingTypeData.LoggingType == LoggingType.TRIGGER)
+        else if (CSettingBinary.loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger)
         {
             *((sbyte*)t + 66) = (sbyte)(src.BTriggerOutput ? 1 : 0);
             if (src.BTriggerOutput)
@@ -305,7 +306,7 @@ internal partial class Module1
         *(int*)((byte*)t + 33) = loggingSaveDatum.ILineSize;
         *(int*)((byte*)t + 37) = loggingSaveDatum.IFileSize;
         _LOGGINGSAVEDATASTRUCT* _LOGGINGSAVEDATASTRUCTPointer = (_LOGGINGSAVEDATASTRUCT*)((byte*)t + 41);
-        WriteSimpleConditionData((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)_LOGGINGSAVEDATASTRUCTPointer, loggingSaveDatum.SimpleConditionData);
+        SetTriggerConditionCompareStruct((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)_LOGGINGSAVEDATASTRUCTPointer, loggingSaveDatum.SimpleConditionData);
         *((sbyte*)t + 110) = (sbyte)(loggingSaveDatum.SaveFileNameData.BAddName ? 1 : 0);
         *((sbyte*)t + 111) = 0;
         *((sbyte*)t + 112) = 0;
@@ -338,7 +339,7 @@ internal partial class Module1
         }
         if (src.BFileChangeCondition)
         {
-            WriteSimpleConditionData((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)_LOGGINGSAVEDATASTRUCTPointer, src.SimpleConditionData);
+            SetTriggerConditionCompareStruct((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)_LOGGINGSAVEDATASTRUCTPointer, src.SimpleConditionData);
         }
         *((sbyte*)t + 110) = (sbyte)(src.SaveFileNameData.BAddName ? 1 : 0);
         *(int*)((byte*)t + 113) = src.IFileCount;
@@ -360,7 +361,7 @@ internal partial class Module1
         loggingSaveDatum.BFileChangeTriggerLogging = (bool)(num3 != 0);
         loggingSaveDatum.ILineSize = *(int*)((byte*)t + 33);
         loggingSaveDatum.IFileSize = *(int*)((byte*)t + 37);
-        loggingSaveDatum.SimpleConditionData = ReadSimpleConditionData((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)((byte*)t + 41));
+        loggingSaveDatum.SimpleConditionData = GetTriggerConditionCompareData((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)((byte*)t + 41));
         byte num4 = (*((sbyte*)t + 110) != 0 ? (byte)1 : (byte)0);
         loggingSaveDatum.SaveFileNameData.BAddName = (bool)(num4 != 0);
         loggingSaveDatum.SaveFileNameData.BAddDate = false;
@@ -397,4 +398,5 @@ internal partial class Module1
         }
         return t;
     }
+}
 }

@@ -13,6 +13,7 @@ using EVENTCSVDATASTRUCT = GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFil
 using EVENTBINARYDATASTRUCT = GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer1._EVENTBINARYDATASTRUCT;
 using EVENTSAVEDATASTRUCT = GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer1._EVENTSAVEDATASTRUCT;
 using TRIGGERCONDITIONCOMPAREDATASTRUCT = GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer1._TRIGGERCONDITIONCOMPAREDATASTRUCT;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal unsafe partial class Module1
 {
@@ -56,12 +57,12 @@ internal unsafe partial class Module1
 
         for (int i = 0; i < 3; ++i)
         {
-            um((CONDITIONDATASTRUCT*)((sbyte*)t + 299 + (31 * i)), data.ConditionCountDataArray[i]);
+            SetConditionStruct((CONDITIONDATASTRUCT*)((sbyte*)t + 299 + (31 * i)), data.ConditionCountDataArray[i]);
         }
 
         for (int i = 0; i < 4; ++i)
         {
-            uq((CONDITIONORDERDATASTRUCT*)((sbyte*)t + 392 + (36 * i)), data.ConditionOrderDataArray[i]);
+            SetConditionOrderStruct((CONDITIONORDERDATASTRUCT*)((sbyte*)t + 392 + (36 * i)), data.ConditionOrderDataArray[i]);
         }
 
         xi((hg*)((sbyte*)t + 1), src.StrEventName);
@@ -81,28 +82,28 @@ internal unsafe partial class Module1
             ((sbyte*)t)[137] = (sbyte)src.ComplexType;
             switch (src.ComplexType)
             {
-                case ComplexType.COMBINATION:
+                case ComplexType.Compare:
                     ((sbyte*)t)[138] = (sbyte)src.CombinationType;
                     for (int i = 0; i < 4; ++i)
                     {
                         vq((EVENTCONDITIONCOMPAREDATASTRUCT*)((sbyte*)t + 147 + (38 * i)), src.ConditionCompareDataArray[i]);
                     }
                     break;
-                case ComplexType.COUNT:
+                case ComplexType.Count:
                     ((sbyte*)t)[139] = (sbyte)src.CountType;
                     ((sbyte*)t)[140] = (sbyte)src.CountConditionType;
                     *(int*)((sbyte*)t + 141) = src.ICount;
                     for (int i = 0; i < 3; ++i)
                     {
-                        um((CONDITIONDATASTRUCT*)((sbyte*)t + 299 + (31 * i)), src.ConditionCountDataArray[i]);
+                        SetConditionStruct((CONDITIONDATASTRUCT*)((sbyte*)t + 299 + (31 * i)), src.ConditionCountDataArray[i]);
                     }
                     break;
-                case ComplexType.ORDER:
+                case ComplexType.Order:
                     ((sbyte*)t)[145] = (sbyte)src.OrderType;
                     ((sbyte*)t)[146] = (sbyte)(src.BTimeout ? 1 : 0);
                     for (int i = 0; i < 4; ++i)
                     {
-                        uq((CONDITIONORDERDATASTRUCT*)((sbyte*)t + 392 + (36 * i)), src.ConditionOrderDataArray[i]);
+                        SetConditionOrderStruct((CONDITIONORDERDATASTRUCT*)((sbyte*)t + 392 + (36 * i)), src.ConditionOrderDataArray[i]);
                     }
                     //先頭の条件式のタイムアウトは初期値
                     ConditionOrderData order = new ConditionOrderData();
@@ -153,7 +154,7 @@ internal unsafe partial class Module1
 
         for (int i = 0; i < 3; ++i)
         {
-            dat.ConditionCountDataArray[i] = un(ppt);
+            dat.ConditionCountDataArray[i] = GetConditionData(ppt);
             ppt = (CONDITIONDATASTRUCT*)((sbyte*)ppt + 31);
         }
 
@@ -168,7 +169,7 @@ internal unsafe partial class Module1
             else
             {
                 ConditionOrderData con = new ConditionOrderData();     //条件式
-                con.ConditionData = un((CONDITIONDATASTRUCT*)((sbyte*)ppp - 31));
+                con.ConditionData = GetConditionData((CONDITIONDATASTRUCT*)((sbyte*)ppp - 31));
                 con.ITimeout = *(int*)ppp;
                 dat.ConditionOrderDataArray[i] = con;
             }
@@ -219,7 +220,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            ((sbyte*)t)[0] = (sbyte)ExeType.NONE;
+            ((sbyte*)t)[0] = (sbyte)ExeType.NotExe;
         }
 
         return t;
@@ -251,7 +252,7 @@ internal unsafe partial class Module1
 
         for (int i = 0; i < 8; i++)
         {
-            dat.FilterDetailDataArray[i] = uz((FILTERDETAILDATASTRUCT*)(p + i * 56));
+            dat.FilterDetailDataArray[i] = ReadFilterDetailData((FILTERDETAILDATASTRUCT*)(p + i * 56));
         }
         return dat;
     }
@@ -268,17 +269,17 @@ internal unsafe partial class Module1
         xi((hg*)((sbyte*)t + 1), event_tmp.StrDateTitle);
 
         EventIntervalData intervalData = CSettingBinary.eventSettingData.EventIntervalData;
-        if (intervalData.EventIntervalType == EventIntervalType.LESS_THAN_1_SEC)
+        if (intervalData.EventIntervalType == EventIntervalType.HighSpeed)
         {
             xi((hg*)((sbyte*)t + 33), "YYYY/MM/DD hh:mm:ss.sss");
         }
         else
         {
-            if (intervalData.EventGeneralUnitType == EventGeneralUnitType.TENTH_SECOND)
+            if (intervalData.EventGeneralUnitType == EventGeneralUnitType.Interval)
             {
                 xi((hg*)((sbyte*)t + 33), "YYYY/MM/DD hh:mm:ss.s");
             }
-            else if (intervalData.EventGeneralUnitType == EventGeneralUnitType.SECOND)
+            else if (intervalData.EventGeneralUnitType == EventGeneralUnitType.Second)
             {
                 xi((hg*)((sbyte*)t + 33), "YYYY/MM/DD hh:mm:ss");
             }
@@ -347,7 +348,7 @@ internal unsafe partial class Module1
         *(int*)((sbyte*)t + 37) = event_tmp.IFileSize;
 
         TRIGGERCONDITIONCOMPAREDATASTRUCT* pt = (TRIGGERCONDITIONCOMPAREDATASTRUCT*)((sbyte*)t + 41);
-        uo(pt, event_tmp.SimpleConditionData);
+        SetTriggerConditionCompareStruct(pt, event_tmp.SimpleConditionData);
 
         ((sbyte*)t)[110] = (sbyte)(event_tmp.SaveFileNameData.BAddName ? 1 : 0);
         ((sbyte*)t)[111] = (sbyte)0;
@@ -379,7 +380,7 @@ internal unsafe partial class Module1
         }
         if (src.BFileChangeCondition)
         {
-            uo(pt, src.SimpleConditionData);
+            SetTriggerConditionCompareStruct(pt, src.SimpleConditionData);
         }
 
         ((sbyte*)t)[110] = (sbyte)(src.SaveFileNameData.BAddName ? 1 : 0);
@@ -399,7 +400,7 @@ internal unsafe partial class Module1
         dat.BFileChangeCondition = ((sbyte*)t)[32] == 3 ? true : false;
         dat.ILineSize = *(int*)((sbyte*)t + 33);
         dat.IFileSize = *(int*)((sbyte*)t + 37);
-        dat.SimpleConditionData = up((TRIGGERCONDITIONCOMPAREDATASTRUCT*)((sbyte*)t + 41));
+        dat.SimpleConditionData = GetTriggerConditionCompareData((TRIGGERCONDITIONCOMPAREDATASTRUCT*)((sbyte*)t + 41));
         dat.SaveFileNameData.BAddName = (((sbyte*)t)[110] == 0 ? 0 : 1) != 0;
         dat.SaveFileNameData.BAddDate = false;
         dat.SaveFileNameData.BAddTime = false;
@@ -411,4 +412,5 @@ internal unsafe partial class Module1
 
     #endregion
 
+}
 }

@@ -5,6 +5,7 @@ using System;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine;
 using GalleRex.QD81DL96.HSDLUtil.Data;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal partial class Module1
 {
@@ -20,7 +21,7 @@ internal partial class Module1
         xi(((hg*)((long)t + 65)), src.StrLoginUserName);
         xo(((hj*)((long)t + 97)), src.StrLoginPassword);
         xm(((hi*)((long)t + 113)), src.StrDirectry);
-        if ((src.FtpModeType == FtpModeType.Active))
+        if ((src.FtpModeType == FtpModeType.Port))
         {
             *((sbyte*)t + 177) = ((sbyte)(1));
         }
@@ -67,11 +68,11 @@ internal partial class Module1
         }
         while ((i < 16));
         xm(((hi*)((long)t + 4624)), src.StrSmtpServerName);
-        if ((src.ISmtpPortType == SmtpPortType.Port_25))
+        if ((src.ISmtpPortType == SmtpPortType.Normal))
         {
             *((int*)((long)t + 4688)) = 25;
         }
-        else if ((src.ISmtpPortType == SmtpPortType.Port_587))
+        else if ((src.ISmtpPortType == SmtpPortType.Submission))
         {
             *((int*)((long)t + 4688)) = 587;
         }
@@ -85,7 +86,7 @@ internal partial class Module1
         xi(((hg*)((long)t + 4758)), src.StrUserName);
         xo(((hj*)((long)t + 4790)), src.StrPassword);
         xm(((hi*)((long)t + 4806)), src.StrPopServerName);
-        if ((src.IPopPortType == PopPortType.Port_110))
+        if ((src.IPopPortType == PopPortType.Normal))
         {
             *((int*)((long)t + 4870)) = 110;
         }
@@ -149,14 +150,14 @@ internal partial class Module1
     internal static unsafe tagSystemSettingData* ConvertSystemSettingData(tagSystemSettingData* t, SystemSettingData src)
     {
         *((int*)t) = DataManager.GetInstance().ProjectFileHeaderData.ICodePage;
-        abr(((tagNetworkData*)((long)t + 4100)), src.NetworkData);
-        abu(((tagTimeData*)((long)t + 4197)), src.TimeData);
+        WriteNetworkData(((tagNetworkData*)((long)t + 4100)), src.NetworkData);
+        WriteTimeData(((tagTimeData*)((long)t + 4197)), src.TimeData);
         {
             int i = 0;
             tagSystemSettingData* p = ((tagSystemSettingData*)((long)t + 4235));
             do
             {
-                abv(((tagAccessCpuData*)p), src.AccessCpuDataArray[i]);
+                WriteAccessCpuData(((tagAccessCpuData*)p), src.AccessCpuDataArray[i]);
                 i++;
                 p = ((tagSystemSettingData*)((long)p + 59));
             }
@@ -199,7 +200,7 @@ internal partial class Module1
     internal static unsafe _OUTPUTBITTYPEDATASTRUCT* ConvertOutputBitTypeData(_OUTPUTBITTYPEDATASTRUCT* t, OutputTypeData src)
     {
         *((sbyte*)t) = ((sbyte)(src.BitOutputType));
-        if ((src.BitOutputType == BitOutputType.Free))
+        if ((src.BitOutputType == BitOutputType.Specify))
         {
             xo(((hj*)((long)t + 1)), src.StrOn);
             xo(((hj*)((long)t + 17)), src.StrOff);
@@ -232,7 +233,7 @@ internal partial class Module1
         xo(((hj*)((long)t + 33)), src.StrDeviceStart);
         *((sbyte*)t + 49) = ((sbyte)(src.IAccessCpuIndex));
         *((sbyte*)t + 50) = ((sbyte)(src.DataType));
-        if (((src.DataType != DataType.String) && (src.DataType != DataType.Unicode)))
+        if (((src.DataType != DataType.String) && (src.DataType != DataType.String)))
         {
             *((short*)((long)t + 51)) = 0;
         }
@@ -240,7 +241,7 @@ internal partial class Module1
         {
             *((short*)((long)t + 51)) = ((short)(src.ISize));
         }
-        if ((src.DataType == DataType.BitDevice))
+        if ((src.DataType == DataType.Bit))
         {
             ConvertOutputBitTypeData(((_OUTPUTBITTYPEDATASTRUCT*)((long)t + 53)), src.OutputTypeData);
         }
@@ -305,7 +306,7 @@ internal partial class Module1
             return t;
         }
         *((sbyte*)t) = 1;
-        if ((src.CompareType == CompareType.Device))
+        if ((src.CompareType == CompareType.Compare))
         {
             if ((src.IDeviceDataIndex == -1))
             {
@@ -314,13 +315,13 @@ internal partial class Module1
         }
         else
         {
-            if (((src.CompareType == CompareType.DeviceValueChanged) && (src.IDeviceDataValueChangedIndex == -1)))
+            if (((src.CompareType == CompareType.ValueChanged) && (src.IDeviceDataValueChangedIndex == -1)))
             {
                 return t;
             }
         }
         *((short*)((long)t + 1)) = ((short)(src.IDeviceDataIndex));
-        if ((src.CompareType == CompareType.Device))
+        if ((src.CompareType == CompareType.Compare))
         {
             if ((src.CompareTargetType == CompareTargetType.Constant))
             {
@@ -336,9 +337,9 @@ internal partial class Module1
             *((sbyte*)t + 3) = 2;
         }
         *((sbyte*)t + 4) = ((sbyte)(src.CompareConditionType));
-        if ((src.CompareType == CompareType.Device))
+        if ((src.CompareType == CompareType.Compare))
         {
-            if ((src.CompareTargetType == CompareTargetType.Device))
+            if ((src.CompareTargetType == CompareTargetType.DeviceData))
             {
                 *((short*)((long)t + 5)) = ((short)(src.IDeviceDataTargetIndex));
             }
@@ -349,19 +350,19 @@ internal partial class Module1
                     CSettingBinary._setttingType));
                 switch (((SettingType)(CSettingBinary._setttingType)))
                 {
-                    case SettingType.LoggingSetting:
+                    case SettingType.Logging:
                         using (loggingSetting = new CSettingBinary())
                         {
                             dd = CSettingBinary.loggingSettingData.DeviceDataArray[src.IDeviceDataIndex];
                         }
                         break;
-                    case SettingType.EventSetting:
+                    case SettingType.Event:
                         using (eventSetting = new CSettingBinary())
                         {
                             dd = CSettingBinary.eventSettingData.DeviceDataArray[src.IDeviceDataIndex];
                         }
                         break;
-                    case SettingType.ReportSetting:
+                    case SettingType.Report:
                         using (reportSetting = new CSettingBinary())
                         {
                             dd = CSettingBinary.reportSettingData.DeviceDataArray[src.IDeviceDataIndex];
@@ -370,13 +371,13 @@ internal partial class Module1
                 }
                 Trace.WriteLine(string.Format("Device Get End.. [SettingType:{0}]",
                     CSettingBinary._setttingType));
-                if ((dd.DataType == DataType.Unicode))
+                if ((dd.DataType == DataType.String))
                 {
                     xo(((hj*)((long)t + 5)), src.StrValue);
                 }
-                else if ((dd.DataType == DataType.BitDevice))
+                else if ((dd.DataType == DataType.Bit))
                 {
-                    if ((src.BitValueType == BitValueType.BIT_ON))
+                    if ((src.BitValueType == BitValueType.On))
                     {
                         *((double*)((long)t + 5)) = 1;
                     }
@@ -391,11 +392,11 @@ internal partial class Module1
                     if (((src.CompareConditionType != CompareConditionType.LessThanOrEqual) && 
                         (src.CompareConditionType != CompareConditionType.GreaterThanOrEqual)))
                     {
-                        if ((src.CompareConditionType == CompareConditionType.InRange))
+                        if ((src.CompareConditionType == CompareConditionType.Equal))
                         {
                             *((double*)((long)t + 5)) = CSettingBinary.GetLowerValue(src.StrValue);
                         }
-                        else if ((src.CompareConditionType == CompareConditionType.OutOfRange))
+                        else if ((src.CompareConditionType == CompareConditionType.NotEqual))
                         {
                             *((double*)((long)t + 5)) = CSettingBinary.GetUpperValue(src.StrValue);
                         }
@@ -427,7 +428,7 @@ internal partial class Module1
                 }
             }
         }
-        else if ((src.CompareType == CompareType.DeviceValueChanged))
+        else if ((src.CompareType == CompareType.ValueChanged))
         {
             *((short*)((long)t + 1)) = ((short)(src.IDeviceDataValueChangedIndex));
         }
@@ -443,15 +444,15 @@ internal partial class Module1
         }
         *((sbyte*)t) = 1;
         *((sbyte*)t + 1) = (CSettingBinary.TriggerConditionTypeConvert(src.TriggerConditionType));
-        if ((src.TriggerConditionType == TriggerConditionType.Condition))
+        if ((src.TriggerConditionType == TriggerConditionType.Device))
         {
             ConvertConditionData(((_CONDITIONDATASTRUCT*)((long)t + 2)), src.ConditionData);
         }
-        else if ((src.TriggerConditionType == TriggerConditionType.ConstantInterval))
+        else if ((src.TriggerConditionType == TriggerConditionType.Cycle))
         {
             *((int*)((long)t + 23)) = src.IConstantInterval;
         }
-        else if ((src.TriggerConditionType == TriggerConditionType.SpecifiedTime))
+        else if ((src.TriggerConditionType == TriggerConditionType.Time))
         {
             *((int*)((long)t + 27)) = ((int)(src.MonthType));
             *((int*)((long)t + 31)) = ((int)(src.DayType));
@@ -459,7 +460,7 @@ internal partial class Module1
             *((int*)((long)t + 39)) = ((int)(src.MinuteType));
             *((int*)((long)t + 43)) = ((int)(src.SecondType));
         }
-        else if ((src.TriggerConditionType == TriggerConditionType.StateChanged))
+        else if ((src.TriggerConditionType == TriggerConditionType.Event))
         {
             *((int*)((long)t + 51)) = src.IEventSettingDataIndex;
             *((int*)((long)t + 55)) = src.IEventConditionDataIndex;
@@ -468,11 +469,11 @@ internal partial class Module1
         {
             *((int*)((long)t + 47)) = src.ILoggingSettingDataIndex;
         }
-        else if ((src.TriggerConditionType == TriggerConditionType.LoggingEnd))
+        else if ((src.TriggerConditionType == TriggerConditionType.Trigger))
         {
             *((int*)((long)t + 47)) = src.ILoggingSettingDataIndex;
         }
-        else if ((src.TriggerConditionType == TriggerConditionType.IntervalTime))
+        else if ((src.TriggerConditionType == TriggerConditionType.Interval))
         {
             int value;
 
@@ -516,4 +517,5 @@ internal partial class Module1
         *((int*)((long)t + 22)) = src.ITimeout;
         return t;
     }
+}
 }

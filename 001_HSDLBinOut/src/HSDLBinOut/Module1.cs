@@ -3,7 +3,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Code;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer1;
 
-namespace GalleRex.QD81DL96.HSDLUtil.HSDLBinOut
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 {
     partial class Module1
     {
@@ -136,37 +136,37 @@ namespace GalleRex.QD81DL96.HSDLUtil.HSDLBinOut
                 if (src.AccessCpuType == AccessCpuType.Other)
                 {
                     t->iOwnUnitType = (sbyte)src.OwnUnitType;
-                    if (src.OwnUnitType == OwnUnitType.Multiple)
+                    if (src.OwnUnitType == OwnUnitType.CclinkIe)
                     {
                         t->IOtherUnitNetworkNo = (ushort)src.IOtherUnitNetworkNo;
                         t->IOtherUnitStationNo = (ushort)src.IOtherUnitStationNo;
                     }
-                    else if (src.OwnUnitType == OwnUnitType.MultipleOverRelay)
+                    else if (src.OwnUnitType == OwnUnitType.Melsecnet)
                     {
                         t->IOtherUnitNetworkNo = (ushort)src.IOtherUnitNetworkNo;
                         t->IOtherUnitStationNo = (ushort)src.IOtherUnitStationNo;
                     }
-                    else if (src.OwnUnitType == OwnUnitType.CcLink)
+                    else if (src.OwnUnitType == OwnUnitType.CclinkField)
                     {
                         t->IOtherUnitNetworkNo = (ushort)src.IOtherUnitNetworkNo;
                         t->IOtherUnitStationNo = (ushort)src.IOtherUnitStationNo;
                     }
-                    else if (src.OwnUnitType == OwnUnitType.Can)
+                    else if (src.OwnUnitType == OwnUnitType.Cclink)
                     {
                         t->UiOwnUnitIo = (ushort)src.UiOwnUnitIo;
                         t->IOtherUnitStationNo = (ushort)src.IOtherUnitStationNo;
                     }
-                    else if (src.OwnUnitType == OwnUnitType.AnyNetWorkk)
+                    else if (src.OwnUnitType == OwnUnitType.Ethernet)
                     {
                         t->IOtherUnitNetworkNo = (ushort)src.IOtherUnitNetworkNo;
                         t->IOtherUnitStationNo = (ushort)src.IOtherUnitStationNo;
                     }
-                    else if (src.OwnUnitType == OwnUnitType.mCardNet)
+                    else if (src.OwnUnitType == OwnUnitType.Serial)
                     {
                         t->UiOwnUnitIo = (ushort)src.UiOwnUnitIo;
                         t->IOtherUnitStationNo = (ushort)src.IOtherUnitStationNo;
                     }
-                    else if (src.OwnUnitType == OwnUnitType.mOtherNLAN)
+                    else if (src.OwnUnitType == OwnUnitType.InternalEthernet)
                     {
                         IpAddressData tdip;
                         tdip = src.OtherUnitIpAddress;
@@ -175,7 +175,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.HSDLBinOut
 
                         t->iOtherUnitType = (sbyte)src.OtherUnitType;
 
-                        if (src.OtherUnitType == OtherUnitType.Other)
+                        if (src.OtherUnitType == OtherUnitType.Ethernet)
                         {
                             t->IOwnUnitStationNo = (ushort)src.IOwnUnitStationNo;
                             t->IOtherUnitNetworkNo = (ushort)src.IOtherUnitNetworkNo;
@@ -187,15 +187,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.HSDLBinOut
                     if (src.BRelay == true)
                     {
                         t->DifferentNetworkUnitType = (sbyte)src.DifferentNetworkUnitType;
-                        if (src.DifferentNetworkUnitType == DifferentNetworkUnitType.Can
-                             || src.DifferentNetworkUnitType == DifferentNetworkUnitType.mCardNet)
+                        if (src.DifferentNetworkUnitType == DifferentNetworkUnitType.Cclink
+                             || src.DifferentNetworkUnitType == DifferentNetworkUnitType.Serial)
                         {
                             t->UiDifferentNetworkUnitIo = (ushort)src.UiDifferentNetworkUnitIo;
                         }
-                        else if (src.DifferentNetworkUnitType == DifferentNetworkUnitType.Multiple
-                                 || src.DifferentNetworkUnitType == DifferentNetworkUnitType.MultipleOverRelay
-                                 || src.DifferentNetworkUnitType == DifferentNetworkUnitType.CcLink
-                                 || src.DifferentNetworkUnitType == DifferentNetworkUnitType.AnyNetWorkk)
+                        else if (src.DifferentNetworkUnitType == DifferentNetworkUnitType.CclinkIe
+                                 || src.DifferentNetworkUnitType == DifferentNetworkUnitType.Melsecnet
+                                 || src.DifferentNetworkUnitType == DifferentNetworkUnitType.CclinkField
+                                 || src.DifferentNetworkUnitType == DifferentNetworkUnitType.Ethernet)
                         {
                             t->IDifferentNetworkUnitNetworkNo = (ushort)src.IDifferentNetworkUnitNetworkNo;
                         }
@@ -432,7 +432,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.HSDLBinOut
                 t->iAuthenticationType = (sbyte)src.AuthenticationType;
                 TextEncode.DataToStructStr(t->szUserName, src.StrUserName);
                 TextEncode.DataToStructStr(t->szPassword, src.StrPassword);
-                if (src.AuthenticationType == AuthenticationType.Pop)
+                if (src.AuthenticationType == AuthenticationType.PopBeforSmtp)
                 {
                     TextEncode.DataToStructStr(t->szPopServerName, src.StrPopServerName);
                     t->iPopPortType = (sbyte)src.IPopPortType;

@@ -2,6 +2,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using Ver1 = GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer1;
 using Ver2 = GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer2;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal partial class Module1
 {
@@ -88,7 +89,7 @@ internal partial class Module1
         i = 0;
         do
         {
-            DeviceDataTostruct(pTagDeviceDataS, src.DeviceDataArray[i]);
+            SetDeviceData(pTagDeviceDataS, src.DeviceDataArray[i]);
             i = i + 1;
             pTagDeviceDataS = (Ver1._DEVICEDATASTRUCT*)((byte*)pTagDeviceDataS + 111);
 
@@ -109,7 +110,7 @@ internal partial class Module1
                         if (dd != null)
                         {
                             Ver1._OUTPUTTYPEDATASTRUCT* pOutputTypeData = (Ver1._OUTPUTTYPEDATASTRUCT*)((byte*)T + deviceDataIndex * 111 + 109);
-                            OutputTypeDataTostruct(pOutputTypeData, dd.OutputTypeData);
+                            SetOutputTypeData(pOutputTypeData, dd.OutputTypeData);
                         }
                     }
                 }
@@ -117,14 +118,14 @@ internal partial class Module1
             }
         }
 
-        ReportIntervalDataTostruct((Ver1._REPORTINTERVALDATASTRUCT*)((byte*)T + 28453), src.ReportIntervalData);
+        wi((Ver1._REPORTINTERVALDATASTRUCT*)((byte*)T + 28453), src.ReportIntervalData);
 
         // 帳票レイアウトデータ
         i = 0;
         Ver1._REPORTSETTINGDATASTRUCT* pTagReportSettingDataS = (Ver1._REPORTSETTINGDATASTRUCT*)((byte*)T + 28465);
         do
         {
-            ReportLayoutDataTostruct((Ver1._REPORTLAYOUTDATASTRUCT*)pTagReportSettingDataS, src.ReportLayoutDataArray[i]);
+            wo((Ver1._REPORTLAYOUTDATASTRUCT*)pTagReportSettingDataS, src.ReportLayoutDataArray[i]);
             i = i + 1;
             pTagReportSettingDataS = (Ver1._REPORTSETTINGDATASTRUCT*)((byte*)pTagReportSettingDataS + 1450);
 
@@ -132,10 +133,10 @@ internal partial class Module1
         while (i < 64);
 
         // トリガ設定データを追加
-        ReportTriggerDataTostruct((Ver1._REPORTTRIGGERDATASTRUCT*)((byte*)T + 121265), src.ReportTriggerData);
+        wq((Ver1._REPORTTRIGGERDATASTRUCT*)((byte*)T + 121265), src.ReportTriggerData);
 
         // フィルタ設定データを追加
-        ReportFilterDataTostruct((Ver1._REPORTFILTERDATASTRUCT*)((byte*)T + 122135), src.ReportFilterData);
+        ws((Ver1._REPORTFILTERDATASTRUCT*)((byte*)T + 122135), src.ReportFilterData);
 
         // 保存設定データ
         Ver1._REPORTSAVEDATASTRUCT* pTagReportSaveDataS;
@@ -149,7 +150,7 @@ internal partial class Module1
         *((sbyte*)pTagReportSaveDataS + 32 + 1 + 2 + 4) = (sbyte)rsd.FileExcessType;
 
         // 報告書転送データ
-        ReportTransferDataTostruct((Ver1._REPORTTRANSFERDATASTRUCT*)((byte*)T + 122625), src.ReportTransferData);
+        ww((Ver1._REPORTTRANSFERDATASTRUCT*)((byte*)T + 122625), src.ReportTransferData);
 
 
         Ver1._REPORTEXCELDATASTRUCT* pTagReportExcelDataS;
@@ -189,19 +190,19 @@ internal partial class Module1
         i = 0;
         do
         {
-            r.DeviceDataArray[i] = structToDeviceData(pTagDeviceDataS);
+            r.DeviceDataArray[i] = GetDeviceData(pTagDeviceDataS);
             i = i + 1;
             pTagDeviceDataS = (Ver1._DEVICEDATASTRUCT*)((byte*)pTagDeviceDataS + 111);
 
         }
         while (i < 256);
 
-        r.ReportIntervalData = structToReportIntervalData((Ver1._REPORTINTERVALDATASTRUCT*)((byte*)T + 28453));
+        r.ReportIntervalData = wj((Ver1._REPORTINTERVALDATASTRUCT*)((byte*)T + 28453));
         i = 0;
         pTagReportSettingDataS = (Ver1._REPORTSETTINGDATASTRUCT*)((byte*)T + 28465);
         do
         {
-            r.ReportLayoutDataArray[i] = structToReportLayoutData((Ver1._REPORTLAYOUTDATASTRUCT*)pTagReportSettingDataS);
+            r.ReportLayoutDataArray[i] = wp((Ver1._REPORTLAYOUTDATASTRUCT*)pTagReportSettingDataS);
             i = i + 1;
             pTagReportSettingDataS = (Ver1._REPORTSETTINGDATASTRUCT*)((byte*)pTagReportSettingDataS + 1450);
 
@@ -210,17 +211,17 @@ internal partial class Module1
 
 
         // トリガ設定データ
-        r.ReportTriggerData = structToReportTriggerData((Ver1._REPORTTRIGGERDATASTRUCT*)((byte*)T + 121265));
+        r.ReportTriggerData = wr((Ver1._REPORTTRIGGERDATASTRUCT*)((byte*)T + 121265));
 
 
         // フィルタ設定データ
-        r.ReportFilterData = structToReportFilterData((Ver1._REPORTFILTERDATASTRUCT*)((byte*)T + 122135));
+        r.ReportFilterData = wt((Ver1._REPORTFILTERDATASTRUCT*)((byte*)T + 122135));
 
         // 保存設定データ
-        r.ReportSaveData = structToReportSaveData((Ver1._REPORTSAVEDATASTRUCT*)((byte*)T + 122585));
+        r.ReportSaveData = wv((Ver1._REPORTSAVEDATASTRUCT*)((byte*)T + 122585));
 
         // 報告書転送データ
-        r.ReportTransferData = structToReportTransferData((Ver1._REPORTTRANSFERDATASTRUCT*)((byte*)T + 122625));
+        r.ReportTransferData = wx((Ver1._REPORTTRANSFERDATASTRUCT*)((byte*)T + 122625));
 
         // 報告書Excelデータ
         r.ReportExcelData = structToReportExcelData((Ver1._REPORTEXCELDATASTRUCT*)((byte*)T + 122651));
@@ -260,7 +261,7 @@ internal partial class Module1
 
         *((sbyte*)T + 0) = (sbyte)src.NumberCsvOutputType;
         // 符号ありのみ
-        if (src.NumberCsvOutputType == NumberCsvOutputType.SIGNED_10 || src.NumberCsvOutputType == NumberCsvOutputType.SIGNED_16)
+        if (src.NumberCsvOutputType == NumberCsvOutputType.Decimal || src.NumberCsvOutputType == NumberCsvOutputType.Index)
         {
             *(int*)((byte*)T + 0 + 1) = src.IDigit;
         }
@@ -290,15 +291,15 @@ internal partial class Module1
             *((sbyte*)T + 0 + 4) = 1;
             StringToString16((tag_AD_STR_16*)((byte*)T + 0 + 5), src.DeviceData.StrDeviceStart);
             *((sbyte*)T + 0 + 5 + 16) = (sbyte)src.DeviceData.DataType;
-            if (src.DeviceData.DataType == DataType.STRING)
+            if (src.DeviceData.DataType == DataType.String)
             {
                 *(short*)((byte*)T + 0 + 5 + 16 + 1) = (short)src.DeviceData.ISize;
 
             }
-            if (src.DeviceData.DataType == DataType.INTEGER_32BIT ||
-                src.DeviceData.DataType == DataType.INTEGER_64BIT ||
-                src.DeviceData.DataType == DataType.REAL_32BIT ||
-                src.DeviceData.DataType == DataType.REAL_64BIT)
+            if (src.DeviceData.DataType == DataType.DInt ||
+                src.DeviceData.DataType == DataType.DWord ||
+                src.DeviceData.DataType == DataType.Real ||
+                src.DeviceData.DataType == DataType.DReal)
             {
                 EventOutputWordTypeDataTostruct((Ver2.tag_EXEVENTOUTPUTWORDTYPEDATASTRUCT*)((byte*)T + 0 + (5 + 16 + 1 + 2)), src.DeviceData.OutputTypeData);
             }
@@ -338,29 +339,29 @@ internal partial class Module1
         // -------------------------------------------------
         if (src != null)
         {
-            DeviceType deviceType = DataManager.GetExDeviceInfo(src.DeviceData.StrDeviceStart, ExEventDeviceType.ONOFF_MONI).DeviceType;
+            DeviceType deviceType = DataManager.GetExDeviceInfo(src.DeviceData.StrDeviceStart, ExEventDeviceType.Monitoring).DeviceType;
 
             StringToString16((tag_AD_STR_16*)((sbyte*)T + 0 + 4), src.DeviceData.StrDeviceStart);
             *((sbyte*)T + 0 + 4 + 16) = (sbyte)src.DeviceData.DataType;
             *((sbyte*)T + 0 + 4 + 16 + 1) = (sbyte)src.CompareConditionType;
-            if (CompareConditionType.CHANGE == src.CompareConditionType)
+            if (CompareConditionType.ValueChanged == src.CompareConditionType)
             {
                 // 導入方針3「○」に相当する処理のために判定追加
             }
             else
             {
-                if (deviceType == DeviceType.WORD)
+                if (deviceType == DeviceType.Word)
                 {
                     *(int*)((sbyte*)T + 0 + 4 + 16 + 1 + 1) = src.WordValue;
                 }
             }
-            if (CompareConditionType.CHANGE == src.CompareConditionType)
+            if (CompareConditionType.ValueChanged == src.CompareConditionType)
             {
                 // 導入方針3「○」に相当する処理のために判定追加
             }
             else
             {
-                if (deviceType == DeviceType.BIT)
+                if (deviceType == DeviceType.Bit)
                 {
                     *((sbyte*)T + 0 + 4 + 16 + 1 + 1 + 4) = (sbyte)src.BitValueType;
                 }
@@ -395,7 +396,7 @@ internal partial class Module1
     }
     internal static unsafe Ver2.tag_EXEVENTCONDITIONSTRUCT* ExEventConditionTostruct(Ver2.tag_EXEVENTCONDITIONSTRUCT* T, ExEventConditionData src)
     {
-        InitExEventConditionData(T);
+        InitializeExEventConditionStruct(T);
 
         // --------------------------------------------------
         if (src != null)
@@ -447,4 +448,5 @@ internal partial class Module1
 
         return condition;
     }
+}
 }

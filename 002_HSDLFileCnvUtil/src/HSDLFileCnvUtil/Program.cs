@@ -31,6 +31,39 @@ namespace GalleRex.QD81DL96.HSDLFileCnvUtil.App
         // Bhmۂ̈̃|C^
         private static IntPtr msgBoxMemoryPtr = IntPtr.Zero;
 
+        /// <summary>
+        /// アプリケーションのメイン エントリ ポイント
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += ApplicationThreadException;
+            AppDomain.CurrentDomain.UnhandledException += UnhandledException;
+
+            AppResult result;
+            try
+            {
+                result = CheckAppStartMemory();
+            }
+            catch (NotImplementedException)
+            {
+                // Mono には MemoryFailPoint が無い: 起動時メモリ確認は行わない
+                result = new AppResult();
+            }
+            if (!result.IsError)
+            {
+                result = CheckAllocHGlobal();
+            }
+            if (result.IsError)
+            {
+                result.ShowMessageBox(null);
+                return;
+            }
+            Application.Run(new Ctrl.MainForm());
+        }
+
         // ------------------------------------------------------------------
         // CX^Xߎ
         // ------------------------------------------------------------------

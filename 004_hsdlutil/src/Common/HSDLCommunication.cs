@@ -106,7 +106,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 }
 
                 // UnitManage client creation
-                unitManageClient = new UnitManageClient(UnitConnectType.IPADDRESS, ipAddress);
+                unitManageClient = new UnitManageClient(UnitConnectType.IP_ADDRESS, ipAddress);
 
                 // Time out value setting
                 unitManageClient.ConnectTimeout = 10000;

@@ -174,7 +174,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         public HSDLCommunicationResult OnlineErrorClear(OnlineErrorClearType onlineErrorClearType)
         {
             SortedDictionary<OnlineErrorClearType, byte> clrTypeDict = new SortedDictionary<OnlineErrorClearType, byte>() {
-                { OnlineErrorClearType.PRESENT_ERR, 1 },
+                { OnlineErrorClearType.CURRENT, 1 },
                 { OnlineErrorClearType.GENERAL_ERR, 2 },
                 { OnlineErrorClearType.MODULE_ERR, 4 }
             };
@@ -930,7 +930,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     }
                     catch (UnitManageClientException e)
                     {
-                        if (UnitManageReturnCode.E_UNIT_TARGET_NO_FILE == e.ErrorCode)
+                        if (UnitManageClientError.UNIT_FILE_NOT_FOUND == e.ErrorCode)
                         {
                             continue; // not exists
                         }

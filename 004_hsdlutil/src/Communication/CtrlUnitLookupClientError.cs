@@ -1,5 +1,4 @@
 using GalleRex.HsDataLoggerUnit;
-using GalleRex.QD81DL96.HSDLUtil.Common;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Communication
 {

@@ -105,8 +105,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             NetworkData data = dm.SettingData.SystemSettingData.NetworkData;
 
             //IPアドレス自動取得・指定ラジオを初期化
-            rdoIpAddressAuto.BoolValue = (data.IpAddressType == IpAddressType.AUTO);
-            rdoIpAddressSpecify.BoolValue = (data.IpAddressType == IpAddressType.SPECIFY);
+            rdoIpAddressAuto.BoolValue = (data.IpAddressType == IpAddressType.Auto);
+            rdoIpAddressSpecify.BoolValue = (data.IpAddressType == IpAddressType.Specify);
 
             //IPアドレスを表示
             this.txtIpAddress.StringValue = data.IpAddress.StrIpAddress;
@@ -118,8 +118,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             this.txtDefaultGateway.StringValue = data.DefaultGateway.StrGateway;
 
             //DNSサーバ自動取得・指定ラジオを初期化
-            this.rdoDnsServerAuto.BoolValue = (data.DnsServerType == DnsServerType.AUTO);
-            this.rdoDnsServerSpecify.BoolValue = (data.DnsServerType == DnsServerType.SPECIFY);
+            this.rdoDnsServerAuto.BoolValue = (data.DnsServerType == DnsServerType.Auto);
+            this.rdoDnsServerSpecify.BoolValue = (data.DnsServerType == DnsServerType.Specify);
 
             // プライマリサーバを表示
             this.txtPrimaryServer.StringValue = data.PrimaryServer.StrIpAddress;
@@ -137,8 +137,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             this.txtInterval.IntValue = data.IInterval;
 
             //対象先指定を表示
-            this.rdoTargetTypeAuto.BoolValue = (data.TargetType == TargetType.AUTO);
-            this.rdoTargetTypeSpecify.BoolValue = (data.TargetType == TargetType.SPECIFY);
+            this.rdoTargetTypeAuto.BoolValue = (data.TargetType == TargetType.Gateway);
+            this.rdoTargetTypeSpecify.BoolValue = (data.TargetType == TargetType.OtherUnit);
 
             //対象先ユニット番号を表示
             this.txtTargetUnit.StringValue = data.StrTargetUnit;
@@ -180,9 +180,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 
             // IPアドレス設定
             if (this.rdoIpAddressAuto.BoolValue)
-                data.IpAddressType = IpAddressType.AUTO;
+                data.IpAddressType = IpAddressType.Auto;
             if (this.rdoIpAddressSpecify.BoolValue)
-                data.IpAddressType = IpAddressType.SPECIFY;
+                data.IpAddressType = IpAddressType.Specify;
             // IPアドレス
             data.IpAddress.StrIpAddress = this.txtIpAddress.StringValue;
             // サブネットマスク
@@ -193,9 +193,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 
             // DNSサーバ設定
             if (this.rdoDnsServerAuto.BoolValue)
-                data.DnsServerType = DnsServerType.AUTO;
+                data.DnsServerType = DnsServerType.Auto;
             if (this.rdoDnsServerSpecify.BoolValue)
-                data.DnsServerType = DnsServerType.SPECIFY;
+                data.DnsServerType = DnsServerType.Specify;
             // プライマリサーバ
             data.PrimaryServer.StrIpAddress = this.txtPrimaryServer.StringValue;
             // セカンダリサーバ
@@ -209,9 +209,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 
             // 対象先指定
             if (this.rdoTargetTypeAuto.BoolValue)
-                data.TargetType = TargetType.AUTO;
+                data.TargetType = TargetType.Gateway;
             if (this.rdoTargetTypeSpecify.BoolValue)
-                data.TargetType = TargetType.SPECIFY;
+                data.TargetType = TargetType.OtherUnit;
             // 対象先ユニット番号
             data.StrTargetUnit = this.txtTargetUnit.StringValue;
 
@@ -258,7 +258,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             if (this.chkNetworkDiagnosis.Checked && this.rdoTargetTypeAuto.Checked && this.txtDefaultGateway.Enabled && 
                 string.IsNullOrEmpty(this.txtDefaultGateway.Text))
             {
-                errorList.Add(new Common.CtrlError(GuiIconIdType.ERROR, CLASS_CODE, 0, Resources.SystemNetworkDefaultGatewayErrorMessage));
+                errorList.Add(new Common.CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, Resources.SystemNetworkDefaultGatewayErrorMessage));
             }
 
             if (this.txtHostName.Enabled && string.IsNullOrEmpty(this.txtHostName.Text))

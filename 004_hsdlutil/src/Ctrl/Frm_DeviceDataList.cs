@@ -167,7 +167,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                     if (0 != iRowIndex)
                     {
-                        if (devData.LabelRelationData.LabelRelationType != LabelRelationType.NotRegister)
+                        if (devData.LabelRelationData.LabelRelationType != LabelRelationType.None)
                         {
                             labelRelationDataRowList.Add(iRowIndex);
                         }
@@ -203,7 +203,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         }
 
                         grdDeviceDataList.SetValue(iRowIndex, 10, devDataInfo.StrDeviceDataUse);
-                        if (devData.LabelRelationData.LabelRelationType != LabelRelationType.NotRegister)
+                        if (devData.LabelRelationData.LabelRelationType != LabelRelationType.None)
                         {
                             grdDeviceDataList.SetValue(iRowIndex, 11, devData.LabelRelationData.StrLabelName);
                         }

@@ -116,7 +116,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			this.txtDeviceName.MaxLength = 32;
 
 			SortedList<int, string> dataMap = new SortedList<int, string>();
-			dataMap.Add((sbyte)DataType.Undefined, "");
+			dataMap.Add((sbyte)DataType.None, "");
 			dataMap.Add((sbyte)DataType.Bit, Resources.DataTypeBitText);
 			dataMap.Add((sbyte)DataType.Int, Resources.DataTypeIntText);
 			dataMap.Add((sbyte)DataType.DInt, Resources.DataTypeDIntText);
@@ -129,7 +129,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			dataMap.Add((sbyte)DataType.StringLength, Resources.DataTypeStringText);
 			this.cmbDataType.DataMap = dataMap;
 
-			this.cmbDataType.IntValue = (sbyte)DataType.Undefined;
+			this.cmbDataType.IntValue = (sbyte)DataType.None;
 
 			SortedList<int, string> bitValueTypeMap = new SortedList<int, string>();
 			bitValueTypeMap.Add((int)BitValueType.None, Resources.BitValueTypeNoneText);
@@ -419,7 +419,7 @@ private bool CheckRequired()
 
     if (this.cmbDataType.Enabled)
     {
-        if ((DataType)this.cmbDataType.IntValue == DataType.Undefined)
+        if ((DataType)this.cmbDataType.IntValue == DataType.None)
         {
             appErrorList.Add(new DataRequiredComboBoxError(
                 CLASS_CODE, 0,
@@ -509,12 +509,12 @@ private void DataChanged(object sender, System.EventArgs e)
             {
                 DeviceType deviceType = DataManager.GetDeviceType(this.txtDeviceStart.Text);
                 DataType dataType = (DataType)this.cmbDataType.IntValue;
-                if (deviceType == DeviceType.D && this.deviceTypeBk != DeviceType.D)
+                if (deviceType == DeviceType.Word && this.deviceTypeBk != DeviceType.Word)
                 {
                     dataType = this.wordDataTypeBk;
                 }
 
-                if (deviceType == DeviceType.M && this.deviceTypeBk != DeviceType.M)
+                if (deviceType == DeviceType.Bit && this.deviceTypeBk != DeviceType.Bit)
                 {
                     dataType = DataType.Bit;
                 }
@@ -618,7 +618,7 @@ private void RedrawControls(object sender)
         switch (dataType)
         {
             case DataType.StringLength:
-            case DataType.StringShift:
+            case DataType.String:
                 this.txtSize.Enabled = true;
                 break;
             default:
@@ -644,8 +644,8 @@ private void RedrawControls(object sender)
         }
 
         FileTypeData fileTypeData = DataManager.GetFileTypeData(this._settingType, this._settingIndex);
-        if (CtrlUtil.GetOutputFormType(dataType) != OutputFormType.Undefined
-            && ((dataType != DataType.Undefined && dataType != DataType.Bit) || fileTypeData.BCsv)
+        if (CtrlUtil.GetOutputFormType(dataType) != OutputFormType.None
+            && ((dataType != DataType.None && dataType != DataType.Bit) || fileTypeData.BCsv)
             )
         {
             this.txtOutputType.Text = DataManager.GetOutputTypeData(
@@ -670,7 +670,7 @@ private void RedrawControls(object sender)
                 this.outputTypeData, fileTypeData);
         }
 
-        if ((DataType)this.cmbDataType.IntValue != DataType.Undefined
+        if ((DataType)this.cmbDataType.IntValue != DataType.None
             && (DataType)this.cmbDataType.IntValue != DataType.Bit)
         {
             this.wordDataTypeBk = (DataType)this.cmbDataType.IntValue;
@@ -764,15 +764,15 @@ private void RedrawControls(object sender)
     if (sender == this.txtDeviceStart)
     {
         DeviceType deviceType = DataManager.GetDeviceType(this.txtDeviceStart.Text);
-        if (deviceType != DeviceType.Undefined)
+        if (deviceType != DeviceType.None)
         {
             DataType dataType = (DataType)this.cmbDataType.IntValue;
-            if (deviceType == DeviceType.D && this.deviceTypeBk != DeviceType.D)
+            if (deviceType == DeviceType.Word && this.deviceTypeBk != DeviceType.Word)
             {
                 this.deviceTypeBk = deviceType;
                 dataType = this.wordDataTypeBk;
             }
-            if (deviceType == DeviceType.M && this.deviceTypeBk != DeviceType.M)
+            if (deviceType == DeviceType.Bit && this.deviceTypeBk != DeviceType.Bit)
             {
                 this.deviceTypeBk = deviceType;
                 dataType = DataType.Bit;
@@ -780,7 +780,7 @@ private void RedrawControls(object sender)
 
             SortedList<int, string> dataMap
                 = DataManager.GetDataTypeMap(this.txtDeviceStart.Text);
-            dataMap.Remove((int)DataType.StringShift);
+            dataMap.Remove((int)DataType.String);
             this.cmbDataType.DataMap = dataMap;
             if (dataMap.ContainsKey((int)dataType))
             {
@@ -883,7 +883,7 @@ private void RedrawLabels(object sender)
 
     DataType dataType = (DataType)this.cmbDataType.IntValue;
     int accessCpu = this.cmbAccessCpu.IntValue;
-    if (dataType != DataType.Undefined
+    if (dataType != DataType.None
         && 0 <= accessCpu && accessCpu < 64)
     {
         string deviceEnd
@@ -974,7 +974,7 @@ private void btnOutputType_Click(object sender, System.EventArgs e)
     switch (CtrlUtil.GetOutputFormType(dataType))
     {
         //データ型未選択
-        case OutputFormType.Undefined:
+        case OutputFormType.None:
             break;
 
         //bitデータ型

@@ -229,7 +229,7 @@ namespace GalleRex.QD81DL96.HSDLUtil
 				else
 				{
 					// アプリケーションが実行数を超えるエラー
-				CtrlError ctrlError = new CtrlError(GuiIconIdType.KOUKAI, CLASS_CODE, 0, string.Format(Resources.RunApplicationCountOverMessage, MAX_PROCESS_COUNT));
+				CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, string.Format(Resources.RunApplicationCountOverMessage, MAX_PROCESS_COUNT));
 				ctrlError.ShowMessageBox();
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(intpMessageBox);
                 return;

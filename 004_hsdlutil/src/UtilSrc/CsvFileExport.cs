@@ -58,7 +58,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                                strData1.Add(adDataArray[i].StrUserName);
                                switch (adDataArray[i].AuthorityType)
                                {
-                                   case AuthorityType.Admin:
+                                   case AuthorityType.Administrator:
                                        strData1.Add("ADMIN");
                                        break;
                                    case AuthorityType.Mainte:
@@ -662,7 +662,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                strData = new string[2];
                strData[0] = "TFFLGTP";
-               if (sd.LoggingTypeData.LoggingType == LoggingType.Cont)
+               if (sd.LoggingTypeData.LoggingType == LoggingType.Always)
                    strData[1] = "CONT";
                else if (sd.LoggingTypeData.LoggingType == LoggingType.Trigger)
                    strData[1] = "TRIGGER";
@@ -704,7 +704,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                strData[0] = "SMPTYPE";
                if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed)
                    strData[1] = "HIGHSPEED";
-               else if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.General)
+               else if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.Normal)
                    strData[1] = "GENERAL";
                else
                {
@@ -720,7 +720,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                    strData[0] = "SMPHSPDTYPE";
                    if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed)
                    {
-                       if(loggingIntervalData.LoggingUnitType == LoggingUnitType.EachScan )
+                       if(loggingIntervalData.LoggingUnitType == LoggingUnitType.Scan )
                            strData[1] = "EACHSCAN";
                        else if(loggingIntervalData.LoggingUnitType == LoggingUnitType.Time )
                            strData[1] = "TIME";
@@ -760,11 +760,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                    list.Add(strData);
                }
 
-               if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.General)
+               if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.Normal)
                {
                    strData     = new string[2];
                    strData[0]  = "SMPGNRLTYPE";
-                   if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.General)
+                   if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.Normal)
                    {
                        if (loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Time)
                            strData[1] = "TIME";
@@ -785,7 +785,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                    {
                        strData = new string[2];
                        strData[0] = "SMPGNRLTIME";
-                       if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.General && loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Time)
+                       if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.Normal && loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Time)
                        {
                            if (loggingIntervalData.ISecond < 1000)
                                strData[1] = "0." + (loggingIntervalData.ISecond / 100).ToString();
@@ -801,7 +801,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                    {
                        strData = new string[2];
                        strData[0] = "SMPGNRLONHRTIME";
-                       if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.General && loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Interval)
+                       if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.Normal && loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Interval)
                            strData[1] = loggingIntervalData.IIntervalTime.ToString();
                        else
                            strData[1] = "";
@@ -809,13 +809,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                        strData = new string[2];
                        strData[0] = "SMPGNRLONHRUNIT";
-                       if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.General && loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Interval)
+                       if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.Normal && loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Interval)
                        {
-                           if (loggingIntervalData.IntervalTimeUnitType == TimeUnitType.HOUR)
+                           if (loggingIntervalData.IntervalTimeUnitType == TimeUnitType.Hour)
                                strData[1] = "HOUR";
-                           else if (loggingIntervalData.IntervalTimeUnitType == TimeUnitType.MINUTE)
+                           else if (loggingIntervalData.IntervalTimeUnitType == TimeUnitType.Minute)
                                strData[1] = "MIN";
-                           else if (loggingIntervalData.IntervalTimeUnitType == TimeUnitType.SECOND)
+                           else if (loggingIntervalData.IntervalTimeUnitType == TimeUnitType.Second)
                                strData[1] = "SEC";
                            else
                            {
@@ -875,7 +875,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                    {
                        if (loggingFilterData.ExeType == ExeType.Cont)
                            strData[1] = "CARRYOUT";
-                       else if (loggingFilterData.ExeType == ExeType.NotCarryOut)
+                       else if (loggingFilterData.ExeType == ExeType.NotExe)
                            strData[1] = "NOTCARRYOUT";
                        else
                        {

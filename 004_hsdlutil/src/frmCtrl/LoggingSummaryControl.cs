@@ -152,7 +152,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                 if (checkResult.ErrorList[0] is DeviceContinuousSettingCountError)
                 {
                     string mes = Properties.Resources.DeviceContinuousSettingCountErrorPasteSettingMessage;
-                    CtrlError e = new CtrlError(GuiIconIdType.WARNING, LoggingSummaryControl.CLASS_CODE, 0, mes);
+                    CtrlError e = new CtrlError(GuiIconIdType.Warning, LoggingSummaryControl.CLASS_CODE, 0, mes);
                     e.ShowMessageBox();
                     return false;
                 }
@@ -170,12 +170,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                     string strTriggerIndex;
                     string strTriggerList;
                     LoggingLineData triggerDevice;
-                    checkResult = DataManager.CheckTriggerBuffer(SettingType.LOGGING, i, out strTriggerIndex, out strTriggerList, out triggerDevice);
+                    checkResult = DataManager.CheckTriggerBuffer(SettingType.Logging, i, out strTriggerIndex, out strTriggerList, out triggerDevice);
                     if (checkResult.IsError == false)
                     {
                         break;
                     }
-                    CtrlError e = new CtrlError(GuiIconIdType.WARNING, LoggingSummaryControl.CLASS_CODE, 0, Properties.Resources.TriggerBufferMaxErrorMessage);
+                    CtrlError e = new CtrlError(GuiIconIdType.Warning, LoggingSummaryControl.CLASS_CODE, 0, Properties.Resources.TriggerBufferMaxErrorMessage);
                     e.ShowMessageBox();
                     return false;
                 }
@@ -201,7 +201,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             if (null == allLoggingSettingDataArr[settingIndex])
             {
                 int settingDataCount;
-                AppCheckResult checkResult = DataManager.CheckAddSettingCount(SettingType.LOGGING, out settingDataCount);
+                AppCheckResult checkResult = DataManager.CheckAddSettingCount(SettingType.Logging, out settingDataCount);
                 if (checkResult.IsError)
                 {
                     checkResult.ShowMessageBox(LoggingSummaryControl.CLASS_CODE, 0);
@@ -253,7 +253,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                 return;
             }
 
-            CtrlError ctrlError = new CtrlError(GuiIconIdType.QUESTION, LoggingSummaryControl.CLASS_CODE, 0, Properties.Resources.DeleteConfirmMessage);
+            CtrlError ctrlError = new CtrlError(GuiIconIdType.Question, LoggingSummaryControl.CLASS_CODE, 0, Properties.Resources.DeleteConfirmMessage);
             DialogResult dialogResult = ctrlError.ShowMessageBox();
             if (dialogResult != DialogResult.OK)
             {
@@ -619,10 +619,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 
                         //¼ĢL­WnźĘęź§
                         string fileName = loggingSettingData.LoggingSaveData.StrFileName;
-                        loggingSettingData.LoggingSaveData.StrFileName = DataManager.GetSaveDataFileNameNotDuplicate(SettingType.LOGGING, fileName);
+                        loggingSettingData.LoggingSaveData.StrFileName = DataManager.GetSaveDataFileNameNotDuplicate(SettingType.Logging, fileName);
                         
                         string name = loggingSettingData.StrLoggingName;
-                        loggingSettingData.StrLoggingName = DataManager.GetSettingNameNotDuplicate(SettingType.LOGGING, name);
+                        loggingSettingData.StrLoggingName = DataManager.GetSettingNameNotDuplicate(SettingType.Logging, name);
 
                         loggingSettingDataArray[row] = loggingSettingData;
                     }
@@ -730,7 +730,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
         public void MenuCopyItem(int settingIndex)
         {
             int settingDataCount = 0;
-            AppCheckResult checkResult = DataManager.CheckAddSettingCount(SettingType.LOGGING, out settingDataCount);
+            AppCheckResult checkResult = DataManager.CheckAddSettingCount(SettingType.Logging, out settingDataCount);
             if (checkResult.IsError)
             {
                 checkResult.ShowMessageBox(LoggingSummaryControl.CLASS_CODE, 0);
@@ -745,10 +745,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             Array.Copy(loggingSettingDataArray, loggingSettingDataArrayOld, loggingSettingDataArray.Length);
 
             string fileName = addingData.LoggingSaveData.StrFileName;
-            addingData.LoggingSaveData.StrFileName = DataManager.GetSaveDataFileNameNotDuplicate(SettingType.LOGGING, fileName);
+            addingData.LoggingSaveData.StrFileName = DataManager.GetSaveDataFileNameNotDuplicate(SettingType.Logging, fileName);
 
             string name = addingData.StrLoggingName;
-            addingData.StrLoggingName = DataManager.GetSettingNameNotDuplicate(SettingType.LOGGING, name);
+            addingData.StrLoggingName = DataManager.GetSettingNameNotDuplicate(SettingType.Logging, name);
             dataManager.SettingData.LoggingSettingDataArray[settingDataCount] = addingData;
             
             if (false == CheckConsistency())

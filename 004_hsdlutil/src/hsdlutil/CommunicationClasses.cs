@@ -1,4 +1,3 @@
-using GalleRex.QD81DL96.HSDLUtil.Collection;
 
 namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
 	/// <summary>

@@ -286,7 +286,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             if (loggingSettingData.LoggingTypeData.LoggingType == LoggingType.HighSpeed_Logging)
             {
                 var loggingTriggerData = loggingSettingData.LoggingTriggerData;
-                if (loggingTriggerData.ComplexType == ComplexType.ConditionCount)
+                if (loggingTriggerData.ComplexType == ComplexType.Count)
                 {
                     var count = Array.FindAll(loggingTriggerData.ConditionCompareDataArray, delegate(TriggerConditionCompareData triggerConditionCompareData) { return triggerConditionCompareData != null; }).Length;
                     if (count > 4)
@@ -373,7 +373,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 foreach (var method in methodList)
                 {
                     result = method(dirPath, data);
-                    if (result.ReturnCode != HSDLCommunicationReturnCode.NONE) return result;
+                    if (result.ReturnCode != HSDLCommunicationReturnCode.OK) return result;
                 }
 
                 var manager = DataManager.GetInstance();
@@ -382,7 +382,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 {
                     manager.SettingData = data.SettingData;
                     result = CheckConsistency();
-                    if (result.ReturnCode != HSDLCommunicationReturnCode.NONE) return result;
+                    if (result.ReturnCode != HSDLCommunicationReturnCode.OK) return result;
                 }
                 finally
                 {
@@ -447,12 +447,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             }
 
             result = OpenCsvFile(path, out csvTextList);
-            if (result.ReturnCode != HSDLCommunicationReturnCode.NONE) return result;
+            if (result.ReturnCode != HSDLCommunicationReturnCode.OK) return result;
             CsvFileInfo csvFileInfo;
             result = GetCsvFileData(Path.GetFileName(path), csvTextList, out csvFileInfo);
-            if (result.ReturnCode != HSDLCommunicationReturnCode.NONE) return result;
+            if (result.ReturnCode != HSDLCommunicationReturnCode.OK) return result;
             result = ImportOperationModeData(csvFileInfo, operationModeData);
-            if (result.ReturnCode != HSDLCommunicationReturnCode.NONE) return result;
+            if (result.ReturnCode != HSDLCommunicationReturnCode.OK) return result;
 
             projectFileData.SettingData.SystemSettingData.OperationModeData = operationModeData;
 
@@ -479,7 +479,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     case "EXEVENTMODE":
                         bool boolValue;
                         result = CheckBoolValue(csvString, itemInfo, out boolValue);
-                        if (result.ReturnCode != HSDLCommunicationReturnCode.NONE) return result;
+                        if (result.ReturnCode != HSDLCommunicationReturnCode.OK) return result;
                         operationModeData.BExEventMode = boolValue;
                         break;
                 }
@@ -501,14 +501,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             }
 
             result = OpenCsvFile(path, out csvTextList);
-            if (result.ReturnCode != HSDLCommunicationReturnCode.NONE) return result;
+            if (result.ReturnCode != HSDLCommunicationReturnCode.OK) return result;
             CsvFileInfo csvFileInfo;
             result = GetCsvFileData(Path.GetFileName(path), csvTextList, out csvFileInfo);
-            if (result.ReturnCode != HSDLCommunicationReturnCode.NONE) return result;
+            if (result.ReturnCode != HSDLCommunicationReturnCode.OK) return result;
             result = ImportNetworkData(csvFileInfo, networkData);
-            if (result.ReturnCode != HSDLCommunicationReturnCode.NONE) return result;
+            if (result.ReturnCode != HSDLCommunicationReturnCode.OK) return result;
             result = CheckNetworkConsistency(csvFileInfo, networkData);
-            if (result.ReturnCode != HSDLCommunicationReturnCode.NONE) return result;
+            if (result.ReturnCode != HSDLCommunicationReturnCode.OK) return result;
 
             projectFileData.SettingData.SystemSettingData.NetworkData = networkData;
 

@@ -63,7 +63,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail {
             _deviceMinNo = DeviceMinNoInitValue;
             _deviceMaxNo = DeviceMaxNoInitValue;
             _deviceNumberType = NumberType.None;
-            _deviceType = DeviceType.X;
+            _deviceType = DeviceType.None;
             _deviceExpressionType = DeviceExpressionType.Normal;
             _deviceLinkCode = string.Empty;
             _deviceLinkMinNo = DeviceLinkMinNoInitValue;

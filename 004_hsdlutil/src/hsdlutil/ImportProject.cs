@@ -1,7 +1,6 @@
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
-using GalleRex.QD81DL96.HSDLUtil.Util;
 using Resources = GalleRex.QD81DL96.HSDLUtil.Properties.Resources;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
@@ -36,7 +35,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 			}
 
 			// トリガ部
-			if (bLoop && lsd.LoggingTypeData.LoggingType == LoggingType.TYPE_TRIGGER)
+			if (bLoop && lsd.LoggingTypeData.LoggingType == LoggingType.Trigger)
 			{
 				// トリガ条件設定
 				LoggingTriggerData ltd = lsd.LoggingTriggerData;
@@ -68,7 +67,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 							switch (ltd.CombinationType)
 							{
 								// 全条件成立
-								case CombinationType.COMBINATION_TYPE_ALLTRUE:
+								case CombinationType.And:
 
 									for (int i = 0; i < ltd.ConditionCompareDataArray.Length; i++)
 									{
@@ -94,7 +93,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
 									break;
 								// いずれかの条件成立
-								case CombinationType.COMBINATION_TYPE_ANYTRUE:
+								case CombinationType.Or:
 
 									for (int i = 0; i < ltd.ConditionCompareDataArray.Length; i++)
 									{
@@ -128,7 +127,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
 							break;
 						}
-						case ComplexType.COMPLEX_TYPE_COUNT:
+						case ComplexType.Count:
 						{
 							// 複合条件-回数指定
 
@@ -159,7 +158,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
 							break;
 						}
-						case ComplexType.COMPLEX_TYPE_ORDER:
+						case ComplexType.Order:
 						{
 							// 複合条件-順序指定
 							for (int i = 0; i < ltd.ConditionOrderDataArray.Length; i++)
@@ -218,7 +217,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 								{
 									strFilter = Resources.ImportText_Loc_Filter_Text + Resources.ImportText_Loc_Part_Text;
 								}
-								else if (lsd.LoggingTypeData.LoggingType == LoggingType.TYPE_TRIGGER)
+								else if (lsd.LoggingTypeData.LoggingType == LoggingType.Trigger)
 								{
 									strFilter = Resources.ImportText_Loc_Trigger_Text + Resources.ImportText_Loc_Part_Text + Resources.ImportText_Loc_FilterSetting_Text;
 								}
@@ -264,7 +263,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 						switch (lsd2.CombinationType)
 						{
 							// 全条件成立
-							case CombinationType.COMBINATION_TYPE_ALLTRUE:
+							case CombinationType.And:
 
 								for (int i = 0; i < lsd2.ConditionCompareDataArray.Length; i++)
 								{
@@ -290,7 +289,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
 								break;
 							// いずれかの条件成立
-							case CombinationType.COMBINATION_TYPE_ANYTRUE:
+							case CombinationType.Or:
 
 								for (int i = 0; i < lsd2.ConditionCompareDataArray.Length; i++)
 								{

@@ -20,7 +20,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             LoggingControlResult result = (LoggingControlResult)e.Result;
             if (result.bModelNameCheckError)
             {
-                CtrlError error = new CtrlError(GuiIconIdType.STOP, (ushort)1019, (ushort)0, Properties.Resources.OnlineSupportModelErrorMessage);
+                CtrlError error = new CtrlError(GuiIconIdType.Error, (ushort)1019, (ushort)0, Properties.Resources.OnlineSupportModelErrorMessage);
                 error.ShowMessageBox();
                 return;
             }
@@ -34,15 +34,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     switch (result.loggingControlEnum)
                     {
                         case LoggingControlEnum.Stop:
-                            CtrlError stopError = new CtrlError(GuiIconIdType.STOP, (ushort)1019, (ushort)0, string.Format("{0}\r\n{1}", UmceErrorCode2ErrorMessage(communication.ApError.ErrorCode), Properties.Resources.FailToStopLoggingMessage));
+                            CtrlError stopError = new CtrlError(GuiIconIdType.Error, (ushort)1019, (ushort)0, string.Format("{0}\r\n{1}", UmceErrorCode2ErrorMessage(communication.ApError.ErrorCode), Properties.Resources.FailToStopLoggingMessage));
                             stopError.ShowMessageBox(this);
                             return;
                         case LoggingControlEnum.Start:
-                            CtrlError satrtError = new CtrlError(GuiIconIdType.STOP, (ushort)1019, (ushort)0, string.Format("{0}\r\n{1}", UmceErrorCode2ErrorMessage(communication.ApError.ErrorCode), Properties.Resources.FailToStartLoggingMessage));
+                            CtrlError satrtError = new CtrlError(GuiIconIdType.Error, (ushort)1019, (ushort)0, string.Format("{0}\r\n{1}", UmceErrorCode2ErrorMessage(communication.ApError.ErrorCode), Properties.Resources.FailToStartLoggingMessage));
                             satrtError.ShowMessageBox(this);
                             return;
                         case LoggingControlEnum.Trigger:
-                            CtrlError trigerror = new CtrlError(GuiIconIdType.STOP, (ushort)1019, (ushort)0, string.Format("{0}\r\n{1}", UmceErrorCode2ErrorMessage(communication.ApError.ErrorCode), Properties.Resources.FailToTrigLoggingMessage));
+                            CtrlError trigerror = new CtrlError(GuiIconIdType.Error, (ushort)1019, (ushort)0, string.Format("{0}\r\n{1}", UmceErrorCode2ErrorMessage(communication.ApError.ErrorCode), Properties.Resources.FailToTrigLoggingMessage));
                             trigerror.ShowMessageBox(this);
                             return;
                         default:
@@ -58,31 +58,31 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         switch (retCode)
                         {
                             case (ushort)OnlineDiagnosisErrCode.ERRC_NML:
-                                CtrlError ok = new CtrlError(GuiIconIdType.INFORMATION, (ushort)1019, 0, string.Format(Properties.Resources.SuccessToStopLoggingMessage, result.index + 1));
+                                CtrlError ok = new CtrlError(GuiIconIdType.Information, (ushort)1019, 0, string.Format(Properties.Resources.SuccessToStopLoggingMessage, result.index + 1));
                                 ok.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             case (ushort)OnlineDiagnosisErrCode.ERRC_NOT_OPERATING:
-                                CtrlError notOperate = new CtrlError(GuiIconIdType.STOP, (ushort)1019, 0, string.Format(Properties.Resources.CannotStopLoggingBecauseOfUnitStoppingMessage, result.index + 1));
+                                CtrlError notOperate = new CtrlError(GuiIconIdType.Error, (ushort)1019, 0, string.Format(Properties.Resources.CannotStopLoggingBecauseOfUnitStoppingMessage, result.index + 1));
                                 notOperate.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             case (ushort)OnlineDiagnosisErrCode.ERRC_LOGGINGNO:
-                                CtrlError unavailableLoggingNo = new CtrlError(GuiIconIdType.STOP, (ushort)1019, 0, string.Format(Properties.Resources.CannotStopLoggingBecauseOfIlligalNoMessage, result.index + 1));
+                                CtrlError unavailableLoggingNo = new CtrlError(GuiIconIdType.Error, (ushort)1019, 0, string.Format(Properties.Resources.CannotStopLoggingBecauseOfIlligalNoMessage, result.index + 1));
                                 unavailableLoggingNo.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             case (ushort)OnlineDiagnosisErrCode.ERRC_TIMEOUT:
-                                CtrlError timeout = new CtrlError(GuiIconIdType.STOP, (ushort)1019, 0, string.Format(Properties.Resources.CannotStopLoggingBecauseOfTimeoutMessage, result.index + 1));
+                                CtrlError timeout = new CtrlError(GuiIconIdType.Error, (ushort)1019, 0, string.Format(Properties.Resources.CannotStopLoggingBecauseOfTimeoutMessage, result.index + 1));
                                 timeout.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             case (ushort)OnlineDiagnosisErrCode.ERRC_ALDHAVESTOP:
-                                CtrlError alreadyStop = new CtrlError(GuiIconIdType.STOP, (ushort)1019, 0, string.Format(Properties.Resources.AlreadyStoppedLoggingMessage, result.index + 1));
+                                CtrlError alreadyStop = new CtrlError(GuiIconIdType.Error, (ushort)1019, 0, string.Format(Properties.Resources.AlreadyStoppedLoggingMessage, result.index + 1));
                                 alreadyStop.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             case (ushort)OnlineDiagnosisErrCode.ERRC_NOT_EXEC_AUTH:
-                                CtrlError notAuth = new CtrlError(GuiIconIdType.STOP, (ushort)1019, 0, string.Format(Properties.Resources.CannotStopLoggingBecauseOfNoPrivilegeMessage, result.index + 1));
+                                CtrlError notAuth = new CtrlError(GuiIconIdType.Error, (ushort)1019, 0, string.Format(Properties.Resources.CannotStopLoggingBecauseOfNoPrivilegeMessage, result.index + 1));
                                 notAuth.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             default:
-                                CtrlError other = new CtrlError(GuiIconIdType.WARNING, (ushort)1019, 0, Properties.Resources.UnknownErrorMessage);
+                                CtrlError other = new CtrlError(GuiIconIdType.Warning, (ushort)1019, 0, Properties.Resources.UnknownErrorMessage);
                                 other.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                         }
@@ -91,31 +91,31 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         switch (retCode)
                         {
                             case (ushort)OnlineDiagnosisErrCode.ERRC_NML:
-                                CtrlError ok = new CtrlError(GuiIconIdType.INFORMATION, (ushort)1019, 0, string.Format(Properties.Resources.SuccessToStartLoggingMessage, result.index + 1));
+                                CtrlError ok = new CtrlError(GuiIconIdType.Information, (ushort)1019, 0, string.Format(Properties.Resources.SuccessToStartLoggingMessage, result.index + 1));
                                 ok.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             case (ushort)OnlineDiagnosisErrCode.ERRC_NOT_OPERATING:
-                                CtrlError notOperate = new CtrlError(GuiIconIdType.STOP, (ushort)1019, 0, string.Format(Properties.Resources.CannotStartLoggingBecauseOfUnitStoppingMessage, result.index + 1));
+                                CtrlError notOperate = new CtrlError(GuiIconIdType.Error, (ushort)1019, 0, string.Format(Properties.Resources.CannotStartLoggingBecauseOfUnitStoppingMessage, result.index + 1));
                                 notOperate.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             case (ushort)OnlineDiagnosisErrCode.ERRC_LOGGINGNO:
-                                CtrlError unavailableLoggingNo = new CtrlError(GuiIconIdType.STOP, (ushort)1019, 0, string.Format(Properties.Resources.CannotStartLoggingBecauseOfIlligalNoMessage, result.index + 1));
+                                CtrlError unavailableLoggingNo = new CtrlError(GuiIconIdType.Error, (ushort)1019, 0, string.Format(Properties.Resources.CannotStartLoggingBecauseOfIlligalNoMessage, result.index + 1));
                                 unavailableLoggingNo.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             case (ushort)OnlineDiagnosisErrCode.ERRC_TIMEOUT:
-                                CtrlError timeout = new CtrlError(GuiIconIdType.STOP, (ushort)1019, 0, string.Format(Properties.Resources.CannotStartLoggingBecauseOfTimeoutMessage, result.index + 1));
+                                CtrlError timeout = new CtrlError(GuiIconIdType.Error, (ushort)1019, 0, string.Format(Properties.Resources.CannotStartLoggingBecauseOfTimeoutMessage, result.index + 1));
                                 timeout.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             case (ushort)OnlineDiagnosisErrCode.ERRC_ALREADY_START:
-                                CtrlError alreadyStart = new CtrlError(GuiIconIdType.STOP, (ushort)1019, 0, string.Format(Properties.Resources.AlreadyStartedLoggingMessage, result.index + 1));
+                                CtrlError alreadyStart = new CtrlError(GuiIconIdType.Error, (ushort)1019, 0, string.Format(Properties.Resources.AlreadyStartedLoggingMessage, result.index + 1));
                                 alreadyStart.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             case (ushort)OnlineDiagnosisErrCode.ERRC_NOT_EXEC_AUTH:
-                                CtrlError notAuth = new CtrlError(GuiIconIdType.STOP, (ushort)1019, 0, string.Format(Properties.Resources.CannotStartLoggingBecauseOfNoPrivilegeMessage, result.index + 1));
+                                CtrlError notAuth = new CtrlError(GuiIconIdType.Error, (ushort)1019, 0, string.Format(Properties.Resources.CannotStartLoggingBecauseOfNoPrivilegeMessage, result.index + 1));
                                 notAuth.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             default:
-                                CtrlError other = new CtrlError(GuiIconIdType.WARNING, (ushort)1019, 0, Properties.Resources.UnknownErrorMessage);
+                                CtrlError other = new CtrlError(GuiIconIdType.Warning, (ushort)1019, 0, Properties.Resources.UnknownErrorMessage);
                                 other.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                         }
@@ -124,27 +124,27 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         switch (retCode)
                         {
                             case (ushort)OnlineDiagnosisErrCode.ERRC_NML:
-                                CtrlError ok = new CtrlError(GuiIconIdType.INFORMATION, (ushort)1019, 0, string.Format(Properties.Resources.SuccessToTrigLoggingMessage, result.index + 1));
+                                CtrlError ok = new CtrlError(GuiIconIdType.Information, (ushort)1019, 0, string.Format(Properties.Resources.SuccessToTrigLoggingMessage, result.index + 1));
                                 ok.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             case (ushort)OnlineDiagnosisErrCode.ERRC_NOT_OPERATING:
-                                CtrlError notOperate = new CtrlError(GuiIconIdType.STOP, (ushort)1019, 0, string.Format(Properties.Resources.CannotTrigLoggingBecauseOfUnitStoppingMessage, result.index + 1));
+                                CtrlError notOperate = new CtrlError(GuiIconIdType.Error, (ushort)1019, 0, string.Format(Properties.Resources.CannotTrigLoggingBecauseOfUnitStoppingMessage, result.index + 1));
                                 notOperate.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             case (ushort)OnlineDiagnosisErrCode.ERRC_LOGGINGNO:
-                                CtrlError unavailableLoggingNo = new CtrlError(GuiIconIdType.STOP, (ushort)1019, 0, string.Format(Properties.Resources.CannotTrigLoggingBecauseOfIlligalNoMessage, result.index + 1));
+                                CtrlError unavailableLoggingNo = new CtrlError(GuiIconIdType.Error, (ushort)1019, 0, string.Format(Properties.Resources.CannotTrigLoggingBecauseOfIlligalNoMessage, result.index + 1));
                                 unavailableLoggingNo.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             case (ushort)OnlineDiagnosisErrCode.ERRC_NO_TRIGGER_CONFIG:
-                                CtrlError noTriggerConfig = new CtrlError(GuiIconIdType.STOP, (ushort)1019, 0, string.Format(Properties.Resources.CannotTrigLoggingBecauseOfNonTrigMessage, result.index + 1));
+                                CtrlError noTriggerConfig = new CtrlError(GuiIconIdType.Error, (ushort)1019, 0, string.Format(Properties.Resources.CannotTrigLoggingBecauseOfNonTrigMessage, result.index + 1));
                                 noTriggerConfig.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             case (ushort)OnlineDiagnosisErrCode.ERRC_NOT_EXEC_AUTH:
-                                CtrlError notAuth = new CtrlError(GuiIconIdType.STOP, (ushort)1019, 0, string.Format(Properties.Resources.CannotTrigLoggingBecauseOfNoPrivilegeMessage, result.index + 1));
+                                CtrlError notAuth = new CtrlError(GuiIconIdType.Error, (ushort)1019, 0, string.Format(Properties.Resources.CannotTrigLoggingBecauseOfNoPrivilegeMessage, result.index + 1));
                                 notAuth.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                             default:
-                                CtrlError other = new CtrlError(GuiIconIdType.WARNING, (ushort)1019, 0, Properties.Resources.UnknownErrorMessage);
+                                CtrlError other = new CtrlError(GuiIconIdType.Warning, (ushort)1019, 0, Properties.Resources.UnknownErrorMessage);
                                 other.ShowMessageBox(this, MessageBoxButtons.OK);
                                 break;
                         }
@@ -255,7 +255,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 case EventControlEnum.Stop:
                     {
                         OnlineDiagnosisCommunication communication = new OnlineDiagnosisCommunication();
-                        ushort request = (ushort)OnlineDiagnosisRequest.REQ_LOGGING_STOP;
+                        ushort request = (ushort)OnlineDiagnosisConst.REQ_LOGGING_STOP;
                         bool bModelNameCheckError;
                         EventControlResult eventControlResult = new EventControlResult();
                         eventControlResult.eventControlEnum = eventControlEnum;
@@ -276,7 +276,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 case EventControlEnum.Start:
                     {
                         OnlineDiagnosisCommunication communication = new OnlineDiagnosisCommunication();
-                        ushort request = (ushort)OnlineDiagnosisRequest.REQ_LOGGING_START;
+                        ushort request = (ushort)OnlineDiagnosisConst.REQ_LOGGING_START;
                         bool bModelNameCheckError;
                         EventControlResult eventControlResult = new EventControlResult();
                         eventControlResult.eventControlEnum = eventControlEnum;
@@ -296,7 +296,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 case EventControlEnum.LastFileGet:
                     {
                         OnlineDiagnosisCommunication communication = new OnlineDiagnosisCommunication();
-                        ushort request = (ushort)OnlineDiagnosisRequest.REQ_LOGGING_LIST;
+                        ushort request = (ushort)OnlineDiagnosisConst.REQ_LOGGING_LIST;
                         int extendBlockNo = 1;
                         byte[] apDataBuf = new byte[16];
                         byte[] apDtBuf = new byte[8192];

@@ -5,9 +5,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using GalleRex.QD81DL96.HSDLUtil.Logic.DataMng;
-using GalleRex.QD81DL96.HSDLUtil.Logic.DataMng.SettingRootData;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm.UnitManage;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 {

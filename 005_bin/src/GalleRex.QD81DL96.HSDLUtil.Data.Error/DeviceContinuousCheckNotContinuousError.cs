@@ -14,11 +14,39 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
         private const ushort CLASS_CODE = 5376;
 
         /// <summary>
+        /// 前のデータのインデックス
+        /// </summary>
+        private int _index1;
+
+        /// <summary>
+        /// 連続していないデータのインデックス
+        /// </summary>
+        private int _index2;
+
+        /// <summary>
+        /// 前のデータのインデックスを取得します。
+        /// </summary>
+        public int Index1
+        {
+            get { return _index1; }
+        }
+
+        /// <summary>
+        /// 連続していないデータのインデックスを取得します。
+        /// </summary>
+        public int Index2
+        {
+            get { return _index2; }
+        }
+
+        /// <summary>
         /// コンストラクタ
         /// </summary>
         public DeviceContinuousCheckNotContinuousError(AppErrorCode _errorCode, int previousIndex, int index, SettingType settingType)
             : base(_errorCode, null)
         {
+            _index1 = previousIndex;
+            _index2 = index;
             switch (settingType)
             {
                 case SettingType.Event:

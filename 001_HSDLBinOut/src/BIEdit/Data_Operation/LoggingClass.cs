@@ -5,6 +5,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtilBase;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal partial class Module1
 {
@@ -15,12 +16,12 @@ internal partial class Module1
 
         var _sampleData = new ExEventConditionData();
         MarshalCopy(&pSrc->EventName, _sampleData.EventName);
-        MarshalCopyToTag(&pSrc->MonitoringData1, _sampleData.MonitoringData1);
-        MarshalCopyToTag(&pSrc->MonitoringData2, _sampleData.MonitoringData2);
+        ExEventConditionMonitoringTostruct(&pSrc->MonitoringData1, _sampleData.MonitoringData1);
+        ExEventConditionMonitoringTostruct(&pSrc->MonitoringData2, _sampleData.MonitoringData2);
 
         for (int i = 0; i < 10; ++i)
         {
-            InitializeExEventConditionCurrentValueStruct(&pSrc->CurrentValue[i]);
+            InitExEventConditionCurrentValueData((tag_EXEVENTCONDITIONCURRENTVALUESTRUCT*)pSrc->CurrentValue + i);
         }
 	}
 
@@ -215,7 +216,7 @@ internal partial class Module1
     internal static unsafe int MarshalCopySaveFileNameDataToTag(tag_LOGGINGSAVEDATASTRUCTEX* pDst, SaveFileNameData saveFileNameData, string strFileName)
     {
         pDst->SaveFileNameType = (byte)saveFileNameData.SaveFileNameType;
-        if (saveFileNameData.SaveFileNameType == SaveFileNameType.Fixed)
+        if (saveFileNameData.SaveFileNameType == SaveFileNameType.Simple)
         {
             pDst->SaveAddName = saveFileNameData.BAddName ? (byte)1 : (byte)0;
             pDst->SaveAddDate = saveFileNameData.BAddDate ? (byte)1 : (byte)0;
@@ -345,4 +346,5 @@ internal partial class Module1
         }
         return dst;
     }
+}
 }

@@ -5,6 +5,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer1;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer2;
 using System.Diagnostics;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal partial class Module1
 {
@@ -22,9 +23,9 @@ internal partial class Module1
 	{
 		byte header = *(byte*)t;
 		if ((header & 0x80) == 0) {
-			src.OutputTypeData.SaveFileOutputType = SaveFileOutputType.ValueData;
+			src.OutputTypeData.SaveFileOutputType = SaveFileOutputType.Decimal;
 		} else {
-			src.OutputTypeData.SaveFileOutputType = SaveFileOutputType.Csv;
+			src.OutputTypeData.SaveFileOutputType = SaveFileOutputType.Hex;
 		}
 
 		byte bit = (byte)(header & 0x7F);
@@ -63,10 +64,10 @@ internal partial class Module1
 		*(int*)(p + 5) = data.IIntervalTime;
 		*(sbyte*)(p + 9) = (sbyte)data.IntervalTimeUnitType;
 
-		if (src.LoggingIntervalType == LoggingIntervalType.Fix)
+		if (src.LoggingIntervalType == LoggingIntervalType.Normal)
 		{
 			*(sbyte*)(p + 4) = (sbyte)src.LoggingGeneralUnitType;
-			if (src.LoggingGeneralUnitType == LoggingGeneralUnitType.SpecifiedTime) {
+			if (src.LoggingGeneralUnitType == LoggingGeneralUnitType.Interval) {
 				*(int*)(p + 5) = src.IIntervalTime;
 				*(sbyte*)(p + 9) = (sbyte)src.IntervalTimeUnitType;
 			}
@@ -120,7 +121,7 @@ internal partial class Module1
 		abl(pStrAlias, data.LabelRelationData.StrLabelName);
 
 		*(sbyte*)(p + 5) = (sbyte)src.LabelRelationData.LabelRelationType;
-		if (src.LabelRelationData.LabelRelationType != LabelRelationType.ErrorDevice)
+		if (src.LabelRelationData.LabelRelationType != LabelRelationType.None)
 		{
 			abl(pStrAlias, src.LabelRelationData.StrLabelName);
 		}
@@ -450,7 +451,7 @@ internal partial class Module1
 		byte* pExCondition = p + 572;
 		for (iCount = 0; iCount < 8; iCount++)
 		{
-			uo((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)pCondition, data.ConditionCompareDataArray[iCount]);
+			SetTriggerConditionCompareStruct((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)pCondition, data.ConditionCompareDataArray[iCount]);
 			ToProjectFile((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)pExCondition, data.ConditionCompareDataArray[iCount]);
 			pCondition += 69;
 			pExCondition += 14;
@@ -468,7 +469,7 @@ internal partial class Module1
 			pCondition = p + 20;
 			for (iCount = 0; iCount < 8; iCount++)
 			{
-				uo((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)pCondition, src.ConditionCompareDataArray[iCount]);
+				SetTriggerConditionCompareStruct((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)pCondition, src.ConditionCompareDataArray[iCount]);
 				ToProjectFile((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)pExCondition, src.ConditionCompareDataArray[iCount]);
 				pCondition += 69;
 				pExCondition += 14;
@@ -479,4 +480,5 @@ internal partial class Module1
 	}
 	#endregion
 	#endregion
+}
 }

@@ -2,7 +2,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer2;
 
-namespace HSDLBinOut
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 {
     internal partial class Module1
     {
@@ -12,11 +12,11 @@ namespace HSDLBinOut
 
             var mailData = new ReportTransferData();
             var p = (tag_MAILDATASTRUCTEX*)((byte*)t + 4);
-            tagCPtoSTag(p, mailData.MailContentData);
+            zi(p, mailData.MailContentData);
 
             if (src.BMailSend)
             {
-                tagCPtoSTag(p, src.MailContentData);
+                zi(p, src.MailContentData);
             }
 
             return t;
@@ -24,7 +24,7 @@ namespace HSDLBinOut
 
         internal static unsafe ReportTransferData ReportTransferStructConvert(tag_REPORTTRANSFERDATASTRUCTEX* t, ReportTransferData src)
         {
-            src.MailContentData = tagtoSTgC((tag_MAILDATASTRUCTEX*)((byte*)t + 4), src.MailContentData);
+            src.MailContentData = FromProjectFile((tag_MAILDATASTRUCTEX*)((byte*)t + 4), src.MailContentData);
 
             return src;
         }
@@ -35,21 +35,21 @@ namespace HSDLBinOut
 
             var saveData = src.LoggingSaveData;
             var saveDataStruct = (tag_LOGGINGSAVEDATASTRUCTEX*)((byte*)t + 4);
-            LoggingSaveDataStructClear(saveDataStruct);
-            LoggingSaveDataStructSetType(saveDataStruct);
-            SaveFileNameDataAll(saveDataStruct, saveData.SaveFileNameData, saveData.StrFileName);
+            InitializeLoggingSaveDataStruct(saveDataStruct);
+            InitializeCSVLoggingSaveDataStruct(saveDataStruct);
+            MarshalCopySaveFileNameDataToTag(saveDataStruct, saveData.SaveFileNameData, saveData.StrFileName);
             *(int*)((byte*)t + 90) = 8;
 
             var workInt = 0;
             var pDtCr = (byte*)t + 94;
             do
             {
-                DeviceDataConvert((tag_DEVICEDATASTRUCTEX*)pDtCr, src.DeviceDataArray[workInt]);
+                afh((tag_DEVICEDATASTRUCTEX*)pDtCr, src.DeviceDataArray[workInt]);
                 workInt++;
                 pDtCr += 8;
             } while (workInt < 256);
 
-            LoggingIntervalDataConvert((tag_LOGGINGINTERVALDATESTRUCT*)((byte*)t + 2142), src.LoggingIntervalData);
+            ToProjectFile((tag_LOGGINGINTERVALDATESTRUCT*)((byte*)t + 2142), src.LoggingIntervalData);
 
             workInt = 0;
             var pDt = (byte*)t + 2157;
@@ -57,13 +57,13 @@ namespace HSDLBinOut
             //lpDeviceDataLabelRelationArray
             do
             {
-                DeviceDataLabelRelaConvert((tag_DEVICEDATALABELRELATIONSTRUCT*)pDt, src.DeviceDataArray[workInt]);
+                ToProjectFile((tag_DEVICEDATALABELRELATIONSTRUCT*)pDt, src.DeviceDataArray[workInt]);
 
                 workInt++;
                 pDt += 806;
             } while (workInt < 256);
 
-            LoggingTriggerDataConvert((tag_LOGGINGTRIGGERDATASTRUCTEX*)((byte*)t + 208493), src.LoggingTriggerData);
+            ToProjectFile((tag_LOGGINGTRIGGERDATASTRUCTEX*)((byte*)t + 208493), src.LoggingTriggerData);
 
             var transferData = src.LoggingTransferData;
 
@@ -74,18 +74,18 @@ namespace HSDLBinOut
             var mailData = new LoggingTransferData();
             var pTrans = (tag_MAILDATASTRUCTEX*)((byte*)pLTrans + 4);
 
-            tagCPtoSTag(pTrans, mailData.MailContentData);
+            zi(pTrans, mailData.MailContentData);
 
             if (transferData.BMailSend)
             {
-                tagCPtoSTag(pTrans, transferData.MailContentData);
+                zi(pTrans, transferData.MailContentData);
             }
 
-            SaveFileExOtherStructAll((tag_LOGGINGSAVEDATACONDITIONEX*)((byte*)t + 210975), src.LoggingSaveData);
+            ToProjectFile((tag_LOGGINGSAVEDATACONDITIONEX*)((byte*)t + 210975), src.LoggingSaveData);
 
-            SaveFileSwitchingTimingAll((tag_LOGGINGSAVEFILESWITINGTIMINGSTRUCTEX*)((byte*)t + 211659), src.LoggingSaveData);
+            MarshalCopyToTag((tag_LOGGINGSAVEFILESWITINGTIMINGSTRUCTEX*)((byte*)t + 211659), src.LoggingSaveData);
 
-            LoggingCsvDataConvert((tag_LOGGINGCSVDATASTRUCTEX*)((byte*)t + 211668), src.LoggingCsvData);
+            MarshalCopyToTag((tag_LOGGINGCSVDATASTRUCTEX*)((byte*)t + 211668), src.LoggingCsvData);
 
             return t;
         }
@@ -93,7 +93,7 @@ namespace HSDLBinOut
         internal static unsafe LoggingSettingData LoggingSettingStructConvert(tag_LOGGINGSETTINGDATASTRUCTEX* t, LoggingSettingData src)
         {
             var loggingSaveDataStruct = (tag_LOGGINGSAVEDATASTRUCTEX*)((byte*)t + 4);
-            src.LoggingSaveData = Body0LoggingSaveDataStructConvert(loggingSaveDataStruct, src.LoggingSaveData);
+            src.LoggingSaveData = MarshalCopyToSource(loggingSaveDataStruct, src.LoggingSaveData);
 
             var workInt = 0;
             var pDt = (byte*)t + 94;
@@ -101,7 +101,7 @@ namespace HSDLBinOut
             {
                 if (src.DeviceDataArray[workInt] != null)
                 {
-                    src.DeviceDataArray[workInt] = DeviceDataStructConvert((tag_DEVICEDATASTRUCTEX*)pDt, src.DeviceDataArray[workInt]);
+                    src.DeviceDataArray[workInt] = FromProjectFile((tag_DEVICEDATASTRUCTEX*)pDt, src.DeviceDataArray[workInt]);
                 }
 
                 workInt++;
@@ -130,7 +130,7 @@ namespace HSDLBinOut
                     if (*(sbyte*)(pDt - 1) != 0)
                     {
                         deviceData.LabelRelationData.LabelRelationType = (LabelRelationType)(*(sbyte*)pDt);
-                        deviceData.LabelRelationData.StrLabelName = StringFrom3C((LabelNameString*)(pDt + 1));
+                        deviceData.LabelRelationData.StrLabelName = ReadLabelName((LabelNameText*)(pDt + 1));
                     }
 
                     src.DeviceDataArray[workInt] = deviceData;
@@ -142,30 +142,30 @@ namespace HSDLBinOut
 
             if (src.LoggingTypeData.LoggingType == LoggingType.Trigger)
             {
-                src.LoggingTriggerData = LoggingTriggerStructConvert((tag_LOGGINGTRIGGERDATASTRUCTEX*)((byte*)t + 208493), src.LoggingTriggerData);
+                src.LoggingTriggerData = FromProjectFile((tag_LOGGINGTRIGGERDATASTRUCTEX*)((byte*)t + 208493), src.LoggingTriggerData);
             }
 
             var transferData = src.LoggingTransferData;
-            transferData.MailContentData = tagtoSTgC((tag_MAILDATASTRUCTEX*)((byte*)t + 208627), transferData.MailContentData);
+            transferData.MailContentData = FromProjectFile((tag_MAILDATASTRUCTEX*)((byte*)t + 208627), transferData.MailContentData);
             src.LoggingTransferData = transferData;
 
-            src.LoggingSaveData = LoggingSaveDataConditionExStructConvert((tag_LOGGINGSAVEDATACONDITIONEX*)((byte*)t + 210975), src.LoggingSaveData);
+            src.LoggingSaveData = zt((tag_LOGGINGSAVEDATACONDITIONEX*)((byte*)t + 210975), src.LoggingSaveData);
 
             return src;
         }
 
         internal static unsafe LoggingSettingData LoggingSettingSaveStructConvert(tag_LOGGINGSETTINGDATASTRUCTEX* t, LoggingSettingData src)
         {
-            src.LoggingSaveData = Body0CsvFileSwitchingTimingStructConvert((tag_LOGGINGSAVEFILESWITINGTIMINGSTRUCTEX*)((byte*)t + 211659), src.LoggingSaveData);
+            src.LoggingSaveData = MarshalCopyToSource((tag_LOGGINGSAVEFILESWITINGTIMINGSTRUCTEX*)((byte*)t + 211659), src.LoggingSaveData);
 
-            src.LoggingSaveData = LoggingSaveDataConditionExStructConvert((tag_LOGGINGSAVEDATACONDITIONEX*)((byte*)t + 210975), src.LoggingSaveData);
+            src.LoggingSaveData = zt((tag_LOGGINGSAVEDATACONDITIONEX*)((byte*)t + 210975), src.LoggingSaveData);
 
             return src;
         }
 
         internal static unsafe LoggingSettingData LoggingSettingCsvStructConvert(tag_LOGGINGSETTINGDATASTRUCTEX* t, LoggingSettingData src)
         {
-            src.LoggingCsvData = LoggingCsvDataStructConvert((tag_LOGGINGCSVDATASTRUCTEX*)((byte*)t + 211668), src.LoggingCsvData);
+            src.LoggingCsvData = MarshalCopyToSource((tag_LOGGINGCSVDATASTRUCTEX*)((byte*)t + 211668), src.LoggingCsvData);
 
             return src;
         }
@@ -176,21 +176,21 @@ namespace HSDLBinOut
 
             var saveData = src.EventSaveData;
             var saveDataStruct = (tag_LOGGINGSAVEDATASTRUCTEX*)((byte*)t + 4);
-            LoggingSaveDataStructClear(saveDataStruct);
-            LoggingSaveDataStructSetType(saveDataStruct);
-            SaveFileNameDataAll(saveDataStruct, saveData.SaveFileNameData, saveData.StrFileName);
+            InitializeLoggingSaveDataStruct(saveDataStruct);
+            InitializeCSVLoggingSaveDataStruct(saveDataStruct);
+            MarshalCopySaveFileNameDataToTag(saveDataStruct, saveData.SaveFileNameData, saveData.StrFileName);
             *(int*)((byte*)t + 90) = 8;
 
             var workInt = 0;
             var pDtCr = (byte*)t + 94;
             do
             {
-                DeviceDataConvert((tag_DEVICEDATASTRUCTEX*)pDtCr, src.DeviceDataArray[workInt]);
+                afh((tag_DEVICEDATASTRUCTEX*)pDtCr, src.DeviceDataArray[workInt]);
                 workInt++;
                 pDtCr += 8;
             } while (workInt < 256);
 
-            EventIntervalDataConvert((tag_EVENTINTERVALDATESTRUCT*)((byte*)t + 2142), src.EventIntervalData);
+            zu((tag_EVENTINTERVALDATESTRUCT*)((byte*)t + 2142), src.EventIntervalData);
 
             workInt = 0;
             var pDt = (byte*)t + 2157;
@@ -198,13 +198,13 @@ namespace HSDLBinOut
             //lpDeviceDataLabelRelationArray
             do
             {
-                DeviceDataLabelRelaConvert((tag_DEVICEDATALABELRELATIONSTRUCT*)pDt, src.DeviceDataArray[workInt]);
+                ToProjectFile((tag_DEVICEDATALABELRELATIONSTRUCT*)pDt, src.DeviceDataArray[workInt]);
 
                 workInt++;
                 pDt += 806;
             } while (workInt < 256);
 
-            EventSaveDataConvert((tag_EVENTSAVEDATASTRUCTEX*)((byte*)t + 208493), src.EventSaveData);
+            zw((tag_EVENTSAVEDATASTRUCTEX*)((byte*)t + 208493), src.EventSaveData);
 
             var transferData = src.EventTransferData;
 
@@ -215,18 +215,18 @@ namespace HSDLBinOut
             var mailData = new EventTransferData();
             var pTrans = (tag_MAILDATASTRUCTEX*)((byte*)pLTrans + 4);
 
-            tagCPtoSTag(pTrans, mailData.MailContentData);
+            zi(pTrans, mailData.MailContentData);
 
             if (transferData.BMailSend)
             {
-                tagCPtoSTag(pTrans, transferData.MailContentData);
+                zi(pTrans, transferData.MailContentData);
             }
 
-            EventDataMailConvert((tag_EVENTMAILDATASTRUCTEX*)((byte*)t + 211529), src.EventMailData);
+            aaa((tag_EVENTMAILDATASTRUCTEX*)((byte*)t + 211529), src.EventMailData);
 
-            EventMergeFilesSwitchingTimingConvert((tag_EVENTSAVEFILESWITINGTIMINGSTRUCTEX*)((byte*)t + 211554), src.EventSaveData);
+            MarshalCopyToTag((tag_EVENTSAVEFILESWITINGTIMINGSTRUCTEX*)((byte*)t + 211554), src.EventSaveData);
 
-            EventCsvDataConvert((tag_EVENTCSVDATASTRUCTEX*)((byte*)t + 211562), src.EventCsvData);
+            MarshalCopyToTag((tag_EVENTCSVDATASTRUCTEX*)((byte*)t + 211562), src.EventCsvData);
 
             return t;
         }
@@ -234,7 +234,7 @@ namespace HSDLBinOut
         internal static unsafe EventSettingData EventSettingStructConvert(tag_EVENTSETTINGDATASTRUCTEX* t, EventSettingData src)
         {
             var evSaveDataStruct = (tag_LOGGINGSAVEDATASTRUCTEX*)((byte*)t + 4);
-            src.EventSaveData = Body0LoggingSaveDataStructConvert(evSaveDataStruct, src.EventSaveData);
+            src.EventSaveData = MarshalCopyToSource(evSaveDataStruct, src.EventSaveData);
 
             var workInt = 0;
             var pDt = (byte*)t + 94;
@@ -242,7 +242,7 @@ namespace HSDLBinOut
             {
                 if (src.DeviceDataArray[workInt] != null)
                 {
-                    src.DeviceDataArray[workInt] = DeviceDataStructConvert((tag_DEVICEDATASTRUCTEX*)pDt, src.DeviceDataArray[workInt]);
+                    src.DeviceDataArray[workInt] = FromProjectFile((tag_DEVICEDATASTRUCTEX*)pDt, src.DeviceDataArray[workInt]);
                 }
 
                 workInt++;
@@ -271,7 +271,7 @@ namespace HSDLBinOut
                     if (*(sbyte*)(pDt - 1) != 0)
                     {
                         deviceData.LabelRelationData.LabelRelationType = (LabelRelationType)(*(sbyte*)pDt);
-                        deviceData.LabelRelationData.StrLabelName = StringFrom3C((LabelNameString*)(pDt + 1));
+                        deviceData.LabelRelationData.StrLabelName = ReadLabelName((LabelNameText*)(pDt + 1));
                     }
 
                     src.DeviceDataArray[workInt] = deviceData;
@@ -281,29 +281,29 @@ namespace HSDLBinOut
                 pDt += 806;
             } while (workInt < 256);
 
-            src.EventSaveData = EventSaveDataStructConvert((tag_EVENTSAVEDATASTRUCTEX*)((byte*)t + 208493), src.EventSaveData);
+            src.EventSaveData = zx((tag_EVENTSAVEDATASTRUCTEX*)((byte*)t + 208493), src.EventSaveData);
 
             var evTransferData = src.EventTransferData;
-            evTransferData.MailContentData = tagtoSTgC((tag_MAILDATASTRUCTEX*)((byte*)t + 209181), evTransferData.MailContentData);
+            evTransferData.MailContentData = FromProjectFile((tag_MAILDATASTRUCTEX*)((byte*)t + 209181), evTransferData.MailContentData);
             src.EventTransferData = evTransferData;
 
-            src.EventMailData = EventDataMailStructConvert((tag_EVENTMAILDATASTRUCTEX*)((byte*)t + 211529), src.EventMailData);
+            src.EventMailData = aab((tag_EVENTMAILDATASTRUCTEX*)((byte*)t + 211529), src.EventMailData);
 
             return src;
         }
 
         internal static unsafe EventSettingData EventSettingSaveStructConvert(tag_EVENTSETTINGDATASTRUCTEX* t, EventSettingData src)
         {
-            src.EventSaveData = EventMergeFilesSwitchingTimingStructConvert((tag_EVENTSAVEFILESWITINGTIMINGSTRUCTEX*)((byte*)t + 211554), src.EventSaveData);
+            src.EventSaveData = MarshalCopyToSource((tag_EVENTSAVEFILESWITINGTIMINGSTRUCTEX*)((byte*)t + 211554), src.EventSaveData);
 
-            src.EventSaveData = EventSaveDataStructConvert((tag_EVENTSAVEDATASTRUCTEX*)((byte*)t + 208493), src.EventSaveData);
+            src.EventSaveData = zx((tag_EVENTSAVEDATASTRUCTEX*)((byte*)t + 208493), src.EventSaveData);
 
             return src;
         }
 
         internal static unsafe EventSettingData EventSettingCsvStructConvert(tag_EVENTSETTINGDATASTRUCTEX* t, EventSettingData src)
         {
-            src.EventCsvData = EventCsvDataStructConvert((tag_EVENTCSVDATASTRUCTEX*)((byte*)t + 211562), src.EventCsvData);
+            src.EventCsvData = MarshalCopyToSource((tag_EVENTCSVDATASTRUCTEX*)((byte*)t + 211562), src.EventCsvData);
 
             return src;
         }
@@ -314,21 +314,21 @@ namespace HSDLBinOut
 
             var saveData = src.ReportSaveData;
             var saveDataStruct = (tag_LOGGINGSAVEDATASTRUCTEX*)((byte*)t + 4);
-            LoggingSaveDataStructClear(saveDataStruct);
-            LoggingSaveDataStructSetType(saveDataStruct);
-            SaveFileNameDataAll(saveDataStruct, saveData.SaveFileNameData, saveData.StrFileName);
+            InitializeLoggingSaveDataStruct(saveDataStruct);
+            InitializeCSVLoggingSaveDataStruct(saveDataStruct);
+            MarshalCopySaveFileNameDataToTag(saveDataStruct, saveData.SaveFileNameData, saveData.StrFileName);
             *(int*)((byte*)t + 90) = 8;
 
             var workInt = 0;
             var pDtCr = (byte*)t + 94;
             do
             {
-                DeviceDataConvert((tag_DEVICEDATASTRUCTEX*)pDtCr, src.DeviceDataArray[workInt]);
+                afh((tag_DEVICEDATASTRUCTEX*)pDtCr, src.DeviceDataArray[workInt]);
                 workInt++;
                 pDtCr += 8;
             } while (workInt < 256);
 
-            ReportIntervalDataConvert((tag_REPORTINTERVALDATESTRUCT*)((byte*)t + 2142), src.ReportIntervalData);
+            aac((tag_REPORTINTERVALDATESTRUCT*)((byte*)t + 2142), src.ReportIntervalData);
 
             workInt = 0;
             var pDt = (byte*)t + 2157;
@@ -336,13 +336,13 @@ namespace HSDLBinOut
             //lpDeviceDataLabelRelationArray
             do
             {
-                DeviceDataLabelRelaConvert((tag_DEVICEDATALABELRELATIONSTRUCT*)pDt, src.DeviceDataArray[workInt]);
+                ToProjectFile((tag_DEVICEDATALABELRELATIONSTRUCT*)pDt, src.DeviceDataArray[workInt]);
 
                 workInt++;
                 pDt += 806;
             } while (workInt < 256);
 
-            ReportTriggerDataConvert((tag_REPORTTRIGGERDATASTRUCTEX*)((byte*)t + 208493), src.ReportTriggerData);
+            aae((tag_REPORTTRIGGERDATASTRUCTEX*)((byte*)t + 208493), src.ReportTriggerData);
 
             var transferData = src.ReportTransferData;
 
@@ -353,11 +353,11 @@ namespace HSDLBinOut
             var mailData = new ReportTransferData();
             var pTrans = (tag_MAILDATASTRUCTEX*)((byte*)pLTrans + 4);
 
-            tagCPtoSTag(pTrans, mailData.MailContentData);
+            zi(pTrans, mailData.MailContentData);
 
             if (transferData.BMailSend)
             {
-                tagCPtoSTag(pTrans, transferData.MailContentData);
+                zi(pTrans, transferData.MailContentData);
             }
 
             return t;
@@ -366,7 +366,7 @@ namespace HSDLBinOut
         internal static unsafe ReportSettingData ReportSettingStructConvert(tag_REPORTSETTINGDATASTRUCTEX* t, ReportSettingData src)
         {
             var loggingSaveDataStruct = (tag_LOGGINGSAVEDATASTRUCTEX*)((byte*)t + 4);
-            src.ReportSaveData = Body0LoggingSaveDataStructConvert(loggingSaveDataStruct, src.ReportSaveData);
+            src.ReportSaveData = MarshalCopyToSource(loggingSaveDataStruct, src.ReportSaveData);
 
             var workInt = 0;
             var pDt = (byte*)t + 94;
@@ -374,7 +374,7 @@ namespace HSDLBinOut
             {
                 if (src.DeviceDataArray[workInt] != null)
                 {
-                    src.DeviceDataArray[workInt] = DeviceDataStructConvert((tag_DEVICEDATASTRUCTEX*)pDt, src.DeviceDataArray[workInt]);
+                    src.DeviceDataArray[workInt] = FromProjectFile((tag_DEVICEDATASTRUCTEX*)pDt, src.DeviceDataArray[workInt]);
                 }
 
                 workInt++;

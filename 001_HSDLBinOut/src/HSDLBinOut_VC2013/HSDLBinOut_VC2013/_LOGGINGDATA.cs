@@ -1,6 +1,7 @@
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 unsafe partial class Module1
 {
@@ -34,7 +35,7 @@ unsafe partial class Module1
         *(sbyte*)((byte*)t + 37) = ((sbyte)((loggingSettingData.BIndexOutput ? 1 : 0)));
         for (int i = 0; i < 256; ++i)
         {
-            uc((ProjectFileVer1._DEVICEDATASTRUCT*)((byte*)t + 38 + i * 111), loggingSettingData.DeviceDataArray[i]);
+            SetDeviceData((ProjectFileVer1._DEVICEDATASTRUCT*)((byte*)t + 38 + i * 111), loggingSettingData.DeviceDataArray[i]);
         }
         LoggingTypeData defaultTypeData = loggingSettingData.LoggingTypeData;
         ProjectFileVer1._LOGGINGTYPEDATASTRUCT* defaultTypePtr = ((ProjectFileVer1._LOGGINGTYPEDATASTRUCT*)((byte*)t + 28454));
@@ -42,7 +43,7 @@ unsafe partial class Module1
         FileTypeData defaultFileTypeData = defaultTypeData.FileTypeData;
         *(sbyte*)((byte*)defaultTypePtr + 1) = ((sbyte)((defaultFileTypeData.BCsv ? 1 : 0)));
         *(sbyte*)((byte*)defaultTypePtr + 1 + 1) = ((sbyte)((defaultFileTypeData.BBinary ? 1 : 0)));
-        ui((ProjectFileVer1._LOGGINGINTERVALDATASTRUCT*)((byte*)t + 28457), loggingSettingData.LoggingIntervalData);
+        SetLoggingIntervalStruct((ProjectFileVer1._LOGGINGINTERVALDATASTRUCT*)((byte*)t + 28457), loggingSettingData.LoggingIntervalData);
         LoggingDeviceData defaultDeviceData = loggingSettingData.LoggingDeviceData;
         int* defaultIndexPtr = (int*)((byte*)t + 28469);
         for (int i = 0; i < 256; ++i)
@@ -50,12 +51,12 @@ unsafe partial class Module1
             defaultIndexPtr[i] = defaultDeviceData.IDeviceDataIndexArray[i];
         }
         us((ProjectFileVer1._LOGGINGTRIGGERDATASTRUCT*)((byte*)t + 29493), loggingSettingData.LoggingTriggerData);
-        va((ProjectFileVer1._LOGGINGFILTERDATASTRUCT*)((byte*)t + 30362), loggingSettingData.LoggingFilterData);
-        vc((ProjectFileVer1._LOGGINGLINEDATASTRUCT*)((byte*)t + 30812), loggingSettingData.LoggingLineData);
-        ve((ProjectFileVer1._LOGGINGCSVDATASTRUCT*)((byte*)t + 30829), loggingSettingData.LoggingCsvData);
-        vg((ProjectFileVer1._LOGGINGBINARYDATASTRUCT*)((byte*)t + 30995), loggingSettingData.LoggingBinaryData);
-        vi((ProjectFileVer1._LOGGINGSAVEDATASTRUCT*)((byte*)t + 30999), loggingSettingData.LoggingSaveData);
-        vk((ProjectFileVer1._LOGGINGTRANSFERDATASTRUCT*)((byte*)t + 31117), loggingSettingData.LoggingTransferData);
+        WriteLoggingFilterData((ProjectFileVer1._LOGGINGFILTERDATASTRUCT*)((byte*)t + 30362), loggingSettingData.LoggingFilterData);
+        WriteLoggingLineData((ProjectFileVer1._LOGGINGLINEDATASTRUCT*)((byte*)t + 30812), loggingSettingData.LoggingLineData);
+        WriteLoggingCsvData((ProjectFileVer1._LOGGINGCSVDATASTRUCT*)((byte*)t + 30829), loggingSettingData.LoggingCsvData);
+        WriteLoggingBinaryData((ProjectFileVer1._LOGGINGBINARYDATASTRUCT*)((byte*)t + 30995), loggingSettingData.LoggingBinaryData);
+        WriteLoggingSaveData((ProjectFileVer1._LOGGINGSAVEDATASTRUCT*)((byte*)t + 30999), loggingSettingData.LoggingSaveData);
+        WriteLoggingTransferData((ProjectFileVer1._LOGGINGTRANSFERDATASTRUCT*)((byte*)t + 31117), loggingSettingData.LoggingTransferData);
         xi((hg*)((byte*)t + 1), src.StrLoggingName);
         *(int*)((byte*)t + 33) = src.ISameTimeForwardGroupNo;
         *(sbyte*)((byte*)t + 37) = ((sbyte)((src.BIndexOutput ? 1 : 0)));
@@ -63,7 +64,7 @@ unsafe partial class Module1
         byte* ptr = (byte*)t + 38;
         do
         {
-            uc((ProjectFileVer1._DEVICEDATASTRUCT*)ptr, src.DeviceDataArray[num]);
+            SetDeviceData((ProjectFileVer1._DEVICEDATASTRUCT*)ptr, src.DeviceDataArray[num]);
             ++num;
             ptr = ptr + 111;
         }
@@ -81,7 +82,7 @@ unsafe partial class Module1
                         DeviceData deviceData = src.DeviceDataArray[iDeviceDataIndex];
                         if (deviceData != null)
                         {
-                            ub((ProjectFileVer1._OUTPUTTYPEDATASTRUCT*)((byte*)t + iDeviceDataIndex * 111 + 110), deviceData.OutputTypeData);
+                            SetOutputTypeData((ProjectFileVer1._OUTPUTTYPEDATASTRUCT*)((byte*)t + iDeviceDataIndex * 111 + 110), deviceData.OutputTypeData);
                         }
                     }
                 }
@@ -93,7 +94,7 @@ unsafe partial class Module1
         FileTypeData fileTypeData = loggingTypeData.FileTypeData;
         *(sbyte*)((byte*)ptr2 + 1) = ((sbyte)((fileTypeData.BCsv ? 1 : 0)));
         *(sbyte*)((byte*)ptr2 + 1 + 1) = ((sbyte)((fileTypeData.BBinary ? 1 : 0)));
-        ui((ProjectFileVer1._LOGGINGINTERVALDATASTRUCT*)((byte*)t + 28457), src.LoggingIntervalData);
+        SetLoggingIntervalStruct((ProjectFileVer1._LOGGINGINTERVALDATASTRUCT*)((byte*)t + 28457), src.LoggingIntervalData);
         LoggingDeviceData loggingDeviceData = src.LoggingDeviceData;
         int* ptr3 = (int*)((byte*)t + 28469);
         for (int i = 0; i < (256); ++i)
@@ -104,21 +105,21 @@ unsafe partial class Module1
         {
             us((ProjectFileVer1._LOGGINGTRIGGERDATASTRUCT*)((byte*)t + 29493), src.LoggingTriggerData);
         }
-        va((ProjectFileVer1._LOGGINGFILTERDATASTRUCT*)((byte*)t + 30362), src.LoggingFilterData);
+        WriteLoggingFilterData((ProjectFileVer1._LOGGINGFILTERDATASTRUCT*)((byte*)t + 30362), src.LoggingFilterData);
         if (src.LoggingTypeData.LoggingType == LoggingType.Trigger)
         {
-            vc((ProjectFileVer1._LOGGINGLINEDATASTRUCT*)((byte*)t + 30812), src.LoggingLineData);
+            WriteLoggingLineData((ProjectFileVer1._LOGGINGLINEDATASTRUCT*)((byte*)t + 30812), src.LoggingLineData);
         }
         if (src.LoggingTypeData.FileTypeData.BCsv)
         {
-            ve((ProjectFileVer1._LOGGINGCSVDATASTRUCT*)((byte*)t + 30829), src.LoggingCsvData);
+            WriteLoggingCsvData((ProjectFileVer1._LOGGINGCSVDATASTRUCT*)((byte*)t + 30829), src.LoggingCsvData);
         }
         if (src.LoggingTypeData.FileTypeData.BBinary)
         {
-            vg((ProjectFileVer1._LOGGINGBINARYDATASTRUCT*)((byte*)t + 30995), src.LoggingBinaryData);
+            WriteLoggingBinaryData((ProjectFileVer1._LOGGINGBINARYDATASTRUCT*)((byte*)t + 30995), src.LoggingBinaryData);
         }
-        vi((ProjectFileVer1._LOGGINGSAVEDATASTRUCT*)((byte*)t + 30999), src.LoggingSaveData);
-        vk((ProjectFileVer1._LOGGINGTRANSFERDATASTRUCT*)((byte*)t + 31117), src.LoggingTransferData);
+        WriteLoggingSaveData((ProjectFileVer1._LOGGINGSAVEDATASTRUCT*)((byte*)t + 30999), src.LoggingSaveData);
+        WriteLoggingTransferData((ProjectFileVer1._LOGGINGTRANSFERDATASTRUCT*)((byte*)t + 31117), src.LoggingTransferData);
         return t;
     }
     internal static LoggingSettingData vn(ProjectFileVer1._LOGGINGSETTINGDATASTRUCT* t)
@@ -131,10 +132,10 @@ unsafe partial class Module1
         loggingSettingData.BIndexOutput = flag != (byte)0;
         for (int i = 0; i < (256); ++i)
         {
-            loggingSettingData.DeviceDataArray[i] = ud(((ProjectFileVer1._DEVICEDATASTRUCT*)((byte*)t + 38 + 111 * i)));
+            loggingSettingData.DeviceDataArray[i] = GetDeviceData(((ProjectFileVer1._DEVICEDATASTRUCT*)((byte*)t + 38 + 111 * i)));
         }
-        loggingSettingData.LoggingTypeData = uh(((ProjectFileVer1._LOGGINGTYPEDATASTRUCT*)((byte*)t + 28454)));
-        loggingSettingData.LoggingIntervalData = uj(((ProjectFileVer1._LOGGINGINTERVALDATASTRUCT*)((byte*)t + 28457)));
+        loggingSettingData.LoggingTypeData = GetLoggingTypeData(((ProjectFileVer1._LOGGINGTYPEDATASTRUCT*)((byte*)t + 28454)));
+        loggingSettingData.LoggingIntervalData = GetLoggingIntervalData(((ProjectFileVer1._LOGGINGINTERVALDATASTRUCT*)((byte*)t + 28457)));
         LoggingDeviceData loggingDeviceData = new LoggingDeviceData();
         for (int i = 0; i < (256); ++i)
         {
@@ -142,7 +143,7 @@ unsafe partial class Module1
         }
         loggingSettingData.LoggingDeviceData = loggingDeviceData;
         loggingSettingData.LoggingTriggerData = ut(((ProjectFileVer1._LOGGINGTRIGGERDATASTRUCT*)((byte*)t + 29493)));
-        loggingSettingData.LoggingFilterData = vb(((ProjectFileVer1._LOGGINGFILTERDATASTRUCT*)((byte*)t + 30362)));
+        loggingSettingData.LoggingFilterData = ReadLoggingFilterData(((ProjectFileVer1._LOGGINGFILTERDATASTRUCT*)((byte*)t + 30362)));
         LoggingLineData loggingLineData = new LoggingLineData();
         byte flag2 = ((((*(sbyte*)((byte*)t + 30812))) != 0) ? (byte)1 : (byte)0);
         loggingLineData.BAfterCancel = flag2 != (byte)0;
@@ -151,9 +152,9 @@ unsafe partial class Module1
         loggingLineData.IAfterTirgger = *(int*)((byte*)t + 30812 + 9);
         loggingLineData.IAfterCancel = *(int*)((byte*)t + 30812 + 13);
         loggingSettingData.LoggingLineData = loggingLineData;
-        loggingSettingData.LoggingCsvData = vf(((ProjectFileVer1._LOGGINGCSVDATASTRUCT*)((byte*)t + 30829)));
-        loggingSettingData.LoggingBinaryData = vh(((ProjectFileVer1._LOGGINGBINARYDATASTRUCT*)((byte*)t + 30995)));
-        loggingSettingData.LoggingSaveData = vj(((ProjectFileVer1._LOGGINGSAVEDATASTRUCT*)((byte*)t + 30999)));
+        loggingSettingData.LoggingCsvData = ReadLoggingCsvData(((ProjectFileVer1._LOGGINGCSVDATASTRUCT*)((byte*)t + 30829)));
+        loggingSettingData.LoggingBinaryData = ReadLoggingBinaryData(((ProjectFileVer1._LOGGINGBINARYDATASTRUCT*)((byte*)t + 30995)));
+        loggingSettingData.LoggingSaveData = ReadLoggingSaveData(((ProjectFileVer1._LOGGINGSAVEDATASTRUCT*)((byte*)t + 30999)));
         loggingSettingData.LoggingTransferData = vl(((ProjectFileVer1._LOGGINGTRANSFERDATASTRUCT*)((byte*)t + 31117)));
         return loggingSettingData;
     }
@@ -167,16 +168,16 @@ unsafe partial class Module1
         *(int*)((byte*)t + 1 + 1 + 4 + 1) = eventIntervalData.ISecond;
         *(sbyte*)((byte*)t + 1 + 1 + 4 + 1 + 4) = (sbyte)eventIntervalData.CheckIntervalType;
         *(sbyte*)t = (sbyte)src.EventIntervalType;
-        if (src.EventIntervalType == EventIntervalType.Periodic)
+        if (src.EventIntervalType == EventIntervalType.HighSpeed)
         {
             *(sbyte*)((byte*)t + 1) = (sbyte)src.EventUnitType;
-            if (src.EventUnitType == EventUnitType.Millisecond)
+            if (src.EventUnitType == EventUnitType.MilliSecond)
             {
                 *(int*)((byte*)t + 1 + 1) = src.IMilliSecond;
             }
             *(sbyte*)((byte*)t + 1 + 1 + 4) = ((sbyte)((src.BContinuous ? 1 : 0)));
         }
-        else if (src.EventIntervalType == EventIntervalType.Second)
+        else if (src.EventIntervalType == EventIntervalType.Normal)
         {
             *(int*)((byte*)t + 1 + 1 + 4 + 1) = src.ISecond;
         }
@@ -222,7 +223,7 @@ unsafe partial class Module1
         }
         *(short*)((byte*)t + 1) = ((short)(src.IDeviceDataIndex));
         *(sbyte*)((byte*)t + 1 + 2) = (sbyte)(src.CompareConditionType);
-        if (src.CompareConditionType != CompareConditionType.Unconnected)
+        if (src.CompareConditionType != CompareConditionType.None)
         {
             DeviceData deviceData = null;
             switch ((int)(sbyte)(SettingType)CSettingBinary._setttingType)
@@ -253,10 +254,10 @@ unsafe partial class Module1
             else
             {
                 xo(((hj*)((byte*)t + 1 + 2 + 1)), src.StrObservedValue);
-                if (src.CompareConditionType == CompareConditionType.NotSame
-                            || src.CompareConditionType == CompareConditionType.RisingEdge
-                            || src.CompareConditionType == CompareConditionType.FallingEdge
-                            || src.CompareConditionType == CompareConditionType.Rose)
+                if (src.CompareConditionType == CompareConditionType.NotEqual
+                            || src.CompareConditionType == CompareConditionType.GreaterThanOrEqual
+                            || src.CompareConditionType == CompareConditionType.LessThanOrEqual
+                            || src.CompareConditionType == CompareConditionType.GreaterThan)
                 {
                     *(sbyte*)((byte*)t + 1 + 2 + 1 + 16 + 1) = ((sbyte)((src.BRestore ? 1 : 0)));
                     if (src.BRestore)
@@ -281,4 +282,5 @@ unsafe partial class Module1
         eventConditionCompareData.StrRestoredValue = xp(((hj*)((byte*)t + 1 + 2 + 1 + 16 + 1 + 1)));
         return eventConditionCompareData;
     }
+}
 }

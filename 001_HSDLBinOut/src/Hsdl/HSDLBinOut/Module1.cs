@@ -3,6 +3,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 partial class Module1
 {
@@ -15,8 +16,8 @@ partial class Module1
         // レポート保存条件
         tag_LOGGINGSAVEDATASTRUCTEX* pReportSave;
         pReportSave = (tag_LOGGINGSAVEDATASTRUCTEX*)((byte*)t + sizeof(int));
-        afd(pReportSave);
-        afc(pReportSave, src.ReportSaveData.SaveFileNameData, src.ReportSaveData.StrFileName);
+        setLoggingSaveDataInfoData(pReportSave);
+        setLoggingSaveFile(pReportSave, src.ReportSaveData.SaveFileNameData, src.ReportSaveData.StrFileName);
         // デバイス情報
         *(int*)((byte*)t + 340) = 8;
         int i;
@@ -37,24 +38,24 @@ partial class Module1
         *(int*)((byte*)pMail + 600) = 2384;
         *(bool*)((byte*)pMail + 600 + 0x04) = false;
         if (src.ReportTransferData.BMailSend &&
-            src.ReportTransferData.MailContentData.MailContentType == MailContentType.Image)
+            src.ReportTransferData.MailContentData.MailContentType == MailContentType.Detail)
         {
             ReportTransferData transferData = src.ReportTransferData;
             tag_MAILDATASTRUCTEX* pMailSend = (tag_MAILDATASTRUCTEX*)p1;
             *(bool*)(((byte*)pMailSend) + 4) = true;
             *(bool*)(((byte*)pMailSend) + 7) = true;
-            afx((tag_MAILSUBJECTDATASTRUCTEX*)(((byte*)pMailSend) + 8), transferData.MailContentData);
-            agp((tag_MAILBODYDATASTRUCTEX*)(((byte*)pMailSend) + 600), transferData.MailContentData);
+            SetSubject((tag_MAILSUBJECTDATASTRUCTEX*)(((byte*)pMailSend) + 8), transferData.MailContentData);
+            SetBody((tag_MAILBODYDATASTRUCTEX*)(((byte*)pMailSend) + 600), transferData.MailContentData);
         }
         // レポート間隔
         tag_REPORTSETTINGDATASTRUCTEX* p2 = (tag_REPORTSETTINGDATASTRUCTEX*)((byte*)t + 5376);
         tag_LOGGINGINTERVALDATASTRUCTEX* pRepInt = (tag_LOGGINGINTERVALDATASTRUCTEX*)p2;
         *((int*)(pRepInt)) = 664;
         *((bool*)(((byte*)pRepInt) + 0x04)) = false;
-        if (src.ReportIntervalData.CollectionIntervalType == CollectionIntervalType.PerExtension &&
-            src.ReportIntervalData.CollectionGeneralUnitType == CollectionGeneralUnitType.Logging)
+        if (src.ReportIntervalData.CollectionIntervalType == CollectionIntervalType.Normal &&
+            src.ReportIntervalData.CollectionGeneralUnitType == CollectionGeneralUnitType.Interval)
         {
-            agv((tag_LOGGINGINTERVALDATASTRUCTEX*)p2, src.ReportIntervalData);
+            SetIntervalData((tag_LOGGINGINTERVALDATASTRUCTEX*)p2, src.ReportIntervalData);
         }
         return t;
     }
@@ -151,7 +152,7 @@ partial class Module1
     internal static unsafe tagAccountDetailDataExStruct* SetAccountDetailStruct(tagAccountDetailDataExStruct* t, AccountDetailData src)
     {
         *((int*)t) = 9;
-        if ((src != null) && (src.AuthorityType == AuthorityType.User))
+        if ((src != null) && (src.AuthorityType == AuthorityType.ReadWrite))
         {
             *(bool*)((byte*)t + 4) = true;
             *(bool*)((byte*)t + 5) = src.BRecipe;
@@ -194,7 +195,7 @@ partial class Module1
             {
                 src1 = src.AccountData.AccountDetailDataArray[i2];
                 *((int*)(((byte*)t21) - 0x05)) = 9;
-                if ((src1 != null) && (src1.AuthorityType == AuthorityType.User))
+                if ((src1 != null) && (src1.AuthorityType == AuthorityType.ReadWrite))
                 {
                     *(bool*)(((byte*)t21) - 0x01) = true;
                     *(bool*)(((byte*)t21)) = src1.BRecipe;
@@ -213,4 +214,5 @@ partial class Module1
 
         return t;
     }
+}
 }

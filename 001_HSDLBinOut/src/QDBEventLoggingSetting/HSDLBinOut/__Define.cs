@@ -2,6 +2,7 @@ using System.Diagnostics;
 using System.Text;
 
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 unsafe partial class Module1
 {
@@ -21,7 +22,7 @@ unsafe partial class Module1
             string strStringAll = strString.ToString();
             unchecked
             {
-                agm(t, ((string)(strStringAll)));
+                SetBodyPlainText(t, ((string)(strStringAll)));
             }
             {
                 global::System.Int32 idx = 0;
@@ -50,7 +51,7 @@ unsafe partial class Module1
             }
             unchecked
             {
-                agn(t, ((string)(strStringAll)));
+                SetBodyConfig(t, ((string)(strStringAll)));
             }
         }
         else
@@ -77,8 +78,8 @@ unsafe partial class Module1
         (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).anMailContentType = 1;
         unchecked
         {
-            afx((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailSubject), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.MailContentData)(src.MailContentData)));
-            agp((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailBody), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.MailContentData)(src.MailContentData)));
+            SetSubject((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailSubject), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.MailContentData)(src.MailContentData)));
+            SetBody((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailBody), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.MailContentData)(src.MailContentData)));
         }
     }
 
@@ -88,8 +89,8 @@ unsafe partial class Module1
         (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).anMailContentType = 1;
         unchecked
         {
-            afx((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailSubject), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.MailContentData)(src.MailContentData)));
-            agp((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailBody), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.MailContentData)(src.MailContentData)));
+            SetSubject((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailSubject), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.MailContentData)(src.MailContentData)));
+            SetBody((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailBody), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.MailContentData)(src.MailContentData)));
         }
     }
 
@@ -99,8 +100,8 @@ unsafe partial class Module1
         (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).anMailContentType = 1;
         unchecked
         {
-            afx((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailSubject), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.MailContentData)(src.MailContentData)));
-            agp((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailBody), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.MailContentData)(src.MailContentData)));
+            SetSubject((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailSubject), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.MailContentData)(src.MailContentData)));
+            SetBody((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailBody), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.MailContentData)(src.MailContentData)));
         }
     }
 
@@ -110,7 +111,7 @@ unsafe partial class Module1
         (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).anMailContentType = 1;
         unchecked
         {
-            afy((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailSubject), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.EventMailData)(src)));
+            SetSubject((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailSubject), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.EventMailData)(src)));
             SetEventMailBody((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_MAILDATASTRUCTEX*)(t))).stMailBody), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.EventMailData)(src)));
         }
     }
@@ -128,7 +129,7 @@ unsafe partial class Module1
         global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData loggingCriterionData = new global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData();
         loggingCriterionData.BComplex = false;
         loggingCriterionData.SimpleConditionData = new global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.TriggerConditionCompareData();
-        loggingCriterionData.SimpleConditionData.TriggerConditionType = global::GalleRex.QD81DL96.HSDLUtil.Data.Common.TriggerConditionType.IntervalTimeElapsed;
+        loggingCriterionData.SimpleConditionData.TriggerConditionType = global::GalleRex.QD81DL96.HSDLUtil.Data.Common.TriggerConditionType.Interval;
         loggingCriterionData.SimpleConditionData.IIntervalTime = src.IIntervalTime;
         loggingCriterionData.SimpleConditionData.IntervalTimeUnitType = src.IntervalTimeUnitType;
         loggingCriterionData.SimpleConditionData.BIntervalTimeOffset = src.BIntervalTimeOffset;
@@ -146,7 +147,7 @@ unsafe partial class Module1
         global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData loggingCriterionData = new global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData();
         loggingCriterionData.BComplex = false;
         loggingCriterionData.SimpleConditionData = new global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.TriggerConditionCompareData();
-        loggingCriterionData.SimpleConditionData.TriggerConditionType = global::GalleRex.QD81DL96.HSDLUtil.Data.Common.TriggerConditionType.IntervalTimeElapsed;
+        loggingCriterionData.SimpleConditionData.TriggerConditionType = global::GalleRex.QD81DL96.HSDLUtil.Data.Common.TriggerConditionType.Interval;
         loggingCriterionData.SimpleConditionData.IIntervalTime = src.IIntervalTime;
         loggingCriterionData.SimpleConditionData.IntervalTimeUnitType = src.IntervalTimeUnitType;
         loggingCriterionData.SimpleConditionData.BIntervalTimeOffset = src.BIntervalTimeOffset;
@@ -164,7 +165,7 @@ unsafe partial class Module1
         global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData loggingCriterionData = new global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData();
         loggingCriterionData.BComplex = false;
         loggingCriterionData.SimpleConditionData = new global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.TriggerConditionCompareData();
-        loggingCriterionData.SimpleConditionData.TriggerConditionType = global::GalleRex.QD81DL96.HSDLUtil.Data.Common.TriggerConditionType.IntervalTimeElapsed;
+        loggingCriterionData.SimpleConditionData.TriggerConditionType = global::GalleRex.QD81DL96.HSDLUtil.Data.Common.TriggerConditionType.Interval;
         loggingCriterionData.SimpleConditionData.IIntervalTime = src.IIntervalTime;
         loggingCriterionData.SimpleConditionData.IntervalTimeUnitType = src.IntervalTimeUnitType;
         loggingCriterionData.SimpleConditionData.BIntervalTimeOffset = src.BIntervalTimeOffset;
@@ -186,7 +187,7 @@ unsafe partial class Module1
         (*t).BLoggingSaveDataCondition = ((global::System.SByte)(1));
         global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData loggingCriterionData = new global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData();
         loggingCriterionData.BComplex = src.BComplex;
-        loggingCriterionData.ComplexType = global::GalleRex.QD81DL96.HSDLUtil.Data.Common.ComplexType.And;
+        loggingCriterionData.ComplexType = global::GalleRex.QD81DL96.HSDLUtil.Data.Common.ComplexType.Compare;
         loggingCriterionData.CombinationType = src.CombinationType;
         if (!src.BComplex)
         {
@@ -211,7 +212,7 @@ unsafe partial class Module1
         (*t).BLoggingSaveDataCondition = ((global::System.SByte)(1));
         global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData loggingCriterionData = new global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData();
         loggingCriterionData.BComplex = src.BComplex;
-        loggingCriterionData.ComplexType = global::GalleRex.QD81DL96.HSDLUtil.Data.Common.ComplexType.And;
+        loggingCriterionData.ComplexType = global::GalleRex.QD81DL96.HSDLUtil.Data.Common.ComplexType.Compare;
         loggingCriterionData.CombinationType = src.CombinationType;
         if (!src.BComplex)
         {
@@ -236,8 +237,8 @@ unsafe partial class Module1
         (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).uSize = ((global::System.Int32)(10816));
         unchecked
         {
-            afd((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingSaveData));
-            afc((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingSaveData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.FileNameData)(src.LoggingSaveData.SaveFileNameData)), ((string)(src.LoggingSaveData.StrFileName)));
+            setLoggingSaveDataInfoData((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingSaveData));
+            setLoggingSaveFile((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingSaveData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.SaveFileNameData)(src.LoggingSaveData.SaveFileNameData)), ((string)(src.LoggingSaveData.StrFileName)));
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).uNumberOfDevices = ((global::System.Int32)(8));
             {
                 global::System.Int32 idx = 0;
@@ -254,14 +255,14 @@ unsafe partial class Module1
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingTransferData.stMailSubject.bMailSubjectType = 0;
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingTransferData.stMailBody.uSize = ((global::System.Int32)(2384));
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingTransferData.stMailBody.bMailBodyType = 0;
-            if (src.LoggingTransferData.BMailSend && src.LoggingTransferData.MailContentData.MailContentType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.MailContentType.Edit)
+            if (src.LoggingTransferData.BMailSend && src.LoggingTransferData.MailContentData.MailContentType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.MailContentType.Detail)
             {
                 global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTransferData loggingTransferData = src.LoggingTransferData;
                 SetMailData((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingTransferData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTransferData)(loggingTransferData)));
             }
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingIntervalData.uSize = ((global::System.Int32)(664));
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingIntervalData.BLoggingTriggerConditionCompare = ((global::System.SByte)(0));
-            if (src.LoggingIntervalData.LoggingIntervalType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.LoggingIntervalType.LoggingGeneralUnit && src.LoggingIntervalData.LoggingGeneralUnitType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.LoggingGeneralUnitType.IntervalSampling)
+            if (src.LoggingIntervalData.LoggingIntervalType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.LoggingIntervalType.Normal && src.LoggingIntervalData.LoggingGeneralUnitType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.LoggingGeneralUnitType.Interval)
             {
                 SetIntervalData((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingIntervalData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingIntervalData)(src.LoggingIntervalData)));
             }
@@ -269,15 +270,15 @@ unsafe partial class Module1
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingSaveDataCondition.BLoggingSaveDataCondition = ((global::System.SByte)(0));
             if (src.LoggingSaveData.BFileChangeCondition)
             {
-                if (src.LoggingSaveData.BComplex || src.LoggingSaveData.SimpleConditionData.TriggerConditionType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.TriggerConditionType.IntervalTimeElapsed)
+                if (src.LoggingSaveData.BComplex || src.LoggingSaveData.SimpleConditionData.TriggerConditionType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.TriggerConditionType.Interval)
                 {
                     SetSaveDataCondition((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingSaveDataCondition), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingSaveData)(src.LoggingSaveData)));
                 }
             }
             unchecked
             {
-                aem((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stSaveFilesWitingTimingData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingSaveData)(src.LoggingSaveData)));
-                aei((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingCsvData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingCsvData)(src.LoggingCsvData)));
+                setLoggingSaveFileSwitingTimingData((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stSaveFilesWitingTimingData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingSaveData)(src.LoggingSaveData)));
+                setLoggingCsvInfoData((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingCsvData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingCsvData)(src.LoggingCsvData)));
             }
         }
         return t;
@@ -288,8 +289,8 @@ unsafe partial class Module1
         (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).uSize = ((global::System.Int32)(13799));
         unchecked
         {
-            afd((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventSaveData));
-            afc((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventSaveData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.FileNameData)(src.EventSaveData.SaveFileNameData)), ((string)(src.EventSaveData.StrFileName)));
+            setLoggingSaveDataInfoData((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventSaveData));
+            setLoggingSaveFile((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventSaveData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.SaveFileNameData)(src.EventSaveData.SaveFileNameData)), ((string)(src.EventSaveData.StrFileName)));
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).uNumberOfDevices = ((global::System.Int32)(8));
             {
                 global::System.Int32 idx = 0;
@@ -306,7 +307,7 @@ unsafe partial class Module1
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventTransferData.stMailSubject.bMailSubjectType = 0;
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventTransferData.stMailBody.uSize = ((global::System.Int32)(2384));
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventTransferData.stMailBody.bMailBodyType = 0;
-            if (src.EventTransferData.BMailSend && src.EventTransferData.MailContentData.MailContentType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.MailContentType.Edit)
+            if (src.EventTransferData.BMailSend && src.EventTransferData.MailContentData.MailContentType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.MailContentType.Detail)
             {
                 global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.EventTransferData loggingTransferData = src.EventTransferData;
                 SetMailData((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventTransferData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.EventTransferData)(loggingTransferData)));
@@ -325,7 +326,7 @@ unsafe partial class Module1
             }
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventIntervalData.uSize = ((global::System.Int32)(664));
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventIntervalData.BLoggingTriggerConditionCompare = ((global::System.SByte)(0));
-            if (src.EventIntervalData.EventIntervalType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.EventIntervalType.EventGeneralUnit && src.EventIntervalData.EventGeneralUnitType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.EventGeneralUnitType.IntervalTimeRise)
+            if (src.EventIntervalData.EventIntervalType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.EventIntervalType.Normal && src.EventIntervalData.EventGeneralUnitType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.EventGeneralUnitType.Interval)
             {
                 SetIntervalData((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventIntervalData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.EventIntervalData)(src.EventIntervalData)));
             }
@@ -333,17 +334,18 @@ unsafe partial class Module1
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventSaveDataCondition.BLoggingSaveDataCondition = ((global::System.SByte)(0));
             if (src.EventSaveData.BFileChangeCondition)
             {
-                if (src.EventSaveData.BComplex || src.EventSaveData.SimpleConditionData.TriggerConditionType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.TriggerConditionType.IntervalTimeElapsed)
+                if (src.EventSaveData.BComplex || src.EventSaveData.SimpleConditionData.TriggerConditionType == global::GalleRex.QD81DL96.HSDLUtil.Data.Common.TriggerConditionType.Interval)
                 {
                     SetSaveDataCondition((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventSaveDataCondition), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.EventSaveData)(src.EventSaveData)));
                 }
             }
             unchecked
             {
-                aeo((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventSaveFilesWitingTimingData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.EventSaveData)(src.EventSaveData)));
-                aek((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventCsvData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.EventCsvData)(src.EventCsvData)));
+                SetEventSaveFileSwitingTimingData((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventSaveFilesWitingTimingData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.EventSaveData)(src.EventSaveData)));
+                SetEventCsvInfoData((&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventCsvData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.EventCsvData)(src.EventCsvData)));
             }
         }
         return t;
     }
+}
 }

@@ -1,4 +1,4 @@
-namespace GalleRex.QD81DL96.HSDLUtil
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 {
     using AuthorityType = Data.Common.AuthorityType;
     using BitOutputType = Data.Common.BitOutputType;
@@ -94,7 +94,7 @@ namespace GalleRex.QD81DL96.HSDLUtil
             SetString32(((String32Struct*)((byte*)t + 1)), src.StrUserName);
             SetString16(((String16Struct*)((byte*)t + 33)), src.StrPassword);
             t->AuthorityType = (sbyte)src.AuthorityType;
-            if (src.AuthorityType == AuthorityType.USER)
+            if (src.AuthorityType == AuthorityType.ReadWrite)
             {
                 t->BReport = (sbyte)(src.BReport ? 1 : 0);
                 t->BUser = (sbyte)(src.BUser ? 1 : 0);
@@ -180,17 +180,17 @@ namespace GalleRex.QD81DL96.HSDLUtil
         internal static tagSystemSettingData* SetSystemSettingData(tagSystemSettingData* t, SystemSettingData src)
         {
             t->ICodePage = DataManager.GetInstance().ProjectFileHeaderData.ICodePage;
-            SetNetworkData(((tagNetworkData*)((byte*)t + 4)), src.NetworkData);
-            SetTimeData(((tagTimeData*)((byte*)t + 101)), src.TimeData);
+            ToNativeNetwork(((tagNetworkData*)((byte*)t + 4)), src.NetworkData);
+            ToNativeTime(((tagTimeData*)((byte*)t + 101)), src.TimeData);
             for (int i = 0; i < 64; i++)
             {
-                SetAccessCpuData(((StructureDefine.ProjectFileVer1.tagAccessCpuData*)((byte*)t + 151 + i * 315)), src.AccessCpuDataArray[i]);
+                WriteAccessCpuData(((StructureDefine.ProjectFileVer1.tagAccessCpuData*)((byte*)t + 151 + i * 315)), src.AccessCpuDataArray[i]);
             }
             for (int i = 0; i < 16; i++)
             {
-                SetFtpData(((tagFtpData*)((byte*)t + 20311 + i * 178)), src.FtpDataArray[i]);
+                WriteFtpData(((tagFtpData*)((byte*)t + 20311 + i * 178)), src.FtpDataArray[i]);
             }
-            SetMailData(((tagMailData*)((byte*)t + 23159)), src.MailData);
+            WriteMailData(((tagMailData*)((byte*)t + 23159)), src.MailData);
             SetAccountData(((tagAccountData*)((byte*)t + 28035)), src.AccountData);
             SetAutoStartData(((tagAutoStartData*)((byte*)t + 28900)), src.AutoStartData);
 
@@ -204,17 +204,17 @@ namespace GalleRex.QD81DL96.HSDLUtil
         {
             SystemSettingData dst = new SystemSettingData();
 
-            dst.NetworkData = GetNetworkData(((tagNetworkData*)((byte*)t + 4)));
-            dst.TimeData = GetTimeData(((tagTimeData*)((byte*)t + 101)));
+            dst.NetworkData = FromNativeNetwork(((tagNetworkData*)((byte*)t + 4)));
+            dst.TimeData = ReadTimeData(((tagTimeData*)((byte*)t + 101)));
             for (int i = 0; i < 64; i++)
             {
-                dst.AccessCpuDataArray[i] = GetAccessCpuData(((StructureDefine.ProjectFileVer1.tagAccessCpuData*)((byte*)t + 151 + i * 315)));
+                dst.AccessCpuDataArray[i] = ReadAccessCpuData(((StructureDefine.ProjectFileVer1.tagAccessCpuData*)((byte*)t + 151 + i * 315)));
             }
             for (int i = 0; i < 16; i++)
             {
-                dst.FtpDataArray[i] = GetFtpData(((tagFtpData*)((byte*)t + 20311 + i * 178)));
+                dst.FtpDataArray[i] = ReadFtpData(((tagFtpData*)((byte*)t + 20311 + i * 178)));
             }
-            dst.MailData = GetMailData(((tagMailData*)((byte*)t + 23159)));
+            dst.MailData = ReadMailData(((tagMailData*)((byte*)t + 23159)));
             dst.AccountData = GetAccountData(((tagAccountData*)((byte*)t + 28035)));
             dst.AutoStartData = GetAutoStartData(((tagAutoStartData*)((byte*)t + 28900)));
             ScanData scanData = new ScanData();
@@ -234,12 +234,12 @@ namespace GalleRex.QD81DL96.HSDLUtil
             t->LValue2 = dst.LValue2;
 
             t->Operator1 = (sbyte)src.Operator1;
-            if (src.Operator1 != OperatorType.NONE)
+            if (src.Operator1 != OperatorType.None)
             {
                 t->LValue1 = src.LValue1;
             }
             t->Operator2 = (sbyte)src.Operator2;
-            if (src.Operator2 != OperatorType.NONE)
+            if (src.Operator2 != OperatorType.None)
             {
                 t->LValue2 = src.LValue2;
             }
@@ -273,18 +273,18 @@ namespace GalleRex.QD81DL96.HSDLUtil
             FileTypeData fileTypeData = null;
             switch ((SettingType)StructureDefine.CSettingBinary._setttingType)
             {
-            case SettingType.LOGGING:
+            case SettingType.Logging:
                 //ロギングの出力形式
 
                 fileTypeData = StructureDefine.CSettingBinary.loggingSettingData.LoggingTypeData.FileTypeData;
                 break;
-            case SettingType.EVENT_CONDITION:
-            case SettingType.EVENT_DEVICE:
+            case SettingType.Event:
+            case SettingType.ExEvent:
                 //イベントの出力形式
 
                 fileTypeData = StructureDefine.CSettingBinary.eventSettingData.FileTypeData;
                 break;
-            case SettingType.DEVICE:
+            case SettingType.Report:
                 //CSVは出力可能でバイナリは出力不可
 
                 fileTypeData = new FileTypeData();
@@ -299,13 +299,13 @@ namespace GalleRex.QD81DL96.HSDLUtil
                 if (fileTypeData.BCsv)
                 {
                     t->BitOutputType = (sbyte)src.BitOutputType;
-                    if (src.BitOutputType == BitOutputType.TWO_VALUES)
+                    if (src.BitOutputType == BitOutputType.Specify)
                     {
                         SetString16(((String16Struct*)((byte*)(t) + 1)), src.StrOn);
                         SetString16(((String16Struct*)((byte*)(t) + 17)), src.StrOff);
                     }
                     t->NumberCsvOutputType = (sbyte)src.NumberCsvOutputType;
-                    if (src.NumberCsvOutputType != NumberCsvOutputType.UNSIGNED)
+                    if (src.NumberCsvOutputType != NumberCsvOutputType.Hex)
                     {
                         t->IDigit = src.IDigit;
                     }
@@ -347,13 +347,13 @@ namespace GalleRex.QD81DL96.HSDLUtil
             if (src != null)
             {
                 t->BitOutputType = (sbyte)src.BitOutputType;
-                if (src.BitOutputType == BitOutputType.TWO_VALUES)
+                if (src.BitOutputType == BitOutputType.Specify)
                 {
                     SetString16(((String16Struct*)((byte*)(t) + 1)), src.StrOn);
                     SetString16(((String16Struct*)((byte*)(t) + 17)), src.StrOff);
                 }
                 t->NumberCsvOutputType = (sbyte)src.NumberCsvOutputType;
-                if (src.NumberCsvOutputType != NumberCsvOutputType.UNSIGNED)
+                if (src.NumberCsvOutputType != NumberCsvOutputType.Hex)
                 {
                     t->IDigit = src.IDigit;
                 }
@@ -385,18 +385,18 @@ namespace GalleRex.QD81DL96.HSDLUtil
             SetString16(&(((tagDeviceData*)t)->SingleStrDeviceStart), src.StrDeviceStart);
             ((tagDeviceData*)t)->IAccessCpuIndex = (sbyte)src.IAccessCpuIndex;
             ((tagDeviceData*)t)->DataType = (sbyte)src.DataType;
-            if (src.DataType == DataType.RAW || src.DataType == DataType.STRING)
+            if (src.DataType == DataType.Binary || src.DataType == DataType.String)
             {
                 ((tagDeviceData*)t)->ISize = (short)src.ISize;
             }
-            if (src.DataType == DataType.SIGNED || src.DataType == DataType.UNSIGNED || src.DataType == DataType.SIGNED32 || src.DataType == DataType.UNSIGNED32 || src.DataType == DataType.SIGNED64 || src.DataType == DataType.UNSIGNED64 || src.DataType == DataType.FLOAT || src.DataType == DataType.DOUBLE)
+            if (src.DataType == DataType.Int || src.DataType == DataType.Word || src.DataType == DataType.DInt || src.DataType == DataType.DWord || src.DataType == DataType.Bcd16 || src.DataType == DataType.Bcd32 || src.DataType == DataType.Real || src.DataType == DataType.DReal)
             {
                 SetScaleTransform(&(((tagDeviceData*)t)->TagScaletransform), src.ScaleTransform);
             }
-            if (src.DataType != DataType.NONE && src.DataType != DataType.RAW && src.DataType != DataType.STRING)
+            if (src.DataType != DataType.None && src.DataType != DataType.Binary && src.DataType != DataType.String)
             {
                 SetOutputTypeData(&(((tagDeviceData*)t)->TagOutputtypedata), src.OutputTypeData);
-                if (src.DataType == DataType.BIT)
+                if (src.DataType == DataType.Bit)
                 {
                     OutputTypeData defaultOutputTypeData = new OutputTypeData();
                     ((tagDeviceData*)t)->TagOutputtypedata.NumberCsvOutputType = (sbyte)defaultOutputTypeData.NumberCsvOutputType;

@@ -143,7 +143,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl {
             this.txtFileCount.IntValue = 0;
             this.txtFileCount.IsRequired = true;
             this.txtFileCount.ItemName = global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.CompareConditionTypeNoneText;
-            this.txtFileCount.Max = ((uint)(65535u));
+            this.txtFileCount.Max = 65535;
             this.txtFileCount.Min = 1;
             this.txtFileCount.Name = "txtFileCount";
             this.txtFileCount.StringValue = "";

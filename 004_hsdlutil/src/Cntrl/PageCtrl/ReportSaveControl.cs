@@ -47,7 +47,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 			this.txtFileName.StringValue = data.StrFileName;
 			this.txtFileCount.IntValue = data.IFileCount;
 			this.rdoFileExcessTypeOverwrite.BoolValue = (data.FileExcessType == FileExcessType.Overwrite);
-			this.rdoFileExcessTypeStop.BoolValue = (data.FileExcessType == FileExcessType.Error);
+			this.rdoFileExcessTypeStop.BoolValue = (data.FileExcessType == FileExcessType.Stop);
 
 			this.RedrawControls(null);
 			this._isChanged = false;
@@ -83,7 +83,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 			}
 			if (this.rdoFileExcessTypeStop.BoolValue)
 			{
-				data.FileExcessType = FileExcessType.Error;
+				data.FileExcessType = FileExcessType.Stop;
 			}
 
 			int index = this._settingControl.SettingIndex;

@@ -153,7 +153,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     EventControl event_ctrl = (EventControl)_settingControl;
                     if(_settingControl.ListTabs.Contains(event_ctrl.TabPageEventCsv))
                     {
-                        CtrlError errorMessageId = new CtrlError(Ctrl.Common.GuiIconIdType.QUESTION, CLASS_CODE, 0, Properties.Resources.ChangeFileTypeCsvInitConfirmMessage);
+                        CtrlError errorMessageId = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Properties.Resources.ChangeFileTypeCsvInitConfirmMessage);
                         if(errorMessageId.ShowMessageBox() != DialogResult.OK)
                         {
                             rdoEventFileTypeCsv.Checked = true;
@@ -180,7 +180,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     EventControl event_ctrl = (EventControl) _settingControl;
                     if (_settingControl.ListTabs.Contains(event_ctrl.TabPageEventBinary))
                     {
-                        CtrlError errorMessageId = new CtrlError(Ctrl.Common.GuiIconIdType.QUESTION, CLASS_CODE, 0, Properties.Resources.ChangeFileTypeBinaryInitConfirmMessage);
+                        CtrlError errorMessageId = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Properties.Resources.ChangeFileTypeBinaryInitConfirmMessage);
                         if (errorMessageId.ShowMessageBox() != DialogResult.OK)
                         {
                             rdoEventFileTypeBinary.Checked = true;

@@ -465,7 +465,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                         {
                             // 確認メッセージ
                             String confirmMessage = String.Format(Resources.InitilizeConfirmMessageFormat, confirmMessages.ToString());
-                            CtrlError confirmInfo = new CtrlError(GuiIconIdType.Confirm, CLASS_CODE, (UInt16)0, confirmMessage);
+                            CtrlError confirmInfo = new CtrlError(GuiIconIdType.Question, CLASS_CODE, (UInt16)0, confirmMessage);
 
                             // メッセージを表示
                             DialogResult dialogResult = confirmInfo.ShowMessageBox();

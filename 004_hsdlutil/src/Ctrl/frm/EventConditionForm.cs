@@ -56,7 +56,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
                 int r = this._settingIndex;
                 List<DeviceData> importedDeviceData;
                 int selIndex = this.GetEventConditionData().SimpleConditionData.IDeviceDataIndex;
-                bool result = Common.LabelManager.MenuImportLabel(this, st, r, LabelRelationType.Normal, -1, DeviceDataType.Bit, selIndex, null, out importedDeviceData);
+                bool result = Common.LabelManager.MenuImportLabel(this, st, r, LabelRelationType.None, -1, DeviceDataType.Bit, selIndex, null, out importedDeviceData);
                 this.ImportRedrawDeviceData();
                 if (!result)
                     return;
@@ -95,8 +95,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
             if (selIndex != -1) {
                 DeviceData[] deviceDataList = DataManager.GetDeviceDataArray(type, r);
                 DeviceData deviceData = deviceDataList[selIndex];
-                if (this.labelRelationType != LabelRelationType.Normal
-                    && deviceData.LabelRelationData.LabelRelationType == LabelRelationType.Normal) {
+                if (this.labelRelationType != LabelRelationType.None
+                    && deviceData.LabelRelationData.LabelRelationType == LabelRelationType.None) {
                     deviceData.StrDataName = this.txtDeviceName.StringValue;
                     this.RedrawDeviceData(deviceData);
                 }
@@ -109,7 +109,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
         /// <param name="sender">イベント発生時に処理していた対象</param>
         /// <param name="e">イベント発生に関する情報を持つEventArgs</param>
         private void btnRelease_Click(object sender, EventArgs e) {
-            CtrlError err = new CtrlError(GuiIconIdType.SMALL, (ushort)777, (ushort)0, Resources.ReleaseConfirmMessage);
+            CtrlError err = new CtrlError(GuiIconIdType.Question, (ushort)777, (ushort)0, Resources.ReleaseConfirmMessage);
             DialogResult result = err.ShowMessageBox();
             if (result != DialogResult.OK)
                 return;
@@ -141,7 +141,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
             this.outputTypeData = deviceData.OutputTypeData;
             FileTypeData fileTypeData = DataManager.GetFileTypeData(this._settingType, this._settingIndex);
             this.txtOutputType.Text = DataManager.GetOutputTypeData(deviceData.DataType, this.outputTypeData, fileTypeData);
-            if (deviceData.LabelRelationData.LabelRelationType != LabelRelationType.Normal) {
+            if (deviceData.LabelRelationData.LabelRelationType != LabelRelationType.None) {
                 this.txtDeviceName.ReadOnly = false;
                 this.txtDeviceStart.ReadOnly = true;
                 this.cmbAccessCpu.ReadOnly = true;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Helper;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail;
 using System.Resources;
 

@@ -19,7 +19,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 lstRet.Add("DATACOMP");
                 numberCompare = true;
             }
-            else if (cod.ConditionData.CompareType == CompareType.ValueChange)
+            else if (cod.ConditionData.CompareType == CompareType.ValueChanged)
             {
                 lstRet.Add("DATACHANGE");
             }
@@ -49,13 +49,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     case CompareConditionType.NotEqual:
                         lstRet.Add("NOTEQUAL");
                         break;
-                    case CompareConditionType.GreaterThanEqual:
+                    case CompareConditionType.GreaterThanOrEqual:
                         lstRet.Add("GREATERTHANEQUAL");
                         break;
                     case CompareConditionType.GreaterThan:
                         lstRet.Add("GREATERTHAN");
                         break;
-                    case CompareConditionType.LessThanEqual:
+                    case CompareConditionType.LessThanOrEqual:
                         lstRet.Add("LESSTHANEQUAL");
                         break;
                     case CompareConditionType.LessThan:
@@ -76,7 +76,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             //比較対象
             if (numberCompare)
             {
-                if (cod.ConditionData.CompareTargetType == CompareTargetType.Device)
+                if (cod.ConditionData.CompareTargetType == CompareTargetType.DeviceData)
                 {
                     lstRet.Add("DATA");
                 }
@@ -97,7 +97,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             }
 
             //比較対象デバイス番号/定数
-            if (numberCompare && cod.ConditionData.CompareTargetType == CompareTargetType.Device)
+            if (numberCompare && cod.ConditionData.CompareTargetType == CompareTargetType.DeviceData)
             {
                 lstRet.Add(DataManager.GetDeviceDataNoText(SettingType.Condition, nIndex, cod.ConditionData.IDeviceDataTargetIndex));
             }
@@ -179,16 +179,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
         {
             SortedList<DataType, string> lstDataType = new SortedList<DataType, string>();
             lstDataType.Add(DataType.Bit, "BIT");
-            lstDataType.Add(DataType.Short, "SWORD");
+            lstDataType.Add(DataType.Int, "SWORD");
             lstDataType.Add(DataType.Long, "SDWORD");
-            lstDataType.Add(DataType.UnsignedShort, "UWORD");
-            lstDataType.Add(DataType.UnsignedLong, "UDWORD");
-            lstDataType.Add(DataType.Float, "FLOAT");
-            lstDataType.Add(DataType.DoubleFloat, "DFLOAT");
-            lstDataType.Add(DataType.BcdShort, "16BCD");
-            lstDataType.Add(DataType.BcdLong, "32BCD");
+            lstDataType.Add(DataType.Word, "UWORD");
+            lstDataType.Add(DataType.DWord, "UDWORD");
+            lstDataType.Add(DataType.Real, "FLOAT");
+            lstDataType.Add(DataType.DReal, "DFLOAT");
+            lstDataType.Add(DataType.Bcd16, "16BCD");
+            lstDataType.Add(DataType.Bcd32, "32BCD");
             lstDataType.Add(DataType.String, "STRING");
-            lstDataType.Add(DataType.Raw, "RAW");
+            lstDataType.Add(DataType.Binary, "RAW");
             if (lstDataType.ContainsKey(dataType))
                 return lstDataType[dataType];
             return string.Empty;
@@ -199,9 +199,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             SortedList<CompareConditionType, string> lstCompareConditionType = new SortedList<CompareConditionType, string>();
             lstCompareConditionType.Add(CompareConditionType.Equal, "EQUAL");
             lstCompareConditionType.Add(CompareConditionType.NotEqual, "NOTEQUAL");
-            lstCompareConditionType.Add(CompareConditionType.GreaterThanEqual, "GREATERTHANEQUAL");
+            lstCompareConditionType.Add(CompareConditionType.GreaterThanOrEqual, "GREATERTHANEQUAL");
             lstCompareConditionType.Add(CompareConditionType.GreaterThan, "GREATERTHAN");
-            lstCompareConditionType.Add(CompareConditionType.LessThanEqual, "LESSTHANEQUAL");
+            lstCompareConditionType.Add(CompareConditionType.LessThanOrEqual, "LESSTHANEQUAL");
             lstCompareConditionType.Add(CompareConditionType.LessThan, "LESSTHAN");
             if (lstCompareConditionType.ContainsKey(compareConditionType))
                 return lstCompareConditionType[compareConditionType];
@@ -223,7 +223,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             SortedList<NumberCsvOutputType, string> lstNumberCsvOutputType = new SortedList<NumberCsvOutputType, string>();
             lstNumberCsvOutputType.Add(NumberCsvOutputType.Decimal, "DECIMAL");
             lstNumberCsvOutputType.Add(NumberCsvOutputType.Exponential, "EXPONENTIAL");
-            lstNumberCsvOutputType.Add(NumberCsvOutputType.Hexadecimal, "HEXADECIMAL");
+            lstNumberCsvOutputType.Add(NumberCsvOutputType.Hex, "HEXADECIMAL");
             if (lstNumberCsvOutputType.ContainsKey(numberCsvOutputType))
                 return lstNumberCsvOutputType[numberCsvOutputType];
             return string.Empty;

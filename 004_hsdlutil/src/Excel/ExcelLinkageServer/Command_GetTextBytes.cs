@@ -23,7 +23,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
 			bool     bStatus                = AppUtil.GetTextBytes(strText, AppUtil.GetProjectCheckMode(), out bytes);
 			if(bStatus == false)
             {
-				parameterReturn.Status = (int)AppExWrapperResult.InvalidParam;
+				parameterReturn.Status = (int)STATUS.FAILED;
 			}
 			//
 			// エラーで戻る場合はここでリターンを上げて下さい。

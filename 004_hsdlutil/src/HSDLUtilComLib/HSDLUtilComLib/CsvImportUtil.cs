@@ -7,13 +7,8 @@ using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
 
-using HSDLUtilBase;
-using HSDLUtilBase.Control;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Data.ErrorCheck;
-using GalleRex.QD81DL96.HSDLUtil.Data.View;
-using GalleRex.QD81DL96.HSDLUtil.Remote;
 
 // //////////////////////////////////////////////////////////////////////////////
 // *
@@ -71,7 +66,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "IPADTYPE":
                             IpAddressType type;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetIpAddressTypeMap(), out type);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -80,7 +75,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "IPADADRS":
                             IpAddressData ipAddress;
                             result = CheckIpAddressValue(csvText, csvImportItemInfo, IPAddressCheckType.IPAddress, true, out ipAddress);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -89,7 +84,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "IPADSUBNET":
                             IpAddressData subnetMask;
                             result = CheckIpAddressValue(csvText, csvImportItemInfo, IPAddressCheckType.SubnetMask, true, out subnetMask);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -98,7 +93,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "IPADGATEWAY":
                             IpAddressData defaultGateway;
                             result = CheckIpAddressValue(csvText, csvImportItemInfo, IPAddressCheckType.DefaultGateway, false, out defaultGateway);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -107,7 +102,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "DNSSTYPE":
                             DnsServerType dnsServerType;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetDnsServerTypeMap(), out dnsServerType);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -116,7 +111,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "DNSSPRI":
                             IpAddressData primaryServer;
                             result = CheckIpAddressValue(csvText, csvImportItemInfo, IPAddressCheckType.IPAddress, false, out primaryServer);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -125,7 +120,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "DNSSSEC":
                             IpAddressData secondaryServer;
                             result = CheckIpAddressValue(csvText, csvImportItemInfo, IPAddressCheckType.IPAddress, false, out secondaryServer);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -133,7 +128,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             break;
                         case "HOSTNAME":
                             result = CheckTextValue(csvText, csvImportItemInfo, 1, 32);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -142,7 +137,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "DIAGNOSIS":
                             bool diag;
                             result = CheckBoolValue(csvText, csvImportItemInfo, out diag);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -151,7 +146,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "DIAGINTV":
                             int intv;
                             result = CheckNumberValue(csvText, csvImportItemInfo, 10, 3600, out intv);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -160,7 +155,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "DIAGDEST":
                             TargetType target;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetTargetTypeMap(), out target);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -168,7 +163,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             break;
                         case "DIAGDEVICE":
                             result = CheckTextValue(csvText, csvImportItemInfo, 1, 32);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -200,7 +195,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             // その他ファイルCSVオープン要求
             string[][] csvData;
             result = OpenCsvFile(csvFileName, out csvData);
-            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return result;
             }
@@ -208,21 +203,21 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             // CSVファイルデータ取得
             CsvFileInfo csvFileInfo;
             result = GetCsvFileData(Path.GetFileName(csvFileName), csvData, out csvFileInfo);
-            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return result;
             }
 
             // 時刻情報データインポート
             result = ImportTimeData(csvFileInfo, timeData);
-            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return result;
             }
 
             // 時刻情報整合性チェック
             result = CheckTimeConsistency(csvFileInfo, timeData);
-            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return result;
             }
@@ -290,7 +285,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SYNCTYPE":
                             SynchronousType type;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetSynchronousTypeMap(), out type);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -299,7 +294,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPADRS":
                             IpAddressData address;
                             result = CheckIpAddressValue(csvText, csvImportItemInfo, IPAddressCheckType.IPAddress, true, out address);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -308,7 +303,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPTIMEZONE":
                             TimeZoneType timeZone;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetTimeZoneTypeMap(), out timeZone);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -317,7 +312,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPDST":
                             bool dst;
                             result = CheckBoolValue(csvText, csvImportItemInfo, out dst);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -326,7 +321,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPS_MONTH":
                             MonthType month;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetMonthTypeMap(false), out month);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -336,7 +331,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPS_TYPE":
                             SummerTimeType summerTime;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetSummerTimeTypeMap(), out summerTime);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -345,7 +340,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPS_WEEKNUM":
                             WeekType week;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetWeekTypeMap(), out week);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -354,7 +349,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPS_DAYWEEK":
                             WeekdayType weekday;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetWeekdayTypeMap(), out weekday);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -363,13 +358,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPS_DAY":
                             int start;
                             result = CheckNumberValue(csvText, csvImportItemInfo, 1, 31, out start);
-                            if(result.ReturnCode == HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode == HSDLCommunicationReturnCode.OK)
                             {
                                 csvText = string.Format("{0:D02}", start);
                             }
                             DayType startDayType;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetDayTypeMap(true, false), out startDayType);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -378,7 +373,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPS_HOUR":
                             TimeType startTimeType;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetTimeTypeMap(), out startTimeType);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -388,7 +383,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPE_MONTH":
                             MonthType endMonth;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetMonthTypeMap(false), out endMonth);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -398,7 +393,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPE_TYPE":
                             SummerTimeType summerTime2;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetSummerTimeTypeMap(), out summerTime2);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -407,7 +402,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPE_WEEKNUM":
                             WeekType week2;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetWeekTypeMap(), out week2);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -416,7 +411,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPE_DAYWEEK":
                             WeekdayType weekday2;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetWeekdayTypeMap(), out weekday2);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -425,13 +420,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPE_DAY":
                             int end;
                             result = CheckNumberValue(csvText, csvImportItemInfo, 1, 31, out end);
-                            if(result.ReturnCode == HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode == HSDLCommunicationReturnCode.OK)
                             {
                                 csvText = string.Format("{0:D02}", end);
                             }
                             DayType endDayType;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetDayTypeMap(true, false), out endDayType);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -440,7 +435,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPE_HOUR":
                             TimeType endTimeType;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetTimeTypeMap(), out endTimeType);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -450,7 +445,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPTIMING":
                             SynchronousTimingType sntpTimingType;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetSynchronousTimingTypeMap(), out sntpTimingType);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -459,7 +454,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPINTERVAL":
                             int sntpInterval;
                             result = CheckNumberValue(csvText, csvImportItemInfo, 1, 1440, out sntpInterval);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -474,13 +469,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             csvText = timeMatch.Groups[1].Value;
                             int hour;
                             result = CheckNumberValue(csvText, csvImportItemInfo, 0, 23, out hour);
-                            if(result.ReturnCode == HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode == HSDLCommunicationReturnCode.OK)
                             {
                                 csvText = string.Format("{0:D02}", hour);
                             }
                             HourType hourType;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetHourTypeMap(false), out hourType);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -488,13 +483,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             csvText = timeMatch.Groups[2].Value;
                             int minute;
                             result = CheckNumberValue(csvText, csvImportItemInfo, 0, 59, out minute);
-                            if(result.ReturnCode == HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode == HSDLCommunicationReturnCode.OK)
                             {
                                 csvText = string.Format("{0:D02}", minute);
                             }
                             MinuteType minuteType;
                             result = CheckEnumValue(csvText, csvImportItemInfo, GetMinuteTypeMap(false), out minuteType);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -503,7 +498,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPDAYWEEK_SUN":
                             bool sun;
                             result = CheckBoolValue(csvText, csvImportItemInfo, out sun);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -512,7 +507,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPDAYWEEK_MON":
                             bool mon;
                             result = CheckBoolValue(csvText, csvImportItemInfo, out mon);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -521,7 +516,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPDAYWEEK_TUE":
                             bool tue;
                             result = CheckBoolValue(csvText, csvImportItemInfo, out tue);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -530,7 +525,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPDAYWEEK_WED":
                             bool wed;
                             result = CheckBoolValue(csvText, csvImportItemInfo, out wed);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -539,7 +534,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPDAYWEEK_THU":
                             bool thu;
                             result = CheckBoolValue(csvText, csvImportItemInfo, out thu);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -548,7 +543,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPDAYWEEK_FRI":
                             bool fri;
                             result = CheckBoolValue(csvText, csvImportItemInfo, out fri);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -557,7 +552,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SNTPDAYWEEK_SAT":
                             bool sat;
                             result = CheckBoolValue(csvText, csvImportItemInfo, out sat);
-                            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -567,7 +562,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 }
             }
             // 時刻情報SNTPサマータイム方式の整合性チェック
-            if(timeData.SynchronousType == SynchronousType.SNTP)
+            if(timeData.SynchronousType == SynchronousType.Sntp)
             {
                 if((timeData.BSummerTime == true) && (GetCsvText(csvTextMap, "SNTPS_TYPE") != GetCsvText(csvTextMap, "SNTPE_TYPE")))
                 {
@@ -575,15 +570,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 }
             }
             // 時刻情報サマータイム方式再設定
-            if(timeData.SynchronousType == SynchronousType.SNTP && timeData.BSummerTime == true)
+            if(timeData.SynchronousType == SynchronousType.Sntp && timeData.BSummerTime == true)
             {
-                if(timeData.SummerTimeType == SummerTimeType.DateSpecification)
+                if(timeData.SummerTimeType == SummerTimeType.Date)
                 {
                     TimeData defaultTimeData = new TimeData();
                     timeData.WeekSpecifyDataArray = new WeekSpecifyData[2];
                     Array.Copy(defaultTimeData.WeekSpecifyDataArray, timeData.WeekSpecifyDataArray, defaultTimeData.WeekSpecifyDataArray.Length);
                 }
-                else if(timeData.SummerTimeType == SummerTimeType.WeekSpecification)
+                else if(timeData.SummerTimeType == SummerTimeType.Week)
                 {
                     TimeData defaultTimeData = new TimeData();
                     timeData.DateSpecifyDataArray = new DateSpecifyData[2];
@@ -615,7 +610,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             // その他ファイルCSVオープン要求
             string[][] csvData;
             result = OpenCsvFile(csvFileName, out csvData);
-            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return result;
             }
@@ -623,7 +618,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             // CSVファイルデータ取得
             CsvFileInfo csvFileInfo;
             result = GetCsvFileData(Path.GetFileName(csvFileName), csvData, out csvFileInfo);
-            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return result;
             }
@@ -631,14 +626,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             // アクセスCPU情報配列データインポート
             bool exEventMode = projectFileData.SettingData.SystemSettingData.OperationModeData.BExEventMode;
             result = ImportAccessCpuArrayAccessCpu(csvFileInfo, ARRAY_NAME_ACCESSCPU, accessCpuDataArray, exEventMode);
-            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return result;
             }
 
             // アクセスCPU情報整合性チェック
             result = CheckAccessCpuConsistency(csvFileInfo, accessCpuDataArray);
-            if(result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+            if(result.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return result;
             }

@@ -1,33 +1,17 @@
 using System;
 using System.Windows.Forms;
 
-using UnitManageClient;
-using GalleRex.Garbevio.Asn1;
-using GalleRex.Utility.Log;
 
 using GalleRex.QD81DL96.HSDLUtilBase;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Select;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Menu;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.View.Validate;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Validate;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Exception.Ws;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Data.Detail.EventItem;
-using GalleRex.QD81DL96.HSDLUtil.Data.Utility;
-using GalleRex.QD81DL96.HSDLUtil.Data.Ws;
-using GalleRex.QD81DL96.HSDLUtil.Data.Ws.Common;
-using GalleRex.QD81DL96.HSDLUtil.Data.Ws.Filter;
 using GalleRex.QD81DL96.HSDLUtil.Data.Error;
-using GalleRex.QD81DL96.HSDLUtil.Data.Ws.Summary;
-using GalleRex.QD81DL96.HSDLUtil.Data.Ws.LoggingDataFile;
-using GalleRex.QD81DL96.HSDLUtil.Data.Ws.DataSearch;
 using GalleRex.HsDataLoggerUnit;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
@@ -42,32 +26,32 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             string errorMessage;
             switch (unitManageClientError)
             {
-                case UnitManageClientError.Other:                                       errorMessage = Resources.UmceGeneralErrorMessage;               break;
-                case UnitManageClientError.Timeout:                                     errorMessage = Resources.UmceTimeoutMessage;                    break;
-                case UnitManageClientError.IoError:                                     errorMessage = Resources.UmceIoErrorMessage;                    break;
-                case UnitManageClientError.AuthenticationInvalidUser:                   errorMessage = Resources.UmceInvalidUserMessage;                break;
-                case UnitManageClientError.AuthenticationInvalidPassword:               errorMessage = Resources.UmceInvalidPasswordMessage;            break;
-                case UnitManageClientError.AuthenticationConnectOver:                   errorMessage = Resources.UmceConnectOverMessage;                break;
-                case UnitManageClientError.UnitManageAddressFailure:                    errorMessage = Resources.UmceUnitNotFoundMessage;               break;
-                case UnitManageClientError.UnitManageAddressFailureMany:                errorMessage = Resources.UmceManyUnitFoundMessage;              break;
-                case UnitManageClientError.UnitManageConnectAlready:                    errorMessage = Resources.UmceConnectAlreadyMessage;             break;
-                case UnitManageClientError.UnitManageConnectRefused:                    errorMessage = Resources.UmceConnectRefusedMessage;             break;
-                case UnitManageClientError.UnitManageConnectError:                      errorMessage = Resources.UmceConnectUnitErrorMessage;           break;
-                case UnitManageClientError.UnitManageDisconnected:                      errorMessage = Resources.UmceDisconnectedMessage;               break;
-                case UnitManageClientError.UnitManageClientAborted:                     errorMessage = Resources.UmceAbortedByPeerMessage;              break;
-                case UnitManageClientError.UnitManageInvalidRequest:                    errorMessage = Resources.UmceInvalidRequestMessage;             break;
-                case UnitManageClientError.UnitManageInvalidResponse:                   errorMessage = Resources.UmceInvalidResponseMessage;            break;
-                case UnitManageClientError.UnitManageNoUnitMemory:                      errorMessage = Resources.UmceUnitNoMemoryMessage;               break;
-                case UnitManageClientError.UnitManageFileNotFind:                       errorMessage = Resources.UmceUnitFileNotFoundMessage;           break;
-                case UnitManageClientError.UnitManagePathLengthOver:                    errorMessage = Resources.UmceUnitPathTooLongMessage;            break;
-                case UnitManageClientError.UnitManagePathNameInvalid:                   errorMessage = Resources.UmceUnitBadPathnameMessage;            break;
-                case UnitManageClientError.UnitManageFileIsDir:                         errorMessage = Resources.UmceUnitIsNotDirMessage;               break;
-                case UnitManageClientError.UnitManageFileNotOpen:                       errorMessage = Resources.UmceUnitFileNotOpenedMessage;          break;
-                case UnitManageClientError.UnitManagePermissionDeniedOfFile:            errorMessage = Resources.UmceUnitFileAcccessDeniedMessage;      break;
-                case UnitManageClientError.UnitManageAlreadyExistDir:                   errorMessage = Resources.UmceUnitDirExistMessage;               break;
-                case UnitManageClientError.UnitManageFileIO:                            errorMessage = Resources.UmceUnitFileIoErrorMessage;            break;
-                case UnitManageClientError.UnitManageNoFileSpace:                       errorMessage = Resources.UmceUnitDiskFullMessage;               break;
-                case UnitManageClientError.UnitManageDiskDisable:                       errorMessage = Resources.UmceUnitDiskDisableMessage;            break;
+                case UnitManageClientError.GENERAL_ERROR:                                       errorMessage = Resources.UmceGeneralErrorMessage;               break;
+                case UnitManageClientError.TIMEOUT:                                     errorMessage = Resources.UmceTimeoutMessage;                    break;
+                case UnitManageClientError.IO_ERROR:                                     errorMessage = Resources.UmceIoErrorMessage;                    break;
+                case UnitManageClientError.INVALID_USER:                   errorMessage = Resources.UmceInvalidUserMessage;                break;
+                case UnitManageClientError.INVALID_PASSWORD:               errorMessage = Resources.UmceInvalidPasswordMessage;            break;
+                case UnitManageClientError.CONNECT_OVER:                   errorMessage = Resources.UmceConnectOverMessage;                break;
+                case UnitManageClientError.UNIT_NOT_FOUND:                    errorMessage = Resources.UmceUnitNotFoundMessage;               break;
+                case UnitManageClientError.MANY_UNIT_FOUND:                errorMessage = Resources.UmceManyUnitFoundMessage;              break;
+                case UnitManageClientError.CONNECT_ALREADY:                    errorMessage = Resources.UmceConnectAlreadyMessage;             break;
+                case UnitManageClientError.CONNECT_REFUSED:                    errorMessage = Resources.UmceConnectRefusedMessage;             break;
+                case UnitManageClientError.CONNECT_UNIT_ERROR:                      errorMessage = Resources.UmceConnectUnitErrorMessage;           break;
+                case UnitManageClientError.DISCONNECTED:                      errorMessage = Resources.UmceDisconnectedMessage;               break;
+                case UnitManageClientError.ABORTED_BY_PEER:                     errorMessage = Resources.UmceAbortedByPeerMessage;              break;
+                case UnitManageClientError.INVALID_REQUEST:                    errorMessage = Resources.UmceInvalidRequestMessage;             break;
+                case UnitManageClientError.INVALID_RESPONSE:                   errorMessage = Resources.UmceInvalidResponseMessage;            break;
+                case UnitManageClientError.UNIT_NO_MEMORY:                      errorMessage = Resources.UmceUnitNoMemoryMessage;               break;
+                case UnitManageClientError.UNIT_FILE_NOT_FOUND:                       errorMessage = Resources.UmceUnitFileNotFoundMessage;           break;
+                case UnitManageClientError.UNIT_PATH_TOO_LONG:                    errorMessage = Resources.UmceUnitPathTooLongMessage;            break;
+                case UnitManageClientError.UNIT_BAD_PATHNAME:                   errorMessage = Resources.UmceUnitBadPathnameMessage;            break;
+                case UnitManageClientError.UNIT_IS_NOT_DIR:                         errorMessage = Resources.UmceUnitIsNotDirMessage;               break;
+                case UnitManageClientError.UNIT_FILE_NOT_OPENED:                       errorMessage = Resources.UmceUnitFileNotOpenedMessage;          break;
+                case UnitManageClientError.UNIT_FILE_ACCESS_DENIED:            errorMessage = Resources.UmceUnitFileAcccessDeniedMessage;      break;
+                case UnitManageClientError.UNIT_DIR_EXIST:                   errorMessage = Resources.UmceUnitDirExistMessage;               break;
+                case UnitManageClientError.UNIT_FILE_IO_ERROR:                            errorMessage = Resources.UmceUnitFileIoErrorMessage;            break;
+                case UnitManageClientError.UNIT_DISK_FULL:                       errorMessage = Resources.UmceUnitDiskFullMessage;               break;
+                case UnitManageClientError.UNIT_DISK_DISABLE:                       errorMessage = Resources.UmceUnitDiskDisableMessage;            break;
                 default:                                                                errorMessage = Resources.UmceUnknownErrorMessage;               break;
             }
 
@@ -87,7 +71,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         {
                             unitManageClientException = comunication.ApError;
                             CtrlError ctrlError;
-                            if (unitManageClientException.ErrorCode == UnitManageClientError.UnitManageDiskDisable)
+                            if (unitManageClientException.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
                             {
                                 ctrlError = new CtrlError
                                     (
@@ -117,7 +101,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             unitManageClientException = comunication.ApError;
                             CtrlError ctrlError;
 
-                            if (unitManageClientException.ErrorCode == UnitManageClientError.UnitManageDiskDisable)
+                            if (unitManageClientException.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
                             {
                                 ctrlError = new CtrlError
                                     (
@@ -551,7 +535,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 }
                 catch (AppException ae)
                 {
-                    ae.ShowMessageBox();
+                    ae.ShowMessageBox(CLASS_CODE, 0);
                     return;
                 }
                 if (DataManager.GetInstance().SettingData.SystemSettingData.OperationModeData.BExEventMode)
@@ -617,8 +601,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                         (
                                             new DataManagerErrorCode
                                                 (
-                                                    CtrlCommon.CTRL_SPECIAL_DLG_ERROR_CODE,
-                                                    CtrlCommon.CTRL_SPECIAL_DLG_SUB_ERROR_CODE
+                                                    CtrlError.CTRL_SPECIAL_DLG_ERROR_CODE,
+                                                    CtrlError.CTRL_SPECIAL_DLG_SUB_ERROR_CODE
                                                 )
                                         )
                                 );
@@ -631,8 +615,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                         (
                                             new DataManagerErrorCode
                                                 (
-                                                    CtrlCommon.CTRL_SPECIAL_DLG_ERROR_CODE,
-                                                    CtrlCommon.CTRL_SPECIAL_DLG_SUB_ERROR_CODE
+                                                    CtrlError.CTRL_SPECIAL_DLG_ERROR_CODE,
+                                                    CtrlError.CTRL_SPECIAL_DLG_SUB_ERROR_CODE
                                                 )
                                         )
                                 );
@@ -640,7 +624,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     }
                     catch (AppException ae)
                     {
-                        ae.ShowMessageBox(this);
+                        ae.ShowMessageBox(this, CLASS_CODE, 0);
                         AppManager.GetInstance().ChangeForm(activeFormTypeData, ref isChangeAborted);
                         return;// メニュー終了
                     }
@@ -712,7 +696,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         }
                         catch (AppException ae) // 変換後の時限値の重複はここでチェックされる
                         {
-                            ae.ShowMessageBox(this);
+                            ae.ShowMessageBox(this, CLASS_CODE, 0);
                             AppManager.GetInstance().ChangeForm(activeFormTypeData, ref isChangeAborted);
                             return;// メニュー終了
                         }
@@ -733,7 +717,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             }
                             catch (AppException ae)
                             {
-                                ae.ShowMessageBox(this);
+                                ae.ShowMessageBox(this, CLASS_CODE, 0);
                                 AppManager.GetInstance().ChangeForm(activeFormTypeData, ref isChangeAborted);
                             }
                         }

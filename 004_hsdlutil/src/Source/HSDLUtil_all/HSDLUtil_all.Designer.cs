@@ -426,7 +426,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
         {
             // コンポーネント初期化メソッドのコール
             this.InitializeComponent();
-            this.settingType = Data.Common.SettingType.EVENT;
+            this.settingType = Data.Common.SettingType.Event;
             this.ctrlEventType.SettingControl = this;
             this.ctrlEventInterval.SettingControl = this;
             this.ctrlEventData.SettingControl = this;
@@ -479,7 +479,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                 this._settingIndex + 1);
                 data.StrEventName
                     = Data.Common.DataManager.GetSettingNameNotDuplicate(
-                        GalleRex.QD81DL96.HSDLUtil.Data.Common.SettingType.EVENT,
+                        GalleRex.QD81DL96.HSDLUtil.Data.Common.SettingType.Event,
                         eventName);
 
                 Data.Common.DataManager.GetInstance().SettingData.EventSettingDataArray[this._settingIndex] = data;
@@ -673,7 +673,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             }
 
             // 入力チェック
-            Ctrl.Common.CtrlError ret = pageCtrl.CheckPageRequired();
+            AppCheckResult ret = pageCtrl.CheckPageRequired();
             if (ret.IsError == true)
             {
                 TabPage tabPage = this.activeTabPage;
@@ -745,7 +745,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             }
 
             // 入力チェック
-            Ctrl.Common.CtrlError ret = pageCtrl.CheckPageRequired();
+            AppCheckResult ret = pageCtrl.CheckPageRequired();
             if (ret.IsError == true)
             {
                 TabPage tabPage = this.activeTabPage;
@@ -877,7 +877,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             }
 
             // 入力チェック
-            Ctrl.Common.CtrlError ret = pageCtrl.CheckPageRequired();
+            AppCheckResult ret = pageCtrl.CheckPageRequired();
             if (ret.IsError == true)
             {
                 TabPage tabPage = this.activeTabPage;

@@ -495,7 +495,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
       }
 
       // 確認ダイアログを表示
-      CtrlError error = new CtrlError(GuiIconIdType.Notify, CLASS_CODE, 0, Resources.DeleteConfirmMessage);
+      CtrlError error = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0, Resources.DeleteConfirmMessage);
       DialogResult ret = error.ShowMessageBox();
       if (ret != DialogResult.OK)
       {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using HSDLUtilBase.Constraint;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using PLCLib;
 
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
@@ -119,7 +117,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             allList.Add(strAry);
             strAry = new string[] { "SAVFNUMTYPE", "" };
             if (data.FileExcessType == FileExcessType.Overwrite) strAry[1] = "OVERWRITE";
-            else if (data.FileExcessType == FileExcessType.BufferStop) strAry[1] = "STOP";
+            else if (data.FileExcessType == FileExcessType.Stop) strAry[1] = "STOP";
             else strAry[1] = "";
             allList.Add(strAry);
 
@@ -242,22 +240,22 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     case DataType.Bit:
                         strList.Add("BIT");
                         break;
-                    case DataType.Signed16:
+                    case DataType.Int:
                         strList.Add("SWORD");
                         break;
-                    case DataType.Signed32:
+                    case DataType.DInt:
                         strList.Add("SDWORD");
                         break;
-                    case DataType.Unsigned16:
+                    case DataType.Word:
                         strList.Add("UWORD");
                         break;
-                    case DataType.Unsigned32:
+                    case DataType.DWord:
                         strList.Add("UDWORD");
                         break;
-                    case DataType.Float:
+                    case DataType.Real:
                         strList.Add("FLOAT");
                         break;
-                    case DataType.Double:
+                    case DataType.DReal:
                         strList.Add("DFLOAT");
                         break;
                     case DataType.Bcd16:
@@ -269,7 +267,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     case DataType.String:
                         strList.Add("STRING");
                         break;
-                    case DataType.Raw:
+                    case DataType.Binary:
                         strList.Add("RAW");
                         break;
                     default:
@@ -282,7 +280,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 }
                 //文字列デバイス点数or生データデバイス点数
                 if (ddArray[j].DataType == DataType.String ||
-                    ddArray[j].DataType == DataType.Raw)
+                    ddArray[j].DataType == DataType.Binary)
                 {
                     strList.Add(ddArray[j].ISize.ToString());
                 }
@@ -292,7 +290,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 }
                 //指示器
                 if (ddArray[j].DataType == DataType.String ||
-                    ddArray[j].DataType == DataType.Raw)
+                    ddArray[j].DataType == DataType.Binary)
                 {
                     strList.Add("");
                 }
@@ -369,7 +367,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 if (settype != SettingType.Report && (filetype.BCsv || bMailSubject))
                 {
                     if (ddArray[j].DataType != DataType.String
-                        && ddArray[j].DataType != DataType.Raw
+                        && ddArray[j].DataType != DataType.Binary
                         && ddArray[j].DataType != DataType.Bit)
                     {
                         switch (ddArray[j].OutputTypeData.NumberCsvOutputType)
@@ -380,7 +378,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                             case NumberCsvOutputType.Exponential:
                                 strList.Add("EXPONENTIAL");
                                 break;
-                            case NumberCsvOutputType.Hexadecimal:
+                            case NumberCsvOutputType.Hex:
                                 strList.Add("HEXADECIMAL");
                                 break;
                             default:
@@ -406,10 +404,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 if (settype != SettingType.Report && (filetype.BCsv || bMailSubject))
                 {
                     if (ddArray[j].DataType != DataType.String
-                        && ddArray[j].DataType != DataType.Raw
+                        && ddArray[j].DataType != DataType.Binary
                         && ddArray[j].DataType != DataType.Bit
                         && ddArray[j].OutputTypeData.NumberCsvOutputType
-                        != NumberCsvOutputType.Hexadecimal)
+                        != NumberCsvOutputType.Hex)
                     {
                         strList.Add(ddArray[j].OutputTypeData.IDigit.ToString());
                     }
@@ -426,27 +424,27 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 //データ通知以外かつbBinary
                 if (settype != SettingType.Report && filetype.BBinary
                     && ddArray[j].DataType != DataType.String
-                    && ddArray[j].DataType != DataType.Raw
+                    && ddArray[j].DataType != DataType.Binary
                     && ddArray[j].DataType != DataType.Bit)
                 {
                     switch (ddArray[j].OutputTypeData.NumberBinaryOutputType)
                     {
-                        case NumberBinaryOutputType.Sword:
+                        case NumberBinaryOutputType.Int:
                             strList.Add("SWORD");
                             break;
-                        case NumberBinaryOutputType.Sdword:
+                        case NumberBinaryOutputType.DInt:
                             strList.Add("SDWORD");
                             break;
-                        case NumberBinaryOutputType.Uword:
+                        case NumberBinaryOutputType.Word:
                             strList.Add("UWORD");
                             break;
-                        case NumberBinaryOutputType.Udword:
+                        case NumberBinaryOutputType.DWord:
                             strList.Add("UDWORD");
                             break;
-                        case NumberBinaryOutputType.Float:
+                        case NumberBinaryOutputType.Real:
                             strList.Add("FLOAT");
                             break;
-                        case NumberBinaryOutputType.Double:
+                        case NumberBinaryOutputType.DReal:
                             strList.Add("DFLOAT");
                             break;
                         case NumberBinaryOutputType.Bcd16:
@@ -564,12 +562,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 if (bSaveFileName)
                 {
                     if (ddArray[j].OutputTypeData.SaveFileOutputType
-                        == SaveFileOutputType.DecimalInteger)
+                        == SaveFileOutputType.Decimal)
                     {
                         strList.Add("DECIMALINT");
                     }
                     else if (ddArray[j].OutputTypeData.SaveFileOutputType
-                        == SaveFileOutputType.Hexadecimal)
+                        == SaveFileOutputType.Hex)
                     {
                         strList.Add("HEXADECIMAL");
                     }
@@ -779,11 +777,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 //回数種別
                 if (ecdArray[j].BComplex && ecdArray[j].ComplexType == ComplexType.TimesAbove)
                 {
-                    if (ecdArray[j].CountType == CountType.Terminal)
+                    if (ecdArray[j].CountType == CountType.EndCondition)
                     {
                         strList.Add("TERMINAL");
                     }
-                    else if (ecdArray[j].CountType == CountType.Exceed)
+                    else if (ecdArray[j].CountType == CountType.CountOver)
                     {
                         strList.Add("EXCEED");
                     }
@@ -804,7 +802,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 //回数条件種別
                 if (ecdArray[j].BComplex
                     && ecdArray[j].ComplexType == ComplexType.TimesAbove
-                    && ecdArray[j].CountType == CountType.Terminal)
+                    && ecdArray[j].CountType == CountType.EndCondition)
                 {
                     if (ecdArray[j].CountConditionType == CompareConditionType.Equal)
                     {
@@ -814,7 +812,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     {
                         strList.Add("NOTEQUAL");
                     }
-                    else if (ecdArray[j].CountConditionType == CompareConditionType.GreaterThanEqual)
+                    else if (ecdArray[j].CountConditionType == CompareConditionType.GreaterThanOrEqual)
                     {
                         strList.Add("GREATERTHANEQUAL");
                     }
@@ -822,7 +820,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     {
                         strList.Add("GREATERTHAN");
                     }
-                    else if (ecdArray[j].CountConditionType == CompareConditionType.LessThanEqual)
+                    else if (ecdArray[j].CountConditionType == CompareConditionType.LessThanOrEqual)
                     {
                         strList.Add("LESSTHANEQUAL");
                     }

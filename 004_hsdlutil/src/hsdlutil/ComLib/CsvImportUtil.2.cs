@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using GalleRex.QD81DL96.HSDLUtil.Window;
 using System.Diagnostics.CodeAnalysis;
 
 namespace GalleRex.QD81DL96.HSDLUtil.ComLib
@@ -36,7 +35,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             CsvImportItemInfo targetItem = new CsvImportItemInfo(csvFileInfo.CsvFileName);
 
             //レコード
-            CsvImportRecordInfo record = csvFileInfo.RecordInfo;
+            CsvFileRecordInfo record = csvFileInfo.RecordInfo;
 
             //CSV取り込み対象のマッピング
             SortedList<string, string> csvTextMap = record.CsvTextMap;
@@ -49,7 +48,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             //異常時：NetworkForm.ConsistencyCheck
             //判定条件:IPアドレスの取得が固定値による場合に、DNSでIPアドレスの取得を選択
             //IPアドレス固定 and DNSによるIPアドレス取得
-            if (networkData.IpAddressType == IpAddressType.FIXED &&
+            if (networkData.IpAddressType == IpAddressType.Specify &&
                 networkData.DnsServerType != DnsServerType.DNSKAISHO)
             {
                 return new CsvImportResult(new List<CsvImportItemInfo>
@@ -66,7 +65,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             //IPアドレス・サブネットマスクの相関チェック
             //異常時：NetworkForm.ConsistencyCheck
             //判定条件:IPアドレスの取得が固定値による場合に、IPアドレス・サブネットマスクの相関がずれている
-            if (networkData.IpAddressType == IpAddressType.FIXED)
+            if (networkData.IpAddressType == IpAddressType.Specify)
             {
                 // サブネットチェック
                 AppCheckResult result = DataManager.CheckIpAddressAndSubnetMask(networkData.IpAddress.StrIpAddress,
@@ -87,7 +86,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             //デフォルトゲートウェイ設定存否チェック
             //異常時：NetworkForm.ConsistencyCheck
             //判定条件:IPアドレスの取得が固定値による場合に、PING実行時、その宛先サーバーがPCの別のネットワークにある場合は、「デフォルトゲートウェイ」の設定がない
-            if (networkData.IpAddressType == IpAddressType.FIXED)
+            if (networkData.IpAddressType == IpAddressType.Specify)
             {
                 //診断要求するを使用し、デフォルトゲートウェイ設定なし、診断先機器設定がPCの場合
                 if (networkData.BNetworkDiagnosis && networkData.DefaultGateway.BEnabled == false && networkData.TargetType == TargetType.PC)
@@ -116,7 +115,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             CsvImportItemInfo targetItem = new CsvImportItemInfo(csvFileInfo.CsvFileName);
 
             //レコード
-            CsvImportRecordInfo record = csvFileInfo.RecordInfo;
+            CsvFileRecordInfo record = csvFileInfo.RecordInfo;
 
             //CSV取り込み対象のマッピング
             SortedList<string, string> csvTextMap = record.CsvTextMap;
@@ -130,7 +129,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             //異常時：TimeForm.ConsistencyCheck
             //判定条件:SNTPサイトを設定する時、夏時間を日付指定で設定し、開始日付が不正
             if (timeData.SynchronousType == SynchronousType.TERM_SETTING && timeData.BSummerTime == true &&
-                timeData.SummerTimeType == SummerTimeType.DATE_SPECIFY)
+                timeData.SummerTimeType == SummerTimeType.Date)
             {
                 AppCheckResult result = DataManager.CheckDate(timeData.DateSpecifyDataArray[0].MonthType,
                                                               timeData.DateSpecifyDataArray[0].DayType);
@@ -192,7 +191,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             //1件目のアクセス経路をその他の局にするチェック
             //異常時：AccessCpuForm_ConsistencyCheck
             //判定条件:１件目のアクセス経路をその他の局にする
-            if (accessCpuDataArray[0].AccessCpuType != AccessCpuType.CTRL_CPU)
+            if (accessCpuDataArray[0].AccessCpuType != AccessCpuType.Own)
             {
                 return new CsvImportResult(new List<CsvImportItemInfo>
                  {
@@ -204,7 +203,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             //1件目の自局がマルチCPUにより交信できるようにするチェック
             //異常時：AccessCpuForm_ConsistencyCheck
             //判定条件:１件目の自局がマルチCPUにより交信できるようにする
-            if (accessCpuDataArray[0].MultiCpuType != MultiCpuType.MULTI_CPU_SETTING_OFF)
+            if (accessCpuDataArray[0].MultiCpuType != MultiCpuType.NoSpecify)
             {
                 return new CsvImportResult(new List<CsvImportItemInfo>
                 {
@@ -227,7 +226,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 //NT1条件チェック
                 //異常時：AccessCpuForm_ConsistencyCheck
                 //判定条件:アクセス経路をその他の局にする、他の局の局番を指定する、ネットワーク番号 (NW No.) 1 を設定した他の各局のステーション番号を同じにする
-                if (accessCpuData.AccessCpuType == AccessCpuType.OTHER_CPU &&
+                if (accessCpuData.AccessCpuType == AccessCpuType.Other &&
                     accessCpuData.OwnUnitType == OwnUnitType.BY_NETWORK_1 &&
                     accessCpuData.OtherUnitType == OtherUnitType.STA &&
                    (accessCpuData.IOwnUnitStationNo == accessCpuData.IOtherUnitStationNo))
@@ -243,14 +242,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 //NT1モジュール形名ステーション番号相関チェック
                 //異常時：AccessCpuForm_ConsistencyCheck
                 //判定条件:アクセス経路をその他の局にする、イーサネットで交信、該当する局の局番の各形名と入力則との組み合わせが異常
-                if (accessCpuData.AccessCpuType == AccessCpuType.OTHER_CPU)
+                if (accessCpuData.AccessCpuType == AccessCpuType.Other)
                 {
-                    if (accessCpuData.OwnUnitType == OwnUnitType.BY_CC_IE_CONTROL ||
-                       accessCpuData.OwnUnitType == OwnUnitType.BY_CC_IE_FIELD ||
-                        accessCpuData.OwnUnitType == OwnUnitType.BY_MELSECNET_10 ||
-                        accessCpuData.OwnUnitType == OwnUnitType.BY_MELSECNET_H_NETWORK_1 ||
-                        accessCpuData.OwnUnitType == OwnUnitType.BY_MELSECNET_H_NETWORK_2 ||
-                        accessCpuData.OwnUnitType == OwnUnitType.BY_MELSECNET_H_NETWORK_3 ||
+                    if (accessCpuData.OwnUnitType == OwnUnitType.CclinkIe ||
+                       accessCpuData.OwnUnitType == OwnUnitType.CclinkField ||
+                        accessCpuData.OwnUnitType == OwnUnitType.Melsecnet ||
+                        accessCpuData.OwnUnitType == OwnUnitType.Melsecnet ||
+                        accessCpuData.OwnUnitType == OwnUnitType.Melsecnet ||
+                        accessCpuData.OwnUnitType == OwnUnitType.Melsecnet ||
                         (accessCpuData.OwnUnitType == OwnUnitType.BY_NETWORK_1 &&
                         accessCpuData.OtherUnitType == OtherUnitType.STA))
                     {
@@ -271,7 +270,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 //NT2モジュール形名ステーション番号相関チェック
                 //異常時：AccessCpuForm_ConsistencyCheck
                 //判定条件:ほかのネットワーク上のモジュール経由でアクセスする局と局番を指定する場合、該当する局の局番の各形名と入力則との組み合わせが異常
-                if (accessCpuData.AccessCpuType == AccessCpuType.OTHER_CPU &&
+                if (accessCpuData.AccessCpuType == AccessCpuType.Other &&
                     accessCpuData.OwnUnitType != OwnUnitType.BY_NETWORK_1)
                 {
                     if (accessCpuData.BRelay == true)
@@ -293,7 +292,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 //NT2モジュール形名NT1モジュール形名相関チェック
                 //異常時：AccessCpuForm_ConsistencyCheck
                 //判定条件:ネットワーク番号 (NW No.) 1 を設定した他の各局以外を指定した場合で、対向ステーションのモジュール形式とほかのネットワーク上のモジュールの各形式とが同じにならない場合
-                if (accessCpuData.AccessCpuType == AccessCpuType.OTHER_CPU)
+                if (accessCpuData.AccessCpuType == AccessCpuType.Other)
                 {
                     if (accessCpuData.OwnUnitType != OwnUnitType.BY_NETWORK_1)
                     {
@@ -328,7 +327,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         {
             //CSV取込対象項目開始
             //CSV取り込み対象のマッピング
-            CsvImportRecordInfo recordInfo = csvFileInfo.RecordInfo;
+            CsvFileRecordInfo recordInfo = csvFileInfo.RecordInfo;
             SortedList<string, string> csvTextMap = recordInfo.CsvTextMap;
 
             //配列名
@@ -345,7 +344,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             {
                 bool isAdmin = Array.Exists(accountData.AccountDetailDataArray, delegate(AccountDetailData accountDetailData)
                 {
-                    return (accountDetailData != null && accountDetailData.AuthorityType == AuthorityType.ADMIN);
+                    return (accountDetailData != null && accountDetailData.AuthorityType == AuthorityType.Administrator);
                 });
 
                 if (isAdmin == false)
@@ -462,7 +461,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 //ビット出力形式を純粋なビットデータ、取込CSV出力ファイルにチェック
                 //異常時：LoggingForm_ConsistencyCheck
                 if (loggingSettingData.LoggingTypeData.FileTypeData.BCsv &&
-                    deviceData.DataType == DataType.BIT &&
+                    deviceData.DataType == DataType.Bit &&
                     deviceData.OutputTypeData.BitOutputType == BitOutputType.BIT &&
                     deviceData.OutputTypeData.StrOn == deviceData.OutputTypeData.StrOff)
                 {
@@ -481,14 +480,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     bool bOk16 = false;
                     bool bOk32 = false;
                     bool bScaleNoNeed = !string.IsNullOrEmpty(DataManager.GetScaleTransformText(deviceData.DataType, deviceData.ScaleTransform));
-                    if (deviceData.DataType == DataType.PERSISTENCE_INT16)
+                    if (deviceData.DataType == DataType.Int)
                     {
                         if (bScaleNoNeed == false)
                         {
                             bOk16 = true;
                         }
                     }
-                    if (deviceData.DataType == DataType.PERSISTENCE_INT32)
+                    if (deviceData.DataType == DataType.DInt)
                     {
                         if (bScaleNoNeed == false)
                         {
@@ -526,16 +525,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             //50ms設定データ整合性チェック処理
             CsvImportResult result50ms = CheckDataLoggingConsistencyInterval(csvFileInfo, settingIndex);
-            if (result50ms.ReturnCode != HSDLCommunicationReturnCode.NONE)
+            if (result50ms.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return result50ms;
             }
 
             //トリガー設定データ整合性チェック処理
-            if (loggingSettingData.LoggingTypeData.LoggingType == LoggingType.TRIGGER)
+            if (loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger)
             {
                 CsvImportResult resultTrigger = CheckDataLoggingConsistencyTrigger(csvFileInfo, settingIndex);
-                if (resultTrigger.ReturnCode != HSDLCommunicationReturnCode.NONE)
+                if (resultTrigger.ReturnCode != HSDLCommunicationReturnCode.OK)
                 {
                     return resultTrigger;
                 }
@@ -545,7 +544,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             if (loggingSettingData.LoggingFilterData.BFilter)
             {
                 CsvImportResult resultFilter = CheckDataLoggingConsistencyFilter(csvFileInfo, settingIndex);
-                if (resultFilter.ReturnCode != HSDLCommunicationReturnCode.NONE)
+                if (resultFilter.ReturnCode != HSDLCommunicationReturnCode.OK)
                 {
                     return resultFilter;
                 }
@@ -570,7 +569,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             //保存先フォルダパスチェック
             //異常時：LoggingForm_ConsistencyCheck
             CsvImportResult resultSave = CheckDataLoggingConsistencySave(csvFileInfo, settingIndex);
-            if (resultSave.ReturnCode != HSDLCommunicationReturnCode.NONE)
+            if (resultSave.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return resultSave;
             }

@@ -4,7 +4,6 @@
  */
 using System;
 using System.Collections.Generic;
-using GalleRex.QD81DL96.HSDLUtil.Data.Device ;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common ;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail ;
 
@@ -871,11 +870,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                     if (GetCsvText(csvTextMap, "SAVNAMETYPE") == "DETAILED")
                     {
-                        saveFileNameData.SaveFileNameType = SaveFileNameType.TYPE_DETAIL;
+                        saveFileNameData.SaveFileNameType = SaveFileNameType.Detail;
                     }
                     else
                     {
-                        saveFileNameData.SaveFileNameType = SaveFileNameType.TYPE_SIMPLE;
+                        saveFileNameData.SaveFileNameType = SaveFileNameType.Simple;
                     }
                     saveFileNameData.BAddName = (GetCsvText(csvTextMap, "SAVNAMESIMPNAME") == "YES");
                     saveFileNameData.BAddDate = (GetCsvText(csvTextMap, "SAVNAMESIMPDATE") == "YES");

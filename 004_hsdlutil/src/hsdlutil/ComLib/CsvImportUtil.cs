@@ -37,7 +37,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 return new CsvImportResult(new List<CsvImportItemInfo>() { itemInfo }, HSDLCommunicationReturnCode.CSV_IMPORT_ARRAY_AREA_NOT_FOUND_ERROR);
             }
 
-            ArrayDataInfo arrayDataInfo = csvFileInfo.ArrayDataInfoMap[arrayName];
+            CsvFileRecordArrayInfo arrayDataInfo = csvFileInfo.ArrayDataInfoMap[arrayName];
             // ڂݒ肳ĂȂB
             if (!arrayDataInfo.HeaderList.Contains("NO"))
             {
@@ -80,7 +80,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                 csvImportResult = CheckDeviceNumberValue(locationString, importInfo, 1, CSV_COL_COUNT_MAX, out deviceNumberInfo);
 
-                if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                 {
                     return csvImportResult;
                 }
@@ -96,9 +96,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 {
                     data.DeviceDataType = DeviceDataType.LOGGING_ERR_DATA;
                 }
-                else if (settingType == SettingType.DATA_LOGGING)
+                else if (settingType == SettingType.Logging)
                 {
-                    data.DeviceDataType = DeviceDataType.LOGGING_DATA;
+                    data.DeviceDataType = DeviceDataType.Logging;
                 }
 
                 deviceDataMap.Add(deviceNumberInfo, data);
@@ -129,7 +129,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "LBLNAME":
                             csvImportResult = CheckTextValue(value, itemInfo, 1, 400);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -141,7 +141,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "NAME":
                             csvImportResult = CheckTextValue(value, itemInfo, 1, 32);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -155,7 +155,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             csvImportResult = CheckEnumValue<LabelRelationType>(value, itemInfo, GetLabelRelationTypeMap(), out labelRelationType);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -165,16 +165,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                         // ܔz
                         case "DEVICE":
-                            if (settingType == SettingType.DATA_LOGGING)
+                            if (settingType == SettingType.Logging)
                             {
                                 csvImportResult = CheckDevice(value, itemInfo);
                             }
-                            else if (settingType == SettingType.EXEVT_DATA_LOGGING)
+                            else if (settingType == SettingType.ExEvent)
                             {
                                 csvImportResult = CheckExDevice(value, itemInfo, ExEventDeviceType.DETAIL_LOGGING_3);
                             }
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -188,12 +188,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             csvImportResult = CheckNumberValue(value, itemInfo, 1, 64, out iCpuNumber);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
 
-                            if (settingType == SettingType.EXEVT_DATA_LOGGING && iCpuNumber > 1)
+                            if (settingType == SettingType.ExEvent && iCpuNumber > 1)
                             {
                                 return new CsvImportResult(new List<CsvImportItemInfo>() { itemInfo }, HSDLCommunicationReturnCode.CSV_IMPORT_EXEVT_DAT_CPU_ERROR);
                             }
@@ -207,7 +207,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             csvImportResult = CheckEnumValue<DataType>(value, itemInfo, GetDataTypeMap(), out dataType);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -221,7 +221,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             csvImportResult = CheckNumberValue(value, itemInfo, 1, 8192, out iDataSize);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -233,7 +233,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SCAL":
                             csvImportResult = CheckScaleTransform(value, itemInfo);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -246,7 +246,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             csvImportResult = CheckEnumValue<NumberCsvOutputType>(value, itemInfo, GetNumberCsvOutputTypeMap(), out numberCsvOutputType);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -259,7 +259,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             csvImportResult = CheckNumberValue(value, itemInfo, 0, 14, out iDigit);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -272,7 +272,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             csvImportResult = CheckEnumValue<NumberBinaryOutputType>(value, itemInfo, GetNumberBinaryOutputTypeMap(), out numberBinaryOutputType);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -285,7 +285,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             csvImportResult = CheckEnumValue<BitOutputType>(value, itemInfo, GetBitOutputTypeMap(), out bitOutputType);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -296,7 +296,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "OUTBITCSVON":
                             csvImportResult = CheckTextValue(value, itemInfo, 1, 16);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -307,7 +307,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "OUTBITCSVOFF":
                             csvImportResult = CheckTextValue(value, itemInfo, 1, 16);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -320,7 +320,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             csvImportResult = CheckEnumValue<SaveFileOutputType>(value, itemInfo, GetSaveFileOutputTypeMap(), out saveFileOutputType);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -333,7 +333,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             csvImportResult = CheckBoolValue(value, itemInfo, out bValue);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }
@@ -346,7 +346,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             csvImportResult = CheckNumberValue(value, itemInfo, 2, 10, out iDigit2);
 
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESSFUL)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return csvImportResult;
                             }

@@ -98,7 +98,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 							bool unitFolder_exist = unitExportDriveDirectoryInfo.GetDirectories(Resources.SettingFilePathUnit, SearchOption.TopDirectoryOnly).Length > 0;
 							if (unitFolderUnitNameSubFolder_exist || unitFolder_exist)
 							{
-								CtrlError ctrlError4 = new CtrlError(GuiIconIdType.Exclamation, CLASS_CODE, 0, string.Format(Resources.UnitFileExportConfirmOverwriteMessage), null, null);
+								CtrlError ctrlError4 = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, string.Format(Resources.UnitFileExportConfirmOverwriteMessage), null, null);
 								DialogResult dialogResult2 = ctrlError4.ShowMessageBox((IWin32Window)this, MessageBoxButtons.YesNo);
 								if (dialogResult2 == DialogResult.No)
 								{

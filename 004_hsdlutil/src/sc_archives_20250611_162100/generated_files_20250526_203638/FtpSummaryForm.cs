@@ -1144,8 +1144,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				if (validateWorkerResult.bError)
 				{
 					UnitManageClientException e1 = validateWorkerResult.unitManageClientException;
-					if (e1.ErrorCode == UnitManageClientError.InvalidUser
-						|| e1.ErrorCode == UnitManageClientError.InvalidPassword)
+					if (e1.ErrorCode == UnitManageClientError.INVALID_USER
+						|| e1.ErrorCode == UnitManageClientError.INVALID_PASSWORD)
 					{
 						// 認証エラーをディアログで警告するとともに、認証情報を入力するかどうか確認する
 						CtrlError unitError1 = new CtrlError(GuiIconIdType.Warning, FtpSummaryForm.CLASS_CODE, 0,
@@ -1222,46 +1222,46 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			string errorString;
 			switch (unitManageClientError)
 			{
-				case UnitManageClientError.Timeout:
+				case UnitManageClientError.TIMEOUT:
 					errorString = Resources.UmceTimeoutMessage;
 					break;
-				case UnitManageClientError.IoError:
+				case UnitManageClientError.IO_ERROR:
 					errorString = Resources.UmceIoErrorMessage;
 					break;
-				case UnitManageClientError.InvalidUser:
+				case UnitManageClientError.INVALID_USER:
 					errorString = Resources.UmceInvalidUserMessage;
 					break;
-				case UnitManageClientError.InvalidPassword:
+				case UnitManageClientError.INVALID_PASSWORD:
 					errorString = Resources.UmceInvalidPasswordMessage;
 					break;
-				case UnitManageClientError.ConnectOver:
+				case UnitManageClientError.CONNECT_OVER:
 					errorString = Resources.UmceConnectOverMessage;
 					break;
-				case UnitManageClientError.UnitNotFound:
+				case UnitManageClientError.UNIT_NOT_FOUND:
 					errorString = Resources.UmceUnitNotFoundMessage;
 					break;
-				case UnitManageClientError.ManyUnitFound:
+				case UnitManageClientError.MANY_UNIT_FOUND:
 					errorString = Resources.UmceManyUnitFoundMessage;
 					break;
-				case UnitManageClientError.ConnectAlready:
+				case UnitManageClientError.CONNECT_ALREADY:
 					errorString = Resources.UmceConnectAlreadyMessage;
 					break;
-				case UnitManageClientError.ConnectRefused:
+				case UnitManageClientError.CONNECT_REFUSED:
 					errorString = Resources.UmceConnectRefusedMessage;
 					break;
-				case UnitManageClientError.ConnectUnitError: // 将来の拡張用
+				case UnitManageClientError.CONNECT_UNIT_ERROR: // 将来の拡張用
 					errorString = Resources.UmceConnectUnitErrorMessage;
 					break;
-				case UnitManageClientError.Disconnected: // 将来の拡張用
+				case UnitManageClientError.DISCONNECTED: // 将来の拡張用
 					errorString = Resources.UmceDisconnectedMessage;
 					break;
-				case UnitManageClientError.AbortedByPeer: // 将来の拡張用
+				case UnitManageClientError.ABORTED_BY_PEER: // 将来の拡張用
 					errorString = Resources.UmceAbortedByPeerMessage;
 					break;
-				case UnitManageClientError.InvalidRequest: // 将来の拡張用
+				case UnitManageClientError.INVALID_REQUEST: // 将来の拡張用
 					errorString = Resources.UmceInvalidRequestMessage;
 					break;
-				case UnitManageClientError.InvalidResponse: // 将来の拡張用
+				case UnitManageClientError.INVALID_RESPONSE: // 将来の拡張用
 					errorString = Resources.UmceInvalidResponseMessage;
 					break;
 				default:
@@ -1315,7 +1315,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					}
 					catch (UnitManageClientException exUMC)
 					{
-						if (exUMC.ErrorCode == UnitManageClientError.InvalidUser)
+						if (exUMC.ErrorCode == UnitManageClientError.INVALID_USER)
 						{
 							// 認証情報なしでユーザーエラーになった場合は、認証情報ありで再度バージョンを取得する
 							bAuth = false; // 認証が必要な相手先であることを記録する。

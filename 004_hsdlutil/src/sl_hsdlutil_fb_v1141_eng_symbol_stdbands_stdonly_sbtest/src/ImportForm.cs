@@ -872,7 +872,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 ReportLayoutData reportlayoutData = reportSettingData.ReportLayoutDataArray[ i ];
 
                 // レポートレイアウト情報が存在し、且つレポート種別が記録データの場合
-                if ( reportlayoutData != null && reportlayoutData.ReportSettingType == ReportSettingType.LoggingData )
+                if ( reportlayoutData != null && reportlayoutData.ReportSettingType == ReportSettingType.Logging )
                 {
                     // 取得したレポートレイアウト情報の記録設定に紐付く記録設定を取得
                     int lineNum = this.FindLineFromIndex( this.grdSrc, this.crLogR, reportlayoutData.LoggingLayoutData.ILoggingNum );
@@ -899,7 +899,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             if ( reportTriggerData.BComplex == true )
             {
                 // 複雑　強　and
-                if ( reportTriggerData.ComplexType == ComplexType.Strong && reportTriggerData.CombinationType == CombinationType.AND )
+                if ( reportTriggerData.ComplexType == ComplexType.Strong && reportTriggerData.CombinationType == CombinationType.And )
                 {
                     for ( int i = 0; i < reportTriggerData.ConditionCompareDataArray.Length; i++ )
                     {
@@ -928,7 +928,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
             else
             {
-                SimpleConditionData simpleConditionData = reportTriggerData.SimpleConditionData;
+                TriggerConditionCompareData simpleConditionData = reportTriggerData.SimpleConditionData;
 
                 // 簡易
                 // 条件値比較情報で記録中判定をしている場合は取込対象とする
@@ -1357,7 +1357,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             if ( bSrcChecked == false )
             {
                 //00E0018: 取込予約対象が選択されていません。
-                CtrlError ctrlError = new CtrlError( GuiIconIdType.ERROR, ImportForm.CLASS_CODE, 0x0000, Resources.ImportNoSelectedMessage );
+                CtrlError ctrlError = new CtrlError( GuiIconIdType.Error, ImportForm.CLASS_CODE, 0x0000, Resources.ImportNoSelectedMessage );
 
                 ctrlError.ShowMessageBox();
 
@@ -1459,7 +1459,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     if ( settingNum > maxNum )
                     {
                         //00E2304:{0}の取込対象が多いため、取込みできません。\n個別設定は{1}個までです。
-                        CtrlError ctrlErr1 = new CtrlError( GuiIconIdType.ERROR, ImportForm.CLASS_CODE, 0x0000,
+                        CtrlError ctrlErr1 = new CtrlError( GuiIconIdType.Error, ImportForm.CLASS_CODE, 0x0000,
                               string.Format( Resources.ImportManySingleSettingMessage, typeName, maxNum ) );
 
                         ctrlErr1.ShowMessageBox();
@@ -1487,7 +1487,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     if ( totalMaxNum > 64 )
                     {
                         //00E2305:記録設定、記録設定(イベント)、記録設定(レポート)の取込対象が多いため、取込みできません。\n合計{0}個までです。
-                        CtrlError ctrlErr2 = new CtrlError( GuiIconIdType.ERROR, ImportForm.CLASS_CODE, 0x0000,
+                        CtrlError ctrlErr2 = new CtrlError( GuiIconIdType.Error, ImportForm.CLASS_CODE, 0x0000,
                               string.Format( Resources.ImportManyThreeSettingMessage, 64, "" ) );
 
                         ctrlErr2.ShowMessageBox();
@@ -1527,7 +1527,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     if ( cbEnum == CheckEnum.Checked )
                     {
                         // 00E2002: 制御CPUを上書きできません。{0}
-                        CtrlError ctrlErr2 = new CtrlError( GuiIconIdType.ERROR, ImportForm.CLASS_CODE, 0x0000,
+                        CtrlError ctrlErr2 = new CtrlError( GuiIconIdType.Error, ImportForm.CLASS_CODE, 0x0000,
                               string.Format( Resources.ImportControlCPUOverwriteMessage, controlCpuName, "" ) );
 
                         ctrlErr2.ShowMessageBox();
@@ -1955,7 +1955,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             if ( bSrcChecked == false )
             {
                 //00E0018: 取込取消対象が選択されていません。
-                CtrlError ctrlError = new CtrlError( GuiIconIdType.ERROR, ImportForm.CLASS_CODE, 0x0000, Resources.ImportNoSelectedMessage );
+                CtrlError ctrlError = new CtrlError( GuiIconIdType.Error, ImportForm.CLASS_CODE, 0x0000, Resources.ImportNoSelectedMessage );
 
                 ctrlError.ShowMessageBox();
 
@@ -2067,7 +2067,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if ( bSrcChecked == false )
                 {
                     //00E0018:何も取込対象が選択されていません。
-                    CtrlError ctrlError = new CtrlError( GuiIconIdType.ERROR, ImportForm.CLASS_CODE, 0x0000, Resources.ImportNothingMessage );
+                    CtrlError ctrlError = new CtrlError( GuiIconIdType.Error, ImportForm.CLASS_CODE, 0x0000, Resources.ImportNothingMessage );
 
                     ctrlError.ShowMessageBox();
 
@@ -2077,7 +2077,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 }
 
                 // 取込開始の確認
-                CtrlError ctrlStart = new CtrlError( GuiIconIdType.QUESTION, ImportForm.CLASS_CODE, 0x0000, Resources.ImportStartMessage );
+                CtrlError ctrlStart = new CtrlError( GuiIconIdType.Question, ImportForm.CLASS_CODE, 0x0000, Resources.ImportStartMessage );
 
                 DialogResult startResult = ctrlStart.ShowMessageBox();
 
@@ -2117,7 +2117,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     binOut.SwitchSettingDataAndCodepage( copyDestSettingData, import.DestinationCodepageNew );
 
                     //00E4002: 取込が完了しました。
-                    CtrlError ctrl1 = new CtrlError( GuiIconIdType.INFORMATION, ImportForm.CLASS_CODE, 0x0000, Resources.ImportCompleteMessage );
+                    CtrlError ctrl1 = new CtrlError( GuiIconIdType.Information, ImportForm.CLASS_CODE, 0x0000, Resources.ImportCompleteMessage );
 
                     ctrl1.ShowMessageBox();
                     this.DialogResult = DialogResult.OK;
@@ -2131,7 +2131,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             else if ( ( ( System.Windows.Forms.Form )sender ).DialogResult == DialogResult.Cancel )
             {
                 // 00E4040:取込予約を取り消しますか？
-                CtrlError ctrlErr = new CtrlError( GuiIconIdType.QUESTION, ImportForm.CLASS_CODE, 0x0000, Resources.ImportCancelMessage );
+                CtrlError ctrlErr = new CtrlError( GuiIconIdType.Question, ImportForm.CLASS_CODE, 0x0000, Resources.ImportCancelMessage );
 
                 DialogResult dialogResult = ctrlErr.ShowMessageBox();
 
@@ -2490,7 +2490,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if ( totalNum2 > 16 || refNum == 0)
                 {
                     // FTP設定の取込対象が多すぎる場合（ファイル転送先は16件までです。）
-                    CtrlError ctrlErr1 = new CtrlError( GuiIconIdType.ERROR, ImportForm.CLASS_CODE, 0x0000,
+                    CtrlError ctrlErr1 = new CtrlError( GuiIconIdType.Error, ImportForm.CLASS_CODE, 0x0000,
                                                         string.Format( Resources.ImportFtpMaxOverMessage, 16 ) );
 
                     ctrlErr1.ShowMessageBox();
@@ -2499,7 +2499,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 }
 
                 // 参照されているファイル転送先のみを取込むかの確認
-                CtrlError ctrlErr2 = new CtrlError( GuiIconIdType.QUESTION, ImportForm.CLASS_CODE, 0x0000,
+                CtrlError ctrlErr2 = new CtrlError( GuiIconIdType.Question, ImportForm.CLASS_CODE, 0x0000,
                                                     string.Format( Resources.ImportFtpOnlyReferMessage, 16 ) );
 
                 DialogResult dialogResult = ctrlErr2.ShowMessageBox();
@@ -2507,7 +2507,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if ( dialogResult == DialogResult.Cancel )
                 {
                     //00E4007:取込を取り消します。
-                    CtrlError ctrlErr3 = new CtrlError( GuiIconIdType.ERROR, ImportForm.CLASS_CODE, 0x0000,
+                    CtrlError ctrlErr3 = new CtrlError( GuiIconIdType.Error, ImportForm.CLASS_CODE, 0x0000,
                                                         Resources.ImportText_CancelMessage );
 
                     ctrlErr3.ShowMessageBox();

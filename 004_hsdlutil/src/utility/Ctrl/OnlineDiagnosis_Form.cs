@@ -5,7 +5,6 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using GalleRex.QD81DL96.HSDLUtil.ComLib;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
@@ -13,7 +12,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 	/// <summary>
 	/// オンライン診断フォームクラス
 	/// </summary>
-	public partial class OnlineDiagnosisForm : Ctrl.DialogForm
+	public partial class OnlineDiagnosisForm : DialogForm
 	{
 
 		#region privateメソッド

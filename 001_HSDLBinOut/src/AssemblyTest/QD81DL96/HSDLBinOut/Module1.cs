@@ -3,6 +3,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer1;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer2;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal partial class Module1
 {
@@ -25,7 +26,7 @@ internal partial class Module1
                 src.CombinationType = (CombinationType)(*(sbyte*)(p + 19));
                 for (int i = 0; i < 8; i++)
                 {
-                    src.ConditionCompareDataArray[i] = up((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)(p + 20 + i * 69));
+                    src.ConditionCompareDataArray[i] = GetTriggerConditionCompareData((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)(p + 20 + i * 69));
                 }
                 int num = 0;
                 byte* ptr = p + 580;
@@ -61,10 +62,10 @@ internal partial class Module1
         p[4] = (byte)eventIntervalData.EventGeneralUnitType;
         *(int*)(p + 5) = eventIntervalData.IIntervalTime;
         p[9] = (byte)eventIntervalData.IntervalTimeUnitType;
-        if (src.EventIntervalType == EventIntervalType.Time)
+        if (src.EventIntervalType == EventIntervalType.Normal)
         {
             p[4] = (byte)src.EventGeneralUnitType;
-            if (src.EventGeneralUnitType == EventGeneralUnitType.Time)
+            if (src.EventGeneralUnitType == EventGeneralUnitType.Second)
             {
                 *(int*)(p + 5) = src.IIntervalTime;
                 p[9] = (byte)src.IntervalTimeUnitType;
@@ -93,24 +94,24 @@ internal partial class Module1
         EventSaveData eventSaveData = new EventSaveData();
         p[4] = (byte)(eventSaveData.BComplex ? 1 : 0);
         p[19] = (byte)eventSaveData.CombinationType;
-        zm((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 5), eventSaveData.SimpleConditionData);
+        ToProjectFile((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 5), eventSaveData.SimpleConditionData);
         for (int i = 0; i < 8; i++)
         {
-            uo((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)(p + 20 + i * 69), eventSaveData.ConditionCompareDataArray[i]);
-            zm((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 572 + i * 14), eventSaveData.ConditionCompareDataArray[i]);
+            SetTriggerConditionCompareStruct((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)(p + 20 + i * 69), eventSaveData.ConditionCompareDataArray[i]);
+            ToProjectFile((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 572 + i * 14), eventSaveData.ConditionCompareDataArray[i]);
         }
         p[4] = (byte)(src.BComplex ? 1 : 0);
         if (!src.BComplex)
         {
-            zm((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 5), src.SimpleConditionData);
+            ToProjectFile((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 5), src.SimpleConditionData);
         }
         else
         {
             p[19] = (byte)src.CombinationType;
             for (int j = 0; j < 8; j++)
             {
-                uo((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)(p + 20 + j * 69), src.ConditionCompareDataArray[j]);
-                zm((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 572 + j * 14), src.ConditionCompareDataArray[j]);
+                SetTriggerConditionCompareStruct((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)(p + 20 + j * 69), src.ConditionCompareDataArray[j]);
+                ToProjectFile((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 572 + j * 14), src.ConditionCompareDataArray[j]);
             }
         }
         return t;
@@ -135,7 +136,7 @@ internal partial class Module1
                 src.CombinationType = (CombinationType)(*(sbyte*)(p + 19));
                 for (int i = 0; i < 8; i++)
                 {
-                    src.ConditionCompareDataArray[i] = up((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)(p + 20 + i * 69));
+                    src.ConditionCompareDataArray[i] = GetTriggerConditionCompareData((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)(p + 20 + i * 69));
                 }
                 int num = 0;
                 byte* ptr = p + 580;
@@ -174,7 +175,7 @@ internal partial class Module1
     // EventTransferData = EVENTTRANSFERDATA
     unsafe internal static EventTransferData zz(tag_EVENTTRANSFERDATASTRUCTEX* t, EventTransferData src)
     {
-        src.MailContentData = zj((tag_MAILDATASTRUCTEX*)((byte*)t + 4), src.MailContentData);
+        src.MailContentData = FromProjectFile((tag_MAILDATASTRUCTEX*)((byte*)t + 4), src.MailContentData);
         return src;
     }
 
@@ -187,7 +188,7 @@ internal partial class Module1
         p[4] = (byte)(eventMailData.BTag ? 1 : 0);
         for (int i = 0; i < 2; i++)
         {
-            zg((tag_MAILCONTENTDETAILDATA*)(p + 5 + i * 10), eventMailData.MailContentDetailDataArray[i]);
+            ToProjectFile((tag_MAILCONTENTDETAILDATA*)(p + 5 + i * 10), eventMailData.MailContentDetailDataArray[i]);
         }
         if (src.BMailSend)
         {
@@ -196,7 +197,7 @@ internal partial class Module1
             {
                 for (int j = 0; j < 2; j++)
                 {
-                    zg((tag_MAILCONTENTDETAILDATA*)(p + 5 + j * 10), src.MailContentDetailDataArray[j]);
+                    ToProjectFile((tag_MAILCONTENTDETAILDATA*)(p + 5 + j * 10), src.MailContentDetailDataArray[j]);
                 }
             }
         }
@@ -235,10 +236,10 @@ internal partial class Module1
         p[4] = (byte)reportIntervalData.CollectionGeneralUnitType;
         *(int*)(p + 5) = reportIntervalData.IIntervalTime;
         p[9] = (byte)reportIntervalData.IntervalTimeUnitType;
-        if (src.CollectionIntervalType == CollectionIntervalType.Time)
+        if (src.CollectionIntervalType == CollectionIntervalType.Normal)
         {
             p[4] = (byte)src.CollectionGeneralUnitType;
-            if (src.CollectionGeneralUnitType == CollectionGeneralUnitType.Time)
+            if (src.CollectionGeneralUnitType == CollectionGeneralUnitType.Second)
             {
                 *(int*)(p + 5) = src.IIntervalTime;
                 p[9] = (byte)src.IntervalTimeUnitType;
@@ -272,20 +273,20 @@ internal partial class Module1
             *(int*)(ptr + 10) = 0;
         }
         ReportTriggerData reportTriggerData = new ReportTriggerData();
-        zm((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 4), reportTriggerData.SimpleConditionData);
+        ToProjectFile((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 4), reportTriggerData.SimpleConditionData);
         for (int i = 0; i < 8; i++)
         {
-            zm((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 18 + i * 14), reportTriggerData.ConditionCompareDataArray[i]);
+            ToProjectFile((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 18 + i * 14), reportTriggerData.ConditionCompareDataArray[i]);
         }
         if (!src.BComplex)
         {
-            zm((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 4), src.SimpleConditionData);
+            ToProjectFile((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 4), src.SimpleConditionData);
         }
         else
         {
             for (int j = 0; j < 8; j++)
             {
-                zm((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 18 + j * 14), src.ConditionCompareDataArray[j]);
+                ToProjectFile((tag_TRIGGERCONDITIONCOMPAREDATASTRUCTEX*)(p + 18 + j * 14), src.ConditionCompareDataArray[j]);
             }
         }
         return t;
@@ -316,4 +317,5 @@ internal partial class Module1
         }
         return src;
     }
+}
 }

@@ -2,6 +2,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal partial class Module1
 {
@@ -23,24 +24,24 @@ internal partial class Module1
         t->bRestore = (sbyte)(src.BRestore ? 1 : 0);
 
         DeviceData deviceData = null;
-        if (src.CompareConditionType != CompareConditionType.Change)
+        if (src.CompareConditionType != CompareConditionType.ValueChanged)
         {
             switch ((SettingType)CSettingBinary._setttingType)
             {
-                case SettingType.reportSettingType:
+                case SettingType.Report:
 
                     using (CSettingBinary _1 = binReports = new CSettingBinary())
                     {
                         deviceData = CSettingBinary.reportSettingData.DeviceDataArray[src.IDeviceDataIndex];
                     }
                     break;
-                case SettingType.loggingSettingType:
+                case SettingType.Logging:
                     using (CSettingBinary _2 = binLoggings = new CSettingBinary())
                     {
                         deviceData = CSettingBinary.loggingSettingData.DeviceDataArray[src.IDeviceDataIndex];
                     }
                     break;
-                case SettingType.eventSettingType:
+                case SettingType.Event:
                     using (CSettingBinary _3 = binEvents = new CSettingBinary())
                     {
                         deviceData = CSettingBinary.eventSettingData.DeviceDataArray[src.IDeviceDataIndex];
@@ -48,17 +49,17 @@ internal partial class Module1
                     break;
             }
 
-            if (deviceData.DataType != DataType.WORD)
+            if (deviceData.DataType != DataType.Word)
             {
-                if (deviceData.DataType == DataType.TEXT)
+                if (deviceData.DataType == DataType.String)
                 {
                     ModBuf.SetString(&t->dObservedValue, src.StrObservedValue);
                 }
                 else
                 {
-                    if (deviceData.DataType == DataType.BIT)
+                    if (deviceData.DataType == DataType.Bit)
                     {
-                        if (src.BitObservedValueType == BitValueType.ON)
+                        if (src.BitObservedValueType == BitValueType.On)
                         {
                             t->dObservedValue = 1;
                         }
@@ -71,14 +72,14 @@ internal partial class Module1
                     }
                     else
                     {
-                        if (src.CompareConditionType == CompareConditionType.GeneralContactA || src.CompareConditionType == CompareConditionType.GeneralContactB)
+                        if (src.CompareConditionType == CompareConditionType.Equal || src.CompareConditionType == CompareConditionType.NotEqual)
                         {
                             t->dObservedValue = CSettingBinary.GetUpperValue(src.StrObservedValue);
                             t->dRestoredValue = CSettingBinary.GetLowerValue(src.StrObservedValue);
                         }
                         else
                         {
-                            if (src.CompareConditionType == CompareConditionType.UpperLowerOut || src.CompareConditionType == CompareConditionType.LowerUpperOut)
+                            if (src.CompareConditionType == CompareConditionType.GreaterThan || src.CompareConditionType == CompareConditionType.LessThan)
                             {
                                 double num = 0;
                                 if (double.TryParse(src.StrObservedValue, out num))
@@ -93,7 +94,7 @@ internal partial class Module1
                                 }
                                 if (src.BRestore)
                                 {
-                                    if (src.CompareConditionType == CompareConditionType.UpperLowerOut)
+                                    if (src.CompareConditionType == CompareConditionType.GreaterThan)
                                     {
                                         t->dRestoredValue = CSettingBinary.GetUpperValue(src.StrRestoredValue);
                                     }
@@ -105,7 +106,7 @@ internal partial class Module1
                             }
                             else
                             {
-                                if (src.CompareConditionType == CompareConditionType.LowerInclusion)
+                                if (src.CompareConditionType == CompareConditionType.LessThanOrEqual)
                                 {
                                     t->dObservedValue = CSettingBinary.GetLowerValue(src.StrObservedValue);
                                     double num2 = 0;
@@ -122,7 +123,7 @@ internal partial class Module1
                                 }
                                 else
                                 {
-                                    if (src.CompareConditionType == CompareConditionType.UpperInclusion)
+                                    if (src.CompareConditionType == CompareConditionType.GreaterThanOrEqual)
                                     {
                                         t->dObservedValue = CSettingBinary.GetUpperValue(src.StrObservedValue);
                                         double num3 = 0;
@@ -178,22 +179,22 @@ internal partial class Module1
         {
             switch (src.ComplexType)
             {
-                case ExclusiveComplexType.CombinationType:
+                case ComplexType.Compare:
                     for (int i = 0; i < 4; ++i)
                     {
-                        adb(&t->conditionCompareDataArray[i], src.ConditionCompareDataArray[i]);
+                        adb(((UnitFileVer1._EVENTCONDITIONCOMPAREDATASTRUCT*)t->conditionCompareDataArray + i), src.ConditionCompareDataArray[i]);
                     }
                     break;
-                case ExclusiveComplexType.CountType:
+                case ComplexType.Count:
                     for (int i = 0; i < 3; ++i)
                     {
-                        acm(&t->conditionCountDataArray[i], src.ConditionCountDataArray[i]);
+                        ConvertConditionData(((UnitFileVer1._CONDITIONDATASTRUCT*)t->conditionCountDataArray + i), src.ConditionCountDataArray[i]);
                     }
                     break;
-                case ExclusiveComplexType.OrderType:
+                case ComplexType.Order:
                     for (int i = 0; i < 4; ++i)
                     {
-                        aco(&t->conditionOrderDataArray[i], src.ConditionOrderDataArray[i]);
+                        ConvertConditionOrderData(((UnitFileVer1._CONDITIONORDERDATASTRUCT*)t->conditionOrderDataArray + i), src.ConditionOrderDataArray[i]);
                     }
                     break;
             }
@@ -213,7 +214,7 @@ internal partial class Module1
         t->nFilterCombinationType = (sbyte)eventFilterData.FilterCombinationType;
         for (int i = 0; i < 8; ++i)
         {
-            acs(&t->filterDetailDataArray[i], eventFilterData.FilterDetailDataArray[i]);
+            acs(((UnitFileVer1._FILTERDETAILDATASTRUCT*)t->filterDetailDataArray + i), eventFilterData.FilterDetailDataArray[i]);
         }
 
         if (src.BFilter)
@@ -239,13 +240,13 @@ internal partial class Module1
                 t->nFilterCombinationType = (sbyte)src.FilterCombinationType;
                 for (int i = 0; i < 8; ++i)
                 {
-                    acs(&t->filterDetailDataArray[i], src.FilterDetailDataArray[i]);
+                    acs(((UnitFileVer1._FILTERDETAILDATASTRUCT*)t->filterDetailDataArray + i), src.FilterDetailDataArray[i]);
                 }
             }
         }
         else
         {
-            t->nExeType = (sbyte)ExeType.NoProcess;
+            t->nExeType = (sbyte)ExeType.NotExe;
         }
 
         return t;
@@ -267,20 +268,20 @@ internal partial class Module1
 
             switch ((SettingType)CSettingBinary._setttingType)
             {
-                case SettingType.eventSettingType:
-                case SettingType.triggerSettingType:
+                case SettingType.Event:
+                case SettingType.Logging:
                     {
                         EventIntervalData eventData = CSettingBinary.eventSettingData.EventIntervalData;
 
-                        if (eventData.EventIntervalType == EventIntervalType.SomeTimeEveryInterval)
+                        if (eventData.EventIntervalType == EventIntervalType.Normal)
                         {
-                            if (eventData.EventGeneralUnitType == EventGeneralUnitType.OneSecond)
+                            if (eventData.EventGeneralUnitType == EventGeneralUnitType.Interval)
                             {
                                 ModBuf.SetString(t->strDateFormat, "YYYY/MM/DD hh:mm:ss.s");
                             }
                             else
                             {
-                                if (eventData.EventGeneralUnitType == EventGeneralUnitType.OneMinute)
+                                if (eventData.EventGeneralUnitType == EventGeneralUnitType.Second)
                                 {
                                     ModBuf.SetString(t->strDateFormat, "YYYY/MM/DD hh:mm:ss");
                                 }
@@ -341,7 +342,7 @@ internal partial class Module1
         t->iLineSize = src.ILineSize;
         t->iFileSize = src.IFileSize;
 
-        acn(&t->simpleConditionCompareData, src.SimpleConditionData);
+        ConvertTriggerConditionCompareData(&t->simpleConditionCompareData, src.SimpleConditionData);
 
         t->bAddFileName = (sbyte)(src.SaveFileNameData.BAddName ? 1 : 0);
         t->bAddDate = 0;
@@ -400,7 +401,7 @@ internal partial class Module1
 
         for (int i = 0; i < 256; ++i)
         {
-            ach(&t->deviceDataArray[i], src.DeviceDataArray[i]);
+            ConvertDeviceData(((UnitFileVer1._DEVICEDATASTRUCT*)t->deviceDataArray + i), src.DeviceDataArray[i]);
         }
         
         FileTypeData eventFileTypeData = src.FileTypeData;
@@ -417,7 +418,7 @@ internal partial class Module1
 
         for (int i = 0; i < 64; ++i)
         {
-            adc(&t->eventConditionDataArray[i], src.EventConditionDataArray[i]);
+            adc(((UnitFileVer1._EVENTCONDTIONDATASTRUCT*)t->eventConditionDataArray + i), src.EventConditionDataArray[i]);
         }
 
         ade(&t->eventFilterData, src.EventFilterData);
@@ -489,4 +490,5 @@ internal partial class Module1
         t->nReportSettingType = (sbyte)src.ReportSettingType;
         return t;
     }
+}
 }

@@ -2,6 +2,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine;
 using System;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal partial class Module1
 {
@@ -30,9 +31,9 @@ internal partial class Module1
 			ptr = (ProjectFileVer2.tag_REPORTSETTINGDATASTRUCTEX*)((byte*)ptr + 806);
 		}
 		while (num < 256);
-		src.ReportTriggerData = ReadReportTriggerData((ProjectFileVer2.tag_REPORTTRIGGERDATASTRUCTEX*)((byte*)t + 208493), src.ReportTriggerData);
+		src.ReportTriggerData = aaf((ProjectFileVer2.tag_REPORTTRIGGERDATASTRUCTEX*)((byte*)t + 208493), src.ReportTriggerData);
 		ReportTransferData reportTransferData = src.ReportTransferData;
-		reportTransferData.MailContentData = ReadMailContentData((ProjectFileVer2.tag_MAILDATASTRUCTEX*)((byte*)t + 208627), reportTransferData.MailContentData);
+		reportTransferData.MailContentData = FromProjectFile((ProjectFileVer2.tag_MAILDATASTRUCTEX*)((byte*)t + 208627), reportTransferData.MailContentData);
 		src.ReportTransferData = reportTransferData;
 		return src;
 	}
@@ -53,12 +54,12 @@ internal partial class Module1
 		if (src.BFreeSpace)
 		{
 			FreeSpaceType freeSpaceType = src.FreeSpaceType;
-			if (freeSpaceType == FreeSpaceType.PERCENT)
+			if (freeSpaceType == FreeSpaceType.Percent)
 			{
 				*((sbyte*)t + 5) = 1;
 				*(int*)((byte*)t + 6) = src.IPercent;
 			}
-			else if (freeSpaceType == FreeSpaceType.SIZE)
+			else if (freeSpaceType == FreeSpaceType.Size)
 			{
 				*((sbyte*)t + 5) = 2;
 				*(int*)((byte*)t + 10) = src.ISize;
@@ -73,10 +74,10 @@ internal partial class Module1
 		switch (*((sbyte*)t + 5))
 		{
 		case 1:
-			src.FreeSpaceType = FreeSpaceType.PERCENT;
+			src.FreeSpaceType = FreeSpaceType.Percent;
 			break;
 		case 2:
-			src.FreeSpaceType = FreeSpaceType.SIZE;
+			src.FreeSpaceType = FreeSpaceType.Size;
 			break;
 		}
 		src.IPercent = *(int*)((byte*)t + 6);
@@ -116,9 +117,9 @@ internal partial class Module1
 		{
 			*((sbyte*)t + 2054) = (sbyte)src.CommentProjectType;
 			CommentProjectType commentProjectType = src.CommentProjectType;
-			if (commentProjectType != CommentProjectType.GD2)
+			if (commentProjectType != CommentProjectType.Gd2)
 			{
-				if (commentProjectType == CommentProjectType.GD1)
+				if (commentProjectType == CommentProjectType.Gd1)
 				{
 					WriteProjectPath((ProjectPathText*)ptr, src.StrCommentGd1ProjectPath);
 				}
@@ -141,12 +142,12 @@ internal partial class Module1
 		{
 			if (num == 2)
 			{
-				src.CommentProjectType = CommentProjectType.GD2;
+				src.CommentProjectType = CommentProjectType.Gd2;
 			}
 		}
 		else
 		{
-			src.CommentProjectType = CommentProjectType.GD1;
+			src.CommentProjectType = CommentProjectType.Gd1;
 		}
 		src.StrCommentGd2ProjectPath = ReadProjectPath((ProjectPathText*)((byte*)t + 2056));
 		src.StrCommentGd1ProjectPath = ReadProjectPath((ProjectPathText*)((byte*)t + 4104));
@@ -380,4 +381,5 @@ internal partial class Module1
 		*((sbyte*)t + 58) = (sbyte)src.MultiCpuType;
 		return t;
 	}
+}
 }

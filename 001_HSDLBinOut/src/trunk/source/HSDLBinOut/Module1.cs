@@ -2,6 +2,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer1;
 using Common = GalleRex.QD81DL96.HSDLUtil.Data.Common;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 // プロジェクトファイルのデータ管理クラスのサブモジュールです。
 
@@ -138,7 +139,7 @@ internal partial class Module1
         byte* dd = (byte*)t + 37;
         for (int loopCounter = 0; loopCounter < 256; loopCounter++)
         {
-            uc((_DEVICEDATASTRUCT*)dd, nullData.DeviceDataArray[loopCounter]);
+            SetDeviceData((_DEVICEDATASTRUCT*)dd, nullData.DeviceDataArray[loopCounter]);
             dd += 111;
         }
 
@@ -178,7 +179,7 @@ internal partial class Module1
         dd = (byte*)t + 37;
         for (int loopCounter = 0; loopCounter < 256; loopCounter++)
         {
-            uc((_DEVICEDATASTRUCT*)dd, src.DeviceDataArray[loopCounter]);
+            SetDeviceData((_DEVICEDATASTRUCT*)dd, src.DeviceDataArray[loopCounter]);
             dd += 111;
         }
 
@@ -197,7 +198,7 @@ internal partial class Module1
 
                         if ((object)deviceData != null)
                         {
-                            ub((_OUTPUTTYPEDATASTRUCT*)((byte*)t + (deviceDataIndex * 111 + 109)), deviceData.OutputTypeData);
+                            SetOutputTypeData((_OUTPUTTYPEDATASTRUCT*)((byte*)t + (deviceDataIndex * 111 + 109)), deviceData.OutputTypeData);
                         }
                     }
                 }
@@ -220,7 +221,7 @@ internal partial class Module1
 
                             if ((object)deviceData != null)
                             {
-                                ub((_OUTPUTTYPEDATASTRUCT*)((byte*)t + (deviceDataIndex * 111 + 109)), deviceData.OutputTypeData);
+                                SetOutputTypeData((_OUTPUTTYPEDATASTRUCT*)((byte*)t + (deviceDataIndex * 111 + 109)), deviceData.OutputTypeData);
                             }
                         }
                     }
@@ -286,7 +287,7 @@ internal partial class Module1
         byte* dd = (byte*)t + 37;
         for (int loopCounter = 0; loopCounter < 256; loopCounter++)
         {
-            ret.DeviceDataArray[loopCounter] = ud((_DEVICEDATASTRUCT*)dd);
+            ret.DeviceDataArray[loopCounter] = GetDeviceData((_DEVICEDATASTRUCT*)dd);
             dd += 111;
         }
 
@@ -333,18 +334,18 @@ internal partial class Module1
         *((sbyte*)t + 1) = (sbyte)src.CollectionIntervalType;
         *((sbyte*)t + 0) = (sbyte)src.CollectionIntervalType;
 
-        if (src.CollectionIntervalType == Common.CollectionIntervalType.WRITEINITDATA)
+        if (src.CollectionIntervalType == Common.CollectionIntervalType.HighSpeed)
         {
             *((sbyte*)t + 2) = (sbyte)src.CollectionUnitType;
 
-            if (src.CollectionUnitType == Common.CollectionUnitType.SETINTERVALTIME)
+            if (src.CollectionUnitType == Common.CollectionUnitType.MilliSecond)
             {
                 *(int*)((byte*)t + 3) = src.IMilliSecond;
             }
 
             *((sbyte*)t + 11) = (sbyte)(src.BContinuous ? 1 : 0);
         }
-        else if (src.CollectionIntervalType == Common.CollectionIntervalType.INTERFERENCE)
+        else if (src.CollectionIntervalType == Common.CollectionIntervalType.Normal)
         {
             *(int*)((byte*)t + 7) = src.ISecond;
         }
@@ -382,13 +383,13 @@ internal partial class Module1
         switch (*((byte*)t + 3))
         {
             case 0:
-                ret.OutputSourceFileType = Common.OutputSourceFileType.NONE;
+                ret.OutputSourceFileType = Common.OutputSourceFileType.Both;
                 break;
             case 1:
-                ret.OutputSourceFileType = Common.OutputSourceFileType.BINARY;
+                ret.OutputSourceFileType = Common.OutputSourceFileType.Saved;
                 break;
             case 2:
-                ret.OutputSourceFileType = Common.OutputSourceFileType.CSV;
+                ret.OutputSourceFileType = Common.OutputSourceFileType.Accumulating;
                 break;
             default:
                 break;
@@ -439,4 +440,5 @@ internal partial class Module1
 
     // これまで
     // {PresentDataLayoutDataを返す処理}
+}
 }

@@ -1,12 +1,11 @@
-using GalleRex.QD81DL96.HSDLUtil.Common;
 
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer1;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2;
-using GalleRex.QD81DL96.HSDLUtil.StructureDefine.HardwareFileVer2;
 using GalleRex.QD81DL96.HSDLUtil.Data;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 
 internal partial class Module1
@@ -26,7 +25,7 @@ internal partial class Module1
         if (!src.BComplex)
         {
             #region ADP_REPORTTRIGGERDATA_SIMPLE
-            acn(&t->SC, src.SimpleConditionData);
+            ConvertTriggerConditionCompareData(&t->SC, src.SimpleConditionData);
             #endregion
         }
         else
@@ -34,34 +33,34 @@ internal partial class Module1
             #region ADP_REPORTTRIGGERDATA_COMPLEX
             switch (src.ComplexType)
             {
-                case ComplexConditionType.Compare:
+                case ComplexType.Compare:
                     #region COMPLEX_COMPARE
 
                     for (int i = 0; i < 8; i++)
                     {
-                        _TRIGGERCONDITIONCOMPAREDATASTRUCT* ptrBuf = (_TRIGGERCONDITIONCOMPAREDATASTRUCT*)((int)&t->_COMPARE_ARRAY + (i * 59));
-                        acn(ptrBuf, src.ConditionCompareDataArray[i]);
+                        _TRIGGERCONDITIONCOMPAREDATASTRUCT* ptrBuf = (_TRIGGERCONDITIONCOMPAREDATASTRUCT*)((byte*)&t->_COMPARE_ARRAY + (i * 59));
+                        ConvertTriggerConditionCompareData(ptrBuf, src.ConditionCompareDataArray[i]);
                     }
                     #endregion
                     break;
 
-                case ComplexConditionType.Count:
+                case ComplexType.Count:
                     #region COMPLEX_COUNT
 
                     for (int i = 0; i < 3; i++)
                     {
                         _CONDITIONDATASTRUCT* conAry = (&t->_CONDITIONCOUNT_ARRAY._CONDITION);
                         conAry += i;
-                        acm(conAry, src.ConditionCountDataArray[i]);
+                        ConvertConditionData(conAry, src.ConditionCountDataArray[i]);
                     }
                     #endregion
                     break;
 
-                case ComplexConditionType.Order:
+                case ComplexType.Order:
                     #region COMPLEX_ORDER
                     for (int i = 0; i < 4; i++)
                     {
-                        sbyte* opt = (sbyte*)((int)&t->_CONDITIONORDER_ARRAY + (i * 26));
+                        sbyte* opt = (sbyte*)((byte*)&t->_CONDITIONORDER_ARRAY + (i * 26));
 
                         var ary_CondOrder = src.ConditionOrderDataArray[i];
 
@@ -76,8 +75,8 @@ internal partial class Module1
                             *opt = 1;
 
                             //条件書式
-                            _CONDITIONDATASTRUCT* conAry = (_CONDITIONDATASTRUCT*)((int)opt + sizeof(byte));
-                            acm(conAry, ary_CondOrder.ConditionData);
+                            _CONDITIONDATASTRUCT* conAry = (_CONDITIONDATASTRUCT*)((byte*)opt + sizeof(byte));
+                            ConvertConditionData(conAry, ary_CondOrder.ConditionData);
 
                             //タイムアウト値
                             *(int*)(opt + 22) = ary_CondOrder.ITimeout;
@@ -103,7 +102,7 @@ internal partial class Module1
         t->_IFILTERCOMBINATIONTYPE = (sbyte)defData.FilterCombinationType;
         for (int i = 0; i < 8; i++)
         {
-            _FILTERDETAILDATASTRUCT* ptrFltDtl = (_FILTERDETAILDATASTRUCT*)((int)&t->_DETAIL + (i * 52));
+            _FILTERDETAILDATASTRUCT* ptrFltDtl = (_FILTERDETAILDATASTRUCT*)((byte*)&t->_DETAIL + (i * 52));
             acs(ptrFltDtl, defData.FilterDetailDataArray[i]);
         }
         if (src.BFilter)
@@ -129,7 +128,7 @@ internal partial class Module1
                 t->_IFILTERCOMBINATIONTYPE = ((sbyte)src.FilterCombinationType);
                 for (int i = 0; i < 8; i++)
                 {
-                    _FILTERDETAILDATASTRUCT* ptrFltDtl = (_FILTERDETAILDATASTRUCT*)((int)&t->_DETAIL+(i*52));
+                    _FILTERDETAILDATASTRUCT* ptrFltDtl = (_FILTERDETAILDATASTRUCT*)((byte*)&t->_DETAIL+(i*52));
                     acs(ptrFltDtl,src.FilterDetailDataArray[i]);
                 }
 
@@ -208,8 +207,8 @@ internal partial class Module1
 
         for (int i = 0; i < 256; i++)
         {
-            _DEVICEDATASTRUCT* opt = (_DEVICEDATASTRUCT*)((int)&t->_DEVSETTINGS_ARRAY + (i * 86));
-            ach(opt, src.DeviceDataArray[i]);
+            _DEVICEDATASTRUCT* opt = (_DEVICEDATASTRUCT*)((byte*)&t->_DEVSETTINGS_ARRAY + (i * 86));
+            ConvertDeviceData(opt, src.DeviceDataArray[i]);
         }
 
         ReportIntervalData rptItv = src.ReportIntervalData;
@@ -222,7 +221,7 @@ internal partial class Module1
 
         for (int i = 0; i < 64; i++)
         {
-            _REPORTLAYOUTDATASTRUCT* opt = (_REPORTLAYOUTDATASTRUCT*)((int)&t->_REPORTLAYOUT_ARRAY + (i * 566));
+            _REPORTLAYOUTDATASTRUCT* opt = (_REPORTLAYOUTDATASTRUCT*)((byte*)&t->_REPORTLAYOUT_ARRAY + (i * 566));
             ado(opt, src.ReportLayoutDataArray[i]);
         }
 
@@ -302,7 +301,7 @@ internal partial class Module1
             t->_IDATATYPE = (sbyte)DevDataBuf.DataType;
 
             // サイズ
-            if (DevDataBuf.DataType == DataType.WordStr)
+            if (DevDataBuf.DataType == DataType.String)
             {
                 // Word文字列の場合
                 t->_ISTRLEN = (short)(DevDataBuf.ISize);
@@ -415,7 +414,7 @@ internal partial class Module1
                 tag_EXEVENTCONDITIONCURRENTVALUESTRUCT* ptrBuf;
                 unsafe
                 {
-                    ptrBuf = (tag_EXEVENTCONDITIONCURRENTVALUESTRUCT*)((int)&t->_CURRENTVALUEDATA + (i * 29));
+                    ptrBuf = (tag_EXEVENTCONDITIONCURRENTVALUESTRUCT*)((byte*)&t->_CURRENTVALUEDATA + (i * 29));
                 }
                 if (src.CurrentValueDataArray[i] != null)
                 {
@@ -461,24 +460,25 @@ internal partial class Module1
     #region AEG_EXEVENTCONDITIONDEVICEBATCHREADSTRUCT
     internal unsafe static tag_EXEVENTCONDITIONDEVICEBATCHREADSTRUCT* aeg(tag_EXEVENTCONDITIONDEVICEBATCHREADSTRUCT* t, ExEventConditionDeviceBatchReadData src)
     {
-        t->_ISIZE = 23;
+        t->iBinType = 23;
 
         ExEventConditionDeviceBatchReadData dataDef = new ExEventConditionDeviceBatchReadData();
 
-        t->_BUSED = 0;
+        t->bEventRangeUseType = 0;
 
-        xo((hj*)t->_DEVICESTR, dataDef.ExDeviceInfo.DeviceHead);
+        xo((hj*)t->stTargetDeviceData.chDeviceHead, dataDef.ExDeviceInfo.DeviceHead);
 
-        t->_ICOUNT = (short)dataDef.Count;
+        t->sEventRangeDataCnt = (short)dataDef.Count;
 
         if (src != null)
         {
-            t->_BUSED = 1;
-            xo((hj*)t->_DEVICESTR, src.ExDeviceInfo.DeviceHead);
-            t->_ICOUNT = (short)src.Count;
+            t->bEventRangeUseType = 1;
+            xo((hj*)t->stTargetDeviceData.chDeviceHead, src.ExDeviceInfo.DeviceHead);
+            t->sEventRangeDataCnt = (short)src.Count;
         }
 
         return t;
     }
     #endregion
+}
 }

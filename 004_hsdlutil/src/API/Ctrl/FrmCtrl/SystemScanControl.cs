@@ -59,8 +59,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 
             ScanData scanData = dataManager.SettingData.SystemSettingData.ScanData;
             
-            this.rdoScanTypeOne.BoolValue = (scanData.ScanType == ScanType.Free);
-            this.rdoScanTypeAll.BoolValue = (scanData.ScanType == ScanType.Sync);
+            this.rdoScanTypeOne.BoolValue = (scanData.ScanType == ScanType.One);
+            this.rdoScanTypeAll.BoolValue = (scanData.ScanType == ScanType.All);
 
             this.RedrawLabels();
 
@@ -97,12 +97,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 
             if (this.rdoScanTypeOne.BoolValue)
             {
-                scanData.ScanType = ScanType.Free;
+                scanData.ScanType = ScanType.One;
             }
 
             if (this.rdoScanTypeAll.BoolValue)
             {
-                scanData.ScanType = ScanType.Sync;
+                scanData.ScanType = ScanType.All;
             }
 
             dataManager.SettingData.SystemSettingData.ScanData = scanData;
@@ -200,12 +200,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 
                 if (this.rdoScanTypeOne.BoolValue)
                 {
-                    scanData.ScanType = ScanType.Free;
+                    scanData.ScanType = ScanType.One;
                 }
 
                 if (this.rdoScanTypeAll.BoolValue)
                 {
-                    scanData.ScanType = ScanType.Sync;
+                    scanData.ScanType = ScanType.All;
                 }
 
                 dataManager.SettingData.SystemSettingData.ScanData = scanData;

@@ -39,10 +39,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
             switch (settingType)
             {
                 // ロギングの場合
-                case (int)SettingType.LOGGING:
+                case (int)SettingType.Logging:
                     if (settingInx == -1)
                     {// 新規追加の場合
-                        DataManagerCheckResult result = DataManager.CheckAddSettingCount(SettingType.LOGGING, out settingInx);
+                        DataManagerCheckResult result = DataManager.CheckAddSettingCount(SettingType.Logging, out settingInx);
                         if (result.IsError)
                         {// エラーの場合
                             // エラー決着をセット
@@ -79,10 +79,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
                     break;
 
                 // イベントの場合
-                case (int)SettingType.EVENT:
+                case (int)SettingType.Event:
                     if (settingInx == -1)
                     {// 新規追加の場合
-                        DataManagerCheckResult result = DataManager.CheckAddSettingCount(SettingType.EVENT, out settingInx);
+                        DataManagerCheckResult result = DataManager.CheckAddSettingCount(SettingType.Event, out settingInx);
                         if (result.IsError)
                         {// エラーの場合
                             // エラー決着をセット

@@ -497,7 +497,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             // コンボボックスの初期化
             SortedList<int, string> dataMap = new SortedList<int, string>();
-            dataMap.Add((int)DataType.Undefined, "");
+            dataMap.Add((int)DataType.None, "");
             dataMap.Add((int)DataType.Bit, Properties.Resources.DataTypeBitText);
             dataMap.Add((int)DataType.Int, Properties.Resources.DataTypeIntText);
             dataMap.Add((int)DataType.DInt, Properties.Resources.DataTypeDIntText);
@@ -505,12 +505,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             dataMap.Add((int)DataType.DWord, Properties.Resources.DataTypeDWordText);
             dataMap.Add((int)DataType.Real, Properties.Resources.DataTypeRealText);
             dataMap.Add((int)DataType.DReal, Properties.Resources.DataTypeDRealText);
-            dataMap.Add((int)DataType.BCD16, Properties.Resources.DataTypeBcd16Text);
-            dataMap.Add((int)DataType.BCD32, Properties.Resources.DataTypeBcd32Text);
-            dataMap.Add((int)DataType.StringData, Properties.Resources.DataTypeStringText);
+            dataMap.Add((int)DataType.Bcd16, Properties.Resources.DataTypeBcd16Text);
+            dataMap.Add((int)DataType.Bcd32, Properties.Resources.DataTypeBcd32Text);
+            dataMap.Add((int)DataType.String, Properties.Resources.DataTypeStringText);
             dataMap.Add((int)DataType.Binary, Properties.Resources.DataTypeBinaryText);
             cmbDataType.DataMap = dataMap;
-            cmbDataType.IntValue = (int)DataType.Undefined;
+            cmbDataType.IntValue = (int)DataType.None;
         }
         #endregion
 
@@ -593,7 +593,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 result = DataManager.CheckDeviceEnd(rangeOverDevice, (DataType)cmbDataType.IntValue, txtSize.IntValue, cmbAccessCpu.IntValue, out strDeviceEnd);
                 if (result.IsError)
                 {
-                    AppError error = new Common.CtrlError(GuiIconIdType.WARNING, CLASS_CODE, 0, Properties.Resources.BatchDeviceEndCheckErrorMessage);
+                    AppError error = new Common.CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Properties.Resources.BatchDeviceEndCheckErrorMessage);
                     error.ShowMessageBox();
                     e.Cancel = true;
                     return;
@@ -603,9 +603,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if (DataManager.GetDeviceDataHighSpeed(_settingType, _settingIndex))
                 {
                     // 高速取得CPUは自局
-                    if (cmbAccessCpu.IntValue != (int)AccessCpuType.LocalStation)
+                    if (cmbAccessCpu.IntValue != (int)AccessCpuType.Own)
                     {
-                        AppError error = new Common.CtrlError(GuiIconIdType.WARNING, CLASS_CODE, 0, Properties.Resources.IntervalTypeHighSpeedCheckAccessCpuErrorMessage);
+                        AppError error = new Common.CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Properties.Resources.IntervalTypeHighSpeedCheckAccessCpuErrorMessage);
                         error.ShowMessageBox();
                         e.Cancel = true;
                         return;
@@ -723,7 +723,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 // キャンセルボタンで設定
                 if (isChanged)
                 {
-                    CtrlError cancelError = new Common.CtrlError(GuiIconIdType.INFORMATION, CLASS_CODE, 0, Properties.Resources.DialogCancelConfirmMessage);
+                    CtrlError cancelError = new Common.CtrlError(GuiIconIdType.Information, CLASS_CODE, 0, Properties.Resources.DialogCancelConfirmMessage);
                     if (cancelError.ShowMessageBox() != DialogResult.OK)
                     {
                         e.Cancel = true;
@@ -767,7 +767,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
 
             // 編集可能でコンボボックスなら
-            if (cmbDataType.Enabled && (DataType)cmbDataType.IntValue == DataType.Undefined)
+            if (cmbDataType.Enabled && (DataType)cmbDataType.IntValue == DataType.None)
             {
                 errorList.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, cmbDataType.ItemName));
             }
@@ -911,7 +911,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 switch (selectedDataType)
                 {
                     // データタイプテキスト・データタイプバイナリ
-                    case DataType.StringData:
+                    case DataType.String:
                     case DataType.Binary:
                         txtSize.Enabled = true;
                         break;
@@ -930,8 +930,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     case DataType.DWord:
                     case DataType.Real:
                     case DataType.DReal:
-                    case DataType.BCD16:
-                    case DataType.BCD32:
+                    case DataType.Bcd16:
+                    case DataType.Bcd32:
                         // スケール変換設定を有効とする
                         ctrlScaleTransform.ControlEnabled = true;
                         break;
@@ -943,7 +943,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 // CSVファイル出力
                 FileTypeData fileTypeData = DataManager.GetFileTypeData(_settingType, _settingIndex);
-                if (CtrlUtil.GetOutputFormType(selectedDataType) != OutputFormType.None && ((selectedDataType != DataType.Undefined && selectedDataType != DataType.Bit) || fileTypeData.BCsv))
+                if (CtrlUtil.GetOutputFormType(selectedDataType) != OutputFormType.None && ((selectedDataType != DataType.None && selectedDataType != DataType.Bit) || fileTypeData.BCsv))
                 {
                     txtOutputType.Text = DataManager.GetOutputTypeData(selectedDataType, outputTypeData, fileTypeData);
                     btnOutputType.Enabled = true;
@@ -971,7 +971,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 }
 
                 // ワードデータタイプのチェック前退避処理
-                if (cmbDataType.IntValue != (int)DataType.Undefined && cmbDataType.IntValue != (int)DataType.Bit)
+                if (cmbDataType.IntValue != (int)DataType.None && cmbDataType.IntValue != (int)DataType.Bit)
                 {
                     wordDataTypeBk = (DataType)cmbDataType.IntValue;
                 }
@@ -1049,7 +1049,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 // デバイス種類取得
                 DeviceType deviceType = DataManager.GetDeviceType(txtDeviceStart.Text);
-                if (deviceType != DeviceType.Null)
+                if (deviceType != DeviceType.None)
                 {
                     // 選択されたデータタイプを取得して、逐次、データタイプの候補を変化させるため選択されたデータタイプも変化させる
                     DataType selectedDataType = (DataType)cmbDataType.IntValue;

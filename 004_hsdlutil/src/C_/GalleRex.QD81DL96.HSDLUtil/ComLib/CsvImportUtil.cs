@@ -3,10 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
-using GalleRex.QD81DL96.HSDLUtil.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Resource;
 
 namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 {
@@ -88,7 +86,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 string fNoCsvText = GetCsvText(fCsvTextMap, "NO");
                 cCsvImportItemInfo = new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "NO");
                 aCsvImportResult = CheckNumberValue(fNoCsvText, cCsvImportItemInfo, 1, 10000, out int dNo);
-                if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                 {
                     return aCsvImportResult;
                 }
@@ -133,7 +131,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckTextValue(dCsvText, cCsvImportItemInfo, 1, 32);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
@@ -145,19 +143,19 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckEnumValue<CompareType>(dCsvText, cCsvImportItemInfo, GetExEventConditionTypeMap(), out fExEventConditionType);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
 
-                            cCnd1Enabled = (fExEventConditionType == CompareType.Condition);
+                            cCnd1Enabled = (fExEventConditionType == CompareType.Compare);
                             continue;
 
                         case "DEVICE_CND1":
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckExDevice(dCsvText, cCsvImportItemInfo, ExEventDeviceType.Device);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
@@ -169,7 +167,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckEnumValue<DataType>(dCsvText, cCsvImportItemInfo, GetDataTypeMap(), out gDataType);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
@@ -181,7 +179,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckEnumValue<CompareConditionType>(dCsvText, cCsvImportItemInfo, GetCompareConditionTypeMap(), out hCompareConditionType);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
@@ -192,11 +190,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "DATAVALUE_CND1":
 
                             aCsvImportResult = CheckEnumValue<BitValueType>(dCsvText, cCsvImportItemInfo, GetBitValueTypeMap(), out iBitValueType);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                                 aCsvImportResult = CheckNumberValue(dCsvText, cCsvImportItemInfo, -99999, 999999, out jWordValue);
-                                if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return aCsvImportResult;
                                 }
@@ -212,7 +210,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckTextValue(dCsvText, cCsvImportItemInfo, 1, 32);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
@@ -224,19 +222,19 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckEnumValue<CompareType>(dCsvText, cCsvImportItemInfo, GetExEventConditionTypeMap(), out kExEventConditionType);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
 
-                            cCnd2Enabled = (kExEventConditionType == CompareType.Condition);
+                            cCnd2Enabled = (kExEventConditionType == CompareType.Compare);
                             continue;
 
                         case "DEVICE_CND2":
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckExDevice(dCsvText, cCsvImportItemInfo, ExEventDeviceType.Device);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
@@ -248,7 +246,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckEnumValue<DataType>(dCsvText, cCsvImportItemInfo, GetDataTypeMap(), out lDataType);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
@@ -260,7 +258,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckEnumValue<CompareConditionType>(dCsvText, cCsvImportItemInfo, GetCompareConditionTypeMap(), out mCompareConditionType);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
@@ -271,11 +269,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "DATAVALUE_CND2":
 
                             aCsvImportResult = CheckEnumValue<BitValueType>(dCsvText, cCsvImportItemInfo, GetBitValueTypeMap(), out nBitValueType);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                                 aCsvImportResult = CheckNumberValue(dCsvText, cCsvImportItemInfo, -99999, 999999, out oWordValue);
-                                if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return aCsvImportResult;
                                 }
@@ -291,7 +289,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckTextValue(dCsvText, cCsvImportItemInfo, 1, 32);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
@@ -303,20 +301,20 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                 if (!cCnd1Enabled)
                 {
-                    dExEventConditionData.MonitoringData1.CompareConditionType = CompareConditionType.Unused;
+                    dExEventConditionData.MonitoringData1.CompareConditionType = CompareConditionType.None;
                 }
                 if (!cCnd2Enabled)
                 {
-                    dExEventConditionData.MonitoringData2.CompareConditionType = CompareConditionType.Unused;
+                    dExEventConditionData.MonitoringData2.CompareConditionType = CompareConditionType.None;
                 }
 
-                if (dExEventConditionData.MonitoringData1.CompareConditionType != CompareConditionType.Unused)
+                if (dExEventConditionData.MonitoringData1.CompareConditionType != CompareConditionType.None)
                 {
                     peCsvImportItemInfo = new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "DATAVALUE_CND1");
-                    if (dExEventConditionData.MonitoringData1.DeviceData.DataType == DataType.BitDevice)
+                    if (dExEventConditionData.MonitoringData1.DeviceData.DataType == DataType.Bit)
                     {
                         aCsvImportResult = CheckEnumValue<BitValueType>(dCnd1CsvText, peCsvImportItemInfo, GetBitValueTypeMap(), out qBitValueType);
-                        if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                        if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // [CSV読込異常終了(CSV_IMPORT_EXEVT_DATAVALUE_CND1_ERROR)] CSV読込中に、TYPE_CND1が"効"の場合、かつDEVICE_CND1設定デバイスのデバイスタイプ(DATATYPE_CND1)に不一致がある場合に、CSV読込異常終了する
                             return new CsvImportResult(new List<CsvImportItemInfo>() { new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "DATATYPE_CND1"), new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "DATAVALUE_CND1") },
@@ -327,10 +325,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         // bit指定の場合はword項目に初期値を入れる。
                         dExEventConditionData.MonitoringData1.WordValue = new ExEventConditionMonitoringData().WordValue;
                     }
-                    else if (dExEventConditionData.MonitoringData1.DeviceData.DataType == DataType.WordDevice)
+                    else if (dExEventConditionData.MonitoringData1.DeviceData.DataType == DataType.Word)
                     {
                         aCsvImportResult = CheckNumberValue(dCnd1CsvText, peCsvImportItemInfo, short.MinValue, short.MaxValue, out rWordValue);
-                        if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                        if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // [CSV読込異常終了(CSV_IMPORT_EXEVT_DATAVALUE_CND1_ERROR)] CSV読込中に、TYPE_CND1が"効"の場合、かつDEVICE_CND1設定デバイスのデバイスタイプ(DATATYPE_CND1)に不一致がある場合に、CSV読込異常終了する
                             return new CsvImportResult(new List<CsvImportItemInfo>() { new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "DATATYPE_CND1"), new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "DATAVALUE_CND1") },
@@ -341,10 +339,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         // word指定の場合はbit項目に初期値を入れる。
                         dExEventConditionData.MonitoringData1.BitValueType = new ExEventConditionMonitoringData().BitValueType;
                     }
-                    else if (dExEventConditionData.MonitoringData1.DeviceData.DataType == DataType.DoubleWordDevice)
+                    else if (dExEventConditionData.MonitoringData1.DeviceData.DataType == DataType.DWord)
                     {
                         aCsvImportResult = CheckNumberValue(dCnd1CsvText, peCsvImportItemInfo, ushort.MinValue, ushort.MaxValue, out sWordValue);
-                        if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                        if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // [CSV読込異常終了(CSV_IMPORT_EXEVT_DATAVALUE_CND1_ERROR)] CSV読込中に、TYPE_CND1が"効"の場合、かつDEVICE_CND1設定デバイスのデバイスタイプ(DATATYPE_CND1)に不一致がある場合に、CSV読込異常終了する
                             return new CsvImportResult(new List<CsvImportItemInfo>() { new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "DATATYPE_CND1"), new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "DATAVALUE_CND1") },
@@ -368,13 +366,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     dExEventConditionData.MonitoringData1.WordValue = new ExEventConditionMonitoringData().WordValue;
                 }
 
-                if (dExEventConditionData.MonitoringData2.CompareConditionType != CompareConditionType.Unused)
+                if (dExEventConditionData.MonitoringData2.CompareConditionType != CompareConditionType.None)
                 {
                     teCsvImportItemInfo = new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "DATAVALUE_CND2");
-                    if (dExEventConditionData.MonitoringData2.DeviceData.DataType == DataType.BitDevice)
+                    if (dExEventConditionData.MonitoringData2.DeviceData.DataType == DataType.Bit)
                     {
                         aCsvImportResult = CheckEnumValue<BitValueType>(dCnd2CsvText, teCsvImportItemInfo, GetBitValueTypeMap(), out uBitValueType);
-                        if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                        if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // [CSV読込異常終了(CSV_IMPORT_EXEVT_DATAVALUE_CND2_ERROR)] CSV読込中に、TYPE_CND2が"効"の場合、かつDEVICE_CND2設定デバイスのデバイスタイプ(DATATYPE_CND2)に不一致がある場合に、CSV読込異常終了する
                             return new CsvImportResult(new List<CsvImportItemInfo>() { new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "DATATYPE_CND2"), new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "DATAVALUE_CND2") },
@@ -385,10 +383,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         // bit指定の場合はword項目に初期値を入れる。
                         dExEventConditionData.MonitoringData2.WordValue = new ExEventConditionMonitoringData().WordValue;
                     }
-                    else if (dExEventConditionData.MonitoringData2.DeviceData.DataType == DataType.WordDevice)
+                    else if (dExEventConditionData.MonitoringData2.DeviceData.DataType == DataType.Word)
                     {
                         aCsvImportResult = CheckNumberValue(dCnd2CsvText, teCsvImportItemInfo, short.MinValue, short.MaxValue, out vWordValue);
-                        if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                        if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // [CSV読込異常終了(CSV_IMPORT_EXEVT_DATAVALUE_CND2_ERROR)] CSV読込中に、TYPE_CND2が"効"の場合、かつDEVICE_CND2設定デバイスのデバイスタイプ(DATATYPE_CND2)に不一致がある場合に、CSV読込異常終了する
                             return new CsvImportResult(new List<CsvImportItemInfo>() { new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "DATATYPE_CND2"), new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "DATAVALUE_CND2") },
@@ -399,10 +397,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         // word指定の場合はbit項目に初期値を入れる。
                         dExEventConditionData.MonitoringData2.BitValueType = new ExEventConditionMonitoringData().BitValueType;
                     }
-                    else if (dExEventConditionData.MonitoringData2.DeviceData.DataType == DataType.DoubleWordDevice)
+                    else if (dExEventConditionData.MonitoringData2.DeviceData.DataType == DataType.DWord)
                     {
                         aCsvImportResult = CheckNumberValue(dCnd2CsvText, teCsvImportItemInfo, ushort.MinValue, ushort.MaxValue, out wWordValue);
-                        if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                        if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // [CSV読込異常終了(CSV_IMPORT_EXEVT_DATAVALUE_CND2_ERROR)] CSV読込中に、TYPE_CND2が"効"の場合、かつDEVICE_CND2設定デバイスのデバイスタイプ(DATATYPE_CND2)に不一致がある場合に、CSV読込異常終了する
                             return new CsvImportResult(new List<CsvImportItemInfo>() { new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "DATATYPE_CND2"), new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, fNoCsvText, "DATAVALUE_CND2") },
@@ -461,7 +459,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 string eNoCsvText = GetCsvText(csvFileInfo.ArrayDataInfoMap[ARRAY_NAME_EXEVT].RecordInfoList[iCsvRecordIndex].CsvTextMap, "NO");
                 CsvImportItemInfo eCsvImportItemInfo = new CsvImportItemInfo(csvFileInfo.CsvFileName);
                 aCsvImportResult = CheckNumberValue(eNoCsvText, eCsvImportItemInfo, 1, 10000, out int fNo);
-                if (aCsvImportResult.ReturnCode == HSDLCommunicationReturnCode.SUCCESS)
+                if (aCsvImportResult.ReturnCode == HSDLCommunicationReturnCode.OK)
                 {
                     int eArrayIndex = fNo - 1;
                     dExEventArrayNoList.Add(eArrayIndex);
@@ -491,13 +489,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         HSDLCommunicationReturnCode.CSV_IMPORT_ITEM_VALUE_INVALID_ERROR);
                 }
                 aCsvImportResult = CheckNumberValue(pNoMatch.Groups[1].Value, oCsvImportItemInfo, 1, 10000, out int qNo);
-                if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                 {
                     return aCsvImportResult;
                 }
 
                 aCsvImportResult = CheckNumberValue(pNoMatch.Groups[2].Value, oCsvImportItemInfo, 1, 10, out int rNo);
-                if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                 {
                     return aCsvImportResult;
                 }
@@ -545,8 +543,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "DEVICE":
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
-                            aCsvImportResult = CheckExDevice(jCsvText, uCsvImportItemInfo, ExEventDeviceType.MonitoringDevice);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            aCsvImportResult = CheckExDevice(jCsvText, uCsvImportItemInfo, ExEventDeviceType.Monitoring);
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
@@ -558,7 +556,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckEnumValue<DataType>(jCsvText, uCsvImportItemInfo, cCsvDataTypeMap, out DataType wDataType);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
@@ -570,7 +568,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckNumberValue(jCsvText, uCsvImportItemInfo, 1, 20, out int yISize);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
@@ -582,7 +580,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckEnumValue<NumberCsvOutputType>(jCsvText, uCsvImportItemInfo, dCsvNumberOutputTypeMap, out NumberCsvOutputType aNumberCsvOutputType);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }
@@ -594,7 +592,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
                             aCsvImportResult = CheckNumberValue(jCsvText, uCsvImportItemInfo, 0, 14, out int bIDigit);
-                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                            if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
                             }

@@ -8,7 +8,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
     /// <summary>
     /// CSV import utility class.
     /// </summary>
-    internal static class CsvImportUtil
+    internal static partial class CsvImportUtil
     {
         private const int CSV_ROW_COUNT_MAX = 120000;
         private const int CSV_COL_COUNT_MAX = 256;
@@ -23,8 +23,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         {
             return  new SortedList<string, CompareTargetType>()
                     {
-                        {"DATA", CompareTargetType.DataLabel},
-                        {"CONST", CompareTargetType.ConstLabel},
+                        {"DATA", CompareTargetType.DeviceData},
+                        {"CONST", CompareTargetType.Constant},
                     };
         }
 
@@ -36,8 +36,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         {
             return new SortedList<string, LoggingIntervalType>()
                    {
-                       {"HIGHSPEED", LoggingIntervalType.High},
-                       {"GENERAL", LoggingIntervalType.General},
+                       {"HIGHSPEED", LoggingIntervalType.HighSpeed},
+                       {"GENERAL", LoggingIntervalType.Normal},
                    };
         }
 
@@ -75,13 +75,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         {
             return new SortedList<string, TimeValueType>()
                    {
-                       {"1", TimeValueType.Value1},
-                       {"2", TimeValueType.Value2},
-                       {"3", TimeValueType.Value3},
-                       {"4", TimeValueType.Value4},
-                       {"5", TimeValueType.Value5},
-                       {"6", TimeValueType.Value6},
-                       {"8", TimeValueType.Value8},
+                       {"1", TimeValueType.Value01},
+                       {"2", TimeValueType.Value02},
+                       {"3", TimeValueType.Value03},
+                       {"4", TimeValueType.Value04},
+                       {"5", TimeValueType.Value05},
+                       {"6", TimeValueType.Value06},
+                       {"8", TimeValueType.Value08},
                        {"10", TimeValueType.Value10},
                        {"12", TimeValueType.Value12},
                        {"15", TimeValueType.Value15},
@@ -101,8 +101,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             return new SortedList<string, TimeUnitType>()
                    {
                        {"HOUR", TimeUnitType.Hour},
-                       {"MIN", TimeUnitType.Min},
-                       {"SEC", TimeUnitType.Sec},
+                       {"MIN", TimeUnitType.Minute},
+                       {"SEC", TimeUnitType.Second},
                    };
         }
 
@@ -114,8 +114,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         {
             return new SortedList<string, ExeType>()
                    {
-                       {"CARRYOUT", ExeType.CarryOut},
-                       {"NOTCARRYOUT", ExeType.NotCarryOut},
+                       {"CARRYOUT", ExeType.Exe},
+                       {"NOTCARRYOUT", ExeType.NotExe},
                    };
         }
 
@@ -156,7 +156,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             return new SortedList<string, CountType>()
                    {
                        {"TERMINAL", CountType.Sequence},
-                       {"EXCEED", CountType.ExceedCount},
+                       {"EXCEED", CountType.CountOver},
                    };
         }
 
@@ -194,8 +194,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         {
             return new SortedList<string, UnitType>()
                    {
-                       {"SEC", UnitType.Sec},
-                       {"NANOSEC", UnitType.NanoSec},
+                       {"SEC", UnitType.Second},
+                       {"NANOSEC", UnitType.NanoSecond},
                    };
         }
 
@@ -262,8 +262,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         {
             return new SortedList<string, SaveFileNameDateType>()
                    {
-                       {"FILECREATE", SaveFileNameDateType.CreationTime},
-                       {"CONDITION", SaveFileNameDateType.ObservationConditionTime},
+                       {"FILECREATE", SaveFileNameDateType.FileCreate},
+                       {"CONDITION", SaveFileNameDateType.Condition},
                    };
         }
 
@@ -305,8 +305,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         {
             return new SortedList<string, CompareType>
                    {
-                       {"DATACOMP", CompareType.CompareWithData},
-                       {"DATACHANGE", CompareType.ChangeData},
+                       {"DATACOMP", CompareType.Compare},
+                       {"DATACHANGE", CompareType.ValueChanged},
                    };
         }
 
@@ -530,7 +530,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             csvImportResult = CheckKey(text, itemInfo, itemInfo.ItemName);
 
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return csvImportResult;
             }
@@ -548,7 +548,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             csvImportResult = CheckTextLength(text, itemInfo, minLength, maxLength, isFullString);
 
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return csvImportResult;
             }
@@ -573,7 +573,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             // confirm
             CsvImportResult csvImportResult = CheckNumber(text, itemInfo, min, max, out value);
 
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return new CsvImportResult(new List<CsvImportItemInfo> {itemInfo},
                     HSDLCommunicationReturnCode.CSV_IMPORT_ITEM_VALUE_INVALID_ERROR);
@@ -599,7 +599,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             // confirm
             CsvImportResult csvImportResult = CheckIoNumber(text, itemInfo, min, max, out value);
 
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return new CsvImportResult(new List<CsvImportItemInfo> {itemInfo},
                     HSDLCommunicationReturnCode.CSV_IMPORT_ITEM_VALUE_INVALID_ERROR);
@@ -731,7 +731,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             int num;
             CsvImportResult csvResult = CheckNumberValue(matchResult.Groups[2].Value, itemInfo, min, max, out num);
 
-            if (csvResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+            if (csvResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return new CsvImportResult(new List<CsvImportItemInfo> {itemInfo},
                     HSDLCommunicationReturnCode.CSV_IMPORT_ITEM_VALUE_INVALID_ERROR);
@@ -766,7 +766,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             CsvImportResult csvImportResult = CheckTextValue(text, itemInfo, minLen, 18);
 
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return csvImportResult;
             }
@@ -818,7 +818,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             // read
             CsvImportResult csvImportResult = CheckTextValue(text, itemInfo, minLen, maxLen);
 
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return csvImportResult;
             }
@@ -851,7 +851,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             // read
             CsvImportResult csvImportResult = CheckTextValue(text, itemInfo, minLen,maxLen);
             
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return csvImportResult;
             }
@@ -884,7 +884,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             // read
             CsvImportResult csvImportResult = CheckTextValue(text, itemInfo, minLen, maxLen);
 
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return csvImportResult;
             }
@@ -913,7 +913,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             // read
             CsvImportResult csvImportResult = CheckTextValue(text, itemInfo, minLen, maxLen);
             
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return csvImportResult;
             }
@@ -949,7 +949,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             CsvImportResult csvImportResult = GetMapValue(text, itemInfo, map, out value);
 
             // confirm
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return new CsvImportResult(new List<CsvImportItemInfo> {itemInfo},
                     HSDLCommunicationReturnCode.CSV_IMPORT_ITEM_VALUE_INVALID_ERROR);
@@ -975,7 +975,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             
             CsvImportResult csvImportResult = GetMapValue(text, itemInfo, map, out value);
 
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return new CsvImportResult(new List<CsvImportItemInfo> {itemInfo},
                     HSDLCommunicationReturnCode.CSV_IMPORT_ITEM_VALUE_INVALID_ERROR);

@@ -31,7 +31,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         private C1.Win.C1FlexGrid.CellStyle cellStyleOrderEnabled;
         private C1.Win.C1FlexGrid.CellStyle cellStyleOrderDisabled;
         private LabelRelationType labelRelationType;
-        private System.ComponentModel.IContainer components;
+        // components: declared in the Designer piece (hsdlutil/EventConditionForm.Designer.cs)
         private Button btnOk;
         private Button btnCancel;
         private GroupBox grpSimple;
@@ -218,7 +218,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             #region データ型のコンボボックス
             // データ型
             SortedList<int, string> dic = new SortedList<int, string>();
-            dic.Add((int)DataType.Nothing, string.Empty);
+            dic.Add((int)DataType.None, string.Empty);
             dic.Add((int)DataType.Bit, Resources.DataTypeBitText);
             dic.Add((int)DataType.Int, Resources.DataTypeIntText);
             dic.Add((int)DataType.DInt, Resources.DataTypeDIntText);
@@ -238,11 +238,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             // 比較条件判定種別
             SortedList<int, string> compareConditionTypeDic = new SortedList<int, string>();
             compareConditionTypeDic.Add((int)CompareConditionType.None, Resources.CompareConditionTypeNoneText);
-            compareConditionTypeDic.Add((int)CompareConditionType.EqualTo, Resources.CompareConditionTypeEqualText);
-            compareConditionTypeDic.Add((int)CompareConditionType.NotEqualTo, Resources.CompareConditionTypeNotEqualText);
-            compareConditionTypeDic.Add((int)CompareConditionType.GreaterThanOrEqualTo, Resources.CompareConditionTypeGreaterThanOrEqualText);
+            compareConditionTypeDic.Add((int)CompareConditionType.Equal, Resources.CompareConditionTypeEqualText);
+            compareConditionTypeDic.Add((int)CompareConditionType.NotEqual, Resources.CompareConditionTypeNotEqualText);
+            compareConditionTypeDic.Add((int)CompareConditionType.GreaterThanOrEqual, Resources.CompareConditionTypeGreaterThanOrEqualText);
             compareConditionTypeDic.Add((int)CompareConditionType.GreaterThan, Resources.CompareConditionTypeGreaterThanText);
-            compareConditionTypeDic.Add((int)CompareConditionType.LessThanOrEqualTo, Resources.CompareConditionTypeLessThanOrEqualText);
+            compareConditionTypeDic.Add((int)CompareConditionType.LessThanOrEqual, Resources.CompareConditionTypeLessThanOrEqualText);
             compareConditionTypeDic.Add((int)CompareConditionType.LessThan, Resources.CompareConditionTypeLessThanText);
             cmbCountConditionType.DataMap = compareConditionTypeDic;
             cmbCountConditionType.IntValue = 0;
@@ -309,11 +309,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
 
 
-            rdoCompareConditionTypeEqual.BoolValue = data.SimpleConditionData.CompareConditionType == CompareConditionType.EqualTo;
-            rdoCompareConditionTypeNotEqual.BoolValue = data.SimpleConditionData.CompareConditionType == CompareConditionType.NotEqualTo;
-            rdoCompareConditionTypeGreaterThanOrEqual.BoolValue = data.SimpleConditionData.CompareConditionType == CompareConditionType.GreaterThanOrEqualTo;
+            rdoCompareConditionTypeEqual.BoolValue = data.SimpleConditionData.CompareConditionType == CompareConditionType.Equal;
+            rdoCompareConditionTypeNotEqual.BoolValue = data.SimpleConditionData.CompareConditionType == CompareConditionType.NotEqual;
+            rdoCompareConditionTypeGreaterThanOrEqual.BoolValue = data.SimpleConditionData.CompareConditionType == CompareConditionType.GreaterThanOrEqual;
             rdoCompareConditionTypeGreaterThan.BoolValue = data.SimpleConditionData.CompareConditionType == CompareConditionType.GreaterThan;
-            rdoCompareConditionTypeLessThanOrEqual.BoolValue = data.SimpleConditionData.CompareConditionType == CompareConditionType.LessThanOrEqualTo;
+            rdoCompareConditionTypeLessThanOrEqual.BoolValue = data.SimpleConditionData.CompareConditionType == CompareConditionType.LessThanOrEqual;
             rdoCompareConditionTypeLessThan.BoolValue = data.SimpleConditionData.CompareConditionType == CompareConditionType.LessThan;
             rdoCompareConditionTypeValueChanged.BoolValue = data.SimpleConditionData.CompareConditionType == CompareConditionType.ValueChanged;
 

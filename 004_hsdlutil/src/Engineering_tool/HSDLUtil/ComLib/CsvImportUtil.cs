@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Util;
 
 namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 {
@@ -89,7 +88,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                 {
                     csvImportResult = CheckNumberValue(csvText1, csvImportItemInfo, 1, 16, out var number);
-                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         return csvImportResult;
                     }
@@ -137,7 +136,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         // (No.2)USRNAME
                         case "USRNAME":
                             csvImportResult = CheckTextValue(csvText, csvImportItem, 1, 20);
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 // 返却用リストに追加
                                 return csvImportResult;
@@ -149,7 +148,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         // (No.3)PSWD
                         case "PSWD":
                             csvImportResult = CheckTextValue(csvText, csvImportItem, 8, 16);
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 // 返却用リストに追加
                                 return csvImportResult;
@@ -161,7 +160,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         // (No.4)AUTH
                         case "AUTH":
                             csvImportResult = CheckEnumValue(csvText, csvImportItem, GetAuthorityTypeMap(), out AuthorityType authorityType);
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 // 返却用リストに追加
                                 return csvImportResult;
@@ -173,7 +172,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         // (No.5)DELLOG
                         case "DELLOG":
                             csvImportResult = CheckBoolValue(csvText, csvImportItem, out var bData);
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 // 返却用リストに追加
                                 return csvImportResult;
@@ -185,7 +184,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         // (No.6)DELEVT
                         case "DELEVT":
                             csvImportResult = CheckBoolValue(csvText, csvImportItem, out bData);
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 // 返却用リストに追加
                                 return csvImportResult;
@@ -197,7 +196,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         // (No.7)DELRPT
                         case "DELRPT":
                             csvImportResult = CheckBoolValue(csvText, csvImportItem, out bData);
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 // 返却用リストに追加
                                 return csvImportResult;
@@ -209,7 +208,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         // (No.8)DELRCP
                         case "DELRCP":
                             csvImportResult = CheckBoolValue(csvText, csvImportItem, out bData);
-                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 // 返却用リストに追加
                                 return csvImportResult;
@@ -224,7 +223,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             if (csvText != null)
                             {
                                 csvImportResult = CheckBoolValue(csvText, csvImportItem, out bData);
-                                if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                                if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     // 返却用リストに追加
                                     return csvImportResult;
@@ -273,7 +272,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             // CSVファイルを取得
             csvImportResult = OpenCsvFile(filePath, out var rga2GCsvValueArray);
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 // エラーなので値を返す
                 return csvImportResult;
@@ -281,7 +280,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             // csvファイルの各値を入力
             csvImportResult = GetCsvFileData(Path.GetFileName(filePath), rga2GCsvValueArray, out var ogFileData);
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 // エラーなので値を返す
                 return csvImportResult;
@@ -291,7 +290,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             // csvファイルの値をプロジェクトに反映
             csvImportResult = ImportAutoLoggingData(ogFileData, autoStartData, isExEventMode);
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 // エラーなので値を返す
                 return csvImportResult;
@@ -347,7 +346,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // (No.1)ATLG
                     case "ATLG":
                         csvImportResult = CheckBoolValue(csvText, csvImportItem, out var atlg);
-                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // エラーなので返却用リストを返却
                             return csvImportResult;
@@ -359,7 +358,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // (No.2)STOPFILEMAX
                     case "STOPFILEMAX":
                         csvImportResult = CheckBoolValue(csvText, csvImportItem, out var stopFileMax);
-                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // エラーなので返却用リストを返却
                             return csvImportResult;
@@ -371,7 +370,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // (No.3)STOPFILEMAXTYPE
                     case "STOPFILEMAXTYPE":
                         csvImportResult = CheckEnumValue(csvText, csvImportItem, GetStopTypeMap(), out var stopFileMaxType);
-                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // エラーなので返却用リストを返却
                             return csvImportResult;
@@ -383,7 +382,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // (No.4)STOPTIMER
                     case "STOPTIMER":
                         csvImportResult = CheckBoolValue(csvText, csvImportItem, out var stopTimer);
-                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // エラーなので返却用リストを返却
                             return csvImportResult;
@@ -395,7 +394,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // (No.5)STOPTIMERTIME
                     case "STOPTIMERTIME":
                         csvImportResult = CheckNumberValue(csvText, csvImportItem, 1, 86400, out var stopTimerTime);
-                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // エラーなので返却用リストを返却
                             return csvImportResult;
@@ -445,7 +444,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             // CSVファイルを取得
             csvImportResult = OpenCsvFile(filePath, out var rga2GCsvValueArray);
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 // エラーなので値を返す
                 return csvImportResult;
@@ -453,7 +452,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             // csvファイルの各値を入力
             csvImportResult = GetCsvFileData(Path.GetFileName(filePath), rga2GCsvValueArray, out var ogFileData);
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 // エラーなので値を返す
                 return csvImportResult;
@@ -461,7 +460,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             // csvファイルの値をプロジェクトに反映
             csvImportResult = ImportHighSpeedSamplingData(ogFileData, scanData);
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 // エラーなので値を返す
                 return csvImportResult;
@@ -513,7 +512,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // (No.1)HSTYPE
                     case "HSTYPE":
                         csvImportResult = CheckEnumValue(csvText, csvImportItem, GetScanTypeMap(), out var scanType);
-                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // エラーなので返却用リストを返却
                             return csvImportResult;
@@ -557,7 +556,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             // CSVファイルを取得
             csvImportResult = OpenCsvFile(filePath, out var rga2GCsvValueArray);
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 // エラーなので値を返す
                 return csvImportResult;
@@ -565,7 +564,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             // csvファイルの各値を入力
             csvImportResult = GetCsvFileData(Path.GetFileName(filePath), rga2GCsvValueArray, out var ogFileData);
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 // エラーなので値を返す
                 return csvImportResult;
@@ -573,7 +572,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             // csvファイルの値をプロジェクトに反映
             csvImportResult = ImportCompactFlashData(ogFileData, compactFlashData);
-            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+            if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 // エラーなので値を返す
                 return csvImportResult;
@@ -628,7 +627,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // (No.1)FRCP
                     case "FRCP":
                         csvImportResult = CheckBoolValue(csvText, csvImportItem, out var freeSpaceCheck);
-                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // エラーなので返却用リストを返却
                             return csvImportResult;
@@ -640,7 +639,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // (No.2)TYPE
                     case "TYPE":
                         csvImportResult = CheckEnumValue(csvText, csvImportItem, GetFreeSpaceTypeMap(), out var freeSpaceType);
-                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // エラーなので返却用リストを返却
                             return csvImportResult;
@@ -652,7 +651,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // (No.3)PERCENT
                     case "PERCENT":
                         csvImportResult = CheckNumberValue(csvText, csvImportItem, 10, 50, out var freeSpacePercent);
-                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // エラーなので返却用リストを返却
                             return csvImportResult;
@@ -664,7 +663,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // (No.4)SIZE
                     case "SIZE":
                         csvImportResult = CheckNumberValue(csvText, csvImportItem, 50, 4096, out var freeSpaceSize);
-                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // エラーなので返却用リストを返却
                             return csvImportResult;
@@ -707,7 +706,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 {
                     // CSVファイルを取得
                     csvImportResult = OpenCsvFile(filePath, out var rga2GCsvValueArray);
-                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         // エラーなので値を返す
                         return csvImportResult;
@@ -715,7 +714,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                     // csvファイルの各値を入力
                     csvImportResult = GetCsvFileData(Path.GetFileName(filePath), rga2GCsvValueArray, out var ogFileData);
-                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         // エラーなので値を返す
                         return csvImportResult;
@@ -728,7 +727,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         loggingData.DeviceDataArray,
                         out var loggingDeviceDataIndexMap,
                         SettingType.TargetSetting);
-                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         // エラーなので値を返す
                         return csvImportResult;
@@ -736,7 +735,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                     // csvファイルの値をプロジェクトに反映
                     csvImportResult = ImportDataLoggingData(ogFileData, loggingData, loggingDeviceDataIndexMap);
-                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         // エラーなので値を返す
                         return csvImportResult;
@@ -751,7 +750,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         loggingData.DeviceDataArray,
                         SettingType.TargetSetting);
 
-                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         // エラーなので値を返す
                         return csvImportResult;
@@ -769,7 +768,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         loggingData.DeviceDataArray,
                         SettingType.TargetSetting);
 
-                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         // エラーなので値を返す
                         return csvImportResult;
@@ -789,7 +788,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         loggingData.DeviceDataArray,
                         SettingType.TargetSetting);
 
-                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         // エラーなので値を返す
                         return csvImportResult;
@@ -810,7 +809,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     {
                         // データロギング設定 他差分チェック
                         csvImportResult = CheckDataLoggingConsistency(ogFileData, i, loggingDeviceDataIndexMap);
-                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.NORMAL_CODE)
+                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             // エラーなので値を返す
                             return csvImportResult;

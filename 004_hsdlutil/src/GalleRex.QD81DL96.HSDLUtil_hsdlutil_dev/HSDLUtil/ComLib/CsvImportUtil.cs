@@ -4,9 +4,7 @@ using System.Linq;
 using GalleRex.QD81DL96.HSDLUtil.ComLib;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Data.DynamicLogical;
 using GalleRex.QD81DL96.HSDLUtil.Data.Error;
-using GalleRex.QD81DL96.HSDLUtil.Data.Logical;
 
 namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 {
@@ -53,7 +51,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     string csvArrayIndex = string.Format("{0}", i + 1);
                     switch (filterDetailData.FilterType)
                     {
-                        case FilterType.Data:
+                        case FilterType.Device:
                             appCheckResult = DataManager.CheckConditionData(filterDetailData.ConditionData, settingType, settingIndex);
 
                             if (appCheckResult.IsError)
@@ -159,7 +157,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             }
                             break;
 
-                        case FilterType.Day:
+                        case FilterType.Week:
                             if (!filterDetailData.BSunday && !filterDetailData.BMonday && !filterDetailData.BTuesday && !filterDetailData.BWednesday
                                 && !filterDetailData.BThursday && !filterDetailData.BFriday && !filterDetailData.BSaturday)
                             {
@@ -253,7 +251,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             HSDLCommunicationReturnCode.CSV_IMPORT_LOG_SAVSWICTMNCOND_SINGLE_COUNT_ERROR);
                     }
                     triggerConditionCompareDataList.Add(singleRecord);
-                    if (singleRecord.TriggerConditionType == TriggerConditionType.Data)
+                    if (singleRecord.TriggerConditionType == TriggerConditionType.Device)
                     {
                         conditionDataList.Add(singleRecord.ConditionData);
                     }
@@ -275,12 +273,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         if (triggerConditionCompareData != null)
                         {
                             triggerConditionCompareDataList.Add(triggerConditionCompareData);
-                            if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Data)
+                            if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Device)
                             {
                                 conditionDataList.Add(triggerConditionCompareData.ConditionData);
                             }
-                            if (triggerConditionCompareData.TriggerConditionType != TriggerConditionType.Data ||
-                                triggerConditionCompareData.ConditionData.CompareType != CompareType.Data)
+                            if (triggerConditionCompareData.TriggerConditionType != TriggerConditionType.Device ||
+                                triggerConditionCompareData.ConditionData.CompareType != CompareType.Compare)
                             {
                                 if (loggingSaveData.CombinationType == CombinationType.And)
                                 {
@@ -430,7 +428,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             string csvArrayName = ARRAY_NAME_DAT;
 
             CsvImportResult csvImportResultEvent = CheckExEventLoggingConsistencyEvent(csvFileInfo, settingIndex);
-            if (csvImportResultEvent.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+            if (csvImportResultEvent.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return csvImportResultEvent;
             }
@@ -483,7 +481,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             }
 
             CsvImportResult csvImportResultSave = CheckExEventLoggingConsistencySave(csvFileInfo, settingIndex);
-            if (csvImportResultSave.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+            if (csvImportResultSave.ReturnCode != HSDLCommunicationReturnCode.OK)
             {
                 return csvImportResultSave;
             }

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Common;
-using GalleRex.QD81DL96.HSDLUtil.StaticLib;
 
 namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 {
@@ -16,8 +14,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 		private const int COL_LBL_INDEX = 0;
 		private const int COL_DAT_INDEX = 1;
 		
-		private const int CSV_ROW_COUNT_MAX						= 120000;
-		private const int CSV_COL_COUNT_MAX						= 256;
 		private const int CSV_FILE_MAX_SIZE						= 10240 * 1024;
 
 		private const string CSV_FILE_NETWORK					= "NETWORK.csv";
@@ -72,7 +68,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 		{
 			return new SortedList<string, SynchronousType>()
 			{
-				{ "PLC",		SynchronousType.Plc },								// CPU日付
+				{ "PLC",		SynchronousType.Cpu },								// CPU日付
 				{ "SNTP",		SynchronousType.Sntp }								// SNTP
 			};
 		}
@@ -129,21 +125,21 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 		private static SortedList<string, MonthType> GetMonthTypeMap(bool isEvery)
 		{
 			SortedList<string, MonthType> ret = new SortedList<string, MonthType>();
-			ret.Add("JAN",			MonthType.Jan);									// 1月
-			ret.Add("FEB",			MonthType.Feb);									// 2月
-			ret.Add("MAR",			MonthType.Mar);									// 3月
-			ret.Add("APR",			MonthType.Apr);									// 4月
+			ret.Add("JAN",			MonthType.January);									// 1月
+			ret.Add("FEB",			MonthType.February);									// 2月
+			ret.Add("MAR",			MonthType.March);									// 3月
+			ret.Add("APR",			MonthType.April);									// 4月
 			ret.Add("MAY",			MonthType.May);									// 5月
-			ret.Add("JUN",			MonthType.Jun);									// 6月
-			ret.Add("JUL",			MonthType.Jul);									// 7月
-			ret.Add("AUG",			MonthType.Aug);									// 8月
-			ret.Add("SEP",			MonthType.Sep);									// 9月
-			ret.Add("OCT",			MonthType.Oct);									// 10月
-			ret.Add("NOV",			MonthType.Nov);									// 11月
-			ret.Add("DEC",			MonthType.Dec);									// 12月
+			ret.Add("JUN",			MonthType.June);									// 6月
+			ret.Add("JUL",			MonthType.July);									// 7月
+			ret.Add("AUG",			MonthType.August);									// 8月
+			ret.Add("SEP",			MonthType.September);									// 9月
+			ret.Add("OCT",			MonthType.October);									// 10月
+			ret.Add("NOV",			MonthType.November);									// 11月
+			ret.Add("DEC",			MonthType.December);									// 12月
 
 			if (isEvery) {
-				ret.Add("EVERY",	MonthType.Every);								// 毎月
+				ret.Add("EVERY",	MonthType.Any);								// 毎月
 			}
 
 			return ret;
@@ -153,11 +149,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 		{
 			return new SortedList<string, WeekType>()
 			{
-				{ "1",			WeekType.Week1 },									// 第1週
-				{ "2",			WeekType.Week2 },									// 第2週
-				{ "3",			WeekType.Week3 },									// 第3週
-				{ "4",			WeekType.Week4 },									// 第4週
-				{ "LAST",		WeekType.WeekLast }									// 最終週
+				{ "1",			WeekType.First },									// 第1週
+				{ "2",			WeekType.Second },									// 第2週
+				{ "3",			WeekType.Third },									// 第3週
+				{ "4",			WeekType.Fourth },									// 第4週
+				{ "LAST",		WeekType.Last }									// 最終週
 			};
 		}
 
@@ -165,13 +161,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 		{
 			return new SortedList<string, WeekdayType>()
 			{
-				{ "SUN",		WeekdayType.Sun },									// 日曜日
-				{ "MON",		WeekdayType.Mon },									// 月曜日
-				{ "TUE",		WeekdayType.Tue },									// 火曜日
-				{ "WED",		WeekdayType.Wed },									// 水曜日
-				{ "THU",		WeekdayType.Thu },									// 木曜日
-				{ "FRI",		WeekdayType.Fri },									// 金曜日
-				{ "SAT",		WeekdayType.Sat }									// 土曜日
+				{ "SUN",		WeekdayType.Sunday },									// 日曜日
+				{ "MON",		WeekdayType.Monday },									// 月曜日
+				{ "TUE",		WeekdayType.Tuesday },									// 火曜日
+				{ "WED",		WeekdayType.Wednesday },									// 水曜日
+				{ "THU",		WeekdayType.Thursday },									// 木曜日
+				{ "FRI",		WeekdayType.Friday },									// 金曜日
+				{ "SAT",		WeekdayType.Saturday }									// 土曜日
 			};
 		}
 
@@ -211,11 +207,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 			ret.Add("31",			DayType.Day31);									// 31日
 
 			if ( isLast ) {
-				ret.Add("LAST",		DayType.DayLast);								// 月末
+				ret.Add("LAST",		DayType.Last);								// 月末
 			}
 
 			if (isEvery) {
-				ret.Add("EVERY",	DayType.Every);									// 毎日
+				ret.Add("EVERY",	DayType.Any);									// 毎日
 			}
 
 			return ret;
@@ -225,30 +221,30 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 		{
 			return new SortedList<string, TimeType>()
 			{
-				{ "00",		TimeType.Time0 },										//  0時
-				{ "01",		TimeType.Time1 },										//  1時
-				{ "02",		TimeType.Time2 },										//  2時
-				{ "03",		TimeType.Time3 },										//  3時
-				{ "04",		TimeType.Time4 },										//  4時
-				{ "05",		TimeType.Time5 },										//  5時
-				{ "06",		TimeType.Time6 },										//  6時
-				{ "07",		TimeType.Time7 },										//  7時
-				{ "08",		TimeType.Time8 },										//  8時
-				{ "09",		TimeType.Time9 },										//  9時
-				{ "10",		TimeType.Time10 },										// 10時
-				{ "11",		TimeType.Time11 },										// 11時
-				{ "12",		TimeType.Time12 },										// 12時
-				{ "13",		TimeType.Time13 },										// 13時
-				{ "14",		TimeType.Time14 },										// 14時
-				{ "15",		TimeType.Time15 },										// 15時
-				{ "16",		TimeType.Time16 },										// 16時
-				{ "17",		TimeType.Time17 },										// 17時
-				{ "18",		TimeType.Time18 },										// 18時
-				{ "19",		TimeType.Time19 },										// 19時
-				{ "20",		TimeType.Time20 },										// 20時
-				{ "21",		TimeType.Time21 },										// 21時
-				{ "22",		TimeType.Time22 },										// 22時
-				{ "23",		TimeType.Time23 },										// 23時
+				{ "00",		TimeType.Time0000 },										//  0時
+				{ "01",		TimeType.Time0100 },										//  1時
+				{ "02",		TimeType.Time0200 },										//  2時
+				{ "03",		TimeType.Time0300 },										//  3時
+				{ "04",		TimeType.Time0400 },										//  4時
+				{ "05",		TimeType.Time0500 },										//  5時
+				{ "06",		TimeType.Time0600 },										//  6時
+				{ "07",		TimeType.Time0700 },										//  7時
+				{ "08",		TimeType.Time0800 },										//  8時
+				{ "09",		TimeType.Time0900 },										//  9時
+				{ "10",		TimeType.Time1000 },										// 10時
+				{ "11",		TimeType.Time1100 },										// 11時
+				{ "12",		TimeType.Time1200 },										// 12時
+				{ "13",		TimeType.Time1300 },										// 13時
+				{ "14",		TimeType.Time1400 },										// 14時
+				{ "15",		TimeType.Time1500 },										// 15時
+				{ "16",		TimeType.Time1600 },										// 16時
+				{ "17",		TimeType.Time1700 },										// 17時
+				{ "18",		TimeType.Time1800 },										// 18時
+				{ "19",		TimeType.Time1900 },										// 19時
+				{ "20",		TimeType.Time2000 },										// 20時
+				{ "21",		TimeType.Time2100 },										// 21時
+				{ "22",		TimeType.Time2200 },										// 22時
+				{ "23",		TimeType.Time2300 },										// 23時
 			};
 		}
 
@@ -264,16 +260,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 		private static SortedList<string, HourType> GetHourTypeMap(bool isEvery)
 		{
 			SortedList<string, HourType> ret = new SortedList<string, HourType>();
-			ret.Add("00",			HourType.Hour0);								// 0時間
-			ret.Add("01",			HourType.Hour1);								// 1時間
-			ret.Add("02",			HourType.Hour2);								// 2時間
-			ret.Add("03",			HourType.Hour3);								// 3時間
-			ret.Add("04",			HourType.Hour4);								// 4時間
-			ret.Add("05",			HourType.Hour5);								// 5時間
-			ret.Add("06",			HourType.Hour6);								// 6時間
-			ret.Add("07",			HourType.Hour7);								// 7時間
-			ret.Add("08",			HourType.Hour8);								// 8時間
-			ret.Add("09",			HourType.Hour9);								// 9時間
+			ret.Add("00",			HourType.Hour00);								// 0時間
+			ret.Add("01",			HourType.Hour01);								// 1時間
+			ret.Add("02",			HourType.Hour02);								// 2時間
+			ret.Add("03",			HourType.Hour03);								// 3時間
+			ret.Add("04",			HourType.Hour04);								// 4時間
+			ret.Add("05",			HourType.Hour05);								// 5時間
+			ret.Add("06",			HourType.Hour06);								// 6時間
+			ret.Add("07",			HourType.Hour07);								// 7時間
+			ret.Add("08",			HourType.Hour08);								// 8時間
+			ret.Add("09",			HourType.Hour09);								// 9時間
 			ret.Add("10",			HourType.Hour10);								// 10時間
 			ret.Add("11",			HourType.Hour11);								// 11時間
 			ret.Add("12",			HourType.Hour12);								// 12時間
@@ -290,7 +286,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 			ret.Add("23",			HourType.Hour23);								// 23時間
 
 			if (isEvery) {
-				ret.Add("EVERY",	HourType.Every);								// 毎時間
+				ret.Add("EVERY",	HourType.Any);								// 毎時間
 			}
 
 			return ret;

@@ -5,9 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.UiLib.Normal;
-using GalleRex.QD81DL96.HSDLUtil.UiLib.Graph;
-using GalleRex.QD81DL96.HSDLUtil.ResourceLib;
 using C1.Win.C1FlexGrid;
 
 namespace GalleRex.QD81DL96.HSDLUtil.ComLib
@@ -147,7 +144,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 // NOのチェック
                 CsvImportItemInfo importItemInfo = new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, NOText, "NO");
                 importResult = CheckNumberValue(NOText, importItemInfo, 1, 8, out itemIndex);
-                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                 {
                     return importResult;
                 }
@@ -191,7 +188,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             case "TYPE":  // 種別
                                 CsvImportTriggerConditionType actionType;
                                 importResult = CheckEnumValue<CsvImportTriggerConditionType>(csvText, importItemInfo, GetTriggerConditionTypeMap(), out actionType);
-                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return importResult;
                                 }
@@ -209,8 +206,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                         else
                                         {
                                             triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Condition;
-                                            triggerConditionCompareData.ConditionData.CompareType = CompareType.Condition;
-                                            conditionOrderData.ConditionData.CompareType = CompareType.Condition;
+                                            triggerConditionCompareData.ConditionData.CompareType = CompareType.Compare;
+                                            conditionOrderData.ConditionData.CompareType = CompareType.Compare;
                                         }
 
                                         break;
@@ -226,8 +223,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                         else
                                         {
                                             triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Condition;
-                                            triggerConditionCompareData.ConditionData.CompareType = CompareType.ConditionValueChanged;
-                                            conditionOrderData.ConditionData.CompareType = CompareType.ConditionValueChanged;
+                                            triggerConditionCompareData.ConditionData.CompareType = CompareType.ValueChanged;
+                                            conditionOrderData.ConditionData.CompareType = CompareType.ValueChanged;
                                         }
 
                                         break;
@@ -237,7 +234,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                         break;
 
                                     case CsvImportTriggerConditionType.Interval:  // 単一定周期
-                                        triggerConditionCompareData.TriggerConditionType = TriggerConditionType.ConstantInterval;
+                                        triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Interval;
                                         break;
 
                                     case CsvImportTriggerConditionType.Time:  // 時刻
@@ -257,7 +254,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             case "DATA1":  // データ1
                                 DeviceNumberInfo deviceNumber;
                                 importResult = CheckDeviceNumberValue(csvText, importItemInfo, 1, CSV_COL_COUNT_MAX, out deviceNumber);
-                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return importResult;
                                 }
@@ -286,7 +283,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             case "DATAOPE":  // 演算子
                                 CompareConditionType compareConditionType;
                                 importResult = CheckEnumValue<CompareConditionType>(csvText, importItemInfo, GetCompareConditionTypeMap(), out compareConditionType);
-                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return importResult;
                                 }
@@ -296,7 +293,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             case "DATA2TYPE":  // データ2種別
                                 CompareTargetType compareTargetType;
                                 importResult = CheckEnumValue<CompareTargetType>(csvText, importItemInfo, GetCompareTargetTypeMap(), out compareTargetType);
-                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return importResult;
                                 }
@@ -306,7 +303,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             case "DATA2":  // データ2
                                 DeviceNumberInfo targetDeviceNumber;
                                 importResult = CheckDeviceNumberValue(csvText, importItemInfo, 1, CSV_COL_COUNT_MAX, out targetDeviceNumber);
-                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return importResult;
                                 }
@@ -333,7 +330,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                 {
                                     BitValueType bitValue;
                                     importResult = CheckEnumValue<BitValueType>(csvText, importItemInfo, GetBitValueTypeMap(), out bitValue);
-                                    if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                    if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return importResult;
                                     }
@@ -343,7 +340,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                 else
                                 {
                                     importResult = CheckTextValue(csvText, importItemInfo, 1, 16);
-                                    if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                    if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return importResult;
                                     }
@@ -354,7 +351,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             case "CYCL":  // 周期
                                 int constantInterval;
                                 importResult = CheckNumberValue(csvText, importItemInfo, 1, 86400, out constantInterval);
-                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return importResult;
                                 }
@@ -363,7 +360,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             case "ONHRTIME":  // 単位指定時間
                                 TimeValueType timeValueType;
                                 importResult = CheckEnumValue<TimeValueType>(csvText, importItemInfo, GetTimeValueTypeMap(), out timeValueType);
-                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return importResult;
                                 }
@@ -372,7 +369,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             case "ONHRUNIT":  // 単位指定
                                 TimeUnitType timeUnitType;
                                 importResult = CheckEnumValue<TimeUnitType>(csvText, importItemInfo, GetTimeUnitTypeMap(), out timeUnitType);
-                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return importResult;
                                 }
@@ -381,7 +378,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             case "TIMEMONTH":  // 時刻(月)
                                 MonthType monthType;
                                 importResult = CheckEnumValue<MonthType>(csvText, importItemInfo, GetMonthTypeMap(true), out monthType);
-                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return importResult;
                                 }
@@ -390,13 +387,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             case "TIMEDAY":  // 時刻(日)
                                 int numberValue;
                                 importResult = CheckNumberValue(csvText, importItemInfo, 1, 31, out numberValue);
-                                if (importResult.ReturnCode == HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode == HSDLCommunicationReturnCode.OK)
                                 {
                                     csvText = string.Format("{0:D02}", numberValue);
                                 }
                                 DayType dayType;
                                 importResult = CheckEnumValue<DayType>(csvText, importItemInfo, GetDayTypeMap(true, true), out dayType);
-                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return importResult;
                                 }
@@ -404,13 +401,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                 break;
                             case "TIMEHOUR":  // 時刻(時)
                                 importResult = CheckNumberValue(csvText, importItemInfo, 0, 23, out numberValue);
-                                if (importResult.ReturnCode == HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode == HSDLCommunicationReturnCode.OK)
                                 {
                                     csvText = string.Format("{0:D02}", numberValue);
                                 }
                                 HourType hourType;
                                 importResult = CheckEnumValue<HourType>(csvText, importItemInfo, GetHourTypeMap(true), out hourType);
-                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return importResult;
                                 }
@@ -418,13 +415,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                 break;
                             case "TIMEMINUTE":  // 時刻(分)
                                 importResult = CheckNumberValue(csvText, importItemInfo, 0, 59, out numberValue);
-                                if (importResult.ReturnCode == HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode == HSDLCommunicationReturnCode.OK)
                                 {
                                     csvText = string.Format("{0:D02}", numberValue);
                                 }
                                 MinuteType minuteType;
                                 importResult = CheckEnumValue<MinuteType>(csvText, importItemInfo, GetMinuteTypeMap(true), out minuteType);
-                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return importResult;
                                 }
@@ -432,13 +429,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                 break;
                             case "TIMESECOND":  // 時刻(秒)
                                 importResult = CheckNumberValue(csvText, importItemInfo, 0, 59, out numberValue);
-                                if (importResult.ReturnCode == HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode == HSDLCommunicationReturnCode.OK)
                                 {
                                     csvText = string.Format("{0:D02}", numberValue);
                                 }
                                 SecondType secondType;
                                 importResult = CheckEnumValue<SecondType>(csvText, importItemInfo, GetSecondTypeMap(), out secondType);
-                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return importResult;
                                 }
@@ -447,7 +444,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             case "ORDDTIMEOUT":  // 一般トリガ条件 許容時間
                                 int timeout;
                                 importResult = CheckGeneralIntervalValue(csvText, importItemInfo, out timeout);
-                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                                if (importResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                 {
                                     return importResult;
                                 }
@@ -582,7 +579,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // CSVファイル解析
                     string[][] CsvDdataArray;
                     result = OpenCsvFile(CsvFilePath1, out CsvDdataArray);
-                    if (result.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                    if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         return result;
                     }
@@ -590,7 +587,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // CSV情報取得
                     CsvFileInfo csvFileInfo;
                     result = GetCsvFileData(Path.GetFileName(CsvFilePath1), CsvDdataArray, out csvFileInfo);
-                    if (result.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                    if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         return result;
                     }
@@ -601,7 +598,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                                        eventSettingData.DeviceDataArray,
                                                        out deviceNumberMap,
                                                        SettingType.Detail_by_intentionall); // 意図しない停止
-                    if (result.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                    if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         return result;
                     }
@@ -609,7 +606,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // データロギング設定
                     result = ImportExEventLoggingData(csvFileInfo, eventSettingData, deviceNumberMap);
 
-                    if (result.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                    if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         return result;
                     }
@@ -617,7 +614,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // イベント 配列
                     result = ImportExEventLoggingArrayExEvt(csvFileInfo, ARRAY_NAME_EXEVT,
                                                             setting.ExEventConditionDataArray);
-                    if (result.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                    if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         return result;
                     }
@@ -625,7 +622,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     // ログ対象ラッチデバイス 配列
                     result = ImportExEventLoggingArrayExEvtDat(csvFileInfo, ARRAY_NAME_EXEVTDAT,
                                                                setting.ExEventConditionDataArray);
-                    if (result.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                    if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         return result;
                     }
@@ -640,7 +637,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                                            deviceNumberMap,
                                                            eventSettingData.DeviceDataArray,
                                                            SettingType.Detail_by_intentionall); // 意図しない停止
-                    if (result.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                    if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         return result;
                     }
@@ -661,7 +658,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     {
                         // 実行回数付きのイベントデータロギング機能目安占有数の矛盾（メモリ 転送数の全体が上限を超えていないかどうか）チェック
                         result = CheckExEventLoggingConsistency(csvFileInfo, i, deviceNumberMap);
-                        if (result.ReturnCode != HSDLCommunicationReturnCode.SUCCESS)
+                        if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                         {
                             return result;
                         }

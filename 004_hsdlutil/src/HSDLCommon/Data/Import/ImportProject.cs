@@ -1,18 +1,9 @@
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Windows.Forms;
-using HSDLLabel;
-using HSDLLabel.Args;
-using HSDLLabel.Device;
-using HSDLBinOut;
-using GalleRex.QD81DL96.HSDLUtil.Common;
-using GalleRex.QD81DL96.HSDLUtil.Common.Extensions;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Data.Event;
-using GalleRex.QD81DL96.HSDLUtil.Logic.Common;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
-using GalleRex.QD81DL96.HSDLUtil.UnitManage;
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 {
 	internal partial class ImportProject
@@ -44,7 +35,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 						string strLocDetail = GetAddQuoteStringOfSetting(Resources.CompareText_EventSettingData) + Resources.ImportText_Loc_Part_Text + GetAccessCpuLocText(indexOfDestination, esdDestination.StrEventName) + Resources.ImportText_Loc_Part_Text + ulddIf.StrLocation + Resources.ImportText_Loc_Part_Text + GetAddQuoteStringOfSetting(Resources.CompareText_IAccessCpuIndex);
 						string strTargetOfDestination = string.Format("{0:d2}:{1}", iAccessCpuIndex + 1, source.SystemSettingData.AccessCpuDataArray[iAccessCpuIndex].StrAccessCpuName);
 						string strErrMsg = string.Format(Resources.ImportText_ImportFailed_AccessCpuNotFoundMessage, strLocationSource, strLocDetail, strTargetOfDestination);
-						CtrlError hsdMsg = new CtrlError(GuiIconIdType.MB0304_ERROR, 0x0300, 0x0000, strErrMsg);
+						CtrlError hsdMsg = new CtrlError(GuiIconIdType.Error, 0x0300, 0x0000, strErrMsg);
 						hsdMsg.ShowMessageBox(owner);
 						bResult = false;
 						break;
@@ -81,7 +72,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 							lstDetailLoc.Add(GetAddQuoteStringOfSetting(Resources.CompareText_IEventFtpDataIndex1));
 							string strLocDetail = GetSettingLocationText(lstDetailLoc);
 							string strErrMsg = string.Format(Resources.ImportText_ImportFailed_FtpDestNotFoundMessage, strLocDetail);
-							CtrlError hsdMsg = new CtrlError(GuiIconIdType.MB0304_ERROR, 0x0300, 0x0000, strErrMsg);
+							CtrlError hsdMsg = new CtrlError(GuiIconIdType.Error, 0x0300, 0x0000, strErrMsg);
 							hsdMsg.ShowMessageBox(owner);
 							bResult = false;
 						}
@@ -110,7 +101,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 							lstDetailLoc.Add(GetAddQuoteStringOfSetting(Resources.CompareText_IEventFtpDataIndex2));
 							string strLocDetail = GetSettingLocationText(lstDetailLoc);
 							string strErrMsg = string.Format(Resources.ImportText_ImportFailed_FtpDestNotFoundMessage, strLocDetail);
-							CtrlError hsdMsg = new CtrlError(GuiIconIdType.MB0304_ERROR, 0x0300, 0x0000, strErrMsg);
+							CtrlError hsdMsg = new CtrlError(GuiIconIdType.Error, 0x0300, 0x0000, strErrMsg);
 							hsdMsg.ShowMessageBox(owner);
 							bResult = false;
 						}
@@ -139,7 +130,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 							lstDetailLoc.Add(GetAddQuoteStringOfSetting(Resources.CompareText_IEventFtpDataIndex3));
 							string strLocDetail = GetSettingLocationText(lstDetailLoc);
 							string strErrMsg = string.Format(Resources.ImportText_ImportFailed_FtpDestNotFoundMessage, strLocDetail);
-							CtrlError hsdMsg = new CtrlError(GuiIconIdType.MB0304_ERROR, 0x0300, 0x0000, strErrMsg);
+							CtrlError hsdMsg = new CtrlError(GuiIconIdType.Error, 0x0300, 0x0000, strErrMsg);
 							hsdMsg.ShowMessageBox(owner);
 							bResult = false;
 
@@ -182,7 +173,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 							string strTargetOfDestination = string.Format("{0:d2}:{1}", iIndexOfSource + 1, source.SystemSettingData.MailData.MailDetailDataArray[iIndexOfSource].StrGroupName);
 							string strLocDetail = GetSettingLocationText(lstDetailLoc);
 							string strErrMsg = string.Format(Resources.ImportText_ImportFailed_MailAddressNotFoundMessage, strLocationSource, strLocDetail, strTargetOfDestination);
-							CtrlError hsdMsg = new CtrlError(GuiIconIdType.MB0304_ERROR, 0x0300, 0x0000, strErrMsg);
+							CtrlError hsdMsg = new CtrlError(GuiIconIdType.Error, 0x0300, 0x0000, strErrMsg);
 							hsdMsg.ShowMessageBox(owner);
 							bResult = false;
 						}
@@ -213,7 +204,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 							string strTargetOfDestination = string.Format("{0:d2}:{1}", iIndexOfSource + 1, source.SystemSettingData.MailData.MailDetailDataArray[iIndexOfSource].StrGroupName);
 							string strLocDetail = GetSettingLocationText(lstDetailLoc);
 							string strErrMsg = string.Format(Resources.ImportText_ImportFailed_MailAddressNotFoundMessage, strLocationSource, strLocDetail, strTargetOfDestination);
-							CtrlError hsdMsg = new CtrlError(GuiIconIdType.MB0304_ERROR, 0x0300, 0x0000, strErrMsg);
+							CtrlError hsdMsg = new CtrlError(GuiIconIdType.Error, 0x0300, 0x0000, strErrMsg);
 							hsdMsg.ShowMessageBox(owner);
 							bResult = false;
 						}
@@ -244,7 +235,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 							string strTargetOfDestination = string.Format("{0:d2}:{1}", iIndexOfSource + 1, source.SystemSettingData.MailData.MailDetailDataArray[iIndexOfSource].StrGroupName);
 							string strLocDetail = GetSettingLocationText(lstDetailLoc);
 							string strErrMsg = string.Format(Resources.ImportText_ImportFailed_MailAddressNotFoundMessage, strLocationSource, strLocDetail, strTargetOfDestination);
-							CtrlError hsdMsg = new CtrlError(GuiIconIdType.MB0304_ERROR, 0x0300, 0x0000, strErrMsg);
+							CtrlError hsdMsg = new CtrlError(GuiIconIdType.Error, 0x0300, 0x0000, strErrMsg);
 							hsdMsg.ShowMessageBox(owner);
 							bResult = false;
 						}
@@ -283,7 +274,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 							string strTargetOfDestination = string.Format("{0:d2}:{1}", iIndexOfSource + 1, source.SystemSettingData.MailData.MailDetailDataArray[iIndexOfSource].StrGroupName);
 							string strLocDetail = GetSettingLocationText(lstDetailLoc);
 							string strErrMsg = string.Format(Resources.ImportText_ImportFailed_MailAddressNotFoundMessage, strLocationSource, strLocDetail, strTargetOfDestination);
-							CtrlError hsdMsg = new CtrlError(GuiIconIdType.MB0304_ERROR, 0x0300, 0x0000, strErrMsg);
+							CtrlError hsdMsg = new CtrlError(GuiIconIdType.Error, 0x0300, 0x0000, strErrMsg);
 							hsdMsg.ShowMessageBox(owner);
 							bResult = false;
 						}
@@ -313,7 +304,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 							string strTargetOfDestination = string.Format("{0:d2}:{1}", iIndexOfSource + 1, source.SystemSettingData.MailData.MailDetailDataArray[iIndexOfSource].StrGroupName);
 							string strLocDetail = GetSettingLocationText(lstDetailLoc);
 							string strErrMsg = string.Format(Resources.ImportText_ImportFailed_MailAddressNotFoundMessage, strLocationSource, strLocDetail, strTargetOfDestination);
-							CtrlError hsdMsg = new CtrlError(GuiIconIdType.MB0304_ERROR, 0x0300, 0x0000, strErrMsg);
+							CtrlError hsdMsg = new CtrlError(GuiIconIdType.Error, 0x0300, 0x0000, strErrMsg);
 							hsdMsg.ShowMessageBox(owner);
 							bResult = false;
 						}
@@ -343,7 +334,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 							string strTargetOfDestination = string.Format("{0:d2}:{1}", iIndexOfSource + 1, source.SystemSettingData.MailData.MailDetailDataArray[iIndexOfSource].StrGroupName);
 							string strLocDetail = GetSettingLocationText(lstDetailLoc);
 							string strErrMsg = string.Format(Resources.ImportText_ImportFailed_MailAddressNotFoundMessage, strLocationSource, strLocDetail, strTargetOfDestination);
-							CtrlError hsdMsg = new CtrlError(GuiIconIdType.MB0304_ERROR, 0x0300, 0x0000, strErrMsg);
+							CtrlError hsdMsg = new CtrlError(GuiIconIdType.Error, 0x0300, 0x0000, strErrMsg);
 							hsdMsg.ShowMessageBox(owner);
 							bResult = false;
 						}

@@ -110,7 +110,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 this.txtDeviceStart.IsSaveFileNameData = true;
 
-                if (_settingType == SettingType.ExEventSetting)
+                if (_settingType == SettingType.ExEvent)
                 {
                     this.txtDeviceStart.ExEventDeviceType = ExEventDeviceType.ExCpuLinkDevice;
                 }
@@ -137,11 +137,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
             else if ( this._saveFileNameDataIndex != -1)
             {
-                this.deviceDataType = DeviceDataType.SaveFileNameData;
+                this.deviceDataType = DeviceDataType.SaveFileName;
             }
             else if (this._mailContentDataIndex != -1)
             {
-                this.deviceDataType = DeviceDataType.MailContentData;
+                this.deviceDataType = DeviceDataType.MailContent;
             }
             else
             {

@@ -870,15 +870,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			cellStyleDataTypeInit = grdRecipe.Styles.Add("DataTypeInit");
 			SortedList<sbyte, string> dataTypeInitMap = new SortedList<sbyte, string>();
 			dataTypeInitMap.Add((sbyte)DataType.ALL, "");
-			dataTypeInitMap.Add((sbyte)DataType.BIT, Properties.Resources.DataTypeBitText);
-			dataTypeInitMap.Add((sbyte)DataType.INT, Properties.Resources.DataTypeIntText);
-			dataTypeInitMap.Add((sbyte)DataType.DINT, Properties.Resources.DataTypeDIntText);
-			dataTypeInitMap.Add((sbyte)DataType.WORD, Properties.Resources.DataTypeWordText);
-			dataTypeInitMap.Add((sbyte)DataType.DWORD, Properties.Resources.DataTypeDWordText);
-			dataTypeInitMap.Add((sbyte)DataType.REAL, Properties.Resources.DataTypeRealText);
-			dataTypeInitMap.Add((sbyte)DataType.DREAL, Properties.Resources.DataTypeDRealText);
-			dataTypeInitMap.Add((sbyte)DataType.BCD16, Properties.Resources.DataTypeBcd16Text);
-			dataTypeInitMap.Add((sbyte)DataType.BCD32, Properties.Resources.DataTypeBcd32Text);
+			dataTypeInitMap.Add((sbyte)DataType.Bit, Properties.Resources.DataTypeBitText);
+			dataTypeInitMap.Add((sbyte)DataType.Int, Properties.Resources.DataTypeIntText);
+			dataTypeInitMap.Add((sbyte)DataType.DInt, Properties.Resources.DataTypeDIntText);
+			dataTypeInitMap.Add((sbyte)DataType.Word, Properties.Resources.DataTypeWordText);
+			dataTypeInitMap.Add((sbyte)DataType.DWord, Properties.Resources.DataTypeDWordText);
+			dataTypeInitMap.Add((sbyte)DataType.Real, Properties.Resources.DataTypeRealText);
+			dataTypeInitMap.Add((sbyte)DataType.DReal, Properties.Resources.DataTypeDRealText);
+			dataTypeInitMap.Add((sbyte)DataType.Bcd16, Properties.Resources.DataTypeBcd16Text);
+			dataTypeInitMap.Add((sbyte)DataType.Bcd32, Properties.Resources.DataTypeBcd32Text);
 			cellStyleDataTypeInit.DataType = typeof(sbyte);
 			cellStyleDataTypeInit.DataMap = dataTypeInitMap;
 			grdRecipe.Cols[RecipeData.COLUMN_DATA_TYPE_INDEX].DataType = typeof(sbyte);
@@ -888,7 +888,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			cellStyleDataTypeBit = grdRecipe.Styles.Add("DataTypeBit");
 			SortedList<sbyte, string> dataTypeBitMap = new SortedList<sbyte, string>();
 			dataTypeBitMap.Add((sbyte)DataType.ALL, "");
-			dataTypeBitMap.Add((sbyte)DataType.BIT, Properties.Resources.DataTypeBitText);
+			dataTypeBitMap.Add((sbyte)DataType.Bit, Properties.Resources.DataTypeBitText);
 			cellStyleDataTypeBit.DataType = typeof(sbyte);
 			cellStyleDataTypeBit.DataMap = dataTypeBitMap;
 
@@ -896,14 +896,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			cellStyleDataTypeWord = grdRecipe.Styles.Add("DataTypeWord");
 			SortedList<sbyte, string> dataTypeWordMap = new SortedList<sbyte, string>();
 			dataTypeWordMap.Add((sbyte)DataType.ALL, "");
-			dataTypeWordMap.Add((sbyte)DataType.INT, Properties.Resources.DataTypeIntText);
-			dataTypeWordMap.Add((sbyte)DataType.DINT, Properties.Resources.DataTypeDIntText);
-			dataTypeWordMap.Add((sbyte)DataType.WORD, Properties.Resources.DataTypeWordText);
-			dataTypeWordMap.Add((sbyte)DataType.DWORD, Properties.Resources.DataTypeDWordText);
-			dataTypeWordMap.Add((sbyte)DataType.REAL, Properties.Resources.DataTypeRealText);
-			dataTypeWordMap.Add((sbyte)DataType.DREAL, Properties.Resources.DataTypeDRealText);
-			dataTypeWordMap.Add((sbyte)DataType.BCD16, Properties.Resources.DataTypeBcd16Text);
-			dataTypeWordMap.Add((sbyte)DataType.BCD32, Properties.Resources.DataTypeBcd32Text);
+			dataTypeWordMap.Add((sbyte)DataType.Int, Properties.Resources.DataTypeIntText);
+			dataTypeWordMap.Add((sbyte)DataType.DInt, Properties.Resources.DataTypeDIntText);
+			dataTypeWordMap.Add((sbyte)DataType.Word, Properties.Resources.DataTypeWordText);
+			dataTypeWordMap.Add((sbyte)DataType.DWord, Properties.Resources.DataTypeDWordText);
+			dataTypeWordMap.Add((sbyte)DataType.Real, Properties.Resources.DataTypeRealText);
+			dataTypeWordMap.Add((sbyte)DataType.DReal, Properties.Resources.DataTypeDRealText);
+			dataTypeWordMap.Add((sbyte)DataType.Bcd16, Properties.Resources.DataTypeBcd16Text);
+			dataTypeWordMap.Add((sbyte)DataType.Bcd32, Properties.Resources.DataTypeBcd32Text);
 			cellStyleDataTypeWord.DataType = typeof(sbyte);
 			cellStyleDataTypeWord.DataMap = dataTypeWordMap;
 
@@ -911,9 +911,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			cellStyleDataTypeDegitInt = grdRecipe.Styles.Add("DataTypeDegitInt");
 			SortedList<sbyte, string> dataTypeDegitIntMap = new SortedList<sbyte, string>();
 			dataTypeDegitIntMap.Add((sbyte)DataType.ALL, "");
-			dataTypeDegitIntMap.Add((sbyte)DataType.INT, Properties.Resources.DataTypeIntText);
-			dataTypeDegitIntMap.Add((sbyte)DataType.WORD, Properties.Resources.DataTypeWordText);
-			dataTypeDegitIntMap.Add((sbyte)DataType.BCD16, Properties.Resources.DataTypeBcd16Text);
+			dataTypeDegitIntMap.Add((sbyte)DataType.Int, Properties.Resources.DataTypeIntText);
+			dataTypeDegitIntMap.Add((sbyte)DataType.Word, Properties.Resources.DataTypeWordText);
+			dataTypeDegitIntMap.Add((sbyte)DataType.Bcd16, Properties.Resources.DataTypeBcd16Text);
 			cellStyleDataTypeDegitInt.DataType = typeof(sbyte);
 			cellStyleDataTypeDegitInt.DataMap = dataTypeDegitIntMap;
 
@@ -921,9 +921,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			cellStyleDataTypeDegitDInt = grdRecipe.Styles.Add("DataTypeDegitDInt");
 			SortedList<sbyte, string> dataTypeDegitDIntMap = new SortedList<sbyte, string>();
 			dataTypeDegitDIntMap.Add((sbyte)DataType.ALL, "");
-			dataTypeDegitDIntMap.Add((sbyte)DataType.DINT, Properties.Resources.DataTypeDIntText);
-			dataTypeDegitDIntMap.Add((sbyte)DataType.DWORD, Properties.Resources.DataTypeDWordText);
-			dataTypeDegitDIntMap.Add((sbyte)DataType.BCD32, Properties.Resources.DataTypeBcd32Text);
+			dataTypeDegitDIntMap.Add((sbyte)DataType.DInt, Properties.Resources.DataTypeDIntText);
+			dataTypeDegitDIntMap.Add((sbyte)DataType.DWord, Properties.Resources.DataTypeDWordText);
+			dataTypeDegitDIntMap.Add((sbyte)DataType.Bcd32, Properties.Resources.DataTypeBcd32Text);
 			cellStyleDataTypeDegitDInt.DataType = typeof(sbyte);
 			cellStyleDataTypeDegitDInt.DataMap = dataTypeDegitDIntMap;
 
@@ -1019,7 +1019,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			{
 				if (isChanged)
 				{
-					CtrlError ctrlError = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, (ushort)0, Properties.Resources.DialogCancelConfirmMessage);
+					CtrlError ctrlError = new CtrlError(GuiIconIdType.Question, CLASS_CODE, (ushort)0, Properties.Resources.DialogCancelConfirmMessage);
 					if(ctrlError.ShowMessageBox() != System.Windows.Forms.DialogResult.OK)
 					{
 						e.Cancel = true;
@@ -1128,7 +1128,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     if (exited)
                     {
                         string message = Properties.Resources.RecipeBlockDeleteConfirmMessage;
-                        CtrlError confirmMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, message);
+                        CtrlError confirmMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, message);
                         DialogResult result = confirmMessage.ShowMessageBox();
                         if (result != System.Windows.Forms.DialogResult.OK)
                         {
@@ -1150,7 +1150,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if (isExistedData && txtRecordNumber.Value < recipeData.IRecordCount)
                 {
                     string message = Properties.Resources.RecipeRecordDeleteConfirmMessage;
-                    CtrlError confirmMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, message);
+                    CtrlError confirmMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, message);
                     DialogResult result = confirmMessage.ShowMessageBox();
                     if (result != System.Windows.Forms.DialogResult.OK)
                     {
@@ -1240,7 +1240,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             DeviceType deviceType = DataManager.GetDeviceType(rcd.StrDeviceStart);
                             rcd.DeviceTypeBk = deviceType;
                             DataType gridDataType = (DataType)grdRecipe[gridRow, RecipeData.COLUMN_DATA_TYPE_INDEX];
-                            if ((sbyte)gridDataType != (sbyte)DataType.ALL && gridDataType != DataType.BIT)
+                            if ((sbyte)gridDataType != (sbyte)DataType.ALL && gridDataType != DataType.Bit)
                             {
                                 rcd.DataTypeBk = gridDataType;
                             }
@@ -1368,7 +1368,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         // データ型セルEditorセット
                         SetCellStyleDataType(row, rcd.StrDeviceStart, rcd.DataType);
 
-                        if ((sbyte)rcd.DataType != (sbyte)DataType.ALL && rcd.DataType != DataType.BIT)
+                        if ((sbyte)rcd.DataType != (sbyte)DataType.ALL && rcd.DataType != DataType.Bit)
                         {
                             grdRecipe.SetCellEnabled(row, RecipeData.COLUMN_DATA_COUNT_INDEX, true);
                         }
@@ -1450,11 +1450,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             DeviceInfo deviceInfo;
             DataManager.GetDeviceInfo(device, out deviceInfo);
-            if (deviceInfo.DeviceType == DeviceType.BIT_DEVICE)
+            if (deviceInfo.DeviceType == DeviceType.Bit)
             {
                 grdRecipe.SetCellStyle(row, col, cellStyleDataTypeBit);
             }
-            else if (deviceInfo.DeviceType == DeviceType.WORD_DEVICE)
+            else if (deviceInfo.DeviceType == DeviceType.Word)
             {
                 if (deviceInfo.IDeviceDegit >= 4 && deviceInfo.IDeviceDegit <= 16)
                 {
@@ -1577,7 +1577,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 }
                 if (isChanged)
                 {
-                    CtrlError ctrlError = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, Properties.Resources.EditingProjectSaveMassage);
+                    CtrlError ctrlError = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Properties.Resources.EditingProjectSaveMassage);
                     DialogResult result = ctrlError.ShowMessageBox(MessageBoxButtons.YesNoCancel);
                     if (result == DialogResult.Cancel)
                     {
@@ -1623,7 +1623,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 }
                 if (isChanged)
                 {
-                    CtrlError ctrlError = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, Properties.Resources.EditingProjectSaveMassage);
+                    CtrlError ctrlError = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Properties.Resources.EditingProjectSaveMassage);
                     DialogResult result = ctrlError.ShowMessageBox(MessageBoxButtons.YesNoCancel);
                     if (result == DialogResult.Cancel)
                     {
@@ -1943,7 +1943,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				}
 				if (menuImportLabel.Enabled)
 				{
-					MenuImportLabel(LabelRelationType.LABEL);
+					MenuImportLabel(LabelRelationType.Label);
 				}
 			}
 			finally
@@ -1969,7 +1969,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 }
                 if (menuImportComment.Enabled)
                 {
-                    MenuImportLabel(LabelRelationType.COMMENT);
+                    MenuImportLabel(LabelRelationType.Comment);
                 }
             }
             finally
@@ -2191,13 +2191,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 DataType dataType = (DataType)grdRecipe[row, RecipeData.COLUMN_DATA_TYPE_INDEX];
 
-                if (deviceType == DeviceType.WORD_DEVICE && rbd.DeviceTypeBk != DeviceType.WORD_DEVICE)
+                if (deviceType == DeviceType.Word && rbd.DeviceTypeBk != DeviceType.Word)
                 {
                     dataType = rbd.DataTypeBk;
                 }
-                else if (deviceType == DeviceType.BIT_DEVICE && rbd.DeviceTypeBk != DeviceType.BIT_DEVICE)
+                else if (deviceType == DeviceType.Bit && rbd.DeviceTypeBk != DeviceType.Bit)
                 {
-                    dataType = DataType.BIT;
+                    dataType = DataType.Bit;
                 }
 
                 SortedList<int, string> dataTypeSortedMap = RecipeUtil.GetDataTypeMap(device);
@@ -2212,13 +2212,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 }
 
                 bool isInitializeBlockRowData = false;
-                if (dataType == DataType.BIT && rbd.IDataCount > 1)
+                if (dataType == DataType.Bit && rbd.IDataCount > 1)
                 {
                     bool exited = RecipeUtil.IsChangeRecipeBlockRowDataExisted(recipeData, blockDataIndex, 1, 0);
                     if (exited)
                     {
                         string message = Properties.Resources.RecipeBlockDataDeleteConfirmDeviceStartMessage;
-                        CtrlError confirmMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, message);
+                        CtrlError confirmMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, message);
                         DialogResult result = confirmMessage.ShowMessageBox();
                         if (result != System.Windows.Forms.DialogResult.OK)
                         {
@@ -2232,7 +2232,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 if (inputNumberFormatType == InputNumberFormatType.Hexadecimal && !RecipeUtil.IsDeviceValueHexadecimalEnabled(rbd.DataType) && RecipeUtil.IsDeviceValueHexadecimalEnabled(dataType))
                 {
-                    CtrlError errMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, (ushort)0, Properties.Resources.RecipeDataInitializeDeviceValueHexadecimalDisabledConfirmMessage);
+                    CtrlError errMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, (ushort)0, Properties.Resources.RecipeDataInitializeDeviceValueHexadecimalDisabledConfirmMessage);
                     if (errMessage.ShowMessageBox() != System.Windows.Forms.DialogResult.OK)
                     {
                         grdRecipe[row, RecipeData.COLUMN_DEVICE_START_INDEX] = rbd.StrDeviceStart;
@@ -2254,7 +2254,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 {
                     rbd.DeviceTypeBk = deviceType;
                 }
-                if ((sbyte)dataType != (sbyte)DataType.ALL && dataType != DataType.BIT)
+                if ((sbyte)dataType != (sbyte)DataType.ALL && dataType != DataType.Bit)
                 {
                     rbd.DataTypeBk = dataType;
                 }
@@ -2274,14 +2274,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if (inputNumberFormatType == InputNumberFormatType.Hexadecimal && rbd.DataType != dataType && !RecipeUtil.IsDeviceValueHexadecimalEnabled(dataType))
                 {
                     string message = Properties.Resources.RecipeDataDeviceValueHexadecimalDisabledErrorMessage;
-                    CtrlError validatorMessage = new CtrlError(GuiIconIdType.STOP, CLASS_CODE, 0, message);
+                    CtrlError validatorMessage = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, message);
                     validatorMessage.ShowMessageBox();
                     grdRecipe[row, RecipeData.COLUMN_DATA_TYPE_INDEX] = rbd.DataType;
                     return;
                 }
 
                 bool isInitializeBlockRowData = false;
-                if ((sbyte)dataType == (sbyte)DataType.ALL || dataType == DataType.BIT)
+                if ((sbyte)dataType == (sbyte)DataType.ALL || dataType == DataType.Bit)
                 {
                     if (rbd.IDataCount > 1)
                     {
@@ -2289,7 +2289,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         if (exited)
                         {
                             string message = Properties.Resources.RecipeBlockDataDeleteConfirmDataTypeMessage;
-                            CtrlError confirmMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, message);
+                            CtrlError confirmMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, message);
                             DialogResult result = confirmMessage.ShowMessageBox();
                             if (result != System.Windows.Forms.DialogResult.OK)
                             {
@@ -2304,7 +2304,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 if (inputNumberFormatType == InputNumberFormatType.Hexadecimal && !RecipeUtil.IsDeviceValueHexadecimalEnabled(rbd.DataType) && RecipeUtil.IsDeviceValueHexadecimalEnabled(dataType))
                 {
-                    CtrlError errMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, (ushort)0, Properties.Resources.RecipeDataInitializeDeviceValueHexadecimalDisabledConfirmMessage);
+                    CtrlError errMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, (ushort)0, Properties.Resources.RecipeDataInitializeDeviceValueHexadecimalDisabledConfirmMessage);
                     if (errMessage.ShowMessageBox() != System.Windows.Forms.DialogResult.OK)
                     {
                         grdRecipe[row, RecipeData.COLUMN_DATA_TYPE_INDEX] = rbd.DataType;
@@ -2321,7 +2321,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     return;
                 }
 
-                if ((sbyte)dataType != (sbyte)DataType.ALL && dataType != DataType.BIT)
+                if ((sbyte)dataType != (sbyte)DataType.ALL && dataType != DataType.Bit)
                 {
                     rbd.DataTypeBk = dataType;
                 }
@@ -2357,7 +2357,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         if (exited)
                         {
                             string message = Properties.Resources.RecipeBlockDataDeleteConfirmMessage;
-                            CtrlError confirmMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, message);
+                            CtrlError confirmMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, message);
                             DialogResult result = confirmMessage.ShowMessageBox();
                             if (result != System.Windows.Forms.DialogResult.OK)
                             {
@@ -2694,7 +2694,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						string fileName = Path.GetFileName(filePath);
 						string confirmMessage = string.Format(Properties.Resources.SaveFileOverwriteConfirmMessageFormat, fileName);
 
-						CtrlError overwriteMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, confirmMessage);
+						CtrlError overwriteMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, confirmMessage);
 						DialogResult result = overwriteMessage.ShowMessageBox();
 
 						if (result != DialogResult.OK)
@@ -2711,7 +2711,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             if (inputNumberFormatType == InputNumberFormatType.Hexadecimal)
             {
-                CtrlError errorCtrl = new CtrlError(GuiIconIdType.INFORMATION, CLASS_CODE, (ushort)0, Properties.Resources.RecipeSaveHexadecimalInformationMessage);
+                CtrlError errorCtrl = new CtrlError(GuiIconIdType.Information, CLASS_CODE, (ushort)0, Properties.Resources.RecipeSaveHexadecimalInformationMessage);
                 errorCtrl.ShowMessageBox(this);
             }
 
@@ -2724,7 +2724,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             if (!FileNameCheck(Path.GetFileNameWithoutExtension(filePath)))
             {
-                CtrlError fileCharMsg = new CtrlError(GuiIconIdType.INFORMATION, CLASS_CODE, 0, Properties.Resources.RecipeFormSaveUnusableCharMessage);
+                CtrlError fileCharMsg = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0, Properties.Resources.RecipeFormSaveUnusableCharMessage);
                 fileCharMsg.ShowMessageBox(this);
             }
             else
@@ -2732,7 +2732,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 int fileNameLength = Path.GetFileName(filePath).Length;
                 if (fileNameLength > ucRecipeFileMaxLength)
                 {
-                    CtrlError fileLengthMsg = new CtrlError(GuiIconIdType.INFORMATION, CLASS_CODE, 0, Properties.Resources.RecipeFormSaveCharLongMessage);
+                    CtrlError fileLengthMsg = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0, Properties.Resources.RecipeFormSaveCharLongMessage);
                     fileLengthMsg.ShowMessageBox(this);
                 }
             }
@@ -2789,7 +2789,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             if (isDataTypeInitialize)
             {
                 string message = Properties.Resources.RecipeBlockDataDeletePasteConfirmMessage;
-                CtrlError confirmMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, message);
+                CtrlError confirmMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, message);
                 DialogResult result = confirmMessage.ShowMessageBox();
 
                 if (result != DialogResult.OK)
@@ -2801,7 +2801,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             if (isHexadecimalDisabled)
             {
                 string message = Properties.Resources.RecipeDataInitializeDeviceValueHexadecimalDisabledConfirmMessage;
-                CtrlError confirmMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, message);
+                CtrlError confirmMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, message);
                 DialogResult result = confirmMessage.ShowMessageBox();
 
                 if (result != DialogResult.OK)
@@ -2933,13 +2933,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                             DeviceType deviceType = DataManager.GetDeviceType(device);
 
-                            if (deviceType == DeviceType.WORD_DEVICE && rcd.DeviceTypeBk != DeviceType.WORD_DEVICE)
+                            if (deviceType == DeviceType.Word && rcd.DeviceTypeBk != DeviceType.Word)
                             {
                                 dataType = rcd.DataTypeBk;
                             }
-                            else if (deviceType == DeviceType.BIT_DEVICE && rcd.DeviceTypeBk != DeviceType.BIT_DEVICE)
+                            else if (deviceType == DeviceType.Bit && rcd.DeviceTypeBk != DeviceType.Bit)
                             {
-                                dataType = DataType.BIT;
+                                dataType = DataType.Bit;
                             }
 
                             SortedList<int, string> dataTypeSortedMap = RecipeUtil.GetDataTypeMap(device);
@@ -2962,7 +2962,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             }
 
 
-                            if (dataType == DataType.BIT && rcd.IDataCount > 1)
+                            if (dataType == DataType.Bit && rcd.IDataCount > 1)
                             {
                                 rcd.IDataCount = 1;
                             }
@@ -2993,15 +2993,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             string errorColText = Properties.Resources.RecipeGridColDataTypeText;
                             SortedList<int, string> comboBoxMap = new SortedList<int, string>();
                             comboBoxMap.Add((int)DataType.ALL, "");
-                            comboBoxMap.Add((int)DataType.BIT, Properties.Resources.DataTypeBitText);
-                            comboBoxMap.Add((int)DataType.INT, Properties.Resources.DataTypeIntText);
-                            comboBoxMap.Add((int)DataType.DINT, Properties.Resources.DataTypeDIntText);
-                            comboBoxMap.Add((int)DataType.WORD, Properties.Resources.DataTypeWordText);
-                            comboBoxMap.Add((int)DataType.DWORD, Properties.Resources.DataTypeDWordText);
-                            comboBoxMap.Add((int)DataType.REAL, Properties.Resources.DataTypeRealText);
-                            comboBoxMap.Add((int)DataType.DREAL, Properties.Resources.DataTypeDRealText);
-                            comboBoxMap.Add((int)DataType.BCD16, Properties.Resources.DataTypeBcd16Text);
-                            comboBoxMap.Add((int)DataType.BCD32, Properties.Resources.DataTypeBcd32Text);
+                            comboBoxMap.Add((int)DataType.Bit, Properties.Resources.DataTypeBitText);
+                            comboBoxMap.Add((int)DataType.Int, Properties.Resources.DataTypeIntText);
+                            comboBoxMap.Add((int)DataType.DInt, Properties.Resources.DataTypeDIntText);
+                            comboBoxMap.Add((int)DataType.Word, Properties.Resources.DataTypeWordText);
+                            comboBoxMap.Add((int)DataType.DWord, Properties.Resources.DataTypeDWordText);
+                            comboBoxMap.Add((int)DataType.Real, Properties.Resources.DataTypeRealText);
+                            comboBoxMap.Add((int)DataType.DReal, Properties.Resources.DataTypeDRealText);
+                            comboBoxMap.Add((int)DataType.Bcd16, Properties.Resources.DataTypeBcd16Text);
+                            comboBoxMap.Add((int)DataType.Bcd32, Properties.Resources.DataTypeBcd32Text);
 
                             int comboBoxIndex = comboBoxMap.IndexOfValue(text);
 
@@ -3036,7 +3036,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                 }
                             }
 
-                            if ((sbyte)dataType == (sbyte)DataType.ALL || dataType == DataType.BIT)
+                            if ((sbyte)dataType == (sbyte)DataType.ALL || dataType == DataType.Bit)
                             {
                                 if (rcd.IDataCount > 1)
                                 {
@@ -3044,7 +3044,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                 }
                             }
 
-                            if ((sbyte)dataType != (sbyte)DataType.ALL && dataType != DataType.BIT)
+                            if ((sbyte)dataType != (sbyte)DataType.ALL && dataType != DataType.Bit)
                             {
                                 rcd.DataTypeBk = rcd.DataType;
                             }
@@ -3060,7 +3060,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         }
                         else if (gridCol == RecipeData.COLUMN_DATA_COUNT_INDEX)
                         {
-                            if ((sbyte)rcd.DataType == (sbyte)DataType.ALL || rcd.DataType == DataType.BIT)
+                            if ((sbyte)rcd.DataType == (sbyte)DataType.ALL || rcd.DataType == DataType.Bit)
                             {
                                 continue;
                             }
@@ -3177,7 +3177,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             AppCheckResult recipeDataValueCheckResult = recipeDeviceValueTextBox.CheckText(text);
                             if (recipeDataValueCheckResult.IsError)
                             {
-                                if (inputNumberFormatType == InputNumberFormatType.Hexadecimal && rcd.DataType == DataType.BIT)
+                                if (inputNumberFormatType == InputNumberFormatType.Hexadecimal && rcd.DataType == DataType.Bit)
                                 {
                                     string message = string.Format(Properties.Resources.PasteSettingTextCheckErrorDeviceValueBitHexadecimalFormat, errorColText, errorColMaxLength);
                                     return new AppCheckResult(new PasteSettingCheckError(message, gridRow, gridCol, new DataManagerErrorCode(CLASS_CODE, 0)));
@@ -3251,7 +3251,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             if (!isDataTypeInitialize && !isHexadecimalDisabled)
             {
-                CtrlError confirmMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, Properties.Resources.ClearConfirmMessage);
+                CtrlError confirmMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Properties.Resources.ClearConfirmMessage);
                 DialogResult result = confirmMessage.ShowMessageBox();
                 if (result != DialogResult.OK)
                 {
@@ -3263,7 +3263,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if (isDataTypeInitialize)
                 {
                     string message = Properties.Resources.RecipeBlockDataDeletePasteConfirmMessage;
-                    CtrlError confirmMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, message);
+                    CtrlError confirmMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, message);
                     DialogResult result = confirmMessage.ShowMessageBox();
 
                     if (result != DialogResult.OK)
@@ -3275,7 +3275,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if (isHexadecimalDisabled)
                 {
                     string message = Properties.Resources.RecipeDataInitializeDeviceValueHexadecimalDisabledConfirmMessage;
-                    CtrlError confirmMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, message);
+                    CtrlError confirmMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, message);
                     DialogResult result = confirmMessage.ShowMessageBox();
 
                     if (result != DialogResult.OK)
@@ -3334,7 +3334,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             grdRecipe.SelectedRows = oldSelectedRowList;
 
-            CtrlError confirmMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, Properties.Resources.DeleteConfirmMessage);
+            CtrlError confirmMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Properties.Resources.DeleteConfirmMessage);
             DialogResult result = confirmMessage.ShowMessageBox();
             if (result != DialogResult.OK)
             {
@@ -3416,7 +3416,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             grdRecipe.SelectedCols = oldSelectedColList;
 
-            CtrlError confirmMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, Properties.Resources.DeleteConfirmMessage);
+            CtrlError confirmMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Properties.Resources.DeleteConfirmMessage);
             DialogResult result = confirmMessage.ShowMessageBox();
             
             if (result != DialogResult.OK)
@@ -3549,7 +3549,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 }
             }
 
-            CtrlError confirmMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, message);
+            CtrlError confirmMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, message);
             DialogResult result = confirmMessage.ShowMessageBox();
             if (result != DialogResult.OK)
             {
@@ -3690,7 +3690,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             {
                 if (RecipeUtil.IsRecipeDisabledeDeviceValueNoneInputType(recipeData))
                 {
-                    CtrlError errMessage = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, Properties.Resources.RecipeInitializeDeviceValueNoneInputTypeConfirmMessage);
+                    CtrlError errMessage = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Properties.Resources.RecipeInitializeDeviceValueNoneInputTypeConfirmMessage);
                     if (errMessage.ShowMessageBox() != System.Windows.Forms.DialogResult.OK)
                     {
                         if (inputNumberFormatType == InputNumberFormatType.Decimal)
@@ -3768,15 +3768,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         {
             SortedList<sbyte, string> dataTypeMap = new SortedList<sbyte, string>();
             dataTypeMap.Add((sbyte)DataType.ALL, "");
-            dataTypeMap.Add((sbyte)DataType.BIT, Properties.Resources.DataTypeBitText);
-            dataTypeMap.Add((sbyte)DataType.INT, Properties.Resources.DataTypeIntText);
-            dataTypeMap.Add((sbyte)DataType.DINT, Properties.Resources.DataTypeDIntText);
-            dataTypeMap.Add((sbyte)DataType.WORD, Properties.Resources.DataTypeWordText);
-            dataTypeMap.Add((sbyte)DataType.DWORD, Properties.Resources.DataTypeDWordText);
-            dataTypeMap.Add((sbyte)DataType.REAL, Properties.Resources.DataTypeRealText);
-            dataTypeMap.Add((sbyte)DataType.DREAL, Properties.Resources.DataTypeDRealText);
-            dataTypeMap.Add((sbyte)DataType.BCD16, Properties.Resources.DataTypeBcd16Text);
-            dataTypeMap.Add((sbyte)DataType.BCD32, Properties.Resources.DataTypeBcd32Text);
+            dataTypeMap.Add((sbyte)DataType.Bit, Properties.Resources.DataTypeBitText);
+            dataTypeMap.Add((sbyte)DataType.Int, Properties.Resources.DataTypeIntText);
+            dataTypeMap.Add((sbyte)DataType.DInt, Properties.Resources.DataTypeDIntText);
+            dataTypeMap.Add((sbyte)DataType.Word, Properties.Resources.DataTypeWordText);
+            dataTypeMap.Add((sbyte)DataType.DWord, Properties.Resources.DataTypeDWordText);
+            dataTypeMap.Add((sbyte)DataType.Real, Properties.Resources.DataTypeRealText);
+            dataTypeMap.Add((sbyte)DataType.DReal, Properties.Resources.DataTypeDRealText);
+            dataTypeMap.Add((sbyte)DataType.Bcd16, Properties.Resources.DataTypeBcd16Text);
+            dataTypeMap.Add((sbyte)DataType.Bcd32, Properties.Resources.DataTypeBcd32Text);
 
             FlexGridSelectedInfo selectedCellInfo = grdRecipe.GetSelectedCellInfo();
             List<int> selRowList = selectedCellInfo.SelRowList;

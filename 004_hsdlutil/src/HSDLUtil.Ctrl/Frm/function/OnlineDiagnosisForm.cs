@@ -7,14 +7,9 @@ using System.Threading;
 
 using GalleRex.QD81DL96.HSDLUtil.Communication;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.InputControl;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm.Util;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.UserControl;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Data.Util;
-using GalleRex.QD81DL96.HSDLUtil.Log;
-using GalleRex.QD81DL96.HSDLUtil.Utility;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm

@@ -7,7 +7,6 @@ using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Data;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Data.Enum.ExtEvt;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 {

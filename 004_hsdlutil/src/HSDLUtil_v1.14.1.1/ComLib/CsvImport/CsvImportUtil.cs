@@ -21,7 +21,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 		{
 			AppCheckResult appCheckResult;
 
-			SettingType settingType = SettingType.LoggingSettingData;
+			SettingType settingType = SettingType.Logging;
 
 			LoggingSettingData logginSettingData = DataManager.GetInstance().SettingData.LoggingSettingDataArray[settingIndex];
 
@@ -137,14 +137,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 			}
 
 			#region 連続収録かつ周期高速
-			if (logginSettingData.LoggingTypeData.LoggingType == LoggingType.Continue && logginSettingData.LoggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed && logginSettingData.LoggingIntervalData.IMilliSecond < 3)
+			if (logginSettingData.LoggingTypeData.LoggingType == LoggingType.Always && logginSettingData.LoggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed && logginSettingData.LoggingIntervalData.IMilliSecond < 3)
 			{
 				return new CsvImportResult(new List<CsvImportItemInfo>() { new CsvImportItemInfo(csvFileInfo.CsvFileName, "TFFLGTP"), new CsvImportItemInfo(csvFileInfo.CsvFileName, "SMPHSPDTIME") }, HSDLCommunicationReturnCode.CSV_IMPORT_LOG_CONTINUOUS_LOGGING_HIGHSPEED_INTERVAL_ERROR);
 			}
 			#endregion
 
 			#region 連続収録かつトリガー条件成立時に新規ファイル
-			if (logginSettingData.LoggingTypeData.LoggingType == LoggingType.Continue && logginSettingData.LoggingSaveData.BFileChangeTriggerLogging)
+			if (logginSettingData.LoggingTypeData.LoggingType == LoggingType.Always && logginSettingData.LoggingSaveData.BFileChangeTriggerLogging)
 			{
 				return new CsvImportResult(new List<CsvImportItemInfo>() { new CsvImportItemInfo(csvFileInfo.CsvFileName, "TFFLGTP"), new CsvImportItemInfo(csvFileInfo.CsvFileName, "SAVSWICTMNTYPE"), new CsvImportItemInfo(csvFileInfo.CsvFileName, "SAVSWICTMNTYPETRIG") }, HSDLCommunicationReturnCode.CSV_IMPORT_LOG_CONTINUOUS_LOGGING_SAVSWICTMNTYPE_ERROR);
 			}
@@ -179,7 +179,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 		{
 			AppCheckResult appCheckResult;
 
-			SettingType settingType = SettingType.LoggingSettingData;
+			SettingType settingType = SettingType.Logging;
 
 			List<TriggerConditionCompareData> triggerConditionCompareDataList = new List<TriggerConditionCompareData>();
 			List<ConditionData> conditionDataList = new List<ConditionData>();
@@ -203,7 +203,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 				triggerConditionCompareDataList.Add(triggerConditionCompareData);
 
 				// トリガー条件種別が比較条件であればトリガー条件データリストに条件データを加える
-				if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.CompareConditon)
+				if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Device)
 				{
 					conditionDataList.Add(triggerConditionCompareData.ConditionData);
 				}
@@ -241,16 +241,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 							triggerConditionCompareDataList.Add(triggerConditionCompareData);
 
 							// トリガー条件種別が比較条件であればトリガー条件データリストに条件データを加える
-							if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.CompareConditon)
+							if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Device)
 							{
 								conditionDataList.Add(triggerConditionCompareData.ConditionData);
 							}
 
 							// トリガー条件種別と比較結果の関係性が存在する組み合わせの場合
-							if (!(triggerConditionCompareData.TriggerConditionType == TriggerConditionType.CompareConditon && triggerConditionCompareData.ConditionData.CompareType == CompareType.Result))
+							if (!(triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Device && triggerConditionCompareData.ConditionData.CompareType == CompareType.Result))
 							{
 								// 複雑条件 ”and”
-								if (logginTrigegrData.CombinationType == CombinationType.and)
+								if (logginTrigegrData.CombinationType == CombinationType.And)
 								{
 									return new CsvImportResult(new List<CsvImportItemInfo>() { new CsvImportItemInfo(csvFileInfo.CsvFileName, "TRGCOMPTYPE"), new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, rowIndexString, "TYPE") }, HSDLCommunicationReturnCode.CSV_IMPORT_LOG_CONDITION_AND_ERROR);
 								}
@@ -259,7 +259,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 					}
 				}
 				// 複数条件（X回中Y回以上）
-				else if (logginTrigegrData.ComplexType == ComplexType.CountCondition)
+				else if (logginTrigegrData.ComplexType == ComplexType.Count)
 				{
 					// トリガー条件1〜3が存在するか
 					if (logginTrigegrData.ConditionCountDataArray[0] == null || logginTrigegrData.ConditionCountDataArray[1] == null || logginTrigegrData.ConditionCountDataArray[2] == null)
@@ -274,7 +274,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 					});
 				}
 				// 順序条件を初め
-				else if (logginTrigegrData.ComplexType == ComplexType.OrderCondition)
+				else if (logginTrigegrData.ComplexType == ComplexType.Order)
 				{
 					if (logginTrigegrData.ConditionOrderDataArray[0] == null || logginTrigegrData.ConditionOrderDataArray[1] == null)
 					{
@@ -305,7 +305,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 				if (triggerConditionCompareData != null)
 				{
 					// オンタイムの場合
-					if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.OnTime)
+					if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Time)
 					{
 						int intervalTime = triggerConditionCompareData.IIntervalTime;
 						TimeUnitType unitType = triggerConditionCompareData.IntervalTimeUnitType;
@@ -318,7 +318,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 						}
 					}
 					// 日時の場合
-					else if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.CalendarTime)
+					else if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Time)
 					{
 						appCheckResult = DataManager.CheckDate(triggerConditionCompareData.MonthType, triggerConditionCompareData.DayType);
 						if (appCheckResult.IsError)

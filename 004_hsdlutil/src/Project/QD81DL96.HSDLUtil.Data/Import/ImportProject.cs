@@ -1,10 +1,8 @@
 using System;
 
-using GalleRex.QD81DL96.CSVLanguageLib;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
-using GalleRex.QD81DL96.HSDLUtilCommon;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 {
@@ -34,7 +32,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
             switch (cd.CompareType)
             {
-                case CompareType.TwoPartsComparison:
+                case CompareType.Compare:
 
                     // IDeviceData情報分岐の判定
                     if (cd.IDeviceDataIndex == iDeviceDataIndex)
@@ -49,7 +47,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                     }
 
                     // IDeviceData情報比較対象データの判定
-                    if (bContinue && cd.CompareTargetType == CompareTargetType.DataName)
+                    if (bContinue && cd.CompareTargetType == CompareTargetType.DeviceData)
                     {
                         if (cd.IDeviceDataTargetIndex == iDeviceDataIndex)
                         {
@@ -65,7 +63,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
                     break;
 
-                case CompareType.DataValueChange:
+                case CompareType.ValueChanged:
 
                     // IDeviceData情報変化データの判定
                     if (cd.IDeviceDataValueChangedIndex == iDeviceDataIndex)
@@ -106,7 +104,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             // 戻り値
             UseLocationDeviceDataInformation Result = new UseLocationDeviceDataInformation();
 
-            if (fdd.FilterType == FilterType.DataCondition)
+            if (fdd.FilterType == FilterType.Device)
             {
                 // IDeviceData情報データ条件データの判定
                 if (fdd.ConditionData.IDeviceDataIndex == iDeviceDataIndex)
@@ -121,7 +119,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                 }
 
                 // IDeviceData情報データ比較対象データの判定
-                if (bContinue && fdd.ConditionData.CompareTargetType == CompareTargetType.DataName)
+                if (bContinue && fdd.ConditionData.CompareTargetType == CompareTargetType.DeviceData)
                 {
                     if (fdd.ConditionData.IDeviceDataTargetIndex == iDeviceDataIndex)
                     {
@@ -157,7 +155,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             UseLocationDeviceDataInformation Result = new UseLocationDeviceDataInformation();
             switch (tccd.TriggerConditionType)
             {
-                case TriggerConditionType.ConditionData:
+                case TriggerConditionType.Device:
                     ConditionData cd = tccd.ConditionData;
                     Result = GetUseLocationOfDeviceDataOfConditionData(cd, iDeviceDataIndex);
 

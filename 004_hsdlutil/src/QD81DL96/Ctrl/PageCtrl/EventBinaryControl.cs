@@ -44,8 +44,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl {
             chkHeaderEventNameOutput.BoolValue = binaryData.BHeaderEventNameOutput;
             chkRecordEventNameOutput.BoolValue = binaryData.BRecordEventNameOutput;
             chkDataNameOutput.BoolValue = binaryData.BDataNameOutput;
-            rdoUnitTypeSecond.BoolValue = (binaryData.UnitType == UnitType.eSecondUnit);
-            rdoUnitTypeNanoSecond.BoolValue = (binaryData.UnitType == UnitType.eNanoSecondUnit);
+            rdoUnitTypeSecond.BoolValue = (binaryData.UnitType == UnitType.Second);
+            rdoUnitTypeNanoSecond.BoolValue = (binaryData.UnitType == UnitType.NanoSecond);
             chkCommentOutput.BoolValue = binaryData.BCommentOutput;
 
             // コントロール表示状態を初期化
@@ -70,10 +70,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl {
             binaryData.BRecordEventNameOutput = chkRecordEventNameOutput.BoolValue;
             binaryData.BDataNameOutput = chkDataNameOutput.BoolValue;
             if (rdoUnitTypeSecond.BoolValue) {
-                binaryData.UnitType = UnitType.eSecondUnit;
+                binaryData.UnitType = UnitType.Second;
             }
             if (rdoUnitTypeNanoSecond.BoolValue) {
-                binaryData.UnitType = UnitType.eNanoSecondUnit;
+                binaryData.UnitType = UnitType.NanoSecond;
             }
             binaryData.BCommentOutput = chkCommentOutput.BoolValue;
             // バイナリ データの設定

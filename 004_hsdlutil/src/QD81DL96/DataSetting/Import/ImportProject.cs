@@ -80,7 +80,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         case ComplexType.COMPOUND_CONDITIONS:
                             switch (rtd.CombinationType)
                             {
-                                case CombinationType.OR:
+                                case CombinationType.Or:
                                     //アレイの要素数分ループ
                                     for (int i = 0; i < rtd.ConditionCompareDataArray.Length; i++)
                                     {
@@ -131,7 +131,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                     break;
                             }
                             break;
-                        case ComplexType.COUNTING_CONDITIONS:
+                        case ComplexType.Count:
                             //複雑条件カウント、管理No 00～09 の条件比較 を調べる
                             for (int iIndex = 0; iIndex < rtd.ConditionCountDataArray.Length; iIndex++)
                             {
@@ -154,7 +154,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                 }
                             }
                             break;
-                        case ComplexType.SEQUENCE_CONDITIONS:
+                        case ComplexType.Order:
                             //管理No で複数の条件をみる
                             for (int iIndex = 0; iIndex < rtd.ConditionOrderDataArray.Length; iIndex++)
                             {

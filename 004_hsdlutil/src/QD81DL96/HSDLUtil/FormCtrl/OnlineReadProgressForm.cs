@@ -143,10 +143,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             ConnectSettingData connectSettingData = dataManager.AttachedData.ConnectSettingData;
             switch (connectSettingData.UnitConnectType)
             {
-                case UnitConnectType.Network:
+                case UnitConnectType.IP_ADDRESS:
                     unitManageClient = new UnitManageClient(connectSettingData.UnitConnectType, connectSettingData.IpAddress);
                     break;
-                case UnitConnectType.Direct:
+                case UnitConnectType.ETHER_DIRECT:
                     unitManageClient = new UnitManageClient(connectSettingData.UnitConnectType);
                     unitManageClient.LookupTimeout = 400;
                     break;
@@ -206,7 +206,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 timTimeout.Enabled = false;
                 //リモートエラー
                 CtrlError ctrlError;
-                if (exceptionObject.ErrorCode == UnitManageClientError.UmceUnitDiskDisable)
+                if (exceptionObject.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
                 {
                     ctrlError = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, String.Format("{0}", UmceErrorCode2ErrorMessage(exceptionObject.ErrorCode)));
                 }
@@ -381,33 +381,33 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             string errorMessage;
             switch (unitManageClientError)
             {
-                case UnitManageClientError.UmceGeneral: errorMessage = Properties.Resources.UmceGeneralErrorMessage; break;
-                case UnitManageClientError.UmceTimeout: errorMessage = Properties.Resources.UmceTimeoutMessage; break;
-                case UnitManageClientError.UmceIoError: errorMessage = Properties.Resources.UmceIoErrorMessage; break;
-                case UnitManageClientError.UmceInvalidUser: errorMessage = Properties.Resources.UmceInvalidUserMessage; break;
-                case UnitManageClientError.UmceInvalidPassword: errorMessage = Properties.Resources.UmceInvalidPasswordMessage; break;
-                case UnitManageClientError.UmceConnectOver: errorMessage = Properties.Resources.UmceConnectOverMessage; break;
-                case UnitManageClientError.UmceUnitNotFound: errorMessage = Properties.Resources.UmceUnitNotFoundMessage; break;
-                case UnitManageClientError.UmceManyUnitFound: errorMessage = Properties.Resources.UmceManyUnitFoundMessage; break;
-                case UnitManageClientError.UmceConnectAlready: errorMessage = Properties.Resources.UmceConnectAlreadyMessage; break;
-                case UnitManageClientError.UmceConnectRefused: errorMessage = Properties.Resources.UmceConnectRefusedMessage; break;
-                case UnitManageClientError.UmceConnectUnitError: errorMessage = Properties.Resources.UmceConnectUnitErrorMessage; break;
-                case UnitManageClientError.UmceDisconnected: errorMessage = Properties.Resources.UmceDisconnectedMessage; break;
-                case UnitManageClientError.UmceAbortedByPeer: errorMessage = Properties.Resources.UmceAbortedByPeerMessage; break;
-                case UnitManageClientError.UmceInvalidRequest: errorMessage = Properties.Resources.UmceInvalidRequestMessage; break;
-                case UnitManageClientError.UmceInvalidResponse: errorMessage = Properties.Resources.UmceInvalidResponseMessage; break;
+                case UnitManageClientError.GENERAL_ERROR: errorMessage = Properties.Resources.UmceGeneralErrorMessage; break;
+                case UnitManageClientError.TIMEOUT: errorMessage = Properties.Resources.UmceTimeoutMessage; break;
+                case UnitManageClientError.IO_ERROR: errorMessage = Properties.Resources.UmceIoErrorMessage; break;
+                case UnitManageClientError.INVALID_USER: errorMessage = Properties.Resources.UmceInvalidUserMessage; break;
+                case UnitManageClientError.INVALID_PASSWORD: errorMessage = Properties.Resources.UmceInvalidPasswordMessage; break;
+                case UnitManageClientError.CONNECT_OVER: errorMessage = Properties.Resources.UmceConnectOverMessage; break;
+                case UnitManageClientError.UNIT_NOT_FOUND: errorMessage = Properties.Resources.UmceUnitNotFoundMessage; break;
+                case UnitManageClientError.MANY_UNIT_FOUND: errorMessage = Properties.Resources.UmceManyUnitFoundMessage; break;
+                case UnitManageClientError.CONNECT_ALREADY: errorMessage = Properties.Resources.UmceConnectAlreadyMessage; break;
+                case UnitManageClientError.CONNECT_REFUSED: errorMessage = Properties.Resources.UmceConnectRefusedMessage; break;
+                case UnitManageClientError.CONNECT_UNIT_ERROR: errorMessage = Properties.Resources.UmceConnectUnitErrorMessage; break;
+                case UnitManageClientError.DISCONNECTED: errorMessage = Properties.Resources.UmceDisconnectedMessage; break;
+                case UnitManageClientError.ABORTED_BY_PEER: errorMessage = Properties.Resources.UmceAbortedByPeerMessage; break;
+                case UnitManageClientError.INVALID_REQUEST: errorMessage = Properties.Resources.UmceInvalidRequestMessage; break;
+                case UnitManageClientError.INVALID_RESPONSE: errorMessage = Properties.Resources.UmceInvalidResponseMessage; break;
                 // ユニットがファイル・フォルダに起因するエラーを報告してきた場合
-                case UnitManageClientError.UmceUnitNoMemory: errorMessage = Properties.Resources.UmceUnitNoMemoryMessage; break;
-                case UnitManageClientError.UmceUnitFileNotFound: errorMessage = Properties.Resources.UmceUnitFileNotFoundMessage; break;
-                case UnitManageClientError.UmceUnitPathTooLong: errorMessage = Properties.Resources.UmceUnitPathTooLongMessage; break;
-                case UnitManageClientError.UmceUnitBadPathname: errorMessage = Properties.Resources.UmceUnitBadPathnameMessage; break;
-                case UnitManageClientError.UmceUnitIsNotDir: errorMessage = Properties.Resources.UmceUnitIsNotDirMessage; break;
-                case UnitManageClientError.UmceUnitFileNotOpened: errorMessage = Properties.Resources.UmceUnitFileNotOpenedMessage; break;
-                case UnitManageClientError.UmceUnitFileAcccessDenied: errorMessage = Properties.Resources.UmceUnitFileAcccessDeniedMessage; break;
-                case UnitManageClientError.UmceUnitDirExist: errorMessage = Properties.Resources.UmceUnitDirExistMessage; break;
-                case UnitManageClientError.UmceUnitFileIoError: errorMessage = Properties.Resources.UmceUnitFileIoErrorMessage; break;
-                case UnitManageClientError.UmceUnitDiskFull: errorMessage = Properties.Resources.UmceUnitDiskFullMessage; break;
-                case UnitManageClientError.UmceUnitDiskDisable: errorMessage = Properties.Resources.UmceUnitDiskDisableMessage; break;
+                case UnitManageClientError.UNIT_NO_MEMORY: errorMessage = Properties.Resources.UmceUnitNoMemoryMessage; break;
+                case UnitManageClientError.UNIT_FILE_NOT_FOUND: errorMessage = Properties.Resources.UmceUnitFileNotFoundMessage; break;
+                case UnitManageClientError.UNIT_PATH_TOO_LONG: errorMessage = Properties.Resources.UmceUnitPathTooLongMessage; break;
+                case UnitManageClientError.UNIT_BAD_PATHNAME: errorMessage = Properties.Resources.UmceUnitBadPathnameMessage; break;
+                case UnitManageClientError.UNIT_IS_NOT_DIR: errorMessage = Properties.Resources.UmceUnitIsNotDirMessage; break;
+                case UnitManageClientError.UNIT_FILE_NOT_OPENED: errorMessage = Properties.Resources.UmceUnitFileNotOpenedMessage; break;
+                case UnitManageClientError.UNIT_FILE_ACCESS_DENIED: errorMessage = Properties.Resources.UmceUnitFileAcccessDeniedMessage; break;
+                case UnitManageClientError.UNIT_DIR_EXIST: errorMessage = Properties.Resources.UmceUnitDirExistMessage; break;
+                case UnitManageClientError.UNIT_FILE_IO_ERROR: errorMessage = Properties.Resources.UmceUnitFileIoErrorMessage; break;
+                case UnitManageClientError.UNIT_DISK_FULL: errorMessage = Properties.Resources.UmceUnitDiskFullMessage; break;
+                case UnitManageClientError.UNIT_DISK_DISABLE: errorMessage = Properties.Resources.UmceUnitDiskDisableMessage; break;
                 default: errorMessage = Properties.Resources.UmceUnknownErrorMessage; break;
             }
             return errorMessage;
@@ -431,7 +431,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     catch (UnitManageClientException umce)
                     {
                         // 認証が失敗した場合のみ、認証情報を渡して接続しなおす
-                        if (umce.ErrorCode == UnitManageClientError.UmceInvalidUser)
+                        if (umce.ErrorCode == UnitManageClientError.INVALID_USER)
                         {
                             bUnnecessaryAuthentication = false;
                             unitManageClient.Connect(connectSettingData.StrUserName, connectSettingData.StrPassword);
@@ -673,8 +673,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             {
                 UnitManageClientException umce = connectWorkerResult.unitManageClientException;
                 // ユーザー・パスワードが不正
-                if (umce.ErrorCode == UnitManageClientError.UmceInvalidUser
-                    || umce.ErrorCode == UnitManageClientError.UmceInvalidPassword)
+                if (umce.ErrorCode == UnitManageClientError.INVALID_USER
+                    || umce.ErrorCode == UnitManageClientError.INVALID_PASSWORD)
                 {
                     this.waitCursolFlg = false;
                     bShowConnectSettingFormAgain = true;
@@ -686,7 +686,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 // エラーコード
                 waitCursolFlg = false;
                 CtrlError ctrlError;
-                if (umce.ErrorCode == UnitManageClientError.UmceUnitDiskDisable)
+                if (umce.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
                 {
                     ctrlError = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, String.Format("{0}", UmceErrorCode2ErrorMessage(umce.ErrorCode)));
                 }

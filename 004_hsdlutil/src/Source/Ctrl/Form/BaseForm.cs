@@ -6,16 +6,13 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Diagnostics;
 using System.Security.Principal;
-using UnitManageClient;
 
 using GalleRex.QD81DL96.HSDLUtilBase;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Tree;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Data.Hsdl;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
 
 
@@ -63,7 +60,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
             catch (AppException ex)
             {
-                ex.ShowMessageBox(AppError.COMN_GS_APPL_7_CODE, 0);
+                ex.ShowMessageBox(CLASS_CODE, 0);
                 return;
             }
 
@@ -113,7 +110,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 {
                     if (drive_stringKeyList.Count == 0)
                     {
-                        CtrlError error = new CtrlError(GuiIconIdType.Information, AppError.COMN_GS_APPL_7_CODE, 0, Resources.CanWriteDriveNotFoundMessage, Resources.CanWriteDriveNotFoundMessageDetail, Resources.CanWriteDriveNotFoundMessageMeasure);
+                        CtrlError error = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0, Resources.CanWriteDriveNotFoundMessage, Resources.CanWriteDriveNotFoundMessageDetail, Resources.CanWriteDriveNotFoundMessageMeasure);
                         error.ShowMessageBox();
                     }
                     else
@@ -345,7 +342,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             if (AppManager.GetInstance().IsChanged)
             {
                 // Confirm destroyed check the state you are editing
-                CtrlError error = new CtrlError(GuiIconIdType.Confirm, AppError.COMN_GS_APPL_7_CODE, 0, Resources.PresentProjectOverwritedConfirmationMessage);
+                CtrlError error = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Resources.PresentProjectOverwritedConfirmationMessage);
                 DialogResult dialogResult = error.ShowMessageBox(System.Windows.Forms.MessageBoxButtons.OKCancel);
                 // cancel
                 if (dialogResult == DialogResult.Cancel)
@@ -393,7 +390,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                 if (!AppBaseManager.GetInstance().IsExEventEnabled
                                  && DataManager.IsExEventModeSetting(dialog.ProjectFileData.SettingData))
                                 {
-                                    CtrlError error = new CtrlError(GuiIconIdType.Error, AppError.COMN_GS_APPL_7_CODE, 0, string.Format(Resources.OnlineReadExEventModeErrorMessage));
+                                    CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, string.Format(Resources.OnlineReadExEventModeErrorMessage));
                                     throw new DataManagerException(error);
                                 }
 
@@ -428,17 +425,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                                 if (check == 0)
                                 {
-                                    CtrlError error = new CtrlError(GuiIconIdType.Information, AppError.COMN_GS_APPL_7_CODE, 0, Resources.OnlineReadSuccessMessage);
+                                    CtrlError error = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0, Resources.OnlineReadSuccessMessage);
                                     error.ShowMessageBox();
                                 }
                                 else if (check == 1)
                                 {
-                                    CtrlError error = new CtrlError(GuiIconIdType.Error, AppError.COMN_GS_APPL_7_CODE, 0, Resources.OnlineReadNoExcelMessage);
+                                    CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, Resources.OnlineReadNoExcelMessage);
                                     error.ShowMessageBox();
                                 }
                                 else if (check == 2)
                                 {
-                                    CtrlError error = new CtrlError(GuiIconIdType.Error, AppError.COMN_GS_APPL_7_CODE, 0, Resources.OnlineReadNoMacroMessage);
+                                    CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, Resources.OnlineReadNoMacroMessage);
                                     error.ShowMessageBox();
 
                                 }
@@ -448,7 +445,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             // -- Judged to show ConnectSetting again even through when canceled
                             else if (dialogResult == DialogResult.Cancel && dialog.bShowConnectSettingFormAgain == true)
                             {
-                                CtrlError error = new CtrlError(GuiIconIdType.Error, AppError.COMN_GS_APPL_7_CODE, 0,
+                                CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0,
                                                                 string.Format("{0}\r\n{1}\r\n{2}", Resources.UmceInvalidUserMessage
                                                                  , Resources.FailToOnlineReadMessage
                                                                  , Resources.DoYouOpenConnectSettingFormAgainMessage));
@@ -476,7 +473,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 catch (AppException ex)
                 {
                     // Various exception handling
-                    ex.ShowMessageBox(AppError.COMN_GS_APPL_7_CODE, 0);
+                    ex.ShowMessageBox(CLASS_CODE, 0);
                 }
             }
         }
@@ -529,7 +526,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
             catch (AppException ex)
             {
-                ex.ShowMessageBox(AppError.COMN_GS_APPL_7_CODE, 0);
+                ex.ShowMessageBox(CLASS_CODE, 0);
                 return;
             }
 
@@ -572,7 +569,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             if (dialogResult == DialogResult.OK)
                             {
                                 //When writing unit setting is complete.
-                                ctrlError = new CtrlError(GuiIconIdType.Confirm, AppError.COMN_GS_APPL_7_CODE, 0, Resources.OnlineWriteCompleatedMessage);
+                                ctrlError = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Resources.OnlineWriteCompleatedMessage);
                                 dResult = ctrlError.ShowMessageBox(System.Windows.Forms.MessageBoxButtons.YesNo);
                                 if (dResult == DialogResult.Yes)
                                 {
@@ -588,7 +585,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                     //When UnitFile write processing is error.
                                     if (control_result.bModelNameCheckError)
                                     {
-                                        CtrlError error = new CtrlError(GuiIconIdType.Error, AppError.COMN_GS_APPL_7_CODE, 0, Resources.OnlineSupportModelErrorMessage);
+                                        CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, Resources.OnlineSupportModelErrorMessage);
                                         error.ShowMessageBox();
                                         return;
                                     }
@@ -601,7 +598,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                 }
                                 else
                                 {
-                                    ctrlError = new CtrlError(GuiIconIdType.Information, AppError.COMN_GS_APPL_7_CODE, 0, Resources.OnlineWriteSettingUpdateCancelMessage);
+                                    ctrlError = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0, Resources.OnlineWriteSettingUpdateCancelMessage);
                                     ctrlError.ShowMessageBox();
                                 }
                                 break;
@@ -609,7 +606,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             else if (dialogResult == DialogResult.No)
                             {
                                 //When writing unit setting is complete and error.
-                                ctrlError = new CtrlError(GuiIconIdType.Confirm, AppError.COMN_GS_APPL_7_CODE, 0, Resources.OnlineWriteCompleatedErrorClearExecuteMessage);
+                                ctrlError = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Resources.OnlineWriteCompleatedErrorClearExecuteMessage);
                                 dResult = ctrlError.ShowMessageBox(System.Windows.Forms.MessageBoxButtons.YesNo);
                                 if (dResult == DialogResult.Yes)
                                 {
@@ -625,7 +622,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                     //When UnitFile write processing is error.
                                     if (control_result.bModelNameCheckError)
                                     {
-                                        CtrlError error = new CtrlError(GuiIconIdType.Error, AppError.COMN_GS_APPL_7_CODE, 0, Resources.OnlineSupportModelErrorMessage);
+                                        CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, Resources.OnlineSupportModelErrorMessage);
                                         error.ShowMessageBox();
                                         return;
                                     }
@@ -633,7 +630,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                     ShowUnitControlResultMessageBox(control_result);
 
                                     // Only update Unit when doing ClearNowError is complete.
-                                    if (control_result.communication.RetEnum == ConnectResult.RetEnum.Normal
+                                    if (control_result.communication.RetEnum == OnlineDiagnosisReturnEnum.None
                                         && control_result.usRequestReturnCode == 0)
                                     {
                                         //When update the unit
@@ -647,7 +644,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                         //When UnitFile write processing is error.
                                         if (control_result.bModelNameCheckError)
                                         {
-                                            CtrlError error = new CtrlError(GuiIconIdType.Error, AppError.COMN_GS_APPL_7_CODE, 0, Resources.OnlineSupportModelErrorMessage);
+                                            CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, Resources.OnlineSupportModelErrorMessage);
                                             error.ShowMessageBox();
                                             return;
                                         }
@@ -656,7 +653,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                 }
                                 else
                                 {
-                                    ctrlError = new CtrlError(GuiIconIdType.Information, AppError.COMN_GS_APPL_7_CODE, 0, Resources.OnlineWriteSettingUpdateCancelMessage);
+                                    ctrlError = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0, Resources.OnlineWriteSettingUpdateCancelMessage);
                                     ctrlError.ShowMessageBox();
                                 }
                                 break;
@@ -665,7 +662,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             // -- Judged to show ConnectSetting again even through when canceled
                             else if (dialogResult == DialogResult.Cancel && dialog.bShowConnectSettingFormAgain == true)
                             {
-                                CtrlError error = new CtrlError(GuiIconIdType.Error, AppError.COMN_GS_APPL_7_CODE, 0,
+                                CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0,
                                                                 string.Format("{0}\r\n{1}\r\n{2}", Resources.UmceInvalidUserMessage
                                                                 , Resources.FailToOnlineWriteMessage
                                                                 , Resources.DoYouOpenConnectSettingFormAgainMessage));
@@ -693,7 +690,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 catch (AppException ex)
                 {
                     // Various exception handling
-                    ex.ShowMessageBox(AppError.COMN_GS_APPL_7_CODE, 0);
+                    ex.ShowMessageBox(CLASS_CODE, 0);
 
                     // Get the screen state before moving
                     bool isChange = false;

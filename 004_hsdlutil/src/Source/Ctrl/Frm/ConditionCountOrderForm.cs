@@ -677,7 +677,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					rdoCompareTypeValueChanged.Enabled = false;
 
 					// 信号入力設定データを取得する
-					if ( this._settingType == SettingType.ReportTriggerCondition )
+					if ( this._settingType == SettingType.Report )
 					{
 						// 状態保持用信号か取得する
 						bool isContinuous = DataManager.GetDeviceDataContinuous( this._settingType, this._settingIndex );
@@ -807,7 +807,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				// 入力信号データで非入力データを除外
 				if ( deviceDataArray[i] != null )
 				{
-					if ( deviceDataArray[i].DeviceDataType != DeviceDataType.NoData
+					if ( deviceDataArray[i].DeviceDataType != DeviceDataType.None
 					  && deviceDataArray[i].DeviceDataType != DeviceDataType.NoChangeData
 					  && deviceDataArray[i].DeviceDataType != DeviceDataType.NoChangeControlData )
 					{
@@ -931,7 +931,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					if ( ( int )grdDeviceData[DEVICE_GRID_ROW, 0] == Int32.MaxValue )
 					{
 						// 状態保持用信号を比較デバイスに設定でき、入力信号とAnyWireの場合、エラーとする
-						if ( this._settingType != SettingType.ReportTriggerCondition )
+						if ( this._settingType != SettingType.Report )
 						{
 							if ( DataManager.GetDeviceDataContinuous( this._settingType, this._settingIndex ) )
 							{
@@ -999,7 +999,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					if ( ( int )grdDeviceData[DEVICE_GRID_ROW, 4] == Int32.MaxValue )
 					{
 						// 状態保持用信号を比較デバイスに設定でき、入力信号とAnyWireの場合、エラーとする
-						if ( this._settingType != SettingType.ReportTriggerCondition )
+						if ( this._settingType != SettingType.Report )
 						{
 							if ( DataManager.GetDeviceDataContinuous( this._settingType, this._settingIndex ) )
 							{
@@ -1066,7 +1066,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					if ( ( int )grdValueChanged[VALUECHANGED_GRID_ROW, 0] == Int32.MaxValue )
 					{
 						// 状態保持用信号を比較デバイスに設定でき、入力信号とAnyWireの場合、エラーとする
-						if ( this._settingType != SettingType.ReportTriggerCondition )
+						if ( this._settingType != SettingType.Report )
 						{
 							if ( DataManager.GetDeviceDataContinuous( this._settingType, this._settingIndex ) )
 							{
@@ -1129,7 +1129,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			{
 				switch ( this._settingType )
 				{
-					case SettingType.LoggingTriggerCondition:
+					case SettingType.Logging:
 						LoggingSaveData    loggingTriggerSettingData   = dataManager.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingSaveData;
 						if ( loggingTriggerSettingData.ConditionCompareDataArray[this._conditionIndex] == null )
 						{
@@ -1137,7 +1137,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						}
 						retConditionData                        = loggingTriggerSettingData.ConditionCompareDataArray[this._conditionIndex].ConditionData;
 						break;
-					case SettingType.EventTriggerCondition:
+					case SettingType.Event:
 						EventSaveData      eventTriggerSettingData     = dataManager.SettingData.EventSettingDataArray[this._settingIndex].EventSaveData;
 						if ( eventTriggerSettingData.ConditionCompareDataArray[this._conditionIndex] == null )
 						{
@@ -1158,7 +1158,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 			switch ( this._settingType )
 			{
-				case SettingType.LoggingTriggerCondition:
+				case SettingType.Logging:
 					{
 						LoggingTriggerData    loggingTriggerSettingData   = dataManager.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingTriggerData;
 						if ( complexType == ComplexType.Compare )
@@ -1189,7 +1189,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						}
 						break;
 					}
-				case SettingType.EventTriggerCondition:
+				case SettingType.Event:
 					{
 						EventConditionData    eventTriggerSettingData     = dataManager.SettingData.EventSettingDataArray[this._settingIndex].EventConditionDataArray[this._eventConditionIndex];
 						if ( complexType == ComplexType.Count )
@@ -1212,7 +1212,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						}
 						break;
 					}
-				case SettingType.ReportTriggerCondition:
+				case SettingType.Report:
 					{
 						ReportTriggerData     reportTriggerSettingData    = dataManager.SettingData.ReportSettingDataArray[this._settingIndex].ReportTriggerData;
 						if ( complexType == ComplexType.Compare )
@@ -1266,10 +1266,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			{
 				switch ( this._settingType )
 				{
-					case SettingType.LoggingTriggerCondition:
+					case SettingType.Logging:
 						dataManager.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingSaveData.ConditionCompareDataArray[this._conditionIndex].ConditionData = conditionData;
 						break;
-					case SettingType.EventTriggerCondition:
+					case SettingType.Event:
 						dataManager.SettingData.EventSettingDataArray[this._settingIndex].EventSaveData.ConditionCompareDataArray[this._conditionIndex].ConditionData = conditionData;
 						break;
 				}
@@ -1279,7 +1279,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				// 複合条件
 				switch ( this._settingType )
 				{
-					case SettingType.LoggingTriggerCondition:
+					case SettingType.Logging:
 					{
 						LoggingTriggerData    loggingTriggerSettingData = dataManager.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingTriggerData;
 						if ( this._complexType == ComplexType.Compare )
@@ -1297,7 +1297,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						dataManager.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingTriggerData = loggingTriggerSettingData;
 						break;
 					}
-					case SettingType.EventTriggerCondition:
+					case SettingType.Event:
 					{
 						EventConditionData    eventTriggerSettingData     = dataManager.SettingData.EventSettingDataArray[this._settingIndex].EventConditionDataArray[this._eventConditionIndex];
 						if ( this._complexType == ComplexType.Count )
@@ -1311,7 +1311,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						dataManager.SettingData.EventSettingDataArray[this._settingIndex].EventConditionDataArray[this._eventConditionIndex] = eventTriggerSettingData;
 						break;
 					}
-					case SettingType.ReportTriggerCondition:
+					case SettingType.Report:
 					{
 						ReportTriggerData     reportTriggerSettingData    = dataManager.SettingData.ReportSettingDataArray[this._settingIndex].ReportTriggerData;
 						if ( this._complexType == ComplexType.Compare )
@@ -1350,7 +1350,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 			switch ( this._settingType )
 			{
-				case SettingType.LoggingTriggerCondition:
+				case SettingType.Logging:
 				{
 					LoggingTriggerData    loggingTriggerSettingData   = dataManager.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingTriggerData;
 					if ( complexType == ComplexType.Order )
@@ -1359,7 +1359,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					}
 					break;
 				}
-				case SettingType.EventTriggerCondition:
+				case SettingType.Event:
 				{
 					EventConditionData    eventTriggerSettingData     = dataManager.SettingData.EventSettingDataArray[this._settingIndex].EventConditionDataArray[this._eventConditionIndex];
 					if ( complexType == ComplexType.Order )
@@ -1368,7 +1368,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					}
 					break;
 				}
-				case SettingType.ReportTriggerCondition:
+				case SettingType.Report:
 				{
 					ReportTriggerData     reportTriggerSettingData    = dataManager.SettingData.ReportSettingDataArray[this._settingIndex].ReportTriggerData;
 					if ( complexType == ComplexType.Order )
@@ -1392,7 +1392,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			// 複合条件
 			switch ( this._settingType )
 			{
-				case SettingType.LoggingTriggerCondition:
+				case SettingType.Logging:
 				{
 					LoggingTriggerData    loggingTriggerSettingData = dataManager.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingTriggerData;
 					if ( this._complexType == ComplexType.Order )
@@ -1402,7 +1402,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					dataManager.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingTriggerData = loggingTriggerSettingData;
 					break;
 				}
-				case SettingType.EventTriggerCondition:
+				case SettingType.Event:
 				{
 					EventConditionData    eventTriggerSettingData     = dataManager.SettingData.EventSettingDataArray[this._settingIndex].EventConditionDataArray[this._eventConditionIndex];
 					if ( this._complexType == ComplexType.Order )
@@ -1412,7 +1412,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					dataManager.SettingData.EventSettingDataArray[this._settingIndex].EventConditionDataArray[this._eventConditionIndex] = eventTriggerSettingData;
 					break;
 				}
-				case SettingType.ReportTriggerCondition:
+				case SettingType.Report:
 				{
 					ReportTriggerData     reportTriggerSettingData    = dataManager.SettingData.ReportSettingDataArray[this._settingIndex].ReportTriggerData;
 					if ( this._complexType == ComplexType.Order )

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Grid;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
@@ -88,7 +87,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 				= destination.LoggingSettingDataArray[indexOfDestination];
 			bool ret = true;
 			if(destinationLoggingSetting.LoggingIntervalData.LoggingIntervalType
-				== LoggingIntervalType.HIGH_SPEED_SAMPLING)
+				== LoggingIntervalType.HighSpeed)
 			{
 				for(int deviceDataIndex
 					= 0;
@@ -110,7 +109,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 					string strSourceLoggingName = source.LoggingSettingDataArray[indexOfSource].StrLoggingName;
 					string strSource = string.Format("{0:d2}:{1}", indexOfSource + 1, strSourceLoggingName);
 					string msg = string.Format(Properties.Resources.ImportText_ImportFailed_HighSpeedSampNotOwnStationOfLoggingMessage, strDestination, strLocationIAccessCpuIndex, strSource);
-					CtrlError ctrlError = new CtrlError(GuiIconIdType.ERROR, (ushort)0x300, (ushort)0, msg);
+					CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)0x300, (ushort)0, msg);
 					ctrlError.ShowMessageBox(owner);
 					ret = false;
 					break;
@@ -124,7 +123,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 				list.Add(GetAccessCpuLocText(indexOfDestination, destinationLoggingSetting.StrLoggingName));
 				list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_StrLoggingName));
 				string msg = string.Format(Properties.Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(list));
-				CtrlError ctrlError = new CtrlError(GuiIconIdType.ERROR, (ushort)0x300, (ushort)0, msg);
+				CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)0x300, (ushort)0, msg);
 				ctrlError.ShowMessageBox(owner);
 				ret = false;
 			}
@@ -180,7 +179,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 								break;
 							}
 							msg = string.Format(Properties.Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(list));
-							CtrlError ctrlError = new CtrlError(GuiIconIdType.ERROR, (ushort)0x300, (ushort)0, msg);
+							CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)0x300, (ushort)0, msg);
 							ctrlError.ShowMessageBox(owner);
 							ret = false;
 						}
@@ -203,7 +202,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 							list.Add(deviceDataLocation.StrLocation);
 							list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_StrDataName));
 							string msg = string.Format(Properties.Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(list));
-							CtrlError ctrlError = new CtrlError(GuiIconIdType.ERROR, (ushort)0x300, (ushort)0, msg);
+							CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)0x300, (ushort)0, msg);
 							ctrlError.ShowMessageBox(owner);
 							ret = false;
 						}
@@ -226,14 +225,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 							list.Add(deviceDataLocation.StrLocation);
 							list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_StrDataName));
 							string msg = string.Format(Properties.Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(list));
-							CtrlError ctrlError = new CtrlError(GuiIconIdType.ERROR, (ushort)0x300, (ushort)0, msg);
+							CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)0x300, (ushort)0, msg);
 							ctrlError.ShowMessageBox(owner);
 							ret = false;
 						}
-						if((ret) && (destinationDeviceData.DataType == DataType.BIT))
+						if((ret) && (destinationDeviceData.DataType == DataType.Bit))
 						{
 							if(destinationDeviceData.OutputTypeData.BitOutputType
-								== BitOutputType.SPECIFY_ON_OFF)
+								== BitOutputType.Specify)
 							{
 								bool resultStringCheckForBitOutputTypeOn = CheckStringAndUpdateOfCodepade(destinationDeviceData.OutputTypeData.StrOn);
 								if(! resultStringCheckForBitOutputTypeOn)
@@ -246,7 +245,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 									list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_BitOutputSpecfiy));
 									list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_BitOutputTypeOn));
 									string msg = string.Format(Properties.Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(list));
-									CtrlError ctrlError = new CtrlError(GuiIconIdType.ERROR, (ushort)0x300, (ushort)0, msg);
+									CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)0x300, (ushort)0, msg);
 									ctrlError.ShowMessageBox(owner);
 									ret = false;
 								}
@@ -264,7 +263,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 										list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_BitOutputSpecfiy));
 										list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_BitOutputTypeOff));
 										string msg = string.Format(Properties.Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(list));
-										CtrlError ctrlError = new CtrlError(GuiIconIdType.ERROR, (ushort)0x300, (ushort)0, msg);
+										CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)0x300, (ushort)0, msg);
 										ctrlError.ShowMessageBox(owner);
 										ret = false;
 									}
@@ -289,7 +288,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 			if(ret)
 			{
 				if((destinationLoggingSetting.LoggingTypeData.FileTypeData.BCsv)
-					&& (destinationLoggingSetting.LoggingTypeData.LoggingType == LoggingType.TRIGGER_LEVEL))
+					&& (destinationLoggingSetting.LoggingTypeData.LoggingType == LoggingType.Trigger))
 				{
 					bool resultStringCheck = CheckStringAndUpdateOfCodepade(destinationLoggingSetting.LoggingCsvData.StrTriggerOccurrence);
 					if(! resultStringCheck)
@@ -302,7 +301,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 						list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_BTriggerOutput));
 						list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_StrTriggerOccurrence));
 						string msg = string.Format(Properties.Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(list));
-						CtrlError ctrlError = new CtrlError(GuiIconIdType.ERROR, (ushort)0x300, (ushort)0, msg);
+						CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)0x300, (ushort)0, msg);
 						ctrlError.ShowMessageBox(owner);
 						ret = false;
 					}
@@ -323,7 +322,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 								list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_BTriggerOutput));
 								list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_StrTriggerCancel));
 								string msg = string.Format(Properties.Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(list));
-								CtrlError ctrlError = new CtrlError(GuiIconIdType.ERROR, (ushort)0x300, (ushort)0, msg);
+								CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)0x300, (ushort)0, msg);
 								ctrlError.ShowMessageBox(owner);
 								ret = false;
 							}
@@ -334,7 +333,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 			if(ret)
 			{
 				if((destinationLoggingSetting.LoggingTransferData.BMailSend)
-					&& (destinationLoggingSetting.LoggingTransferData.MailContentData.MailContentType == MailContentType.DETAIL))
+					&& (destinationLoggingSetting.LoggingTransferData.MailContentData.MailContentType == MailContentType.Detail))
 				{
 					bool resultStringCheck
 						= CheckStringAndUpdateOfCodepade(destinationLoggingSetting.LoggingTransferData.MailContentData.StrTitle);
@@ -352,7 +351,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 						list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_Detailed));
 						list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_Subject));
 						string msg = string.Format(Properties.Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(list));
-						CtrlError ctrlError = new CtrlError(GuiIconIdType.ERROR, (ushort)0x300, (ushort)0, msg);
+						CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)0x300, (ushort)0, msg);
 						ctrlError.ShowMessageBox(owner);
 						ret = false;
 					}
@@ -374,7 +373,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 							list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_Detailed));
 							list.Add(GetAddQuoteStringOfSetting(Properties.Resources.CompareText_Text));
 							string msg = string.Format(Properties.Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(list));
-							CtrlError ctrlError = new CtrlError(GuiIconIdType.ERROR, (ushort)0x300, (ushort)0, msg);
+							CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)0x300, (ushort)0, msg);
 							ctrlError.ShowMessageBox(owner);
 							ret = false;
 						}

@@ -1,16 +1,9 @@
 using System;
 using C1.Win.C1FlexGrid;
-using GalleRex.QD81DL96.HSDLUtil.Data.Master;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Data;
-using GalleRex.QD81DL96.HSDLUtil.HSDLDevice;
-using GalleRex.QD81DL96.HSDLUtil.HSDLDevice.ParameterData;
-using GalleRex.QD81DL96.HSDLUtil.HSDLManageTool;
-using GalleRex.QD81DL96.HSDLUtil.HSDLManageTool.Export;
 using GalleRex.QD81DL96.HSDLUtil;
-using GalleRex.QD81DL96.HSDLUtil.HSDLReport;
-using GalleRex.QD81DL96.HSDLUtil.HSDLReport.ReportPrint;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 {
@@ -33,7 +26,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                 switch ( cd.CompareType )
                 {
                 case CompareType.Compare :
-                    if ( cd.CompareTargetType == CompareTargetType.Data )
+                    if ( cd.CompareTargetType == CompareTargetType.DeviceData )
                     {
                         //比較対象：記録テーマ
                         if ( cd.IDeviceDataIndex == iDeviceDataIndex || cd.IDeviceDataTargetIndex == iDeviceDataIndex )
@@ -41,7 +34,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                             bResult = true;
                         }
                     }
-                    else if ( cd.CompareTargetType == CompareTargetType.ConstantData )
+                    else if ( cd.CompareTargetType == CompareTargetType.Constant )
                     {
                         //比較対象：定数
                         if ( cd.IDeviceDataIndex == iDeviceDataIndex )
@@ -112,7 +105,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
                     switch ( rtd.ComplexType )
                     {
-                    case ComplexType.Complex:
+                    case ComplexType.Compare:
                         //印刷条件
                         for ( int i = 0; i != rtd.ConditionCompareDataArray.Length; ++i )
                         {

@@ -95,7 +95,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             ComplexType complexType = GetComplexType();
             switch (complexType)
             {
-                case ComplexType.Complex:
+                case ComplexType.Compare:
                     {
                         if (rdoComplexTypeOr.BoolValue)
                         {
@@ -206,7 +206,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             ComplexType complexType = GetComplexType();
             switch (complexType)
             {
-                case ComplexType.Complex:
+                case ComplexType.Compare:
                     {
                         List<int> rowList = grdComplexCompare.SelectedRows;
                         for (int i = 0; i < rowList.Count; i++)
@@ -249,13 +249,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             if (inputCount == 0)
             {
                 AppError appError;
-                appError = new DeleteDataNoneError(CLASS_CODE, (ushort)FormIdType.None);
+                appError = new DeleteDataNoneError(CLASS_CODE, 0);
                 appError.ShowMessageBox();
                 return;
             }
 
             // 指定行の入力を削除して良いかを確認する
-            CtrlError error = new CtrlError(GuiIconIdType.Question, CLASS_CODE, (ushort)FormIdType.None,
+            CtrlError error = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0,
                                              Resources.DeleteConfirmMessage);
             DialogResult dialogResult = error.ShowMessageBox();
             if (dialogResult != DialogResult.OK)
@@ -265,7 +265,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             switch (complexType)
             {
-                case ComplexType.Complex:
+                case ComplexType.Compare:
                     {
                         List<int> rowList = grdComplexCompare.SelectedRows;
                         for (int i = 0; i < rowList.Count; i++)
@@ -338,7 +338,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             ComplexType complexType = GetComplexType();
             switch (complexType)
             {
-                case ComplexType.Complex:
+                case ComplexType.Compare:
                     {
                         List<int> rowList = grdComplexCompare.SelectedRows;
                         for (int i = 0; i < rowList.Count; i++)
@@ -417,7 +417,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             ComplexType complexType = GetComplexType();
             switch (complexType)
             {
-                case ComplexType.Complex:
+                case ComplexType.Compare:
                     {
                         List<int> rowList = grdComplexCompare.SelectedRows;
                         for (int i = rowList.Count - 1; i >= 0; i--)
@@ -572,7 +572,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             ReportTriggerData reportTriggerData = dataManager.SettingData.ReportSettingDataArray[settingNo].ReportTriggerData;
 
             if (reportTriggerData.BComplex &&
-                reportTriggerData.ComplexType == ComplexType.Complex &&
+                reportTriggerData.ComplexType == ComplexType.Compare &&
                 reportTriggerData.CombinationType == CombinationType.Or)
             {
                 TriggerConditionCompareData[] triggerConditionCompareDataArray
@@ -580,7 +580,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                 Array.Copy(triggerConditionCompareDataArray, conditionCompareOrDataArrayBk, triggerConditionCompareDataArray.Length);
             }
             else if (reportTriggerData.BComplex &&
-                     reportTriggerData.ComplexType == ComplexType.Complex &&
+                     reportTriggerData.ComplexType == ComplexType.Compare &&
                      reportTriggerData.CombinationType == CombinationType.And)
             {
                 TriggerConditionCompareData[] triggerConditionCompareDataArray
@@ -592,9 +592,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             this.rdoTriggerTypeSimple.BoolValue = !reportTriggerData.BComplex;
             this.rdoTriggerTypeComplex.BoolValue = reportTriggerData.BComplex;
 
-            this.rdoComplexTypeOr.BoolValue = (reportTriggerData.ComplexType == ComplexType.Complex &&
+            this.rdoComplexTypeOr.BoolValue = (reportTriggerData.ComplexType == ComplexType.Compare &&
                                                reportTriggerData.CombinationType == CombinationType.Or);
-            this.rdoComplexTypeAnd.BoolValue = (reportTriggerData.ComplexType == ComplexType.Complex &&
+            this.rdoComplexTypeAnd.BoolValue = (reportTriggerData.ComplexType == ComplexType.Compare &&
                                                 reportTriggerData.CombinationType == CombinationType.And);
             this.rdoComplexTypeCount.BoolValue = (reportTriggerData.ComplexType == ComplexType.Count);
             this.rdoComplexTypeOrder.BoolValue = (reportTriggerData.ComplexType == ComplexType.Order);
@@ -628,7 +628,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             AppCheckResult checkResult = this.CheckRequired();
             if (isRequiredCheck && checkResult.IsError)
             {
-                checkResult.ShowMessageBox(ReportTriggerControl.CLASS_CODE, (ushort)FormIdType.None);
+                checkResult.ShowMessageBox(ReportTriggerControl.CLASS_CODE, 0);
                 isCanceled = true;
                 return;
             }
@@ -650,12 +650,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             reportTriggerData.BComplex = this.rdoTriggerTypeComplex.BoolValue;
             if (this.rdoComplexTypeOr.BoolValue)
             {
-                reportTriggerData.ComplexType = ComplexType.Complex;
+                reportTriggerData.ComplexType = ComplexType.Compare;
                 reportTriggerData.CombinationType = CombinationType.Or;
             }
             if (this.rdoComplexTypeAnd.BoolValue)
             {
-                reportTriggerData.ComplexType = ComplexType.Complex;
+                reportTriggerData.ComplexType = ComplexType.Compare;
                 reportTriggerData.CombinationType = CombinationType.And;
             }
             if (this.rdoComplexTypeCount.BoolValue)
@@ -715,7 +715,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             }
             catch (AppException appException)
             {
-                appException.ShowMessageBox(CLASS_CODE, (ushort)FormIdType.None);
+                appException.ShowMessageBox(CLASS_CODE, 0);
                 isCanceled = false;
             }
         }
@@ -757,7 +757,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             {
                 switch (complexType)
                 {
-                    case ComplexType.Complex:
+                    case ComplexType.Compare:
                         {
                             List<int> rowList = grdComplexCompare.SelectedRows;
                             for (int i = 0; i < rowList.Count; i++)
@@ -826,7 +826,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             {
                 switch (complexType)
                 {
-                    case ComplexType.Complex:
+                    case ComplexType.Compare:
                         {
                             List<int> rowList = grdComplexCompare.SelectedRows;
                             for (int i = 0; i < rowList.Count; i++)
@@ -872,7 +872,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             string gridName = "";
             switch (complexType)
             {
-                case ComplexType.Complex:
+                case ComplexType.Compare:
                     {
                         if (this.rdoComplexTypeOr.BoolValue)
                         {
@@ -954,7 +954,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             ComplexType complexType = GetComplexType();
             switch (complexType)
             {
-                case ComplexType.Complex:
+                case ComplexType.Compare:
                     {
                         if (this.rdoComplexTypeOr.BoolValue)
                         {
@@ -990,7 +990,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             switch (complexType)
             {
-                case ComplexType.Complex:
+                case ComplexType.Compare:
                     {
                         List<TriggerConditionCompareData> conditionArray
                             = new List<TriggerConditionCompareData>();
@@ -1072,7 +1072,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             ComplexType complexType = GetComplexType();
             switch (complexType)
             {
-                case ComplexType.Complex:
+                case ComplexType.Compare:
                     {
                         List<TriggerConditionCompareData> conditionArray
                             = (List<TriggerConditionCompareData>)copyDataInfo.CopyData;
@@ -1211,7 +1211,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             ComplexType complexType = GetComplexType();
             switch (complexType)
             {
-                case ComplexType.Complex:
+                case ComplexType.Compare:
                     {
                         TriggerConditionCompareData[] conditionTmpArray
                             = reportTriggerData.ConditionCompareDataArray;
@@ -1321,13 +1321,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             if (this.cmbCountConditionType.Visible && this.cmbCountConditionType.Enabled &&
                 (sbyte)this.cmbCountConditionType.IntValue == (int)CompareConditionType.None)
             {
-                errorList.Add(new DataRequiredComboBoxError(CLASS_CODE, (ushort)FormIdType.None,
+                errorList.Add(new DataRequiredComboBoxError(CLASS_CODE, 0,
                                                             this.cmbCountConditionType.ItemName));
             }
 
             if (this.txtCount.Visible && this.txtCount.Enabled && string.IsNullOrEmpty(this.txtCount.Text))
             {
-                errorList.Add(new DataRequiredError(CLASS_CODE, (ushort)FormIdType.None, this.txtCount.ItemName));
+                errorList.Add(new DataRequiredError(CLASS_CODE, 0, this.txtCount.ItemName));
             }
 
             int inputCount = 0;
@@ -1343,14 +1343,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                 }
                 if (inputCount == 0)
                 {
-                    errorList.Add(new DataRequiredError(CLASS_CODE, (ushort)FormIdType.None, this.grdSimple.ItemName));
+                    errorList.Add(new DataRequiredError(CLASS_CODE, 0, this.grdSimple.ItemName));
                 }
             }
             else
             {
                 switch (GetComplexType())
                 {
-                    case ComplexType.Complex:
+                    case ComplexType.Compare:
                         {
                             foreach (TriggerConditionCompareData compareData in reportTriggerData.ConditionCompareDataArray)
                             {
@@ -1361,7 +1361,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                             }
                             if (inputCount == 0)
                             {
-                                errorList.Add(new DataRequiredError(CLASS_CODE, (ushort)FormIdType.None,
+                                errorList.Add(new DataRequiredError(CLASS_CODE, 0,
                                                                     this.grdComplexCompare.ItemName));
                             }
                         }
@@ -1373,19 +1373,19 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                             {
                                 string itemName = string.Format("{0}[{1}]", this.grdComplexCount.ItemName,
                                                                 Resources.ComplexCountGridStartText);
-                                errorList.Add(new DataRequiredError(CLASS_CODE, (ushort)FormIdType.None, itemName));
+                                errorList.Add(new DataRequiredError(CLASS_CODE, 0, itemName));
                             }
                             if (countDataArray[1] == null)
                             {
                                 string itemName = string.Format("{0}[{1}]", this.grdComplexCount.ItemName,
                                                                 Resources.ComplexCountGridEndText);
-                                errorList.Add(new DataRequiredError(CLASS_CODE, (ushort)FormIdType.None, itemName));
+                                errorList.Add(new DataRequiredError(CLASS_CODE, 0, itemName));
                             }
                             if (countDataArray[2] == null)
                             {
                                 string itemName = string.Format("{0}[{1}]", this.grdComplexCount.ItemName,
                                                                 Resources.ComplexCountGridCountText);
-                                errorList.Add(new DataRequiredError(CLASS_CODE, (ushort)FormIdType.None, itemName));
+                                errorList.Add(new DataRequiredError(CLASS_CODE, 0, itemName));
                             }
                         }
                         break;
@@ -1396,18 +1396,18 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                             {
                                 string itemName = string.Format("{0}[{1}]", this.grdComplexOrder.ItemName,
                                                                 Resources.ComplexOrderGridStartText);
-                                errorList.Add(new DataRequiredError(CLASS_CODE, (ushort)FormIdType.None, itemName));
+                                errorList.Add(new DataRequiredError(CLASS_CODE, 0, itemName));
                             }
                             if (orderDataArray[1] == null)
                             {
                                 string itemName = string.Format("{0}[{1}]", this.grdComplexOrder.ItemName,
                                                                 Resources.ComplexOrderGridFirstText);
-                                errorList.Add(new DataRequiredError(CLASS_CODE, (ushort)FormIdType.None, itemName));
+                                errorList.Add(new DataRequiredError(CLASS_CODE, 0, itemName));
                             }
                             // 2番目が未入力で3番目が入力されている場合
                             if (orderDataArray[2] == null && orderDataArray[3] != null)
                             {
-                                errorList.Add(new CtrlError(GuiIconIdType.Error, CLASS_CODE, (ushort)FormIdType.None,
+                                errorList.Add(new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0,
                                                             Resources.ConditionOrderDataSecondRequiredErrorMessage));
                             }
                         }
@@ -1456,17 +1456,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     {
                         if (appError is IntervalTypeHighSpeedCheckAccessCpuError)
                         {
-                            errorList.Add(new CtrlError(GuiIconIdType.Error, CLASS_CODE, (ushort)FormIdType.None,
+                            errorList.Add(new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0,
                                                         Resources.IntervalTypeHighSpeedCheckAccessCpuReportTriggerErrorMessage));
                         }
                         else if (appError is IntervalTypeHighSpeedCheckDeviceError)
                         {
-                            errorList.Add(new CtrlError(GuiIconIdType.Error, CLASS_CODE, (ushort)FormIdType.None,
+                            errorList.Add(new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0,
                                                         Resources.IntervalTypeHighSpeedCheckDeviceErrorMessage));
                         }
                         else if (appError is IntervalTypeHighSpeedCheckMaxPointsError)
                         {
-                            errorList.Add(new CtrlError(GuiIconIdType.Error, CLASS_CODE, (ushort)FormIdType.None,
+                            errorList.Add(new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0,
                                                         Resources.IntervalTypeHighSpeedCheckMaxPointsErrorMessage));
                         }
                         else
@@ -1500,7 +1500,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             checkResult = new AppCheckResult(errorList);
             if (checkResult.IsError)
             {
-                checkResult.ShowMessageBox(CLASS_CODE, (ushort)FormIdType.None);
+                checkResult.ShowMessageBox(CLASS_CODE, 0);
                 return false;
             }
 
@@ -1512,14 +1512,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
         /// </summary>
         private ComplexType GetComplexType()
         {
-            ComplexType complexType = ComplexType.Complex;
+            ComplexType complexType = ComplexType.Compare;
             if (rdoComplexTypeOr.BoolValue)
             {
-                complexType = ComplexType.Complex;
+                complexType = ComplexType.Compare;
             }
             if (rdoComplexTypeAnd.BoolValue)
             {
-                complexType = ComplexType.Complex;
+                complexType = ComplexType.Compare;
             }
             if (rdoComplexTypeCount.BoolValue)
             {
@@ -1563,7 +1563,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                         // 連続サンプリングが選択されているので同時サンプリングは選択できないメッセージの表示
                         CtrlError error = new CtrlError(
                                                 GuiIconIdType.Error,
-                                                CLASS_CODE, (ushort)FormIdType.None,
+                                                CLASS_CODE, 0,
                                                 Resources.DeviceContinuousReportTriggerSynchronousErrorMessage);
                         error.ShowMessageBox();
                         return;
@@ -1587,7 +1587,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                         // 連続サンプリングが選択されているので複合トリガ条件は選択できないメッセージの表示
                         CtrlError error = new CtrlError(
                                                 GuiIconIdType.Error,
-                                                CLASS_CODE, (ushort)FormIdType.None,
+                                                CLASS_CODE, 0,
                                                 Resources.DeviceContinuousCheckComplexReportErrorMessage);
                         error.ShowMessageBox();
                         return;
@@ -1738,12 +1738,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                 reportTriggerData.BComplex = rdoTriggerTypeComplex.BoolValue;          // 判定方式
                 if (rdoComplexTypeOr.BoolValue)
                 {
-                    reportTriggerData.ComplexType = ComplexType.Complex;
+                    reportTriggerData.ComplexType = ComplexType.Compare;
                     reportTriggerData.CombinationType = CombinationType.Or;
                 }
                 if (rdoComplexTypeAnd.BoolValue)
                 {
-                    reportTriggerData.ComplexType = ComplexType.Complex;
+                    reportTriggerData.ComplexType = ComplexType.Compare;
                     reportTriggerData.CombinationType = CombinationType.And;
                 }
                 if (rdoComplexTypeCount.BoolValue)
@@ -1807,7 +1807,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                 ComplexType complexType = GetComplexType();
                 switch (complexType)
                 {
-                    case ComplexType.Complex:
+                    case ComplexType.Compare:
                         {
                             TriggerConditionCompareData[] triggerConditionCompareDataArray
                                 = reportTriggerData.ConditionCompareDataArray;
@@ -1962,7 +1962,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             ComplexType complexType = GetComplexType();
             switch (complexType)
             {
-                case ComplexType.Complex:
+                case ComplexType.Compare:
                     {
                         TriggerConditionCompareData[] conditionArray
                             = reportTriggerData.ConditionCompareDataArray;

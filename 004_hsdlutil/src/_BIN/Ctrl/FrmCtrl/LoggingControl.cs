@@ -291,7 +291,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl {
                     }
 
                     //非表示コントロールの値を初期化
-                    AppCheckResult acr = DataManager.OptimizeSettingData(this.settingType, this._settingIndex);
+                    DataManager.OptimizeSettingData(this.settingType, this._settingIndex);
 
                     try {
                         DataManager dm = GalleRex.QD81DL96.HSDLUtil.Data.Common.DataManager.GetInstance();
@@ -335,7 +335,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl {
             this.leaveFormType = LeaveFormType.SelectTree;
 
             //使用しないタブをDispose
-            if (tmpLoggingType == LoggingType.Interval) {
+            if (tmpLoggingType == LoggingType.Always) {
                 TabPageLoggingTrigger.Dispose();
             }
             if (!tmpFileTypeData.BCsv) {
@@ -658,7 +658,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl {
             }
 
             switch (loggingType) {
-                case LoggingType.Interval:
+                case LoggingType.Always:
                 default:
                     //トリガータブ、ラインタブは出さない
                     this.tabPages.TabPages.Add(this.tabPageLoggingInterval);
@@ -667,7 +667,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl {
                     this.tabPages.TabPages.Add(this.tabPageLoggingCsv);
                     this.tabPages.TabPages.Add(this.tabPageLoggingSave);
                     this.tabPages.TabPages.Add(this.tabPageLoggingComplete);
-                    this.tmpLoggingType = LoggingType.Interval;
+                    this.tmpLoggingType = LoggingType.Always;
                     break;
                 case LoggingType.Trigger:
                     this.tabPages.TabPages.Add(this.tabPageLoggingInterval);

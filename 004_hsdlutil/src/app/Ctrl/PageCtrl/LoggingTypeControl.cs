@@ -169,7 +169,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     {
 						LoggingIntervalData loggingIntervalData = dataMgr.SettingData.LoggingSettingDataArray[settingIndex].LoggingIntervalData;
 						if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.SpecifyTime &&
-							loggingIntervalData.LoggingUnitType == LoggingUnitType.MilliSecondType &&
+							loggingIntervalData.LoggingUnitType == LoggingUnitType.MilliSecond &&
 							loggingIntervalData.IMilliSecond < 3)
                         {
 							if (!string.IsNullOrEmpty(message.ToString()))
@@ -204,7 +204,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     {
 						LoggingIntervalData loggingIntervalData = dataMgr.SettingData.LoggingSettingDataArray[settingIndex].LoggingIntervalData;
 						if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.SpecifyTime &&
-							loggingIntervalData.LoggingUnitType == LoggingUnitType.MilliSecondType &&
+							loggingIntervalData.LoggingUnitType == LoggingUnitType.MilliSecond &&
 							loggingIntervalData.IMilliSecond < 3)
                         {
 							loggingIntervalData.IMilliSecond = 3;

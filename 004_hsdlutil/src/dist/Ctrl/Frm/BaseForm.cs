@@ -347,7 +347,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         case FormType.LoggingSummary:
           {
             formType = FormType.LoggingSetting;
-            settingType = SettingType.SETTINGTYPE_LOGGING;
+            settingType = SettingType.Logging;
           }
           break;
 
@@ -355,7 +355,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         case FormType.EventSummary:
           {
             formType = FormType.EventSetting;
-            settingType = SettingType.SETTINGTYPE_EVENT;
+            settingType = SettingType.Event;
           }
           break;
 
@@ -363,7 +363,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         case FormType.ReportSummary:
           {
             formType = FormType.ReportSetting;
-            settingType = SettingType.SETTINGTYPE_REPORT;
+            settingType = SettingType.Report;
           }
           break;
 
@@ -371,7 +371,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         case FormType.ExEventSummary:
           {
             formType = FormType.ExEventSetting;
-            settingType = SettingType.SETTINGTYPE_EXEVENT;
+            settingType = SettingType.ExEvent;
           }
           break;
 
@@ -380,7 +380,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
       }
 
       // 拡張イベント設定
-      if (settingType == SettingType.SETTINGTYPE_EXEVENT)
+      if (settingType == SettingType.ExEvent)
       {
         // 設定が追加できるか
         AppCheckResult appCheckResult = DataManager.CheckAddExSettingCount(settingType, out index);
@@ -417,7 +417,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         return;
       }
 
-      CtrlError ctrlError = new CtrlError(GuiIconIdType.QUESTION, 769, 0, Resources.DeleteItemConfirmMessage);
+      CtrlError ctrlError = new CtrlError(GuiIconIdType.Question, 769, 0, Resources.DeleteItemConfirmMessage);
       DialogResult dialogResult = ctrlError.ShowMessageBox();
       if (dialogResult != DialogResult.OK)
       {
@@ -476,7 +476,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
       // 書き込んでいない場合
       if (this.activeForm.IsChanged)
       {
-        CtrlError ctrlError = new CtrlError(GuiIconIdType.QUESTION, 769, 0, Resources.CopyItemConfirmMessage);
+        CtrlError ctrlError = new CtrlError(GuiIconIdType.Question, 769, 0, Resources.CopyItemConfirmMessage);
         DialogResult dialogResult = ctrlError.ShowMessageBox();
         if (dialogResult != DialogResult.OK)
         {
@@ -491,17 +491,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
       {
         // ロギング設定
         case FormType.LoggingSetting:
-          settingType = SettingType.SETTINGTYPE_LOGGING;
+          settingType = SettingType.Logging;
           break;
 
         // イベント設定
         case FormType.EventSetting:
-          settingType = SettingType.SETTINGTYPE_EVENT;
+          settingType = SettingType.Event;
           break;
 
         // 帳票設定
         case FormType.ReportSetting:
-          settingType = SettingType.SETTINGTYPE_REPORT;
+          settingType = SettingType.Report;
           break;
 
         default:
@@ -533,30 +533,30 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
       switch (settingType)
       {
-        case SettingType.SETTINGTYPE_LOGGING:
+        case SettingType.Logging:
           LoggingSettingData dataLogging = (LoggingSettingData)dataMgr.SettingData.LoggingSettingDataArray[copySrcSettingIndex].Clone();
           string saveDataNoticeFileName = dataLogging.LoggingSaveData.StrFileName;
-          dataLogging.LoggingSaveData.StrFileName = DataManager.GetSaveDataFileNameNotDuplicate(SettingType.SETTINGTYPE_LOGGING, saveDataNoticeFileName);
+          dataLogging.LoggingSaveData.StrFileName = DataManager.GetSaveDataFileNameNotDuplicate(SettingType.Logging, saveDataNoticeFileName);
           string settingName = dataLogging.StrLoggingName;
-          dataLogging.StrLoggingName = DataManager.GetSettingNameNotDuplicate(SettingType.SETTINGTYPE_LOGGING, settingName);
+          dataLogging.StrLoggingName = DataManager.GetSettingNameNotDuplicate(SettingType.Logging, settingName);
           dataMgr.SettingData.LoggingSettingDataArray[index] = dataLogging;
           break;
 
-        case SettingType.SETTINGTYPE_EVENT:
+        case SettingType.Event:
           EventSettingData dataEvent = (EventSettingData)dataMgr.SettingData.EventSettingDataArray[copySrcSettingIndex].Clone();
           string eventSaveDataNoticeFileName = dataEvent.EventSaveData.StrFileName;
-          dataEvent.EventSaveData.StrFileName = DataManager.GetSaveDataFileNameNotDuplicate(SettingType.SETTINGTYPE_EVENT, eventSaveDataNoticeFileName);
+          dataEvent.EventSaveData.StrFileName = DataManager.GetSaveDataFileNameNotDuplicate(SettingType.Event, eventSaveDataNoticeFileName);
           string eventSettingName = dataEvent.StrEventName;
-          dataEvent.StrEventName = DataManager.GetSettingNameNotDuplicate(SettingType.SETTINGTYPE_EVENT, eventSettingName);
+          dataEvent.StrEventName = DataManager.GetSettingNameNotDuplicate(SettingType.Event, eventSettingName);
           dataMgr.SettingData.EventSettingDataArray[index] = dataEvent;
           break;
 
-        case SettingType.SETTINGTYPE_REPORT:
+        case SettingType.Report:
           ReportSettingData dataReport = (ReportSettingData)dataMgr.SettingData.ReportSettingDataArray[copySrcSettingIndex].Clone();
           string reportSaveDataNoticeFileName = dataReport.ReportSaveData.StrFileName;
-          dataReport.ReportSaveData.StrFileName = DataManager.GetSaveDataFileNameNotDuplicate(SettingType.SETTINGTYPE_REPORT, reportSaveDataNoticeFileName);
+          dataReport.ReportSaveData.StrFileName = DataManager.GetSaveDataFileNameNotDuplicate(SettingType.Report, reportSaveDataNoticeFileName);
           string reportSettingName = dataReport.StrReportName;
-          dataReport.StrReportName = DataManager.GetSettingNameNotDuplicate(SettingType.SETTINGTYPE_REPORT, reportSettingName);
+          dataReport.StrReportName = DataManager.GetSettingNameNotDuplicate(SettingType.Report, reportSettingName);
           dataMgr.SettingData.ReportSettingDataArray[index] = dataReport;
           break;
 
@@ -615,7 +615,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         {
           // 連続サンプリング上限数
           string message = Resources.DeviceContinuousSettingCountErrorCopyItemMessage;
-          CtrlError ctrlError = new CtrlError(GuiIconIdType.INFORMATION, 769, 0, message);
+          CtrlError ctrlError = new CtrlError(GuiIconIdType.Information, 769, 0, message);
           ctrlError.ShowMessageBox();
         }
         else
@@ -634,10 +634,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
           string errorMessage;
           string errorResourceName;
           LoggingLineData errorLineData;
-          appCheckResult = DataManager.CheckTriggerBuffer(SettingType.SETTINGTYPE_LOGGING, index, out errorMessage, out errorResourceName, out errorLineData);
+          appCheckResult = DataManager.CheckTriggerBuffer(SettingType.Logging, index, out errorMessage, out errorResourceName, out errorLineData);
           if (appCheckResult.IsError == true)
           {
-            CtrlError ctrlError = new CtrlError(GuiIconIdType.INFORMATION, 769, 0, Resources.TriggerBufferMaxErrorMessage);
+            CtrlError ctrlError = new CtrlError(GuiIconIdType.Information, 769, 0, Resources.TriggerBufferMaxErrorMessage);
             ctrlError.ShowMessageBox();
             return false;
           }

@@ -41,14 +41,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
                     return OutputFormType.Bit;
 
                 //数値
-                case DataType.Signed16:
-                case DataType.Unsigned16:
-                case DataType.Signed32:
-                case DataType.Unsigned32:
-                case DataType.Float:
-                case DataType.Signed64:
-                case DataType.Unsigned64:
-                case DataType.Double:
+                case DataType.Int:
+                case DataType.Word:
+                case DataType.DInt:
+                case DataType.DWord:
+                case DataType.Real:
+                case DataType.Bcd16:
+                case DataType.Bcd32:
+                case DataType.DReal:
                     return OutputFormType.Number;
 
                 //なし
@@ -427,15 +427,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
         /// <returns>エラー情報</returns>
         public static AppCheckResult CheckModelName(ConnectSettingData connectSettingData)
         {
-            UnitConnectType unitConnectType = UnitConnectType.Socket;
+            UnitConnectType unitConnectType = UnitConnectType.IP_ADDRESS;
 
             switch (connectSettingData.ConnectType)
             {
-                case ConnectType.Serial:
-                    unitConnectType = UnitConnectType.Serial;
+                case ConnectType.Direct:
+                    unitConnectType = UnitConnectType.ETHER_DIRECT;
                     break;
-                case ConnectType.LAN:
-                    unitConnectType = UnitConnectType.Socket;
+                case ConnectType.Ip:
+                    unitConnectType = UnitConnectType.IP_ADDRESS;
                     break;
             }
             return CheckModelName(unitConnectType, connectSettingData.IpAddress, connectSettingData.BCertify, connectSettingData.StrUserName, connectSettingData.StrPassword);
@@ -455,7 +455,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
 
             UnitManageClient unitManageClient;
 
-            if (unitConnectType != UnitConnectType.Serial)
+            if (unitConnectType != UnitConnectType.ETHER_DIRECT)
             {
                 unitManageClient = new UnitManageClient(unitConnectType, ipAddress);
             }

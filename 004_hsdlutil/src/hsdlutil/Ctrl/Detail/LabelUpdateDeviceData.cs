@@ -5,7 +5,6 @@ using GalleRex.QD81DL96.HSDLUtil.Data;
 using GalleRex.QD81DL96.HSDLUtil.Data.Error;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using GalleRex.QD81DL96.HSDLUtil.Util;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail
 {
@@ -44,10 +43,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail
         public LabelUpdateDeviceData()
         {
             this._labelRelatedInfo = new LabelRelatedInfo();
-            this._deviceDataUpdateType = LabelRelationDeviceDataUpdateType.NONE;
+            this._deviceDataUpdateType = LabelRelationDeviceDataUpdateType.None;
             this._strDeviceStart = "";
             this._bDeviceStartChanged = false;
-            this._dataType = DataType.BIT;
+            this._dataType = DataType.Bit;
             this._strDataTypeName = "";
             this._bDataTypeChanged = false;
             this._iSize = 1;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.DragDrop;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;

@@ -16,9 +16,9 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Compare;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer;
-using GalleRex.QD81DL96.HSDLUtil.Lang.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
 using GalleRex.QD81DL96.HSDLUtilBase;
+using GalleRex.QD81DL96.HSDLUtilBase.Ctrl.Common;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 {
@@ -712,7 +712,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             //レジストリキー取得失敗
             if (viewerPath.Length == 0 || !File.Exists(viewerPath))
             {
-                MessageBoxEx.Show(this, Resources.VIEWER_VIEWER_NOT_INSTALLED, Resources.HSDL_UTL_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                CustomMessageBox.Show(this, Resources.VIEWER_VIEWER_NOT_INSTALLED, Resources.HSDL_UTL_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             //ドキュメントファイル表示

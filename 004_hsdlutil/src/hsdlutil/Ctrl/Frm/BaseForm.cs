@@ -4,22 +4,7 @@ using GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Data.HSDLBinOut;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Diagnose;
-using GalleRex.QD81DL96.HSDLUtil.Operation.Common;
-using GalleRex.QD81DL96.HSDLUtil.Data.Hmi;
 using GalleRex.QD81DL96.HSDLUtilBase;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Config;
-using GalleRex.QD81DL96.HSDLUtil.Data.Delay;
-using GalleRex.QD81DL96.HSDLUtilBase.Log;
-using GalleRex.QD81DL96.HSDLUtilBase.Data;
-using GalleRex.QD81DL96.HSDLUtilBase.Log.Detail;
-using GalleRex.QD81DL96.HSDLUtilBase.Event;
-using GalleRex.QD81DL96.HSDLUtilBase.Report;
-using GalleRex.QD81DL96.HSDLUtilBase.Common;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.EasySetting.Detail;
-using GalleRex.QD81DL96.HSDLUtilBase.HSDLBinOut;
-using GalleRex.QD81DL96.HSDLUtil.Operation.EasySetting;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 {
@@ -74,6 +59,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     {
                         TreeNode projNode = new CustomTreeNode(strProjName, (int)TreeImageType.Project, (int)TreeImageType.Project, new FormTypeData(FormType.Project));
                         this.treeView.Nodes.Add(projNode);
+                        this.rootNode = projNode;
                         {
                             bool bExEventMode = DataManager.GetInstance().SettingData.SystemSettingData.OperationModeData.BExEventMode;
                             if (bExEventMode == true)
@@ -171,7 +157,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             }
                         }
                     }
-                    this.rootNode = projNode;
                     
                 }
 

@@ -256,7 +256,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             {
                 if (isChanged)
                 {
-                    CtrlError ctrlError = new CtrlError(GuiIconIdType.WARNING, CLASS_CODE, 0, Resources.DialogCancelConfirmMessage);
+                    CtrlError ctrlError = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Resources.DialogCancelConfirmMessage);
                     if (ctrlError.ShowMessageBox() != DialogResult.OK)
                     {
                         e.Cancel = true;
@@ -295,7 +295,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 //CSVのヘッダ設定の合計文字列長が4096文字を超過した場合、
                 if ((headerLength1 + headerLength2) > 4096)
                 {
-                    CtrlError ctrlError = new CtrlError(GuiIconIdType.ERROR, CLASS_CODE, 0, Resources.CsvHeaderTextMaxLengthErrorMessage);
+                    CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, Resources.CsvHeaderTextMaxLengthErrorMessage);
                     ctrlError.ShowMessageBox();
                     return false;
                 }
@@ -352,11 +352,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             switch (this._settingType)
             {
-                case SettingType.LOGGING:
+                case SettingType.Logging:
                     LoggingCsvData loggingCsvData = dataManager.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingCsvData;
                     csvHeaderData = loggingCsvData.CsvHeaderData;
                     break;
-                case SettingType.EVENT:
+                case SettingType.Event:
                     EventCsvData eventCsvData = dataManager.SettingData.EventSettingDataArray[this._settingIndex].EventCsvData;
                     csvHeaderData = eventCsvData.CsvHeaderData;
                     break;
@@ -374,11 +374,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             switch (this._settingType)
             {
-                case SettingType.LOGGING:
+                case SettingType.Logging:
                     LoggingCsvData loggingCsvData = dataManager.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingCsvData;
                     loggingCsvData.CsvHeaderData = csvHeaderData;
                     break;
-                case SettingType.EVENT:
+                case SettingType.Event:
                     EventCsvData eventCsvData = dataManager.SettingData.EventSettingDataArray[this._settingIndex].EventCsvData;
                     eventCsvData.CsvHeaderData = csvHeaderData;
                     break;

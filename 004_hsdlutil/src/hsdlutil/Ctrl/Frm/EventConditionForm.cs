@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Util;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
@@ -154,8 +153,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				switch ((DataType)dataType)
 				{
 
-					case DataType.ASCII:
-					case DataType.CHAR:
+					case DataType.String:
 						this.txtSize.Enabled = true;
 						break;
 
@@ -167,14 +165,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 				switch ((DataType)dataType)
 				{
-					case DataType.DEC16BIT_SIGNEDDATA:
-					case DataType.DEC32BIT_SIGNEDDATA:
+					case DataType.Int:
+					case DataType.DInt:
 					case DataType.DEC64BIT_SIGNEDDATA:
-					case DataType.DEC16BIT_UNSIGNEDDATA:
-					case DataType.DEC32BIT_UNSIGNEDDATA:
+					case DataType.Word:
+					case DataType.DWord:
 					case DataType.DEC64BIT_UNSIGNEDDATA:
-					case DataType.SINGLE_PRECISION:
-					case DataType.DOUBLE_PRECISION:
+					case DataType.Real:
+					case DataType.DReal:
 						this.ctrlScaleTransform.ControlEnabled = true;
 						break;
 					default:
@@ -186,7 +184,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				   = DataManager.GetFileTypeData(this._settingType, this._settingIndex);
 
 				if ((int)CtrlUtil.GetOutputFormType(dataType) != 0
-					&& (((byte)dataType != (byte)DataType.UNKNOWN && (byte)dataType != (byte)DataType.BIT) || fileTypeData.BCsv))
+					&& (((byte)dataType != (byte)DataType.None && (byte)dataType != (byte)DataType.Bit) || fileTypeData.BCsv))
 				{
 					this.txtOutputType.Text
 						= DataManager.GetOutputTypeData(dataType,
@@ -211,15 +209,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					this.txtOutputType.Text = DataManager.GetOutputTypeData(dataType, this.outputTypeData, fileTypeData);
 				}
 
-				if ((byte)this.cmbDataType.IntValue != (byte)DataType.UNKNOWN
-					&& (byte)this.cmbDataType.IntValue != (byte)DataType.BIT)
+				if ((byte)this.cmbDataType.IntValue != (byte)DataType.None
+					&& (byte)this.cmbDataType.IntValue != (byte)DataType.Bit)
 				{
 					this.wordDataTypeBk = (DataType)this.cmbDataType.IntValue;
 				}
 
 				switch ((DataType)dataType)
 				{
-					case DataType.BIT:
+					case DataType.Bit:
 						this.rdoCompareConditionTypeEqual.Enabled = true;
 						this.rdoCompareConditionTypeNotEqual.Enabled = true;
 						this.rdoCompareConditionTypeGreaterThanOrEqual.Enabled = false;
@@ -238,7 +236,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 						break;
 
-					case DataType.ASCII:
+					case DataType.String:
 						this.rdoCompareConditionTypeEqual.Enabled = true;
 						this.rdoCompareConditionTypeNotEqual.Enabled = true;
 						this.rdoCompareConditionTypeGreaterThanOrEqual.Enabled = false;
@@ -257,7 +255,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 						break;
 
-					case DataType.CHAR:
+					case DataType.Binary:
 						this.rdoCompareConditionTypeEqual.Enabled = false;
 						this.rdoCompareConditionTypeNotEqual.Enabled = false;
 						this.rdoCompareConditionTypeGreaterThanOrEqual.Enabled = false;
@@ -342,7 +340,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			{
 				Data.Common.DeviceType deviceType = DataManager.GetDeviceType(this.txtDeviceStart.Text);
 
-				if (deviceType != DeviceType.UNKNOWN)
+				if (deviceType != DeviceType.None)
 				{
 					DataType dataType = (DataType)this.cmbDataType.IntValue;
 
@@ -351,18 +349,18 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					// 切り替える前に制御
 					//------------------------------------------
 
-					if (deviceType == DeviceType.WORD && this.deviceTypeBk != DeviceType.WORD)
+					if (deviceType == DeviceType.Word && this.deviceTypeBk != DeviceType.Word)
 					{
 						this.deviceTypeBk = deviceType;
 
 						dataType = this.wordDataTypeBk;
 					}
 
-					if (deviceType == DeviceType.BIT && this.deviceTypeBk != DeviceType.BIT)
+					if (deviceType == DeviceType.Bit && this.deviceTypeBk != DeviceType.Bit)
 					{
 						this.deviceTypeBk = deviceType;
 
-						dataType = Data.Common.DataType.BIT;
+						dataType = Data.Common.DataType.Bit;
 					}
 
 					SortedList<int, string> dictionaryDataType = DataManager.GetDataTypeMap(this.txtDeviceStart.Text);
@@ -422,27 +420,27 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 				if (this.rdoComplexTypeCompare.BoolValue)
 				{
-					evtCondDat.ComplexType = Data.Common.ComplexType.COMPARE;
+					evtCondDat.ComplexType = Data.Common.ComplexType.Compare;
 				}
 
 				if (this.rdoComplexTypeCount.BoolValue)
 				{
-					evtCondDat.ComplexType = Data.Common.ComplexType.COUNT;
+					evtCondDat.ComplexType = Data.Common.ComplexType.Count;
 				}
 
 				if (this.rdoComplexTypeOrder.BoolValue)
 				{
-					evtCondDat.ComplexType = Data.Common.ComplexType.ORDER;
+					evtCondDat.ComplexType = Data.Common.ComplexType.Order;
 				}
 
 				if (this.rdoCombinationTypeAnd.BoolValue)
 				{
-					evtCondDat.CombinationType = Data.Common.CombinationType.AND;
+					evtCondDat.CombinationType = Data.Common.CombinationType.And;
 				}
 
 				if (this.rdoCombinationTypeOr.BoolValue)
 				{
-					evtCondDat.CombinationType = Data.Common.CombinationType.OR;
+					evtCondDat.CombinationType = Data.Common.CombinationType.Or;
 				}
 
 				this.SetEventConditionData(evtCondDat);
@@ -488,37 +486,37 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 				if (this.rdoCompareConditionTypeEqual.BoolValue)
 				{
-					evtCondDat.SimpleConditionData.CompareConditionType = Data.Common.CompareConditionType.EQUAL;
+					evtCondDat.SimpleConditionData.CompareConditionType = Data.Common.CompareConditionType.Equal;
 				}
 
 				if (this.rdoCompareConditionTypeNotEqual.BoolValue)
 				{
-					evtCondDat.SimpleConditionData.CompareConditionType = Data.Common.CompareConditionType.NEQ;
+					evtCondDat.SimpleConditionData.CompareConditionType = Data.Common.CompareConditionType.NotEqual;
 				}
 
 				if (this.rdoCompareConditionTypeGreaterThanOrEqual.BoolValue)
 				{
-					evtCondDat.SimpleConditionData.CompareConditionType = Data.Common.CompareConditionType.GTEQ;
+					evtCondDat.SimpleConditionData.CompareConditionType = Data.Common.CompareConditionType.GreaterThanOrEqual;
 				}
 
 				if (this.rdoCompareConditionTypeGreaterThan.BoolValue)
 				{
-					evtCondDat.SimpleConditionData.CompareConditionType = Data.Common.CompareConditionType.GREATER_THAN;
+					evtCondDat.SimpleConditionData.CompareConditionType = Data.Common.CompareConditionType.GreaterThan;
 				}
 
 				if (this.rdoCompareConditionTypeLessThanOrEqual.BoolValue)
 				{
-					evtCondDat.SimpleConditionData.CompareConditionType = Data.Common.CompareConditionType.LTEQ;
+					evtCondDat.SimpleConditionData.CompareConditionType = Data.Common.CompareConditionType.LessThanOrEqual;
 				}
 
 				if (this.rdoCompareConditionTypeLessThan.BoolValue)
 				{
-					evtCondDat.SimpleConditionData.CompareConditionType = Data.Common.CompareConditionType.LESS_THAN;
+					evtCondDat.SimpleConditionData.CompareConditionType = Data.Common.CompareConditionType.LessThan;
 				}
 
 				if (this.rdoCompareConditionTypeValueChanged.BoolValue)
 				{
-					evtCondDat.SimpleConditionData.CompareConditionType = Data.Common.CompareConditionType.CHANGED;
+					evtCondDat.SimpleConditionData.CompareConditionType = Data.Common.CompareConditionType.ValueChanged;
 				}
 
 				this.SetEventConditionData(evtCondDat);
@@ -616,7 +614,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			// デバイス終了番号へ結果表示（答えを出せるかどうか）
 			DataType cmbDataType = (DataType)this.cmbDataType.IntValue;
 			int cmbAccessCpu = this.cmbAccessCpu.IntValue;
-			if (cmbDataType != DataType.UNKNOWN && (cmbAccessCpu >= 0 && cmbAccessCpu < 64))
+			if (cmbDataType != DataType.None && (cmbAccessCpu >= 0 && cmbAccessCpu < 64))
 			{
 				string endText = DataManager.GetDeviceEnd(this.txtDeviceStart.Text, cmbDataType, this.txtSize.IntValue, cmbAccessCpu);
 				if (endText == null)
@@ -657,7 +655,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			switch (complexType)
 			{
 				// 比較
-				case Data.Common.ComplexType.COMPARE:
+				case Data.Common.ComplexType.Compare:
 					EventConditionCompareData[] compareData = eventConditionData.ConditionCompareDataArray;
 
 					for (int rowNum = 0; rowNum < compareData.Length; rowNum++)
@@ -702,7 +700,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					}
 					break;
 				// カウント
-				case Data.Common.ComplexType.COUNT:
+				case Data.Common.ComplexType.Count:
 					ConditionData[] countData = eventConditionData.ConditionCountDataArray;
 					for (int rowNum = 0; rowNum < countData.Length; rowNum++)
 					{
@@ -744,7 +742,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					}
 					break;
 				// オーダー
-				case Data.Common.ComplexType.ORDER:
+				case Data.Common.ComplexType.Order:
 					ConditionOrderData[] orderData = eventConditionData.ConditionOrderDataArray;
 					for (int rowNum = 0; rowNum < orderData.Length; rowNum++)
 					{

@@ -1,4 +1,3 @@
-using GalleRex.QD81DL96.HSDLUtil.Utility;
 using GalleRex.QD81DL96.HSDLUtil;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm

@@ -126,7 +126,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 // 確定するパスワード入力の判断
                 if (txtPassword.Text != txtPasswordConfirm.Text)
                 {
-                    error = new CtrlError(GuiIconIdType.DialogError, CLASS_CODE, 0, Resources.ConfirmedPasswordDifferentErrorMessage);
+                    error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, Resources.ConfirmedPasswordDifferentErrorMessage);
                     error.ShowMessageBox();
                     e.Cancel = true;
                     return;
@@ -187,7 +187,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 // 変更チェック
                 if (this.isChanged)
                 {
-                    CtrlError messageDialog = new CtrlError(GuiIconIdType.QuestionError, CLASS_CODE, 0, Resources.DialogCancelConfirmMessage);
+                    CtrlError messageDialog = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Resources.DialogCancelConfirmMessage);
                     if (messageDialog.ShowMessageBox() != DialogResult.OK)
                     {
                         e.Cancel = true;
@@ -263,7 +263,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 !chkReport.Checked && !chkLogging.Checked && !chkEvent.Checked
                 && !chkExEvent.Checked && !chkRecipe.Checked)
             {
-                CtrlError messageDialog = new CtrlError(GuiIconIdType.QuestionError, CLASS_CODE, 0, Resources.AccountDetailDataFolderRequiredConfirmMessage);
+                CtrlError messageDialog = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Resources.AccountDetailDataFolderRequiredConfirmMessage);
                 DialogResult result = messageDialog.ShowMessageBox(MessageBoxButtons.OKCancel);
 
                 if (result == DialogResult.OK)

@@ -183,21 +183,21 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             switch ( sPngRet[0] ){
             case -101: // 権限なし
                 {
-					CtrlError   err = new CtrlError(GuiIconIdType.Stop, 1019, 0, string.Format(Resources.PingTestAuthority));
+					CtrlError   err = new CtrlError(GuiIconIdType.Error, 1019, 0, string.Format(Resources.PingTestAuthority));
 					err.ShowMessageBox(MessageBoxButtons.OK);
                     bRet = true;
                 }
                 break;
             case -102:  // ホスト名異常
                 {
-					CtrlError   err = new CtrlError(GuiIconIdType.Stop, 1019, 0, string.Format(Resources.PingTestHostName));
+					CtrlError   err = new CtrlError(GuiIconIdType.Error, 1019, 0, string.Format(Resources.PingTestHostName));
 					err.ShowMessageBox(MessageBoxButtons.OK);
                     bRet = true;
                 }
                 break;
             case -105:  // パラメータ異常
                 {
-					CtrlError   err = new CtrlError(GuiIconIdType.Stop, 1019, 0, string.Format(Resources.PingTestTime));
+					CtrlError   err = new CtrlError(GuiIconIdType.Error, 1019, 0, string.Format(Resources.PingTestTime));
 					err.ShowMessageBox(MessageBoxButtons.OK);
                     bRet = true;
                 }
@@ -217,7 +217,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             CtrlError   error;
 
             if ( this.txtTargetUnit.StringValue == "" ){
-				error = new CtrlError(GuiIconIdType.Stop, 1019, 0, string.Format(Resources.PingTargetName));
+				error = new CtrlError(GuiIconIdType.Error, 1019, 0, string.Format(Resources.PingTargetName));
 				error.ShowMessageBox(MessageBoxButtons.OK);
                 return;		
             }

@@ -1,6 +1,7 @@
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
 using System;
+using GalleRex.HsDataLoggerUnit;
 using System.Windows.Forms;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
@@ -48,7 +49,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
           case UnitControlEnum.Stop:
             {
-              if(comm.ApError.ErrorCode == 0x139)
+              if(comm.ApError.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
               {
                 ce = new CtrlError(GuiIconIdType.Error, 1019, 0,
                                          string.Format("{0}", UmceErrorCode2ErrorMessage(comm.ApError.ErrorCode)));
@@ -65,7 +66,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
           case UnitControlEnum.Start:
             {
-              if (comm.ApError.ErrorCode == 0x139)
+              if (comm.ApError.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
               {
                 ce = new CtrlError(GuiIconIdType.Error, 1019, 0, 
                                    string.Format("{0}",
@@ -84,7 +85,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
           case UnitControlEnum.Update:
             {
-              if (comm.ApError.ErrorCode == 0x139)
+              if (comm.ApError.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
               {
                 ce = new CtrlError(GuiIconIdType.Error, 1019, 0,
                                    string.Format("{0}",
@@ -103,7 +104,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
           case UnitControlEnum.CfStop:
             {
-              if (comm.ApError.ErrorCode == 0x139)
+              if (comm.ApError.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
               {
                 ce = new CtrlError(GuiIconIdType.Error, 1019, 0,
                                    string.Format("{0}",
@@ -121,7 +122,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
           case UnitControlEnum.CfStart:
             {
-              if (comm.ApError.ErrorCode == 0x139)
+              if (comm.ApError.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
               {
                 ce = new CtrlError(GuiIconIdType.Error, 1019, 0,
                                    string.Format("{0}",
@@ -140,7 +141,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
           case UnitControlEnum.CfFormat:
             {
-              if (comm.ApError.ErrorCode == 0x139)
+              if (comm.ApError.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
               {
                 ce = new CtrlError(GuiIconIdType.Error, 1019, 0,
                                    string.Format("{0}",
@@ -159,7 +160,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
           case UnitControlEnum.ClearNowError:
             {
-              if (comm.ApError.ErrorCode == 0x139)
+              if (comm.ApError.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
               {
                 ce = new CtrlError(GuiIconIdType.Error, 1019, 0,
                                    string.Format("{0}",
@@ -178,7 +179,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
           case UnitControlEnum.ClearErrorHistory:
             {
-              if (comm.ApError.ErrorCode == 0x139)
+              if (comm.ApError.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
               {
                 ce = new CtrlError(GuiIconIdType.Error, 1019, 0,
                                    string.Format("{0}",
@@ -197,7 +198,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
           case UnitControlEnum.ClearFTPResendBuffer:
             {
-              if (comm.ApError.ErrorCode == 0x139)
+              if (comm.ApError.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
               {
                 ce = new CtrlError(GuiIconIdType.Error, 1019, 0,
                                    string.Format("{0}",
@@ -216,7 +217,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
           case UnitControlEnum.ClearMailResendBuffer:
             {
-              if (comm.ApError.ErrorCode == 0x139)
+              if (comm.ApError.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
               {
                 ce = new CtrlError(GuiIconIdType.Error, 1019, 0,
                                    string.Format("{0}",

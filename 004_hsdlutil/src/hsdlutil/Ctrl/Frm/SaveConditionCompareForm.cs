@@ -368,7 +368,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			rdoTriggerConditionTypeTime.BoolValue = (simpleConditionData.TriggerConditionType == TriggerConditionType.Time);
 			rdoTriggerConditionTypeUnit.BoolValue = (simpleConditionData.TriggerConditionType == TriggerConditionType.Unit);
 			rdoCompareTypeCompare.BoolValue = (simpleConditionData.ConditionData.CompareType == CompareType.Normal);
-			rdoCompareTypeValueChanged.BoolValue = (simpleConditionData.ConditionData.CompareType == CompareType.Change);
+			rdoCompareTypeValueChanged.BoolValue = (simpleConditionData.ConditionData.CompareType == CompareType.ValueChanged);
 			grdDeviceData.SetValue(1, 0, simpleConditionData.ConditionData.IDeviceDataIndex);
 			grdDeviceData.SetValue(1, 2, simpleConditionData.ConditionData.CompareConditionType);
 			grdDeviceData.SetValue(1, 3, simpleConditionData.ConditionData.CompareTargetType);
@@ -443,7 +443,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						}
 						if (rdoCompareTypeValueChanged.BoolValue)
 						{
-							simpleConditionData.ConditionData.CompareType = CompareType.Change;
+							simpleConditionData.ConditionData.CompareType = CompareType.ValueChanged;
 						}
 						simpleConditionData.ConditionData.IDeviceDataIndex = (int)grdDeviceData.GetValue(1, 0);
 						simpleConditionData.ConditionData.CompareConditionType = (CompareConditionType)grdDeviceData.GetValue(1, 2);
@@ -526,38 +526,38 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				{
 					if (grdDeviceData[1, 0] == null || (int)grdDeviceData[1, 0] == -1 || (int)grdDeviceData[1, 0] == int.MaxValue)
 					{
-						string strItemDisplayName = $"{grdDeviceData.ItemName}[{global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.DeviceDataGridColDeviceDataIndexText}]";
+						string strItemDisplayName = $"{grdDeviceData.ItemName}[{Properties.Resources.DeviceDataGridColDeviceDataIndexText}]";
 						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName));
 					}
 					if (grdDeviceData[1, 2] == null || (CompareConditionType)grdDeviceData[1, 2] == CompareConditionType.None)
 					{
-						string strItemDisplayName2 = $"{grdDeviceData.ItemName}[{global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.DeviceDataGridColCompareConditionTypeText}]";
+						string strItemDisplayName2 = $"{grdDeviceData.ItemName}[{Properties.Resources.DeviceDataGridColCompareConditionTypeText}]";
 						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName2));
 					}
 					if (grdDeviceData[1, 3] == null || (CompareTargetType)grdDeviceData[1, 3] == CompareTargetType.None)
 					{
-						string strItemDisplayName3 = $"{grdDeviceData.ItemName}[{global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.DeviceDataGridColCompareTargetTypeText}]";
+						string strItemDisplayName3 = $"{grdDeviceData.ItemName}[{Properties.Resources.DeviceDataGridColCompareTargetTypeText}]";
 						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName3));
 					}
 					if (grdDeviceData.Cols[4].Visible && (grdDeviceData[1, 4] == null || (int)grdDeviceData[1, 4] == -1 || (int)grdDeviceData[1, 4] == int.MaxValue))
 					{
-						string strItemDisplayName4 = $"{grdDeviceData.ItemName}[{global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.DeviceDataGridColDeviceDataTargetIndexText}]";
+						string strItemDisplayName4 = $"{grdDeviceData.ItemName}[{Properties.Resources.DeviceDataGridColDeviceDataTargetIndexText}]";
 						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName4));
 					}
 					if (grdDeviceData.Cols[6].Visible && (grdDeviceData[1, 6] == null || (BitValueType)grdDeviceData[1, 6] == BitValueType.None))
 					{
-						string strItemDisplayName5 = $"{grdDeviceData.ItemName}[{global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.DeviceDataGridColDeviceDataTargetIndexText}]";
+						string strItemDisplayName5 = $"{grdDeviceData.ItemName}[{Properties.Resources.DeviceDataGridColDeviceDataTargetIndexText}]";
 						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName5));
 					}
 					if (grdDeviceData.Cols[7].Visible && string.IsNullOrEmpty((string)grdDeviceData[1, 7]))
 					{
-						string strItemDisplayName6 = $"{grdDeviceData.ItemName}[{global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.DeviceDataGridColDeviceDataTargetIndexText}]";
+						string strItemDisplayName6 = $"{grdDeviceData.ItemName}[{Properties.Resources.DeviceDataGridColDeviceDataTargetIndexText}]";
 						list.Add(new DataRequiredError(768, 0, strItemDisplayName6));
 					}
 				}
 				if (grdValueChanged.Enabled && (grdValueChanged[1, 0] == null || (int)grdValueChanged[1, 0] == -1 || (int)grdValueChanged[1, 0] == int.MaxValue))
 				{
-					string strItemDisplayName7 = $"{grdValueChanged.ItemName}[{global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.ValueChangedGridColDeviceDataIndexText}]";
+					string strItemDisplayName7 = $"{grdValueChanged.ItemName}[{Properties.Resources.ValueChangedGridColDeviceDataIndexText}]";
 					list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName7));
 				}
 				if (txtConstantInterval.Enabled && string.IsNullOrEmpty(txtConstantInterval.Text))
@@ -576,27 +576,27 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				{
 					if (grdTimeSpecify[1, 0] == null || (MonthType)grdTimeSpecify[1, 0] == MonthType.None)
 					{
-						string strItemDisplayName8 = $"{grdTimeSpecify.ItemName}[{global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.TimeSpecifyGridColMonthTypeText}]";
+						string strItemDisplayName8 = $"{grdTimeSpecify.ItemName}[{Properties.Resources.TimeSpecifyGridColMonthTypeText}]";
 						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName8));
 					}
 					if (grdTimeSpecify[1, 1] == null || (DayType)grdTimeSpecify[1, 1] == DayType.None)
 					{
-						string strItemDisplayName9 = $"{grdTimeSpecify.ItemName}[{global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.TimeSpecifyGridColDayTypeText}]";
+						string strItemDisplayName9 = $"{grdTimeSpecify.ItemName}[{Properties.Resources.TimeSpecifyGridColDayTypeText}]";
 						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName9));
 					}
 					if (grdTimeSpecify[1, 2] == null || (HourType)grdTimeSpecify[1, 2] == HourType.None)
 					{
-						string strItemDisplayName10 = $"{grdTimeSpecify.ItemName}[{global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.TimeSpecifyGridColHourTypeText}]";
+						string strItemDisplayName10 = $"{grdTimeSpecify.ItemName}[{Properties.Resources.TimeSpecifyGridColHourTypeText}]";
 						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName10));
 					}
 					if (grdTimeSpecify[1, 3] == null || (MinuteType)grdTimeSpecify[1, 3] == MinuteType.None)
 					{
-						string strItemDisplayName11 = $"{grdTimeSpecify.ItemName}[{global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.TimeSpecifyGridColMinuteTypeText}]";
+						string strItemDisplayName11 = $"{grdTimeSpecify.ItemName}[{Properties.Resources.TimeSpecifyGridColMinuteTypeText}]";
 						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName11));
 					}
 					if (grdTimeSpecify[1, 4] == null || (SecondType)grdTimeSpecify[1, 4] == SecondType.None)
 					{
-						string strItemDisplayName12 = $"{grdTimeSpecify.ItemName}[{global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.TimeSpecifyGridColSecondTypeText}]";
+						string strItemDisplayName12 = $"{grdTimeSpecify.ItemName}[{Properties.Resources.TimeSpecifyGridColSecondTypeText}]";
 						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName12));
 					}
 				}
@@ -925,7 +925,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					DataManager instance = DataManager.GetInstance();
 					DeviceData[] deviceDataArray = DataManager.GetDeviceDataArray(_settingType, _settingIndex);
 					DeviceData deviceData = deviceDataArray[num];
-					if (DataManager.GetDeviceType(deviceData.StrDeviceStart) == DeviceType.X)
+					if (DataManager.GetDeviceType(deviceData.StrDeviceStart) == DeviceType.Bit)
 					{
 						flag = true;
 					}

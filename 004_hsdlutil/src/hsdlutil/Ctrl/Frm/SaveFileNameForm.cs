@@ -180,7 +180,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             {
                 if (isChanged)
                 {
-                    CtrlError ctrlError = new CtrlError(GuiIconIdType.Confirm, CLASS_CODE, 0,
+                    CtrlError ctrlError = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0,
                                                         Resources.DialogCancelConfirmMessage);
 
                     if (DialogResult.OK != ctrlError.ShowMessageBox())

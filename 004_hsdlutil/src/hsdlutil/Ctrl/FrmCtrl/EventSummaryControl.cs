@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
@@ -184,7 +183,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                 if (result.ErrorList[0] as DeviceContinuousSettingCountError != null)
                 {
                     string message = Properties.Resources.DeviceContinuousSettingCountErrorPasteSettingMessage;
-                    CtrlError error = new CtrlError(GuiIconIdType.AlertOk, CLASS_CODE, 0, message);
+                    CtrlError error = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, message);
                     error.ShowMessageBox();
                 }
                 else
@@ -269,7 +268,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 
             // 「削除してもよろしいですか？」
             string message = Resources.DeleteConfirmMessage;
-            CtrlError confirm = new CtrlError(GuiIconIdType.QuestionYesNo, CLASS_CODE, 0, message);
+            CtrlError confirm = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, message);
             DialogResult confirmResult = confirm.ShowMessageBox();
             if (confirmResult != DialogResult.OK)
             {

@@ -140,7 +140,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                 if (ret.ErrorList[0] is Data.Error.DeviceContinuousSettingCountError)
                 {
                     string msg = Resources.DeviceContinuousSettingCountErrorPasteSettingMessage;
-                    CtrlError err = new CtrlError((GuiIconIdType)Icon.Error, CLASS_CODE, 0, msg);
+                    CtrlError err = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
                     err.ShowMessageBox();
                     return false;
                 }
@@ -219,7 +219,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                 return;
             }
 
-            CtrlError ret = new CtrlError((GuiIconIdType)Icon.Question, CLASS_CODE, 0, Resources.DeleteConfirmMessage);
+            CtrlError ret = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Resources.DeleteConfirmMessage);
             DialogResult res = ret.ShowMessageBox();
             if (res != DialogResult.OK)
             {

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Dlg;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;

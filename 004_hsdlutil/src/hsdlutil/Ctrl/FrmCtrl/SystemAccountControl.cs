@@ -10,7 +10,6 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Data.Error;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Dlg;
 using GalleRex.QD81DL96.HSDLUtilBase;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl {

@@ -220,27 +220,27 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 			string deviceDataName = monitoringData.DeviceData.StrDeviceStart;
 
 			SortedList<BitValueType, string> dicBitValueTypeText = new SortedList<BitValueType, string>();
-			dicBitValueTypeText.Add(BitValueType.NONE, Properties.Resources.BitValueTypeNoneText);
-			dicBitValueTypeText.Add(BitValueType.ON, Properties.Resources.BitValueTypeOnText);
-			dicBitValueTypeText.Add(BitValueType.OFF, Properties.Resources.BitValueTypeOffText);
+			dicBitValueTypeText.Add(BitValueType.None, Properties.Resources.BitValueTypeNoneText);
+			dicBitValueTypeText.Add(BitValueType.On, Properties.Resources.BitValueTypeOnText);
+			dicBitValueTypeText.Add(BitValueType.Off, Properties.Resources.BitValueTypeOffText);
 
 			// 条件式と比較条件の名称
 			SortedList<CompareConditionType, string> dicCompareConditionText = new SortedList<CompareConditionType, string>();
-			dicCompareConditionText.Add(CompareConditionType.EQUAL_TO, Properties.Resources.CompareConditionTypeEqualText);
-			dicCompareConditionText.Add(CompareConditionType.NOT_EQUAL_TO, Properties.Resources.CompareConditionTypeNotEqualText);
-			dicCompareConditionText.Add(CompareConditionType.GREATER_THAN_OR_EQUAL_TO, Properties.Resources.CompareConditionTypeGreaterThanOrEqualText);
-			dicCompareConditionText.Add(CompareConditionType.GREATER_THAN, Properties.Resources.CompareConditionTypeGreaterThanText);
-			dicCompareConditionText.Add(CompareConditionType.LESS_THAN_OR_EQUAL_TO, Properties.Resources.CompareConditionTypeLessThanOrEqualText);
-			dicCompareConditionText.Add(CompareConditionType.LESS_THAN, Properties.Resources.CompareConditionTypeLessThanText);
-			dicCompareConditionText.Add(CompareConditionType.VALUE_CHANGED, Properties.Resources.CompareConditionTypeValueChangedText);
+			dicCompareConditionText.Add(CompareConditionType.Equal, Properties.Resources.CompareConditionTypeEqualText);
+			dicCompareConditionText.Add(CompareConditionType.NotEqual, Properties.Resources.CompareConditionTypeNotEqualText);
+			dicCompareConditionText.Add(CompareConditionType.GreaterThanOrEqual, Properties.Resources.CompareConditionTypeGreaterThanOrEqualText);
+			dicCompareConditionText.Add(CompareConditionType.GreaterThan, Properties.Resources.CompareConditionTypeGreaterThanText);
+			dicCompareConditionText.Add(CompareConditionType.LessThanOrEqual, Properties.Resources.CompareConditionTypeLessThanOrEqualText);
+			dicCompareConditionText.Add(CompareConditionType.LessThan, Properties.Resources.CompareConditionTypeLessThanText);
+			dicCompareConditionText.Add(CompareConditionType.ValueChanged, Properties.Resources.CompareConditionTypeValueChangedText);
 
-			ExDeviceInfo exDeivceInfo = DataManager.GetExDeviceInfo(deviceDataName, ExEventDeviceType.CONDITION_DEVICE);
-			if(exDeivceInfo.DeviceType == DeviceType.BIT_DEV){
+			ExDeviceInfo exDeivceInfo = DataManager.GetExDeviceInfo(deviceDataName, ExEventDeviceType.Monitoring);
+			if(exDeivceInfo.DeviceType == DeviceType.Bit){
 				// ビットデバイス
 
 				switch(monitoringData.CompareConditionType){
-					case CompareConditionType.EQUAL_TO:
-					case CompareConditionType.NOT_EQUAL_TO:
+					case CompareConditionType.Equal:
+					case CompareConditionType.NotEqual:
 						// 一致を読み出す場合
 						return (String.Format("{0}{1}{2}", deviceDataName, dicCompareConditionText[monitoringData.CompareConditionType], dicBitValueTypeText[monitoringData.BitValueType]));
 				}
@@ -248,14 +248,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 			} else {
 				//ワードデバイス
 				switch(monitoringData.CompareConditionType){
-					case CompareConditionType.EQUAL_TO:
-					case CompareConditionType.NOT_EQUAL_TO:
-					case CompareConditionType.GREATER_THAN_OR_EQUAL_TO:
-					case CompareConditionType.GREATER_THAN:
-					case CompareConditionType.LESS_THAN_OR_EQUAL_TO:
-					case CompareConditionType.LESS_THAN:
+					case CompareConditionType.Equal:
+					case CompareConditionType.NotEqual:
+					case CompareConditionType.GreaterThanOrEqual:
+					case CompareConditionType.GreaterThan:
+					case CompareConditionType.LessThanOrEqual:
+					case CompareConditionType.LessThan:
 						return (String.Format("{0}{1}{2}", deviceDataName, dicCompareConditionText[monitoringData.CompareConditionType], monitoringData.WordValue));
-					case CompareConditionType.VALUE_CHANGED:
+					case CompareConditionType.ValueChanged:
 						return (String.Format("{0}({1})", deviceDataName, dicCompareConditionText[monitoringData.CompareConditionType]));
 				}
 			}

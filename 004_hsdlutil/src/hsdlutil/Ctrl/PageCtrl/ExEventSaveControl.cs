@@ -66,9 +66,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl {
             txtFileCount.IntValue = eventSaveData.IFileCount;
 
             rdoFileExcessTypeOverwrite.BoolValue
-                = (eventSaveData.FileExcessType == FileExcessType.PermitOverWrite);
+                = (eventSaveData.FileExcessType == FileExcessType.Overwrite);
             rdoFileExcessTypeStop.BoolValue
-                = (eventSaveData.FileExcessType == FileExcessType.StopSave);
+                = (eventSaveData.FileExcessType == FileExcessType.Stop);
 
             // コントロールを再表示
             RedrawControls(null);
@@ -119,10 +119,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl {
 
             // ラジオボタンから対象のデータを処理する
             if (rdoFileExcessTypeOverwrite.BoolValue) {
-                eventSaveData.FileExcessType = FileExcessType.PermitOverWrite;
+                eventSaveData.FileExcessType = FileExcessType.Overwrite;
             }
             if (rdoFileExcessTypeStop.BoolValue) {
-                eventSaveData.FileExcessType = FileExcessType.StopSave;
+                eventSaveData.FileExcessType = FileExcessType.Stop;
             }
 
             // 変更する値を以下にコピーする

@@ -368,7 +368,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
         /// <summary>
         /// 記録形式のバックアップ
         /// </summary>
-        private LoggingIntervalType loggingIntervalTypeBk = LoggingIntervalType.NORMAL;
+        private LoggingIntervalType loggingIntervalTypeBk = LoggingIntervalType.Normal;
 
         /// <summary>
         /// コンストラクタ
@@ -389,36 +389,36 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             //TimeValueDataのマッピングを生成
             SortedList<int, string> timeValueDataMap = new SortedList<int, string>();
-            timeValueDataMap.Add((int)TimeValueType.NONE, Resources.TimeValueTypeNoneText);
-            timeValueDataMap.Add((int)TimeValueType.VALUE_01, Resources.TimeValueTypeValue01Text);
-            timeValueDataMap.Add((int)TimeValueType.VALUE_02, Resources.TimeValueTypeValue02Text);
-            timeValueDataMap.Add((int)TimeValueType.VALUE_03, Resources.TimeValueTypeValue03Text);
-            timeValueDataMap.Add((int)TimeValueType.VALUE_04, Resources.TimeValueTypeValue04Text);
-            timeValueDataMap.Add((int)TimeValueType.VALUE_05, Resources.TimeValueTypeValue05Text);
-            timeValueDataMap.Add((int)TimeValueType.VALUE_06, Resources.TimeValueTypeValue06Text);
-            timeValueDataMap.Add((int)TimeValueType.VALUE_08, Resources.TimeValueTypeValue08Text);
-            timeValueDataMap.Add((int)TimeValueType.VALUE_10, Resources.TimeValueTypeValue10Text);
-            timeValueDataMap.Add((int)TimeValueType.VALUE_12, Resources.TimeValueTypeValue12Text);
-            timeValueDataMap.Add((int)TimeValueType.VALUE_15, Resources.TimeValueTypeValue15Text);
-            timeValueDataMap.Add((int)TimeValueType.VALUE_20, Resources.TimeValueTypeValue20Text);
-            timeValueDataMap.Add((int)TimeValueType.VALUE_24, Resources.TimeValueTypeValue24Text);
-            timeValueDataMap.Add((int)TimeValueType.VALUE_30, Resources.TimeValueTypeValue30Text);
-            timeValueDataMap.Add((int)TimeValueType.VALUE_60, Resources.TimeValueTypeValue60Text);
+            timeValueDataMap.Add((int)TimeValueType.None, Resources.TimeValueTypeNoneText);
+            timeValueDataMap.Add((int)TimeValueType.Value01, Resources.TimeValueTypeValue01Text);
+            timeValueDataMap.Add((int)TimeValueType.Value02, Resources.TimeValueTypeValue02Text);
+            timeValueDataMap.Add((int)TimeValueType.Value03, Resources.TimeValueTypeValue03Text);
+            timeValueDataMap.Add((int)TimeValueType.Value04, Resources.TimeValueTypeValue04Text);
+            timeValueDataMap.Add((int)TimeValueType.Value05, Resources.TimeValueTypeValue05Text);
+            timeValueDataMap.Add((int)TimeValueType.Value06, Resources.TimeValueTypeValue06Text);
+            timeValueDataMap.Add((int)TimeValueType.Value08, Resources.TimeValueTypeValue08Text);
+            timeValueDataMap.Add((int)TimeValueType.Value10, Resources.TimeValueTypeValue10Text);
+            timeValueDataMap.Add((int)TimeValueType.Value12, Resources.TimeValueTypeValue12Text);
+            timeValueDataMap.Add((int)TimeValueType.Value15, Resources.TimeValueTypeValue15Text);
+            timeValueDataMap.Add((int)TimeValueType.Value20, Resources.TimeValueTypeValue20Text);
+            timeValueDataMap.Add((int)TimeValueType.Value24, Resources.TimeValueTypeValue24Text);
+            timeValueDataMap.Add((int)TimeValueType.Value30, Resources.TimeValueTypeValue30Text);
+            timeValueDataMap.Add((int)TimeValueType.Value60, Resources.TimeValueTypeValue60Text);
 
             this.cmbIntervalTime.DataMap = timeValueDataMap;
-            this.cmbIntervalTime.IntValue = (int)TimeValueType.NONE;
+            this.cmbIntervalTime.IntValue = (int)TimeValueType.None;
 
             //==========
 
             //TimeUnitDataのマッピングを生成
             SortedList<int, string> timeUnitDataMap = new SortedList<int, string>();
-            timeUnitDataMap.Add((int)TimeUnitType.NONE, Resources.TimeUnitTypeNoneText);
-            timeUnitDataMap.Add((int)TimeUnitType.HOUR, Resources.TimeUnitTypeHourText);
-            timeUnitDataMap.Add((int)TimeUnitType.MINUTE, Resources.TimeUnitTypeMinuteText);
-            timeUnitDataMap.Add((int)TimeUnitType.SECOND, Resources.TimeUnitTypeSecondText);
+            timeUnitDataMap.Add((int)TimeUnitType.None, Resources.TimeUnitTypeNoneText);
+            timeUnitDataMap.Add((int)TimeUnitType.Hour, Resources.TimeUnitTypeHourText);
+            timeUnitDataMap.Add((int)TimeUnitType.Minute, Resources.TimeUnitTypeMinuteText);
+            timeUnitDataMap.Add((int)TimeUnitType.Second, Resources.TimeUnitTypeSecondText);
 
             this.cmbIntervalTimeUnit.DataMap = timeUnitDataMap;
-            this.cmbIntervalTimeUnit.IntValue = (int)TimeUnitType.NONE;
+            this.cmbIntervalTimeUnit.IntValue = (int)TimeUnitType.None;
         }
 
         /// <summary>
@@ -450,10 +450,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             //画面に展開
             //ラジオボタン
-            this.rdoLoggingIntervalTypeHighSpeed.BoolValue = loggingIntervalData.LoggingIntervalType == LoggingIntervalType.HIGH_SPEED;
-            this.rdoLoggingIntervalTypeNormal.BoolValue = loggingIntervalData.LoggingIntervalType == LoggingIntervalType.NORMAL;
-            this.rdoLoggingUnitTypeScan.BoolValue = loggingIntervalData.LoggingUnitType == LoggingUnitType.SCAN;
-            this.rdoLoggingUnitTypeMilliSecond.BoolValue = loggingIntervalData.LoggingUnitType == LoggingUnitType.MILLI_SECOND;
+            this.rdoLoggingIntervalTypeHighSpeed.BoolValue = loggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed;
+            this.rdoLoggingIntervalTypeNormal.BoolValue = loggingIntervalData.LoggingIntervalType == LoggingIntervalType.Normal;
+            this.rdoLoggingUnitTypeScan.BoolValue = loggingIntervalData.LoggingUnitType == LoggingUnitType.Scan;
+            this.rdoLoggingUnitTypeMilliSecond.BoolValue = loggingIntervalData.LoggingUnitType == LoggingUnitType.MilliSecond;
 
             //テキストボックス
             this.txtMilliSecond.IntValue = loggingIntervalData.IMilliSecond;
@@ -465,8 +465,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             this.txtSecond.IntValue = loggingIntervalData.ISecond;
 
             //ラジオボタン
-            this.rdoLoggingGeneralUnitTypeSecond.BoolValue = loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.SECOND;
-            this.rdoLoggingGeneralUnitTypeInterval.BoolValue = loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.INTERVAL;
+            this.rdoLoggingGeneralUnitTypeSecond.BoolValue = loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Second;
+            this.rdoLoggingGeneralUnitTypeInterval.BoolValue = loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Interval;
 
             //コンボボックス
             this.cmbIntervalTime.IntValue = loggingIntervalData.IIntervalTime;
@@ -516,19 +516,19 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             //ラジオボタン
             if (this.rdoLoggingIntervalTypeHighSpeed.BoolValue)
             {
-                loggingIntervalData.LoggingIntervalType = LoggingIntervalType.HIGH_SPEED;
+                loggingIntervalData.LoggingIntervalType = LoggingIntervalType.HighSpeed;
             }
             if (this.rdoLoggingIntervalTypeNormal.BoolValue)
             {
-                loggingIntervalData.LoggingIntervalType = LoggingIntervalType.NORMAL;
+                loggingIntervalData.LoggingIntervalType = LoggingIntervalType.Normal;
             }
             if (this.rdoLoggingUnitTypeScan.BoolValue)
             {
-                loggingIntervalData.LoggingUnitType = LoggingUnitType.SCAN;
+                loggingIntervalData.LoggingUnitType = LoggingUnitType.Scan;
             }
             if (this.rdoLoggingUnitTypeMilliSecond.BoolValue)
             {
-                loggingIntervalData.LoggingUnitType = LoggingUnitType.MILLI_SECOND;
+                loggingIntervalData.LoggingUnitType = LoggingUnitType.MilliSecond;
             }
 
             //テキストボックス
@@ -543,11 +543,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             //ラジオボタン
             if (this.rdoLoggingGeneralUnitTypeSecond.BoolValue)
             {
-                loggingIntervalData.LoggingGeneralUnitType = LoggingGeneralUnitType.SECOND;
+                loggingIntervalData.LoggingGeneralUnitType = LoggingGeneralUnitType.Second;
             }
             if (this.rdoLoggingGeneralUnitTypeInterval.BoolValue)
             {
-                loggingIntervalData.LoggingGeneralUnitType = LoggingGeneralUnitType.INTERVAL;
+                loggingIntervalData.LoggingGeneralUnitType = LoggingGeneralUnitType.Interval;
             }
 
             //コンボボックス
@@ -728,15 +728,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             DataManager dataManager = DataManager.GetInstance();
 
-            if (dataManager.SettingData.LoggingSettingDataArray[this._settingControl.SettingIndex].LoggingTypeData.LoggingType == LoggingType.CONTINUOUS)
+            if (dataManager.SettingData.LoggingSettingDataArray[this._settingControl.SettingIndex].LoggingTypeData.LoggingType == LoggingType.Always)
             {
                 LoggingIntervalData loggingIntervalData = dataManager.SettingData.LoggingSettingDataArray[this._settingControl.SettingIndex].LoggingIntervalData;
 
-                if ((loggingIntervalData.LoggingIntervalType == LoggingIntervalType.HIGH_SPEED) &&
-                    (loggingIntervalData.LoggingUnitType == LoggingUnitType.MILLI_SECOND) &&
+                if ((loggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed) &&
+                    (loggingIntervalData.LoggingUnitType == LoggingUnitType.MilliSecond) &&
                     (loggingIntervalData.IMilliSecond < 3))
                 {
-                    ctrlError = new CtrlError(GuiIconIdType.WARNING, CLASS_CODE, 0, Resources.LoggingIntervalDataMilliSecondErrorMessage);
+                    ctrlError = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Resources.LoggingIntervalDataMilliSecondErrorMessage);
                     ctrlError.ShowMessageBox();
 
                     //==========
@@ -752,8 +752,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             LoggingIntervalData loggingIntervalData2 = dataManager.SettingData.LoggingSettingDataArray[this._settingControl.SettingIndex].LoggingIntervalData;
 
-            if ((loggingIntervalData2.LoggingIntervalType == LoggingIntervalType.NORMAL) &&
-                (loggingIntervalData2.LoggingGeneralUnitType == LoggingGeneralUnitType.INTERVAL))
+            if ((loggingIntervalData2.LoggingIntervalType == LoggingIntervalType.Normal) &&
+                (loggingIntervalData2.LoggingGeneralUnitType == LoggingGeneralUnitType.Interval))
             {
                 int intervalTime = loggingIntervalData2.IIntervalTime;
                 TimeUnitType intervalTimeUnitType = loggingIntervalData2.IntervalTimeUnitType;
@@ -855,7 +855,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     StringBuilder message = new StringBuilder();
 
                     if ((this.rdoLoggingIntervalTypeHighSpeed.Checked == true) &&
-                        (this.loggingIntervalTypeBk == LoggingIntervalType.NORMAL))
+                        (this.loggingIntervalTypeBk == LoggingIntervalType.Normal))
                     {
                         //#Bug34187　対応 修正開始
 
@@ -953,10 +953,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
                                 switch (dataManager.SettingData.LoggingSettingDataArray[itemNo].LoggingTriggerData.CombinationType)
                                 {
-                                    case CombinationType.OR:
+                                    case CombinationType.Or:
                                         message.Append(Resources.InitilizeLoggingTriggerConditionCompareOrHighSpeedMessage);
                                         break;
-                                    case CombinationType.AND:
+                                    case CombinationType.And:
                                     default:
                                         message.Append(Resources.InitilizeLoggingTriggerConditionCompareAndHighSpeedMessage);
                                         break;
@@ -971,7 +971,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                             LoggingControl loggingControl = (LoggingControl)this._settingControl;
 
                             //記録トリガフィルタ設定の場合
-                            if (dataManager.SettingData.LoggingSettingDataArray[itemNo].LoggingTypeData.LoggingType == LoggingType.TRIGGER)
+                            if (dataManager.SettingData.LoggingSettingDataArray[itemNo].LoggingTypeData.LoggingType == LoggingType.Trigger)
                             {
                                 //記録トリガ条件設定のタブが含まれる場合
                                 if (this._settingControl.ListTabs.Contains(loggingControl.TabPageLoggingTrigger))
@@ -1024,7 +1024,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                                 {
                                     switch (loggingSaveData.CombinationType)
                                     {
-                                        case CombinationType.OR:
+                                        case CombinationType.Or:
                                             message.Append(Resources.InitilizeLoggingSaveConditionCompareOrHighSpeedMessage);
                                             break;
                                         default:
@@ -1044,7 +1044,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                             string errorMessage = string.Format(Resources.InitilizeConfirmMessageFormat, message.ToString());
 
                             //ダイアログを表示
-                            CtrlError ctrlError = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, errorMessage);
+                            CtrlError ctrlError = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, errorMessage);
 
                             DialogResult result = ctrlError.ShowMessageBox();
 
@@ -1073,7 +1073,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
                         //==========
 
-                        this.loggingIntervalTypeBk = LoggingIntervalType.HIGH_SPEED;
+                        this.loggingIntervalTypeBk = LoggingIntervalType.HighSpeed;
                     }
                 }
 
@@ -1083,7 +1083,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     StringBuilder message = new StringBuilder();
 
                     if ((this.rdoLoggingIntervalTypeNormal.Checked == true) &&
-                        (this.loggingIntervalTypeBk == LoggingIntervalType.HIGH_SPEED))
+                        (this.loggingIntervalTypeBk == LoggingIntervalType.HighSpeed))
                     {
                         //csv日付タイトルまたはCSV日付書式を操作したかどうか
                         if ((loggingCsvData.BDateOutput == false) || (loggingCsvData.BDateFormat == false))
@@ -1108,7 +1108,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
                         //==========
 
-                        this.loggingIntervalTypeBk = LoggingIntervalType.NORMAL;
+                        this.loggingIntervalTypeBk = LoggingIntervalType.Normal;
                     }
                 }
 
@@ -1282,19 +1282,19 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     //ラジオボタン
                     if (this.rdoLoggingIntervalTypeHighSpeed.BoolValue)
                     {
-                        loggingIntervalData.LoggingIntervalType = LoggingIntervalType.HIGH_SPEED;
+                        loggingIntervalData.LoggingIntervalType = LoggingIntervalType.HighSpeed;
                     }
                     if (this.rdoLoggingIntervalTypeNormal.BoolValue)
                     {
-                        loggingIntervalData.LoggingIntervalType = LoggingIntervalType.NORMAL;
+                        loggingIntervalData.LoggingIntervalType = LoggingIntervalType.Normal;
                     }
                     if (this.rdoLoggingUnitTypeScan.BoolValue)
                     {
-                        loggingIntervalData.LoggingUnitType = LoggingUnitType.SCAN;
+                        loggingIntervalData.LoggingUnitType = LoggingUnitType.Scan;
                     }
                     if (this.rdoLoggingUnitTypeMilliSecond.BoolValue)
                     {
-                        loggingIntervalData.LoggingUnitType = LoggingUnitType.MILLI_SECOND;
+                        loggingIntervalData.LoggingUnitType = LoggingUnitType.MilliSecond;
                     }
 
                     //チェックボックス

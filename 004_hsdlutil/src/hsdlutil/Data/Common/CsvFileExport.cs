@@ -184,10 +184,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             line[0] = "IPADTYPE";
             switch (network.IpAddressType)
             {
-                case IpAddressType.Automatic:
+                case IpAddressType.Auto:
                     line[1] = "AUTO";
                     break;
-                case IpAddressType.Manual:
+                case IpAddressType.Specify:
                     line[1] = "SPECIFY";
                     break;
                 default:
@@ -199,11 +199,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             vals.Add(line);
 
             //--- [２]---IPアドレス（手動のとき）---
-            if (network.IpAddressType == IpAddressType.Manual)
+            if (network.IpAddressType == IpAddressType.Specify)
             {
                 line = new string[COL_COUNT];
                 line[0] = "IPADADRS";
-                if (network.IpAddressType == IpAddressType.Manual)
+                if (network.IpAddressType == IpAddressType.Specify)
                 {
                     string strIP = TrimIpAddress(network.IpAddress.StrIpAddress);
                     line[1] = strIP;
@@ -217,7 +217,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 //--- [２-１]---サブネットマスク---
                 line = new string[COL_COUNT];
                 line[0] = "IPADSUBNET";
-                if (network.IpAddressType == IpAddressType.Manual)
+                if (network.IpAddressType == IpAddressType.Specify)
                 {
                     string strIP = TrimIpAddress(network.SubnetMask.StrIpAddress);
                     line[1] = strIP;
@@ -231,7 +231,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 //--- [２-２]---デフォルトゲートウエイ---
                 line = new string[COL_COUNT];
                 line[0] = "IPADGATEWAY";
-                if (network.IpAddressType == IpAddressType.Manual)
+                if (network.IpAddressType == IpAddressType.Specify)
                 {
                     string strIP = TrimIpAddress(network.DefaultGateway.StrIpAddress);
                     line[1] = strIP;
@@ -248,10 +248,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             line[0] = "DNSSTYPE";
             switch (network.DnsServerType)
             {
-                case DnsServerType.Automatic:
+                case DnsServerType.Auto:
                     line[1] = "AUTO";
                     break;
-                case DnsServerType.Manual:
+                case DnsServerType.Specify:
                     line[1] = "SPECIFY";
                     break;
                 default:
@@ -263,11 +263,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             vals.Add(line);
 
             //--- [３-１]---使用するサーバのアドレス（プライマリ）---
-            if (network.DnsServerType == DnsServerType.Manual)
+            if (network.DnsServerType == DnsServerType.Specify)
             {
                 line = new string[COL_COUNT];
                 line[0] = "DNSSPRI";
-                if (network.DnsServerType == DnsServerType.Manual)
+                if (network.DnsServerType == DnsServerType.Specify)
                 {
                     string strIP = TrimIpAddress(network.PrimaryServer.StrIpAddress);
                     line[1] = strIP;
@@ -281,7 +281,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 //--- [３-２]---使用するサーバのアドレス（セカンダリ）---
                 line = new string[COL_COUNT];
                 line[0] = "DNSSSEC";
-                if (network.DnsServerType == DnsServerType.Manual)
+                if (network.DnsServerType == DnsServerType.Specify)
                 {
                     string strIP = TrimIpAddress(network.SecondaryServer.StrIpAddress);
                     line[1] = strIP;

@@ -88,8 +88,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             }
 
             //収集間隔区分が間隔指定モードの場合
-            if (source.CollectionIntervalType == CollectionIntervalType.IntervalSpecification
-                && target.CollectionIntervalType == CollectionIntervalType.IntervalSpecification)
+            if (source.CollectionIntervalType == CollectionIntervalType.Normal
+                && target.CollectionIntervalType == CollectionIntervalType.Normal)
             {
                 //収集単位区分
                 if (source.CollectionUnitType != target.CollectionUnitType)
@@ -99,8 +99,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                 }
 
                 //収集単位区分が間隔指定（ミリ秒指定）の場合
-                if (source.CollectionUnitType == CollectionUnitType.IntervalSpecificationMSec
-                    && target.CollectionUnitType == CollectionUnitType.IntervalSpecificationMSec)
+                if (source.CollectionUnitType == CollectionUnitType.MilliSecond
+                    && target.CollectionUnitType == CollectionUnitType.MilliSecond)
                 {
                     //間隔ミリ秒
                     if (source.IMilliSecond != target.IMilliSecond)
@@ -130,8 +130,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                 else
                 {
                     //収集一般単位区分が日時(秒)指定の場合
-                    if (source.CollectionGeneralUnitType == CollectionGeneralUnitType.TimingSecondSpecification
-                        && target.CollectionGeneralUnitType == CollectionGeneralUnitType.TimingSecondSpecification)
+                    if (source.CollectionGeneralUnitType == CollectionGeneralUnitType.Second
+                        && target.CollectionGeneralUnitType == CollectionGeneralUnitType.Second)
                     {
                         //秒
                         if (source.ISecond != target.ISecond)
@@ -142,8 +142,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                         }
                     }
                     //収集一般単位区分が時間指定の場合
-                    if (source.CollectionGeneralUnitType == CollectionGeneralUnitType.IntervalTimesSpecification
-                        && target.CollectionGeneralUnitType == CollectionGeneralUnitType.IntervalTimesSpecification)
+                    if (source.CollectionGeneralUnitType == CollectionGeneralUnitType.Interval
+                        && target.CollectionGeneralUnitType == CollectionGeneralUnitType.Interval)
                     {
                         //間隔時間
                         //間隔時間単位区分
@@ -398,8 +398,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                     compareErrorItemList.Add(new CompareErrorItem(parentSettingName2 + Properties.Resources.PartString + Properties.Resources.CompareText_ReportTriggerComplex));
                 }
                 //複条件区分が条件式モードの場合
-                if (source.ComplexType == ComplexType.ConditionalExpression
-                    && target.ComplexType == ComplexType.ConditionalExpression)
+                if (source.ComplexType == ComplexType.Compare
+                    && target.ComplexType == ComplexType.Compare)
                 {
                     //組み合わせ演算子
                     if (source.CombinationType != target.CombinationType)
@@ -409,7 +409,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                     else
                     {
                         string ConditionTypeName = "";
-                        if (source.CombinationType == CombinationType.AndOperation)
+                        if (source.CombinationType == CombinationType.And)
                         {
                             ConditionTypeName = Properties.Resources.CompareText_ConditionData;
                         }
@@ -422,8 +422,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                     }
                 }
                 //複条件区分が複条件カウント式モードの場合
-                if (source.ComplexType == ComplexType.CompoundConditionCountExpression
-                    && target.ComplexType == ComplexType.CompoundConditionCountExpression)
+                if (source.ComplexType == ComplexType.Count
+                    && target.ComplexType == ComplexType.Count)
                 {
                     //カウント区分
                     if (source.CountType != target.CountType)
@@ -459,8 +459,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                     compareErrorItemList.AddRange(tempCompareErrorItemList);
                 }
                 //複条件区分が複条件順序式モードの場合
-                if (source.ComplexType == ComplexType.CompoundConditionOrderExpression
-                    && target.ComplexType == ComplexType.CompoundConditionOrderExpression)
+                if (source.ComplexType == ComplexType.Order
+                    && target.ComplexType == ComplexType.Order)
                 {
                     //トリガーの順序
                     if (source.OrderType != target.OrderType)

@@ -12,7 +12,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
         /// <param name="guiScreenId">画面ID</param>
         /// <param name="guiUniqueCode">固有コード</param>
         public LabelRelationUpdateDataMaxCheckError(ushort guiScreenId, ushort guiUniqueCode)
-            : base(GuiIconIdType.ERROR, guiScreenId, guiUniqueCode, Properties.Resources.LabelRelationUpdateDataMaxCheckErrorMessage)
+            : base(GuiIconIdType.Error, guiScreenId, guiUniqueCode, Properties.Resources.LabelRelationUpdateDataMaxCheckErrorMessage)
         {
         }
     }
@@ -26,7 +26,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
         /// <param name="guiScreenId">スクリーンID</param>
         /// <param name="guiUniqueCode">固有コード</param>
         public LabelRelationImportLabelProjectCheckError(ushort guiScreenId, ushort guiUniqueCode)
-            : base(GuiIconIdType.ERROR, guiScreenId, guiUniqueCode, Properties.Resources.LabelRelationImportLabelProjectCheckErrorMessage)
+            : base(GuiIconIdType.Error, guiScreenId, guiUniqueCode, Properties.Resources.LabelRelationImportLabelProjectCheckErrorMessage)
         {
         }
     }

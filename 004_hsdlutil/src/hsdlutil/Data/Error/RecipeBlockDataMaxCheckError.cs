@@ -12,7 +12,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
         /// <param name="guiScreenId">画面ID</param>
         /// <param name="guiUniqueCode">固有コード</param>
         public RecipeBlockDataMaxCheckError(ushort guiScreenId, ushort guiUniqueCode)
-            : base(GuiIconIdType.ERROR, guiScreenId, guiUniqueCode, Properties.Resources.RecipeBlockDataMaxCheckErrorMessage)
+            : base(GuiIconIdType.Error, guiScreenId, guiUniqueCode, Properties.Resources.RecipeBlockDataMaxCheckErrorMessage)
         {
         }
     }

@@ -1,49 +1,9 @@
-using GalleRex.QD81DL96.HSDLUtil.BaseUnitSimulation.DataProvider;
-using GalleRex.QD81DL96.HSDLUtil.BaseUnitSimulation.Module;
-using GalleRex.QD81DL96.HSDLUtil.Common.Log;
-using GalleRex.QD81DL96.HSDLUtil.Common.UnitManageModule;
-using GalleRex.QD81DL96.HSDLUtil.Common.UnitManageModule.Constant;
-using GalleRex.QD81DL96.HSDLUtil.Common.UnitManageModule.Define;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using GalleRex.QD81DL96.HSDLUtil.Data.Config;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Data.VersionCommon;
-using GalleRex.QD81DL96.HSDLUtil.Data.VersionCommon.Data2;
-using GalleRex.QD81DL96.HSDLUtil.Data.VersionCommon.Data3;
-using GalleRex.QD81DL96.HSDLUtil.Data.VersionCommon.Data4;
-using GalleRex.QD81DL96.HSDLUtil.DetailDisplay.Common.Define;
-using GalleRex.QD81DL96.HSDLUtil.DetailDisplay.Event;
-using GalleRex.QD81DL96.HSDLUtil.DetailDisplay.Event.Common;
-using GalleRex.QD81DL96.HSDLUtil.DetailDisplay.Event.Display.Default;
-using GalleRex.QD81DL96.HSDLUtil.DetailDisplay.Event.Print;
-using GalleRex.QD81DL96.HSDLUtil.Form;
-using GalleRex.QD81DL96.HSDLUtil.Form.Common.Font;
-using GalleRex.QD81DL96.HSDLUtil.Form.Common.UIComponent;
-using GalleRex.QD81DL96.HSDLUtil.Form.Event;
-using GalleRex.QD81DL96.HSDLUtil.Form.Log;
-using GalleRex.QD81DL96.HSDLUtil.Form.Setting;
-using GalleRex.QD81DL96.HSDLUtil.Form.Setting.Common;
-using GalleRex.QD81DL96.HSDLUtil.GX.DataProvider;
-using GalleRex.QD81DL96.HSDLUtil.GX.Module;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
-using SHDL;
 using System.Media;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
-using GalleRex.QD81DL96.HSDLUtil.Data.Common.Mail;
-using GalleRex.QD81DL96.HSDLUtil.Common.UnitManageModule.Label;
-using GalleRex.QD81DL96.HSDLUtil.Form.Setting.Common.SettingSequence;
-using GalleRex.QD81DL96.HSDLUtil.Printing;
-using GalleRex.QD81DL96.HSDLUtil.Data.Common.Printing;
-using GalleRex.QD81DL96.HSDLUtil.BaseUnitSimulation.Control;
-using GalleRex.QD81DL96.HSDLUtil.Queue;
-using GalleRex.QD81DL96.HSDLUtil.Module.Common;
-using GalleRex.QD81DL96.HSDLUtil.BaseUnitSimulation.MixEvent;
-using GalleRex.QD81DL96.HSDLUtil.Data.Export.ExportCommon;
-using GalleRex.QD81DL96.HSDLUtil.BinOutput.Module;
-using GalleRex.QD81DL96.HSDLUtil.BaseUnitSimulation.Mail;
-using GalleRex.QD81DL96.HSDLUtil.Form.Log.EventLogForm.IF;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 {
@@ -117,7 +77,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                 }
                             }
                         }
-                        else if (ecd.ComplexType == Data.Common.ComplexType.OrCountList)
+                        else if (ecd.ComplexType == Data.Common.ComplexType.Count)
                         {
                             for (int j = 0; j < ecd.ConditionCountDataArray.Length; j++)
                             {
@@ -140,7 +100,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                 }
                             }
                         }
-                        else if (ecd.ComplexType == Data.Common.ComplexType.OrOrderList)
+                        else if (ecd.ComplexType == Data.Common.ComplexType.Order)
                         {
                             for (int j = 0; j < ecd.ConditionOrderDataArray.Length; j++)
                             {
@@ -231,7 +191,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                     //複合条件の場合
                     else
                     {
-                        if (esud.CombinationType == Data.Common.CombinationType.OrList)
+                        if (esud.CombinationType == Data.Common.CombinationType.Or)
                         {
                             for (int i = 0; i < esud.ConditionCompareDataArray.Length; i++)
                             {
@@ -255,7 +215,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                             }
                         }
                         //順序条件の場合
-                        else if (esud.CombinationType == Data.Common.CombinationType.OrOrderList)
+                        else if (esud.CombinationType == Data.Common.CombinationType.Or)
                         {
                             for (int i = 0; i < esud.ConditionCompareDataArray.Length; i++)
                             {

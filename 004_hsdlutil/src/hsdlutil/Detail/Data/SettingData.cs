@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using csv_manager;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 {
@@ -27,7 +26,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             {
                 row[1] = "HIGHSPEED";
             }
-            else if (item.CollectionIntervalType == CollectionIntervalType.General)
+            else if (item.CollectionIntervalType == CollectionIntervalType.Normal)
             {
                 row[1] = "GENERAL";
             }
@@ -47,7 +46,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 row[0] = "SMPHSPDTYPE";
                 if (item.CollectionIntervalType == CollectionIntervalType.HighSpeed)
                 {
-                    if (item.CollectionUnitType == CollectionUnitType.EachScan)
+                    if (item.CollectionUnitType == CollectionUnitType.Scan)
                     {
                         row[1] = "EACHSCAN";
                     }
@@ -117,11 +116,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 tb.Add(row);
             }
 
-            if (item.CollectionIntervalType == CollectionIntervalType.General)
+            if (item.CollectionIntervalType == CollectionIntervalType.Normal)
             {
                 row = new string[2];
                 row[0] = "SMPGNRLTYPE";
-                if (item.CollectionIntervalType == CollectionIntervalType.General)
+                if (item.CollectionIntervalType == CollectionIntervalType.Normal)
                 {
                     if (item.CollectionGeneralUnitType == CollectionGeneralUnitType.Time)
                     {
@@ -150,7 +149,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 {
                     row = new string[2];
                     row[0] = "SMPGNRLTIME";
-                    if (item.CollectionIntervalType == CollectionIntervalType.General
+                    if (item.CollectionIntervalType == CollectionIntervalType.Normal
                      && item.CollectionGeneralUnitType == CollectionGeneralUnitType.Time)
                     {
                         //===（V3.4追加 START）小数点以下1桁の秒に対応===
@@ -176,7 +175,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 {
                     row = new string[2];
                     row[0] = "SMPGNRLONHRTIME";
-                    if (item.CollectionIntervalType == CollectionIntervalType.General
+                    if (item.CollectionIntervalType == CollectionIntervalType.Normal
                      && item.CollectionGeneralUnitType == CollectionGeneralUnitType.OnTime)
                     {
                         row[1] = item.IIntervalTime.ToString();
@@ -189,18 +188,18 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     row = new string[2];
                     row[0] = "SMPGNRLONHRUNIT";
-                    if (item.CollectionIntervalType == CollectionIntervalType.General
+                    if (item.CollectionIntervalType == CollectionIntervalType.Normal
                      && item.CollectionGeneralUnitType == CollectionGeneralUnitType.OnTime)
                     {
                         if (item.IntervalTimeUnitType == TimeUnitType.Hour)
                         {
                             row[1] = "HOUR";
                         }
-                        else if (item.IntervalTimeUnitType == TimeUnitType.Min)
+                        else if (item.IntervalTimeUnitType == TimeUnitType.Minute)
                         {
                             row[1] = "MIN";
                         }
-                        else if (item.IntervalTimeUnitType == TimeUnitType.Sec)
+                        else if (item.IntervalTimeUnitType == TimeUnitType.Second)
                         {
                             row[1] = "SEC";
                         }
@@ -334,11 +333,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 row[0] = "PRDTYPE";
                 if (item.BFilter)
                 {
-                    if (item.ExeType == ExeType.Carryout)
+                    if (item.ExeType == ExeType.Exe)
                     {
                         row[1] = "CARRYOUT";
                     }
-                    else if (item.ExeType == ExeType.NotCarryout )
+                    else if (item.ExeType == ExeType.NotExe )
                     {
                         row[1] = "NOTCARRYOUT";
                     }
@@ -433,7 +432,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             {
                 row[1] = "OVERWRITE";
             }
-            else if (item.FileExcessType == FileExcessType.NotOverwrite)
+            else if (item.FileExcessType == FileExcessType.Stop)
             {
                 row[1] = "STOP";
             }
@@ -854,7 +853,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     List<string> arraylist = new List<string>();
                     arraylist.Add(string.Format("{0}", i + 1));
                     arraylist.Add(exeventcondition.EventName);
-                    if (exeventcondition.MonitoringData1.CompareConditionType != CompareConditionType.Change)
+                    if (exeventcondition.MonitoringData1.CompareConditionType != CompareConditionType.ValueChanged)
                     {
                         arraylist.Add("DATACOMP");
                     }
@@ -864,7 +863,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     }
                     arraylist.Add(exeventcondition.MonitoringData1.DeviceData.StrDeviceStart);
                     arraylist.Add(GetDataTypeString(exeventcondition.MonitoringData1.DeviceData.DataType));
-                    if (exeventcondition.MonitoringData1.CompareConditionType != CompareConditionType.Change)
+                    if (exeventcondition.MonitoringData1.CompareConditionType != CompareConditionType.ValueChanged)
                     {
                         arraylist.Add(GetCompareConditionTypeString(exeventcondition.MonitoringData1.CompareConditionType));
                     }
@@ -872,7 +871,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     {
                         arraylist.Add(string.Empty);
                     }
-                    if (exeventcondition.MonitoringData1.CompareConditionType != CompareConditionType.Change)
+                    if (exeventcondition.MonitoringData1.CompareConditionType != CompareConditionType.ValueChanged)
                     {
                         if (exeventcondition.MonitoringData1.DeviceData.DataType == DataType.Bit)
                         {
@@ -888,7 +887,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                         arraylist.Add(string.Empty);
                     }
                     arraylist.Add(exeventcondition.MonitoringData1.Comment);
-                    if (exeventcondition.MonitoringData2.CompareConditionType != CompareConditionType.Change)
+                    if (exeventcondition.MonitoringData2.CompareConditionType != CompareConditionType.ValueChanged)
                     {
                         arraylist.Add("DATACOMP");
                     }
@@ -898,7 +897,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     }
                     arraylist.Add(exeventcondition.MonitoringData2.DeviceData.StrDeviceStart);
                     arraylist.Add(GetDataTypeString(exeventcondition.MonitoringData2.DeviceData.DataType));
-                    if (exeventcondition.MonitoringData2.CompareConditionType != CompareConditionType.Change)
+                    if (exeventcondition.MonitoringData2.CompareConditionType != CompareConditionType.ValueChanged)
                     {
                         arraylist.Add(GetCompareConditionTypeString(exeventcondition.MonitoringData2.CompareConditionType));
                     }
@@ -906,7 +905,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     {
                         arraylist.Add(string.Empty);
                     }
-                    if (exeventcondition.MonitoringData2.CompareConditionType != CompareConditionType.Change)
+                    if (exeventcondition.MonitoringData2.CompareConditionType != CompareConditionType.ValueChanged)
                     {
                         if (exeventcondition.MonitoringData2.DeviceData.DataType == DataType.Bit)
                         {
@@ -971,7 +970,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                             {
                                 if (excurrentvalue.DeviceData.DataType == DataType.DWord
                                  || excurrentvalue.DeviceData.DataType == DataType.Word
-                                 || excurrentvalue.DeviceData.DataType == DataType.SWord
+                                 || excurrentvalue.DeviceData.DataType == DataType.Int
                                  || excurrentvalue.DeviceData.DataType == DataType.Long)
                                 {
                                     arraylist.Add(GetNumberCsvOutputTypeString(excurrentvalue.DeviceData.OutputTypeData.NumberCsvOutputType));
@@ -990,7 +989,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                             {
                                 if (excurrentvalue.DeviceData.DataType == DataType.DWord
                                  || excurrentvalue.DeviceData.DataType == DataType.Word
-                                 || excurrentvalue.DeviceData.DataType == DataType.SWord
+                                 || excurrentvalue.DeviceData.DataType == DataType.Int
                                  || excurrentvalue.DeviceData.DataType == DataType.Long)
                                 {
                                     arraylist.Add(excurrentvalue.DeviceData.OutputTypeData.IDigit.ToString());

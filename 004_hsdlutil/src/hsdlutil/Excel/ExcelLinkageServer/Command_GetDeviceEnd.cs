@@ -24,7 +24,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
         public override ResponseParameter execute(string[] commandLine, Data.Common.DataManager dataManager, int iReportIndex, CommandParameter parameter)
         {
             ResponseParameter response = new ResponseParameter();
-            response.Status = (int)PARAMETER_STATUS.PARAMETER_STATUS_OK;
+            response.Status = (int)STATUS.SUCCESS;
 
             //戻り値が1次元間接配列(Excel上では横1列の間接参照)なので要素数はここで指定する
             const int FIRST_ELEMENT_COUNT = 1;
@@ -44,7 +44,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
                 commandLine[1], dataType, userDataIndex, flgBitIndex, flgDataIndex, out unitInfo);
             if (response.appCheckResult.IsError)
             {
-                response.Status = (int)PARAMETER_STATUS.PARAMETER_STATUS_NG;
+                response.Status = (int)STATUS.FAILED;
                 unitInfo = "";
             }
             response.parameter[0][0] = unitInfo;

@@ -14,7 +14,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
         /// <param name="_libraryUniqueCode">一意のコード</param>
         public ExcelLinkageErrorCode(UInt16 _libraryFunctionId, UInt16 _libraryUniqueCode)
         {
-            _guiIconId = (UInt16)GuiIconIdType.ICON_NONE;
+            _guiIconId = (UInt16)GuiIconIdType.None;
             _guiScreenId = 0;			//Excelアドインは画面毎の制御を行わない
             _guiUniqueCode = 0;			//なぜなら常にExcelに制御が委ねられるから
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Data.Name;
-using GalleRex.QD81DL96.HSDLUtil.Form;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
@@ -677,7 +675,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                     {
                         // 不許可
                         string messageText = Resources.ImportText_ImportFailed_AdminUserNoneMessage;
-                        CtrlError error = new CtrlError(GuiIconIdType.Icon_Error, CLASS_CODE, 0, messageText);
+                        CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, messageText);
                         error.ShowMessageBox(this.owner);
                         bRet = false;
                     }
@@ -688,13 +686,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                     if (destination.SystemSettingData.AccountData.BAuthentication == false)
                     {
                         string messageText = Resources.ImportText_AccoutnAccessAuthCheckOnQuestionMessage;
-                        CtrlError error = new CtrlError(GuiIconIdType.Icon_Question, CLASS_CODE, 0,
+                        CtrlError error = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0,
                                                             messageText);
                         DialogResult result = error.ShowMessageBox(this.owner, MessageBoxButtons.OKCancel);
                         if (result != DialogResult.OK)
                         {
                             messageText = Resources.ImportText_CancelMessage;
-                            error = new CtrlError(GuiIconIdType.Icon_Error, CLASS_CODE, 0, messageText);
+                            error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, messageText);
                             error.ShowMessageBox(this.owner);
                             bRet = false;
                         }
@@ -750,7 +748,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                     {
                         // 不許可
                         string messageText = Resources.ImportText_ImportFailed_AdminUserOverwiteMessage;
-                        CtrlError error = new CtrlError(GuiIconIdType.Icon_Error, CLASS_CODE, 0, messageText);
+                        CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, messageText);
                         error.ShowMessageBox(this.owner);
                         bRet = false;
                     }
@@ -809,7 +807,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                 }
 
                 // IPアドレスの設定方式の確認
-                if (destination.SystemSettingData.NetworkData.IpAddressType == IpAddressType.Explicit)
+                if (destination.SystemSettingData.NetworkData.IpAddressType == IpAddressType.Specify)
                 {
                     for (int index = 0; index < destination.SystemSettingData.AccessCpuDataArray.Length; index++)
                     {
@@ -824,7 +822,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                 // ネットワークのインポートが必要であり、エラー
                                 string strNameIndex = string.Format("{0:d2}:{1}", index + 1, accessCpuData.StrAccessCpuName);
                                 string messageText = string.Format(Resources.ImportText_NetworkAccessCpuIpAddressTypeNetworkImportMessage, strNameIndex);
-                                CtrlError error = new CtrlError(GuiIconIdType.Icon_Error, CLASS_CODE, 0, messageText);
+                                CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, messageText);
                                 error.ShowMessageBox(this.owner);
                                 bRet = false;
                             }
@@ -834,7 +832,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                 string destinationIndex = string.Format("{0:d2}:{1}", index + 1, accessCpuData.StrAccessCpuName);
                                 string sourceIndex = string.Format("{0:d2}:{1}", batch.GetDestinationIndexToSourceIndexForAccessCpu(index) + 1, accessCpuData.StrAccessCpuName);
                                 string messageText = string.Format(Resources.ImportText_NetworkAccessCpuIpAddressTypeAccessCpuImportMessage, destinationIndex, sourceIndex);
-                                CtrlError error = new CtrlError(GuiIconIdType.Icon_Error, CLASS_CODE, 0, messageText);
+                                CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, messageText);
                                 error.ShowMessageBox(this.owner);
                                 bRet = false;
                             }
@@ -864,7 +862,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                             // インポート失敗エラー
                             string messageText = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage
                                                                     , ImportProject.GetSettingLocationText(listLocation));
-                            CtrlError error = new CtrlError(GuiIconIdType.Icon_Error, CLASS_CODE, 0, messageText);
+                            CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, messageText);
                             error.ShowMessageBox(this.owner);
                             bRet = false;
                             break;
@@ -964,7 +962,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                             // インポート失敗エラー
                             string messageText = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage
                                                                     , ImportProject.GetSettingLocationText(listLocation));
-                            CtrlError error = new CtrlError(GuiIconIdType.Icon_Error, CLASS_CODE, 0, messageText);
+                            CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, messageText);
                             error.ShowMessageBox(this.owner);
                             break;
                         }

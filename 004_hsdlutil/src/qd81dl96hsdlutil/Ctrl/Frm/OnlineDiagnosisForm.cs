@@ -3,7 +3,6 @@ using System;
 using C1.Win.C1FlexGrid;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Structure;
 using GalleRex.HsDataLoggerUnit;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using System.Drawing.Drawing2D;
@@ -14,7 +13,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
     /// <summary>
     /// オンライン診断フォームクラス
     /// </summary>
-    public class OnlineDiagnosisForm : DialogForm
+    public partial class OnlineDiagnosisForm : DialogForm
     {
         #region メンバ変数
 
@@ -180,11 +179,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             switch (unitConnectType)
             {
                 // "IPアドレスで指定"を選択した場合
-                case UnitConnectType.Tcp:
+                case UnitConnectType.IP_ADDRESS:
                     client = new UnitManageClient(unitConnectType, ip);
                     break;
                 // "ユニットを検索"を選択した場合
-                case UnitConnectType.Udp:
+                case UnitConnectType.ETHER_DIRECT:
                     client = new UnitManageClient(unitConnectType);
                     client.LookupTimeout = 400;
                     break;
@@ -309,11 +308,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             switch (unitConnectType)
             {
                 // "IPアドレスで指定"を選択した場合
-                case UnitConnectType.Tcp:
+                case UnitConnectType.IP_ADDRESS:
                     client = new UnitManageClient(unitConnectType, ip);
                     break;
                 // "ユニットを検索"を選択した場合
-                case UnitConnectType.Udp:
+                case UnitConnectType.ETHER_DIRECT:
                     client = new UnitManageClient(unitConnectType);
                     client.LookupTimeout = 400;
                     break;

@@ -423,7 +423,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 		private void DataChanged(object sender, EventArgs e)
 		{
 			if (isLoaded && (sender == this.chkResend) && (chkResend.Checked)) {
-				CtrlError ctrlError = new CtrlError(GuiIconIdType.Info, CLASS_CODE, 0,
+				CtrlError ctrlError = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0,
 				                                    Properties.Resources.MailResendCheckedMessage);
 				ctrlError.ShowMessageBox();
 			}
@@ -491,7 +491,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 				int rowGrid = rowConfig + this.grdMailSetting.Rows.Fixed;
 
 				if (null == mailDetailDataArray[rowConfig]) {
-					CtrlError ctrlError = new CtrlError(GuiIconIdType.Info, CLASS_CODE, 0,
+					CtrlError ctrlError = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0,
 						Properties.Resources.MailDetailSettingCellSettingNoneMessage);
 					ctrlError.ShowMessageBox();
 					return false;
@@ -542,14 +542,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 
 			// 未選択行が存在する場合、またはフィックス行を選択している場合の場合
 			if (cellRange.r1 < 0) {
-				CtrlError ctrlError = new CtrlError(GuiIconIdType.Info, CLASS_CODE, 0,
+				CtrlError ctrlError = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0,
 				                                    Properties.Resources.MailDetailSettingCellNoSelectMessage);
 				ctrlError.ShowMessageBox();
 				return;
 			}
 			// 複数行選択されている場合
 			if (cellRange.r2 - cellRange.r1 != 0) {
-				CtrlError ctrlError = new CtrlError(GuiIconIdType.Info, CLASS_CODE, 0,
+				CtrlError ctrlError = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0,
 				                                    Properties.Resources.MailDetailSettingCellMultiSelectMessage);
 				ctrlError.ShowMessageBox();
 				return;
@@ -599,8 +599,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 				if (validateWorkerResult.bError) {
 					// エラー処理
 					UnitManageClientException ex = validateWorkerResult.unitManageClientException;
-					if (ex.ErrorCode == UnitManageClientError.InvalidUser
-					    || ex.ErrorCode == UnitManageClientError.InvalidPassword) {
+					if (ex.ErrorCode == UnitManageClientError.INVALID_USER
+					    || ex.ErrorCode == UnitManageClientError.INVALID_PASSWORD) {
 						// 入力ミスの可能性のあるエラーの場合
 						CtrlError ctrlError = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0,
 						                                    string.Format("{0}\r\n{1}\r\n{2}",
@@ -644,14 +644,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 				}
 				// バージョンエラーの場合
 				if (validateWorkerResult.bVersionCheckError) {
-					CtrlError errorMessageForm = new CtrlError(GuiIconIdType.Info, CLASS_CODE, 0,
+					CtrlError errorMessageForm = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0,
 					                                           Properties.Resources.UnitSupportVersionErrorMessage);
 					errorMessageForm.ShowMessageBox();
 					break;
 				}
 				// 認証無効化メッセージ
 				if (dataManager.AttachedData.ConnectSettingData.BCertify && validateWorkerResult.bUnnecessaryAuthentication) {
-					CtrlError ctrlError = new CtrlError(GuiIconIdType.Info, CLASS_CODE, 0, Properties.Resources.UnnecessaryAuthenticationMessage);
+					CtrlError ctrlError = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0, Properties.Resources.UnnecessaryAuthenticationMessage);
 					ctrlError.ShowMessageBox();
 					dataManager.AttachedData.ConnectSettingData.BCertify = false;
 					dataManager.AttachedData.ConnectSettingData.StrUserName = null;
@@ -673,7 +673,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 						displayRowNo
 					);
 				}
-				CtrlError ctrlErrorMessage = new CtrlError(GuiIconIdType.Info, CLASS_CODE, 0, message);
+				CtrlError ctrlErrorMessage = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0, message);
 				ctrlErrorMessage.ShowMessageBox();
 				break;
 			}
@@ -808,33 +808,33 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 		private string UmceErrorCode2ErrorMessage(UnitManageClientError unitManageClientError)
 		{
 			switch (unitManageClientError) {
-				case UnitManageClientError.Timeout:
+				case UnitManageClientError.TIMEOUT:
 					return Properties.Resources.UmceTimeoutMessage;
-				case UnitManageClientError.IoError:
+				case UnitManageClientError.IO_ERROR:
 					return Properties.Resources.UmceIoErrorMessage;
-				case UnitManageClientError.InvalidUser:
+				case UnitManageClientError.INVALID_USER:
 					return Properties.Resources.UmceInvalidUserMessage;
-				case UnitManageClientError.InvalidPassword:
+				case UnitManageClientError.INVALID_PASSWORD:
 					return Properties.Resources.UmceInvalidPasswordMessage;
-				case UnitManageClientError.ConnectOver:
+				case UnitManageClientError.CONNECT_OVER:
 					return Properties.Resources.UmceConnectOverMessage;
-				case UnitManageClientError.UnitNotFound:
+				case UnitManageClientError.UNIT_NOT_FOUND:
 					return Properties.Resources.UmceUnitNotFoundMessage;
-				case UnitManageClientError.ManyUnitFound:
+				case UnitManageClientError.MANY_UNIT_FOUND:
 					return Properties.Resources.UmceManyUnitFoundMessage;
-				case UnitManageClientError.ConnectAlready:
+				case UnitManageClientError.CONNECT_ALREADY:
 					return Properties.Resources.UmceConnectAlreadyMessage;
-				case UnitManageClientError.ConnectRefused:
+				case UnitManageClientError.CONNECT_REFUSED:
 					return Properties.Resources.UmceConnectRefusedMessage;
-				case UnitManageClientError.ConnectUnitError:
+				case UnitManageClientError.CONNECT_UNIT_ERROR:
 					return Properties.Resources.UmceConnectUnitErrorMessage;
-				case UnitManageClientError.Disconnected:
+				case UnitManageClientError.DISCONNECTED:
 					return Properties.Resources.UmceDisconnectedMessage;
-				case UnitManageClientError.AbortedByPeer:
+				case UnitManageClientError.ABORTED_BY_PEER:
 					return Properties.Resources.UmceAbortedByPeerMessage;
-				case UnitManageClientError.InvalidRequest:
+				case UnitManageClientError.INVALID_REQUEST:
 					return Properties.Resources.UmceInvalidRequestMessage;
-				case UnitManageClientError.InvalidResponse:
+				case UnitManageClientError.INVALID_RESPONSE:
 					return Properties.Resources.UmceInvalidResponseMessage;
 				default:
 					return Properties.Resources.UmceUnknownErrorMessage;
@@ -891,7 +891,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 					try {
 						version = authConfirmValidate.getUnitVersion();
 					} catch (UnitManageClientException ex) {
-						if (ex.ErrorCode == UnitManageClientError.InvalidUser) {
+						if (ex.ErrorCode == UnitManageClientError.INVALID_USER) {
 							bUnnecessaryAuthentication = false;
 							version = validate.getUnitVersion();
 						} else {

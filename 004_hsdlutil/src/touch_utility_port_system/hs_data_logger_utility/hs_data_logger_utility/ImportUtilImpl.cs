@@ -2,14 +2,9 @@
 
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GalleRex.QD81DL96.HSDLJpnLangbase;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtilBase;
-using GalleRex.QD81DL96.HsdlAgent;
-using GalleRex.QD81DL96.HSDLUtil.Tool.Agent;
-using GalleRex.QD81DL96.HSDLUtil.HSDLConfigStore;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
-using LibCommon;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
 
 #endregion
@@ -41,7 +36,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                             string sourceEventName = source.EventSettingDataArray[indexSourceForLog].StrEventName;
                             string baseSettingDataIndexText = string.Format("{0:d2}:{1}", indexSourceForLog + 1, sourceEventName);
                             string msg = string.Format(Resources.ImportText_ImportFailed_HighSpeedSampNotOwnStationOfEventMessage, loadTargetLocText, loadTargetDataLocText, baseSettingDataIndexText);
-                            CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                            CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                             ctrlError.ShowMessageBox(owner);
                             result = false;
                             break;
@@ -58,7 +53,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                 accessCpuLocTexts.Add(GetAccessCpuLocText(indexOfDestination, destinationEsd.StrEventName));
                 accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrEventSettingDataName));
                 string msg = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(accessCpuLocTexts));
-                CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                 ctrlError.ShowMessageBox(owner);
                 result = false;
             }
@@ -78,7 +73,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         {
                             // 文字列のコードページを更新
                             StringCheckForDevicedataResultType checkResult = CheckStringAndUpdateOfCodepadeForDevicedata(destinationEsd, iDeviceDataIndex);
-                            if(checkResult != StringCheckForDevicedataResultType.NO_ERROR)
+                            if(checkResult != StringCheckForDevicedataResultType.NONE)
                             {
                                 string msg = "";
                                 UseLocationDeviceDataInformation udldi = GetUseLocationOfDeviceData(destinationEsd, iDeviceDataIndex);
@@ -109,7 +104,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                 }
                                 
                                 msg = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(accessCpuLocTexts));
-                                CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                                CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                                 ctrlError.ShowMessageBox(owner);
                                 result = false;
                             }
@@ -127,7 +122,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                 accessCpuLocTexts.Add(udldi.StrLocation);
                                 accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrDataName));
                                 string msg = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(accessCpuLocTexts));
-                                CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                                CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                                 ctrlError.ShowMessageBox(owner);
                                 result = false;
                             }
@@ -147,11 +142,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                     accessCpuLocTexts.Add(udldi.StrLocation);
                                     accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrDataName));
                                     string msg = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(accessCpuLocTexts));
-                                    CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                                    CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                                     ctrlError.ShowMessageBox(owner);
                                     result = false;
                                 }
-                                if((result == true) && (dd.DataType == DataType.BitDevice) && (dd.OutputTypeData.BitOutputType == BitOutputType.TypeOnOrOff))
+                                if((result == true) && (dd.DataType == DataType.Bit) && (dd.OutputTypeData.BitOutputType == BitOutputType.TypeOnOrOff))
                                 {
                                     // オン時文字列をコードページ更新
                                     if (!CheckStringAndUpdateOfCodepade(dd.OutputTypeData.StrOn))
@@ -163,7 +158,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                         accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BitOutputSpecfiy));
                                         accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BitOutputTypeOn));
                                         string msg = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(accessCpuLocTexts));
-                                        CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                                        CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                                         ctrlError.ShowMessageBox(owner);
                                         result = false;
                                     }
@@ -179,7 +174,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                             accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BitOutputSpecfiy));
                                             accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BitOutputTypeOff));
                                             string msg = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(accessCpuLocTexts));
-                                            CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                                            CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                                             ctrlError.ShowMessageBox(owner);
                                             result = false;
                                         }
@@ -220,7 +215,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                             accessCpuLocTexts.Add(GetAccessCpuLocText(iEventConditionDataArray, ecd.StrEventName));
                             accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrEventSettingDataEventName));
                             string msg = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(accessCpuLocTexts));
-                            CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                            CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                             ctrlError.ShowMessageBox(owner);
                             result = false;
                             break;
@@ -238,7 +233,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                 accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_EventSettingComment));
                                 accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrOccurrenceComment));
                                 string msg = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(accessCpuLocTexts));
-                                CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                                CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                                 ctrlError.ShowMessageBox(owner);
                                 result = false;
                                 break;
@@ -259,7 +254,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                     accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_EventSettingComment));
                                     accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrRestorationComment));
                                     string msg = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(accessCpuLocTexts));
-                                    CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                                    CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                                     ctrlError.ShowMessageBox(owner);
                                     result = false;
                                     break;
@@ -287,7 +282,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                     accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_Detailed));
                     accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_Subject));
                     string msg = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(accessCpuLocTexts));
-                    CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                    CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                     ctrlError.ShowMessageBox(owner);
                     result = false;
                 }
@@ -307,7 +302,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_Detailed));
                         accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_Text));
                         string msg = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(accessCpuLocTexts));
-                        CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                        CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                         ctrlError.ShowMessageBox(owner);
                         result = false;
                     }
@@ -327,7 +322,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                     accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BEventDataMailSend));
                     accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrEventDataMailTitle));
                     string msg = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(accessCpuLocTexts));
-                    CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                    CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                     ctrlError.ShowMessageBox(owner);
                     result = false;
                 }
@@ -343,7 +338,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BEventDataMailSend));
                         accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrEventDataMailHeader));
                         string msg = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(accessCpuLocTexts));
-                        CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                        CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                         ctrlError.ShowMessageBox(owner);
                         result = false;
                     }
@@ -360,7 +355,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BEventDataMailSend));
                         accessCpuLocTexts.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrEventDataMailFooter));
                         string msg = string.Format(Resources.ImportText_ImportFailed_DifferLangMessage, GetSettingLocationText(accessCpuLocTexts));
-                        CtrlError ctrlError = new CtrlError(GuiIconIdType.MB_ICONERROR, (ushort)HSDLGuiErrorCode.ERR_DEV_TITLE_NAME_WG, 0, msg);
+                        CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, (ushort)CLASS_CODE, 0, msg);
                         ctrlError.ShowMessageBox(owner);
                         result = false;
                     }
@@ -384,7 +379,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                 for (int iReportLayoutDataArrayIndex = 0; iReportLayoutDataArrayIndex < rsd.ReportLayoutDataArray.Length; iReportLayoutDataArrayIndex++)
                 {
                     Detail.ReportLayoutData rld = rsd.ReportLayoutDataArray[iReportLayoutDataArrayIndex];
-                    if ((rld != null) && (rld.ReportSettingType == ReportSettingType.Present) && (rld.PresentDataLayoutData.IDeviceDataIndex == iDeviceDataIndex))
+                    if ((rld != null) && (rld.ReportSettingType == ReportSettingType.PresentData) && (rld.PresentDataLayoutData.IDeviceDataIndex == iDeviceDataIndex))
                     {
                         result = true;
                         break;

@@ -125,14 +125,14 @@ public override void EnterPage() {
 
 	// 複合設定：OR条件・AND条件
 	if (loggingTriggerData.BComplex &&
-		(loggingTriggerData.ComplexType == ComplexType.Complex &&
+		(loggingTriggerData.ComplexType == ComplexType.Compare &&
 		loggingTriggerData.CombinationType == CombinationType.Or)) {
 		// 条件不成立時トリガ条件実行判定Or
 		TriggerConditionCompareData[] dataArray = settingData.SettingData.LoggingSettingDataArray[settingIndex].LoggingTriggerData.ConditionCompareDataArray;
 		Array.Copy(dataArray, conditionCompareOrDataArrayBk, dataArray.Length);
 	}
 	else if (loggingTriggerData.BComplex &&
-			(loggingTriggerData.ComplexType == ComplexType.Complex &&
+			(loggingTriggerData.ComplexType == ComplexType.Compare &&
 			loggingTriggerData.CombinationType == CombinationType.And)) {
 		// 条件不成立時トリガ条件実行判定And
 		TriggerConditionCompareData[] dataArray = settingData.SettingData.LoggingSettingDataArray[settingIndex].LoggingTriggerData.ConditionCompareDataArray;
@@ -144,9 +144,9 @@ public override void EnterPage() {
 	rdoTriggerTypeComplex.BoolValue = loggingTriggerData.BComplex;
 
 	// 複合条件の場合
-	rdoComplexTypeOr.BoolValue = (loggingTriggerData.ComplexType == ComplexType.Complex &&
+	rdoComplexTypeOr.BoolValue = (loggingTriggerData.ComplexType == ComplexType.Compare &&
 								loggingTriggerData.CombinationType == CombinationType.Or);
-	rdoComplexTypeAnd.BoolValue = (loggingTriggerData.ComplexType == ComplexType.Complex &&
+	rdoComplexTypeAnd.BoolValue = (loggingTriggerData.ComplexType == ComplexType.Compare &&
 								loggingTriggerData.CombinationType == CombinationType.And);
 	rdoComplexTypeCount.BoolValue = loggingTriggerData.ComplexType == ComplexType.Count;
 	rdoComplexTypeOrder.BoolValue = loggingTriggerData.ComplexType == ComplexType.Order;
@@ -201,12 +201,12 @@ public override void LeavePage(ref bool isCanceled, bool isRequiredCheck) {
 
 	if (rdoComplexTypeOr.BoolValue) {
 		// 複合設定：OR条件
-		loggingTriggerData.ComplexType = ComplexType.Complex;
+		loggingTriggerData.ComplexType = ComplexType.Compare;
 		loggingTriggerData.CombinationType = CombinationType.Or;
 	}
 	if (rdoComplexTypeAnd.BoolValue) {
 		// 複合設定：AND条件
-		loggingTriggerData.ComplexType = ComplexType.Complex;
+		loggingTriggerData.ComplexType = ComplexType.Compare;
 		loggingTriggerData.CombinationType = CombinationType.And;
 	}
 	if (rdoComplexTypeCount.BoolValue) {
@@ -309,7 +309,7 @@ private AppCheckResult CheckRequired() {
 		// 複合設定の種類
 		switch (GetComplexType()) {
 			// 複合設定：OR条件・AND条件
-			case ComplexType.Complex:
+			case ComplexType.Compare:
 				foreach (TriggerConditionCompareData d in loggingTriggerData.ConditionCompareDataArray) {
 					if (d != null) {
 						dataCount++;
@@ -623,12 +623,12 @@ private void RedrawControls(object sender) {
 
 		if (rdoComplexTypeOr.BoolValue) {
 			// 複合設定：OR条件
-			loggingTriggerData.ComplexType = ComplexType.Complex;
+			loggingTriggerData.ComplexType = ComplexType.Compare;
 			loggingTriggerData.CombinationType = CombinationType.Or;
 		}
 		if (rdoComplexTypeAnd.BoolValue) {
 			// 複合設定：AND条件
-			loggingTriggerData.ComplexType = ComplexType.Complex;
+			loggingTriggerData.ComplexType = ComplexType.Compare;
 			loggingTriggerData.CombinationType = CombinationType.And;
 		}
 		if (rdoComplexTypeCount.BoolValue) {
@@ -689,7 +689,7 @@ private void RedrawGrid() {
 		// 複合条件の種類
 		switch (GetComplexType()) {
 			// 複合設定：OR条件・AND条件
-			case ComplexType.Complex:
+			case ComplexType.Compare:
 				TriggerConditionCompareData[] compareDataArray = loggingTriggerData.ConditionCompareDataArray;
 				for (int i = 0; i < compareDataArray.Length; ++i) {
 					int row = i + grdComplexCompare.Rows.Fixed;
@@ -805,7 +805,7 @@ private void RedrawButtons() {
 	ComplexType complexType = GetComplexType();
 	switch (complexType) {
 		// 複合設定：OR条件・AND条件
-		case ComplexType.Complex:
+		case ComplexType.Compare:
 			TriggerConditionCompareData[] compareDataArray = loggingTriggerData.ConditionCompareDataArray;
 			int curIndexCompare = grdComplexCompare.SelectedTopRow - grdComplexCompare.Rows.Fixed;
 			List<int> selectedRowsCompare = grdComplexCompare.SelectedRows;
@@ -980,7 +980,7 @@ private void btnEdit_Click(object sender, EventArgs e) {
 	ComplexType complexType = GetComplexType();
 	switch (complexType) {
 		// 複合設定：OR条件・AND条件
-		case ComplexType.Complex:
+		case ComplexType.Compare:
 			if (rdoComplexTypeOr.BoolValue) {
 				// 複合条件：OR条件
 				using (TriggerConditionCompareForm form = new TriggerConditionCompareForm()) {
@@ -1086,7 +1086,7 @@ private void btnDelete_Click(object sender, EventArgs e) {
 	ComplexType complexType = GetComplexType();
 	switch (complexType) {
 		// 複合設定：OR条件・AND条件
-		case ComplexType.Complex:
+		case ComplexType.Compare:
 			List<int> selectedRowsCompare = grdComplexCompare.SelectedRows;
 			for (int i = 0; i < selectedRowsCompare.Count; ++i) {
 				int indexCompare = selectedRowsCompare[i] - grdComplexCompare.Rows.Fixed;
@@ -1135,7 +1135,7 @@ private void btnDelete_Click(object sender, EventArgs e) {
 	// 選択した条件を削除
 	switch (complexType) {
 		// 複合設定：OR条件・AND条件
-		case ComplexType.Complex:
+		case ComplexType.Compare:
 			List<int> selectedRowsCompare = grdComplexCompare.SelectedRows;
 			for (int i = 0; i < selectedRowsCompare.Count; ++i) {
 				int index = selectedRowsCompare[i] - grdComplexCompare.Rows.Fixed;
@@ -1203,7 +1203,7 @@ private void btnUp_Click(object sender, EventArgs e) {
 	ComplexType complexType = GetComplexType();
 	switch (complexType) {
 		// 複合設定：OR条件・AND条件
-		case ComplexType.Complex:
+		case ComplexType.Compare:
 			List<int> selectedRowsCompare = grdComplexCompare.SelectedRows;
 			for (int i = 0; i < selectedRowsCompare.Count; ++i) {
 				int indexCompare = selectedRowsCompare[i] - grdComplexCompare.Rows.Fixed;
@@ -1277,7 +1277,7 @@ private void btnDown_Click(object sender, EventArgs e) {
 	ComplexType complexType = GetComplexType();
 	switch (complexType) {
 		// 複合設定：OR条件・AND条件
-		case ComplexType.Complex:
+		case ComplexType.Compare:
 			List<int> selectedRowsCompare = grdComplexCompare.SelectedRows;
 			for (int i = selectedRowsCompare.Count - 1; i >= 0; --i) {
 				int indexCompare = selectedRowsCompare[i] - grdComplexCompare.Rows.Fixed;
@@ -1342,16 +1342,16 @@ private void btnDown_Click(object sender, EventArgs e) {
 /// <returns>複合条件の種類</returns>
 private ComplexType GetComplexType() {
 	// 初期値
-	ComplexType complexType = ComplexType.Complex;
+	ComplexType complexType = ComplexType.Compare;
 
 	// 複合設定：OR条件
 	if (rdoComplexTypeOr.BoolValue) {
-		complexType = ComplexType.Complex;
+		complexType = ComplexType.Compare;
 	}
 
 	// 複合設定：AND条件
 	if (rdoComplexTypeAnd.BoolValue) {
-		complexType = ComplexType.Complex;
+		complexType = ComplexType.Compare;
 	}
 
 	// 複合設定：回数指定
@@ -1421,7 +1421,7 @@ public override bool IsMenuCopySettingEnabled() {
 		// 複合条件の種類
 		switch (complexType) {
 			// 複合設定：OR条件・AND条件
-			case ComplexType.Complex:
+			case ComplexType.Compare:
 				// 平滑化・統計処理指定の場合で5件目以降の条件はコピーできない
 				List<int> selectedRowsCompare = grdComplexCompare.SelectedRows;
 				for (int i = 0; i < selectedRowsCompare.Count; ++i) {
@@ -1478,7 +1478,7 @@ public override bool IsMenuPasteSettingEnabled() {
 		// 複合条件の種類
 		switch (complexType) {
 			// 複合設定：OR条件・AND条件
-			case ComplexType.Complex:
+			case ComplexType.Compare:
 				// 平滑化・統計処理指定の場合で5件目以降の条件は貼付けできない
 				List<int> selectedRowsCompare = grdComplexCompare.SelectedRows;
 				for (int i = 0; i < selectedRowsCompare.Count; ++i) {
@@ -1518,7 +1518,7 @@ public override bool IsMenuPasteSettingEnabled() {
 	// 複合条件の種類
 	switch (complexType) {
 		// 複合設定：OR条件・AND条件
-		case ComplexType.Complex:
+		case ComplexType.Compare:
 			if (rdoComplexTypeOr.BoolValue) {
 				typeText = grdComplexCompare.Name + Resources.CombinationTypeOrText;
 			}
@@ -1585,7 +1585,7 @@ public override void MenuCopySetting() {
 	ComplexType complexType = GetComplexType();
 	switch (complexType) {
 		// 複合設定：OR条件・AND条件
-		case ComplexType.Complex:
+		case ComplexType.Compare:
 			if (rdoComplexTypeOr.BoolValue) {
 				typeText = grdComplexCompare.Name + Resources.CombinationTypeOrText;
 			}
@@ -1614,7 +1614,7 @@ public override void MenuCopySetting() {
 	LoggingTriggerData loggingTriggerData = settingData.SettingData.LoggingSettingDataArray[settingIndex].LoggingTriggerData;
 	switch (complexType) {
 		// 複合設定：OR条件・AND条件
-		case ComplexType.Complex:
+		case ComplexType.Compare:
 			List<TriggerConditionCompareData> conditionCompareDataArrayCopy = new List<TriggerConditionCompareData>();
 			TriggerConditionCompareData[] compareDataArray = loggingTriggerData.ConditionCompareDataArray;
 			List<int> selectedRowsCompare = grdComplexCompare.SelectedRows;
@@ -1681,7 +1681,7 @@ public override void MenuPasteSetting() {
 	// 複合条件の種類
 	switch (complexType) {
 		// 複合設定：OR条件・AND条件
-		case ComplexType.Complex:
+		case ComplexType.Compare:
 			List<TriggerConditionCompareData> conditionCompareDataArrayCopy = (List<TriggerConditionCompareData>)copyInfo.CopyData;
 			TriggerConditionCompareData[] compareDataArray = loggingTriggerData.ConditionCompareDataArray;
 			for (int i = 0; i < conditionCompareDataArrayCopy.Count; ++i) {
@@ -1815,7 +1815,7 @@ public override void MenuUpperSetting() {
 	// 複合条件の種類
 	switch (complexType) {
 		// 複合設定：OR条件・AND条件
-		case ComplexType.Complex:
+		case ComplexType.Compare:
 			TriggerConditionCompareData[] compareDataArrayOrigin = loggingTriggerData.ConditionCompareDataArray;
 			TriggerConditionCompareData[] compareDataArray = new TriggerConditionCompareData[compareDataArrayOrigin.Length];
 			int compareRowIndex = 0;

@@ -2,6 +2,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer1;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal partial class Module1
 {
@@ -25,26 +26,26 @@ internal partial class Module1
         *(int*)(p + 26) = defaults.IDeviceDataValueChangedIndex;
         *(sbyte*)(p + 30) = (sbyte)defaults.BitValueType;
 
-        if (src.CompareType == CompareType.DataCompare && src.IDeviceDataIndex == -1)
+        if (src.CompareType == CompareType.Compare && src.IDeviceDataIndex == -1)
         {
             return t;
         }
-        if (src.CompareType == CompareType.DataChange && src.IDeviceDataValueChangedIndex == -1)
+        if (src.CompareType == CompareType.ValueChanged && src.IDeviceDataValueChangedIndex == -1)
         {
             return t;
         }
 
         *(sbyte*)(p + 1) = (sbyte)src.CompareType;
-        if (src.CompareType == CompareType.DataCompare)
+        if (src.CompareType == CompareType.Compare)
         {
             *(short*)(p + 2) = (short)src.IDeviceDataIndex;
             *(sbyte*)(p + 4) = (sbyte)src.CompareConditionType;
             *(sbyte*)(p + 5) = (sbyte)src.CompareTargetType;
-            if (src.CompareTargetType == CompareTargetType.Device)
+            if (src.CompareTargetType == CompareTargetType.DeviceData)
             {
                 *(int*)(p + 6) = src.IDeviceDataTargetIndex;
             }
-            else if (src.CompareTargetType == CompareTargetType.Value)
+            else if (src.CompareTargetType == CompareTargetType.Constant)
             {
                 DeviceData deviceData = null;
                 switch ((SettingType)CSettingBinary._setttingType)
@@ -69,7 +70,7 @@ internal partial class Module1
                 }
             }
         }
-        else if (src.CompareType == CompareType.DataChange)
+        else if (src.CompareType == CompareType.ValueChanged)
         {
             *(int*)(p + 26) = src.IDeviceDataValueChangedIndex;
         }
@@ -170,17 +171,17 @@ internal partial class Module1
         *(sbyte*)(p + 11) = (sbyte)(loggingIntervalData.BContinuous ? 1 : 0);
         *(sbyte*)(p + 1) = (sbyte)src.CheckIntervalType;
         *(sbyte*)p = (sbyte)src.LoggingIntervalType;
-        if (src.LoggingIntervalType == LoggingIntervalType.Cycle)
+        if (src.LoggingIntervalType == LoggingIntervalType.HighSpeed)
         {
             *(sbyte*)(p + 2) = (sbyte)src.LoggingUnitType;
-            if (src.LoggingUnitType == LoggingUnitType.Millisecond)
+            if (src.LoggingUnitType == LoggingUnitType.MilliSecond)
             {
                 *(int*)(p + 3) = src.IMilliSecond;
             }
 
             *(sbyte*)(p + 11) = (sbyte)(src.BContinuous ? 1 : 0);
         }
-        else if (src.LoggingIntervalType == LoggingIntervalType.Time)
+        else if (src.LoggingIntervalType == LoggingIntervalType.Normal)
         {
             *(int*)(p + 7) = src.ISecond;
         }
@@ -222,7 +223,7 @@ internal partial class Module1
         scaleTransform.Operator2 = (OperatorType)(*(sbyte*)(p + 63));
         scaleTransform.LValue2 = *(long*)(p + 64);
         deviceData.ScaleTransform = scaleTransform;
-        deviceData.OutputTypeData = ua((_OUTPUTTYPEDATASTRUCT*)(p + 72));
+        deviceData.OutputTypeData = GetOutputTypeData((_OUTPUTTYPEDATASTRUCT*)(p + 72));
         return deviceData;
     }
 
@@ -253,28 +254,28 @@ internal partial class Module1
         *(sbyte*)(p + 1) = (sbyte)src.TriggerConditionType;
         switch (src.TriggerConditionType)
         {
-            case TriggerConditionType.Condition:
+            case TriggerConditionType.Device:
                 SetConditionStruct(conditionStruct, src.ConditionData);
                 break;
-            case TriggerConditionType.ConstantInterval:
+            case TriggerConditionType.Cycle:
                 *(int*)(p + 33) = src.IConstantInterval;
                 break;
-            case TriggerConditionType.TimeSpecified:
+            case TriggerConditionType.Time:
                 *(int*)(p + 37) = (int)src.MonthType;
                 *(int*)(p + 41) = (int)src.DayType;
                 *(int*)(p + 45) = (int)src.HourType;
                 *(int*)(p + 49) = (int)src.MinuteType;
                 *(int*)(p + 53) = (int)src.SecondType;
                 break;
-            case TriggerConditionType.EventOccurrence:
+            case TriggerConditionType.Event:
                 *(int*)(p + 61) = src.IEventSettingDataIndex;
                 if (0 <= src.IEventSettingDataIndex && src.IEventSettingDataIndex < 64)
                 {
                     *(int*)(p + 65) = src.IEventConditionDataIndex;
                 }
                 break;
-            case TriggerConditionType.LoggingStart:
-            case TriggerConditionType.LoggingStop:
+            case TriggerConditionType.Logging:
+            case TriggerConditionType.Trigger:
                 *(int*)(p + 57) = src.ILoggingSettingDataIndex;
                 break;
         }
@@ -340,4 +341,5 @@ internal partial class Module1
         conditionOrderData.ITimeout = *(int*)(p + 32);
         return conditionOrderData;
     }
+}
 }

@@ -3,6 +3,7 @@ using System;
 using Microsoft.VisualC;
 using Data = GalleRex.QD81DL96.HSDLUtil.Data;
 using StructureDefine = GalleRex.QD81DL96.HSDLUtil.StructureDefine;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal partial class Module1
 {
@@ -46,7 +47,7 @@ internal partial class Module1
         xi((hg*)(p + 65), def.StrTargetUnit);
 
         *(sbyte*)p = (sbyte)src.IpAddressType;
-        if (src.IpAddressType == Data.Common.IpAddressType.Designate)
+        if (src.IpAddressType == Data.Common.IpAddressType.Specify)
         {
             Data.Detail.IpAddressData ipAddress = src.IpAddress;
             StructureDefine.ProjectFileVer1.tagIpAddressData* ipAddressDst = (StructureDefine.ProjectFileVer1.tagIpAddressData*)(p + 1);
@@ -63,7 +64,7 @@ internal partial class Module1
         }
 
         *(sbyte*)(p + 16) = (sbyte)src.DnsServerType;
-        if (src.DnsServerType == Data.Common.DnsServerType.Designate)
+        if (src.DnsServerType == Data.Common.DnsServerType.Specify)
         {
             Data.Detail.IpAddressData primary = src.PrimaryServer;
             StructureDefine.ProjectFileVer1.tagIpAddressData* primaryDst = (StructureDefine.ProjectFileVer1.tagIpAddressData*)(p + 17);
@@ -81,7 +82,7 @@ internal partial class Module1
         {
             *(int*)(p + 60) = src.IInterval;
             *(sbyte*)(p + 64) = (sbyte)src.TargetType;
-            if (src.TargetType == Data.Common.TargetType.Designate)
+            if (src.TargetType == Data.Common.TargetType.OtherUnit)
             {
                 xi((hg*)(p + 65), src.StrTargetUnit);
             }
@@ -246,7 +247,7 @@ internal partial class Module1
         *(sbyte*)(p + 49) = Convert.ToSByte(def.BSunday);
 
         *(sbyte*)(p + 26) = (sbyte)src.SynchronousType;
-        if (src.SynchronousType == Data.Common.SynchronousType.Designate)
+        if (src.SynchronousType == Data.Common.SynchronousType.Sntp)
         {
             Data.Detail.IpAddressData sntp = src.SntpAddress;
             StructureDefine.ProjectFileVer1.tagIpAddressData* sntpDst = (StructureDefine.ProjectFileVer1.tagIpAddressData*)(p + 27);
@@ -263,7 +264,7 @@ internal partial class Module1
                     ToNativeWeekSpecify((StructureDefine.ProjectFileVer1.tagWeekSpecifyData*)p, src.WeekSpecifyDataArray[0]);
                     ToNativeWeekSpecify((StructureDefine.ProjectFileVer1.tagWeekSpecifyData*)(p + 7), src.WeekSpecifyDataArray[1]);
                 }
-                else if (src.SummerTimeType == Data.Common.SummerTimeType.Designate)
+                else if (src.SummerTimeType == Data.Common.SummerTimeType.Date)
                 {
                     ToNativeDateSpecify((StructureDefine.ProjectFileVer1.tagDateSpecifyData*)(p + 14), src.DateSpecifyDataArray[0]);
                     ToNativeDateSpecify((StructureDefine.ProjectFileVer1.tagDateSpecifyData*)(p + 20), src.DateSpecifyDataArray[1]);
@@ -271,11 +272,11 @@ internal partial class Module1
             }
 
             *(sbyte*)(p + 36) = (sbyte)src.SynchronousTimingType;
-            if (src.SynchronousTimingType == Data.Common.SynchronousTimingType.Interval)
+            if (src.SynchronousTimingType == Data.Common.SynchronousTimingType.Cycle)
             {
                 *(int*)(p + 37) = src.IInterval;
             }
-            else if (src.SynchronousTimingType == Data.Common.SynchronousTimingType.Designate)
+            else if (src.SynchronousTimingType == Data.Common.SynchronousTimingType.Time)
             {
                 *(sbyte*)(p + 41) = (sbyte)src.HourType;
                 *(sbyte*)(p + 42) = (sbyte)src.MinuteType;
@@ -291,4 +292,5 @@ internal partial class Module1
 
         return t;
     }
+}
 }

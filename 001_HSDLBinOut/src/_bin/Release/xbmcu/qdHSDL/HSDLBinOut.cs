@@ -6,7 +6,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using System.Runtime.InteropServices ;
 
-namespace GalleRex.QD81DL96.HSDLBinOut
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 {
     internal unsafe partial class Module1
     {
@@ -273,7 +273,7 @@ namespace GalleRex.QD81DL96.HSDLBinOut
 
         internal static int setLoggingSaveFile(tag_LOGGINGSAVEDATASTRUCTEX* stPRM, GalleRex.QD81DL96.HSDLUtil.Data.Detail.SaveFileNameData saveFileNameData, string strFileName)
         {
-            if (saveFileNameData.SaveFileNameType == GalleRex.QD81DL96.HSDLUtil.Data.Common.SaveFileNameType.Item1)
+            if (saveFileNameData.SaveFileNameType == GalleRex.QD81DL96.HSDLUtil.Data.Common.SaveFileNameType.Simple)
             {
                 // 文字列
                 setFileNameFormat(stPRM,

@@ -1,18 +1,17 @@
 using System.Runtime.CompilerServices;
 
 using GalleRex.QD81DL96.HSDLUtil;
-using GalleRex.QD81DL96.HSDLUtil.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer1;
 
-using GalleRex.QD81DL96.UnitManageClient;
 
 using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
 using System.Security.AccessControl;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 unsafe internal partial class Module1
 {
@@ -42,7 +41,7 @@ unsafe internal partial class Module1
         xi((hg*)((byte*)t + 1072 + 9 + 64 + 256 + 16), dst.StrComment);
         *(sbyte*)((byte*)t + 1072 + 9 + 64 + 256 + 16 + 32) = (sbyte)dst.ReportSettingType;
         *(sbyte*)((byte*)t + 1072 + 9 + 64 + 256 + 16 + 32) = (sbyte)src.ReportSettingType;
-        if (src.ReportSettingType == ReportSettingType.LoggingFile)
+        if (src.ReportSettingType == ReportSettingType.Logging)
         {
             // データ出力（ロギングファイル）の場合
             wk((_LOGGINGLAYOUTDATASTRUCT*)((byte*)t + 1), src.LoggingLayoutData);
@@ -51,12 +50,12 @@ unsafe internal partial class Module1
             LoggingTypeData data = dm.SettingData.LoggingSettingDataArray[n].LoggingTypeData;
             // コメントは未出力です。
         }
-        else if (src.ReportSettingType == ReportSettingType.LogData)
+        else if (src.ReportSettingType == ReportSettingType.Event)
         {
             // データ出力（ログデータ）の場合
             wk((_LOGGINGLAYOUTDATASTRUCT*)((byte*)t + 1), src.LoggingLayoutData);
         }
-        else if (src.ReportSettingType == ReportSettingType.DeviceData)
+        else if (src.ReportSettingType == ReportSettingType.PresentData)
         {
             // データ出力（現在値）の場合
             wm((_PRESENTDATALAYOUTDATASTRUCT*)((byte*)t + 1072), src.PresentDataLayoutData);
@@ -101,7 +100,7 @@ unsafe internal partial class Module1
         *(sbyte*)((byte*)t + 0) = (sbyte)(dst.BSynchronous ? 1 : 0);
         *(sbyte*)((byte*)t + 1) = (sbyte)(dst.BComplex ? 1 : 0);
         *(sbyte*)((byte*)t + 71) = (sbyte)dst.ComplexType;
-        uo((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)((byte*)t + 2), dst.SimpleConditionData);
+        SetTriggerConditionCompareStruct((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)((byte*)t + 2), dst.SimpleConditionData);
         *(sbyte*)((byte*)t + 72) = (sbyte)dst.CombinationType;
         *(sbyte*)((byte*)t + 73) = (sbyte)dst.CountType;
         *(sbyte*)((byte*)t + 74) = (sbyte)dst.CountConditionType;
@@ -116,7 +115,7 @@ unsafe internal partial class Module1
         p = (byte*)t + 81;
         do
         {
-            uo((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)p, dst.ConditionCompareDataArray[n]);
+            SetTriggerConditionCompareStruct((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)p, dst.ConditionCompareDataArray[n]);
             ++n;
             p += 23 * 3;
         } while (n < 8);
@@ -125,7 +124,7 @@ unsafe internal partial class Module1
         p = (byte*)t + 633;
         do
         {
-            um((_CONDITIONDATASTRUCT*)p, dst.ConditionCountDataArray[n]);
+            SetConditionStruct((_CONDITIONDATASTRUCT*)p, dst.ConditionCountDataArray[n]);
             ++n;
             p += 31;
         } while (n < 3);
@@ -134,7 +133,7 @@ unsafe internal partial class Module1
         p = (byte*)t + 726;
         do
         {
-            uq((_CONDITIONORDERDATASTRUCT*)p, dst.ConditionOrderDataArray[n]);
+            SetConditionOrderStruct((_CONDITIONORDERDATASTRUCT*)p, dst.ConditionOrderDataArray[n]);
             ++n;
             p += 36;
         } while (n < 4);
@@ -146,13 +145,13 @@ unsafe internal partial class Module1
             *(sbyte*)((byte*)t + 71) = (sbyte)src.ComplexType;
             switch (src.ComplexType)
             {
-                case ComplexType.Comp:
+                case ComplexType.Compare:
                     *(sbyte*)((byte*)t + 72) = (sbyte)src.CombinationType;
                     n = 0;
                     p = (byte*)t + 81;
                     do
                     {
-                        uo((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)p, src.ConditionCompareDataArray[n]);
+                        SetTriggerConditionCompareStruct((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)p, src.ConditionCompareDataArray[n]);
                         ++n;
                         p += 23 * 3;
                     } while (n < 8);
@@ -166,7 +165,7 @@ unsafe internal partial class Module1
                     p = (byte*)t + 633;
                     do
                     {
-                        um((_CONDITIONDATASTRUCT*)p, src.ConditionCountDataArray[n]);
+                        SetConditionStruct((_CONDITIONDATASTRUCT*)p, src.ConditionCountDataArray[n]);
                         ++n;
                         p += 31;
                     } while (n < 3);
@@ -187,7 +186,7 @@ unsafe internal partial class Module1
                         else
                         {
                             *(sbyte*)(p - 32) = 1;
-                            um((_CONDITIONDATASTRUCT*)(p - 31), d.ConditionData);
+                            SetConditionStruct((_CONDITIONDATASTRUCT*)(p - 31), d.ConditionData);
                             if (d.ConditionData == null)
                             {
                                 ConditionOrderData dummy = new ConditionOrderData();
@@ -217,7 +216,7 @@ unsafe internal partial class Module1
         }
         else
         {
-            uo((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)((byte*)t + 2), src.SimpleConditionData);
+            SetTriggerConditionCompareStruct((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)((byte*)t + 2), src.SimpleConditionData);
         }
 
         return t;
@@ -228,7 +227,7 @@ unsafe internal partial class Module1
         dst.BSynchronous = (*(sbyte*)((byte*)t + 0)) != 0;
         dst.BComplex = (*(sbyte*)((byte*)t + 1)) != 0;
         dst.ComplexType = (ComplexType)(*(sbyte*)((byte*)t + 71));
-        dst.SimpleConditionData = up((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)((byte*)t + 2));
+        dst.SimpleConditionData = GetTriggerConditionCompareData((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)((byte*)t + 2));
         dst.CombinationType = (CombinationType)(*(sbyte*)((byte*)t + 72));
         dst.CountType = (CountType)(*(sbyte*)((byte*)t + 73));
         dst.CountConditionType = (CompareConditionType)(*(sbyte*)((byte*)t + 74));
@@ -243,7 +242,7 @@ unsafe internal partial class Module1
         p = (byte*)t + 81;
         do
         {
-            dst.ConditionCompareDataArray[n] = up((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)p);
+            dst.ConditionCompareDataArray[n] = GetTriggerConditionCompareData((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)p);
             ++n;
             p += 23 * 3;
         } while (n < 8);
@@ -252,7 +251,7 @@ unsafe internal partial class Module1
         p = (byte*)t + 633;
         do
         {
-            dst.ConditionCountDataArray[n] = un((_CONDITIONDATASTRUCT*)p);
+            dst.ConditionCountDataArray[n] = GetConditionData((_CONDITIONDATASTRUCT*)p);
             ++n;
             p += 31;
         } while (n < 3);
@@ -263,7 +262,7 @@ unsafe internal partial class Module1
         {
             dst.ConditionOrderDataArray[n] = (*(sbyte*)(p - 32)) == 0 ? null : new ConditionOrderData()
             {
-                ConditionData = un((_CONDITIONDATASTRUCT*)(p - 31)),
+                ConditionData = GetConditionData((_CONDITIONDATASTRUCT*)(p - 31)),
                 ITimeout = *(int*)p
             };
             ++n;
@@ -362,7 +361,7 @@ unsafe internal partial class Module1
             p = (byte*)t + 2;
             do
             {
-                dst.FilterDetailDataArray[n] = uz((_FILTERDETAILDATASTRUCT*)p);
+                dst.FilterDetailDataArray[n] = ReadFilterDetailData((_FILTERDETAILDATASTRUCT*)p);
                 ++n;
                 p += 56;
             } while (n < 8);
@@ -434,4 +433,5 @@ unsafe internal partial class Module1
         dst.IMailDetailDataIndex3 = *(int*)((byte*)t + 22);
         return dst;
     }
+}
 }

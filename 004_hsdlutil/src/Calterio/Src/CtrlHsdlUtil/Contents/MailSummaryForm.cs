@@ -13,9 +13,6 @@ using System.Security.AccessControl;
 using C1.Win.C1FlexGrid;
 
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using GalleRex.QD81DL96.HSDLUtil.Data.File;
-using GalleRex.QD81DL96.HSDLUtil.Data.Report;
-using GalleRex.QD81DL96.HSDLUtil.Data.StringTable;
 using GalleRex.QD81DL96.HSDLUtil.Data.Error;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail;
@@ -26,7 +23,6 @@ using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
 using GalleRex.HsDataLoggerUnit;
 using GalleRex.QD81DL96.HSDLUtil.ComLib;
-using GalleRex.QD81DL96.HSDLUtil.Data.StringTable.StringItems;
 using GalleRex.QD81DL96.HSDLUtilBase;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
@@ -235,7 +231,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 }
                 catch(AppException ex)
                 {
-                    ex.ShowMessageBox(CLASS_CODE);
+                    ex.ShowMessageBox(CLASS_CODE, 0);
                     e.Cancel = true;
                     return;
                 }
@@ -332,7 +328,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 grdMailSetting.Col = iFirstErrorCol;
                 grdMailSetting.Row = iFirstErrorRow;
 
-                appCheckResult.ShowMessageBox(CLASS_CODE);
+                appCheckResult.ShowMessageBox(CLASS_CODE, 0);
                 return false;
             }
 
@@ -354,7 +350,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             appCheckResult = new AppCheckResult(errorList);
             if (appCheckResult.IsError)
             {
-                appCheckResult.ShowMessageBox(CLASS_CODE);
+                appCheckResult.ShowMessageBox(CLASS_CODE, 0);
                 return false;
             }
 
@@ -572,7 +568,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 grdMailSetting.Col = iFirstErrorCol;
                 grdMailSetting.Row = iFirstErrorRow;
 
-                appCheckResult.ShowMessageBox(CLASS_CODE);
+                appCheckResult.ShowMessageBox(CLASS_CODE, 0);
                 return false;
             }
 
@@ -712,8 +708,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if (validateWorkerResult.bError == true)
                 {
                     UnitManageClientException ex = validateWorkerResult.unitManageClientException;
-                    if ((ex.ErrorCode == UnitManageClientError.InvalidUser) ||
-                        (ex.ErrorCode == UnitManageClientError.InvalidPassword))
+                    if ((ex.ErrorCode == UnitManageClientError.INVALID_USER) ||
+                        (ex.ErrorCode == UnitManageClientError.INVALID_PASSWORD))
                     {
                         CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, string.Format("{0}\r\n{1}\r\n{2}", Resources.UmceInvalidUserMessage, Resources.FailToSendMailMessage, Resources.DoYouOpenConnectSettingFormAgainMessage));
                         DialogResult ret = ctrlError.ShowMessageBox(this, MessageBoxButtons.YesNo);
@@ -793,72 +789,72 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             string msg;
             switch (unitManageClientError)
             {
-                case UnitManageClientError.Timeout:
+                case UnitManageClientError.TIMEOUT:
                     {
                         msg = Resources.UmceTimeoutMessage;
                         break;
                     }
-                case UnitManageClientError.IoError:
+                case UnitManageClientError.IO_ERROR:
                     {
                         msg = Resources.UmceIoErrorMessage;
                         break;
                     }
-                case UnitManageClientError.InvalidUser:
+                case UnitManageClientError.INVALID_USER:
                     {
                         msg = Resources.UmceInvalidUserMessage;
                         break;
                     }
-                case UnitManageClientError.InvalidPassword:
+                case UnitManageClientError.INVALID_PASSWORD:
                     {
                         msg = Resources.UmceInvalidPasswordMessage;
                         break;
                     }
-                case UnitManageClientError.ConnectOver:
+                case UnitManageClientError.CONNECT_OVER:
                     {
                         msg = Resources.UmceConnectOverMessage;
                         break;
                     }
-                case UnitManageClientError.UnitNotFound:
+                case UnitManageClientError.UNIT_NOT_FOUND:
                     {
                         msg = Resources.UmceUnitNotFoundMessage;
                         break;
                     }
-                case UnitManageClientError.ManyUnitFound:
+                case UnitManageClientError.MANY_UNIT_FOUND:
                     {
                         msg = Resources.UmceManyUnitFoundMessage;
                         break;
                     }
-                case UnitManageClientError.ConnectAlready:
+                case UnitManageClientError.CONNECT_ALREADY:
                     {
                         msg = Resources.UmceConnectAlreadyMessage;
                         break;
                     }
-                case UnitManageClientError.ConnectRefused:
+                case UnitManageClientError.CONNECT_REFUSED:
                     {
                         msg = Resources.UmceConnectRefusedMessage;
                         break;
                     }
-                case UnitManageClientError.ConnectUnitError:
+                case UnitManageClientError.CONNECT_UNIT_ERROR:
                     {
                         msg = Resources.UmceConnectUnitErrorMessage;
                         break;
                     }
-                case UnitManageClientError.Disconnected:
+                case UnitManageClientError.DISCONNECTED:
                     {
                         msg = Resources.UmceDisconnectedMessage;
                         break;
                     }
-                case UnitManageClientError.AbortedByPeer:
+                case UnitManageClientError.ABORTED_BY_PEER:
                     {
                         msg = Resources.UmceAbortedByPeerMessage;
                         break;
                     }
-                case UnitManageClientError.InvalidRequest:
+                case UnitManageClientError.INVALID_REQUEST:
                     {
                         msg = Resources.UmceInvalidRequestMessage;
                         break;
                     }
-                case UnitManageClientError.InvalidResponse:
+                case UnitManageClientError.INVALID_RESPONSE:
                     {
                         msg = Resources.UmceInvalidResponseMessage;
                         break;
@@ -914,7 +910,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     }
                     catch (UnitManageClientException ex)
                     {
-                        if (ex.ErrorCode == UnitManageClientError.InvalidUser)
+                        if (ex.ErrorCode == UnitManageClientError.INVALID_USER)
                         {
                             bUnnecessaryAuthentication = false;
                             version = settingValidate.getUnitVersion();
@@ -1183,7 +1179,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     grdMailSetting.Col = pasteSettingCheckError.Col;
                     grdMailSetting.RowSel = pasteSettingCheckError.Row;
                     grdMailSetting.ColSel = pasteSettingCheckError.Col;
-                    checkResult.ShowMessageBox(CLASS_CODE);
+                    checkResult.ShowMessageBox(CLASS_CODE, 0);
                 }
             }
         }
@@ -1394,7 +1390,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 AppCheckResult appCheckResult = DataManager.CheckDeleteMailDetailDataIndex(new List<int> { index });
                 if (appCheckResult.IsError)
                 {
-                    appCheckResult.ShowMessageBox(CLASS_CODE);
+                    appCheckResult.ShowMessageBox(CLASS_CODE, 0);
                     return;
                 }
                 dataManager.SettingData.SystemSettingData.MailData.MailDetailDataArray[index] = null;
@@ -1487,7 +1483,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     grdMailSetting.Col = pasteSettingCheckError.Col;
                     grdMailSetting.RowSel = pasteSettingCheckError.Row;
                     grdMailSetting.ColSel = pasteSettingCheckError.Col;
-                    checkResult.ShowMessageBox(CLASS_CODE);
+                    checkResult.ShowMessageBox(CLASS_CODE, 0);
                 }
             }
         }
@@ -1506,7 +1502,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             AppCheckResult appCheckResult = DataManager.CheckDeleteMailDetailDataIndex(deleteIndexList);
             if (appCheckResult.IsError)
             {
-                appCheckResult.ShowMessageBox(CLASS_CODE);
+                appCheckResult.ShowMessageBox(CLASS_CODE, 0);
                 isGridLocked = false;
                 return;
             }

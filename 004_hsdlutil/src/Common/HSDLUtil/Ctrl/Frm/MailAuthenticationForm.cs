@@ -325,14 +325,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             MailData mailData = dataManager.SettingData.SystemSettingData.MailData;
 
             chkMailAuthentication.BoolValue = mailData.BAuthentication;
-            rdoAuthenticationTypeSmtpAuth.BoolValue = (mailData.AuthenticationType == AuthenticationType.SMTP);
-            rdoAuthenticationTypePopBeforeSmtp.BoolValue = (mailData.AuthenticationType == AuthenticationType.POP);
+            rdoAuthenticationTypeSmtpAuth.BoolValue = (mailData.AuthenticationType == AuthenticationType.SmtpAuth);
+            rdoAuthenticationTypePopBeforeSmtp.BoolValue = (mailData.AuthenticationType == AuthenticationType.PopBeforSmtp);
             txtUserName.StringValue = mailData.StrUserName;
             txtPassword.StringValue = mailData.StrPassword;
             txtPasswordConfirm.StringValue = mailData.StrPassword;
             txtPopServerName.StringValue = mailData.StrPopServerName;
-            rdoPopPortTypeNormal.BoolValue = (mailData.IPopPortType == PopPortType.NORMAL);
-            rdoPopPortTypeOther.BoolValue = (mailData.IPopPortType == PopPortType.OTHER);
+            rdoPopPortTypeNormal.BoolValue = (mailData.IPopPortType == PopPortType.Normal);
+            rdoPopPortTypeOther.BoolValue = (mailData.IPopPortType == PopPortType.Other);
             txtPopPortOther.IntValue = mailData.IPopPortOther;
 
             this.RedrawControls(null);
@@ -377,22 +377,22 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 mailData.BAuthentication = chkMailAuthentication.BoolValue;
                 if (rdoAuthenticationTypeSmtpAuth.BoolValue)
                 {
-                    mailData.AuthenticationType = AuthenticationType.SMTP;
+                    mailData.AuthenticationType = AuthenticationType.SmtpAuth;
                 }
                 if (rdoAuthenticationTypePopBeforeSmtp.BoolValue)
                 {
-                    mailData.AuthenticationType = AuthenticationType.POP;
+                    mailData.AuthenticationType = AuthenticationType.PopBeforSmtp;
                 }
                 mailData.StrUserName = txtUserName.StringValue;
                 mailData.StrPassword = txtPassword.StringValue;
                 mailData.StrPopServerName = txtPopServerName.StringValue;
                 if (rdoPopPortTypeNormal.BoolValue)
                 {
-                    mailData.IPopPortType = PopPortType.NORMAL;
+                    mailData.IPopPortType = PopPortType.Normal;
                 }
                 if (rdoPopPortTypeOther.BoolValue)
                 {
-                    mailData.IPopPortType = PopPortType.OTHER;
+                    mailData.IPopPortType = PopPortType.Other;
                 }
                 mailData.IPopPortOther = txtPopPortOther.IntValue;
 
@@ -424,7 +424,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 {
                     // データ層に変更あり状態で変更破棄の問い合わせ
                     CtrlError err = new CtrlError(
-                        GuiIconIdType.Confirmation,
+                        GuiIconIdType.Question,
                         CLASS_CODE,
                         0x0000,
                         Properties.Resources.DialogCancelConfirmMessage);

@@ -21,7 +21,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
         public CompareExEventSettingData(ExEventSettingData source, ExEventSettingData target, string eventNum)
             : base(source.EventSettingData.DeviceDataArray, source.EventSettingData.FileTypeData,
                 target.EventSettingData.DeviceDataArray, target.EventSettingData.FileTypeData,
-                SettingType.ExEventSetting)
+                SettingType.ExEvent)
         {
             sourceExEventSettingData = source;
             targetExEventSettingData = target;

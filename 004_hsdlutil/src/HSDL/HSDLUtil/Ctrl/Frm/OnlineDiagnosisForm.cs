@@ -48,7 +48,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         // 「要求成功」時
                         case 0x0:
                             {
-                                CtrlError ctrlError = new CtrlError(GuiIconIdType.Success, 1019, 0, String.Format(Resources.SuccessToStopReportMessage, reportControlResult.index + 1));
+                                CtrlError ctrlError = new CtrlError(GuiIconIdType.Information, 1019, 0, String.Format(Resources.SuccessToStopReportMessage, reportControlResult.index + 1));
                                 ctrlError.ShowMessageBox(this, MessageBoxButtons.OK);
                             }
                             break;
@@ -96,7 +96,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         // 未定義エラー
                         default:
                             {
-                                CtrlError ctrlError = new CtrlError(GuiIconIdType.Else, 1019, 0, Resources.UnknownErrorMessage);
+                                CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, 1019, 0, Resources.UnknownErrorMessage);
                                 ctrlError.ShowMessageBox(this, MessageBoxButtons.OK);
                             }
                             break;
@@ -120,7 +120,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                 // 「要求成功」時
                                 case 0x0:
                                     {
-                                        CtrlError ctrlError = new CtrlError(GuiIconIdType.Success, 1019, 0, String.Format(Resources.SuccessToStartReportMessage, reportControlResult.index + 1));
+                                        CtrlError ctrlError = new CtrlError(GuiIconIdType.Information, 1019, 0, String.Format(Resources.SuccessToStartReportMessage, reportControlResult.index + 1));
                                         ctrlError.ShowMessageBox(this, MessageBoxButtons.OK);
                                     }
                                     break;
@@ -168,7 +168,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                 // 未定義エラー
                                 default:
                                     {
-                                        CtrlError ctrlError = new CtrlError(GuiIconIdType.Else, 1019, 0, Resources.UnknownErrorMessage);
+                                        CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, 1019, 0, Resources.UnknownErrorMessage);
                                         ctrlError.ShowMessageBox(this, MessageBoxButtons.OK);
                                     }
                                     break;
@@ -193,7 +193,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             // 「要求成功」時
                             case 0x0:
                                 {
-                                    CtrlError ctrlError = new CtrlError(GuiIconIdType.Success, 1019, 0, String.Format(Resources.SuccessToTrigReportMessage, reportControlResult.index + 1));
+                                    CtrlError ctrlError = new CtrlError(GuiIconIdType.Information, 1019, 0, String.Format(Resources.SuccessToTrigReportMessage, reportControlResult.index + 1));
                                     ctrlError.ShowMessageBox(this, MessageBoxButtons.OK);
                                 }
                                 break;
@@ -225,7 +225,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             // 未定義エラー
                             default:
                                 {
-                                    CtrlError ctrlError = new CtrlError(GuiIconIdType.Else, 1019, 0, Resources.UnknownErrorMessage);
+                                    CtrlError ctrlError = new CtrlError(GuiIconIdType.Error, 1019, 0, Resources.UnknownErrorMessage);
                                     ctrlError.ShowMessageBox(this, MessageBoxButtons.OK);
                                 }
                                 break;
@@ -367,77 +367,77 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             switch (unitManageClientError)
             {
                 // 通信タイムアウトエラー
-                case UnitManageClientError.Timeout:
+                case UnitManageClientError.TIMEOUT:
                     return Resources.UmceTimeoutMessage;
 
                 // ソケット通信エラー
-                case UnitManageClientError.IOError:
+                case UnitManageClientError.IO_ERROR:
                     return Resources.UmceIoErrorMessage;
 
                 // ユーザ認証エラー
-                case UnitManageClientError.InvalidUser:
+                case UnitManageClientError.INVALID_USER:
                     return Resources.UmceInvalidUserMessage;
 
                 // パスワード認証エラー
-                case UnitManageClientError.InvalidPassword:
+                case UnitManageClientError.INVALID_PASSWORD:
                     return Resources.UmceInvalidPasswordMessage;
 
                 // オープン最大数超過エラー
-                case UnitManageClientError.ConnectOver:
+                case UnitManageClientError.CONNECT_OVER:
                     return Resources.UmceConnectOverMessage;
 
                 // ユニットの検索結果エラー
-                case UnitManageClientError.UnitNotFound:
+                case UnitManageClientError.UNIT_NOT_FOUND:
                     return Resources.UmceUnitNotFoundMessage;
 
                 // 該当ユニットが複数台存在
-                case UnitManageClientError.ManyUnitFound:
+                case UnitManageClientError.MANY_UNIT_FOUND:
                     return Resources.UmceManyUnitFoundMessage;
 
                 // 致命的なエラーでオープン中にオープンした場合に発生
-                case UnitManageClientError.ConnectAlready:
+                case UnitManageClientError.CONNECT_ALREADY:
                     return Resources.UmceConnectAlreadyMessage;
 
                 // ユニット管理の最大同時接続数を超えたときに発生
-                case UnitManageClientError.ConnectRefused:
+                case UnitManageClientError.CONNECT_REFUSED:
                     return Resources.UmceConnectRefusedMessage;
 
                 // ユニットからのNakResponseを受信
-                case UnitManageClientError.ConnectUnitError:
+                case UnitManageClientError.CONNECT_UNIT_ERROR:
                     return Resources.UmceConnectUnitErrorMessage;
 
                 //正しくクローズされてない
-                case UnitManageClientError.Disconnected:
+                case UnitManageClientError.DISCONNECTED:
                     return Resources.UmceDisconnectedMessage;
-                case UnitManageClientError.AbortedByPeer:
+                case UnitManageClientError.ABORTED_BY_PEER:
                     return Resources.UmceAbortedByPeerMessage;
 
                 // 要求不正
-                case UnitManageClientError.InvalidRequest:
+                case UnitManageClientError.INVALID_REQUEST:
                     return Resources.UmceInvalidRequestMessage;
 
                 // 応答不正
-                case UnitManageClientError.InvalidResponse:
+                case UnitManageClientError.INVALID_RESPONSE:
                     return Resources.UmceInvalidResponseMessage;
 
                 // 容量ｵｰﾊﾞｰのエラー
-                case UnitManageClientError.UnitNoMemory:
+                case UnitManageClientError.UNIT_NO_MEMORY:
                     return Resources.UmceUnitNoMemoryMessage;
 
                 // ファイルがオープンされていない
-                case UnitManageClientError.UnitFileNotOpened:
+                case UnitManageClientError.UNIT_FILE_NOT_OPENED:
                     return Resources.UmceUnitFileNotOpenedMessage;
 
                 // ファイルのアクセスが拒絶されました
-                case UnitManageClientError.UnitFileAcccessDenied:
+                case UnitManageClientError.UNIT_FILE_ACCESS_DENIED:
                     return Resources.UmceUnitFileAcccessDeniedMessage;
 
                 // ファイルのI/Oエラー
-                case UnitManageClientError.UnitFileIoError:
+                case UnitManageClientError.UNIT_FILE_IO_ERROR:
                     return Resources.UmceUnitFileIoErrorMessage;
 
                 // ディスクが無効です
-                case UnitManageClientError.UnitDiskDisable:
+                case UnitManageClientError.UNIT_DISK_DISABLE:
                     return Resources.UmceUnitDiskDisableMessage;
 
                 // 未定義エラー
@@ -458,10 +458,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             UnitManageClient umc;
             switch (csd.UnitConnectType)
             {
-                case UnitConnectType.Ethernet:
+                case UnitConnectType.IP_ADDRESS:
                     umc = new UnitManageClient(csd.UnitConnectType, csd.IpAddress);
                     break;
-                case UnitConnectType.Local:
+                case UnitConnectType.ETHER_DIRECT:
                     umc = new UnitManageClient(csd.UnitConnectType);
                     umc.LookupTimeout = 400;
                     break;
@@ -491,7 +491,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         }
                         catch (UnitManageClientException ex)
                         {
-                            if (ex.ErrorCode == UnitManageClientError.InvalidUser)
+                            if (ex.ErrorCode == UnitManageClientError.INVALID_USER)
                             {
                                 bOmitAuthentication = false;
                                 umc.Connect(csd.StrUserName, csd.StrPassword);

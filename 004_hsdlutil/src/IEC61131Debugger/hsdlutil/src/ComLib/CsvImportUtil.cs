@@ -3,10 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using GalleRex.QD81DL96.HSDLUtil.Api;
-using GalleRex.QD81DL96.HSDLUtil.Api.Detail;
 using System.Windows.Forms;
-using GalleRex.QD81DL96.HSDLUtil.ComLib.Detail;
 
 namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 {
@@ -52,7 +49,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     MonitoringData monitoringData2 = exEventConditionData.MonitoringData2;
 
                     //////// デバイス種別-外部機器判定チェック処理 ////////
-                    ExDeviceInfo exDeviceInfo1 = DataManager.GetExDeviceInfo(monitoringData1.DeviceData.StrDeviceStart, ExEventDeviceType.Condition);
+                    ExDeviceInfo exDeviceInfo1 = DataManager.GetExDeviceInfo(monitoringData1.DeviceData.StrDeviceStart, ExEventDeviceType.Monitoring);
                     // 判定値が外部機器だった場合
                     if (exDeviceInfo1.DeviceType == DeviceType.ExternalDevice)
                     {
@@ -80,7 +77,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             return new CsvImportResult(itemInfoList, HSDLCommunicationReturnCode.CSV_IMPORT_EXEVT_TYPE_CND1_ERROR);
                         }
                         // (左辺)比較条件種別が--以外の場合
-                        else if (monitoringData1.CompareConditionType != CompareConditionType.None_None &&
+                        else if (monitoringData1.CompareConditionType != CompareConditionType.None &&
                                  monitoringData1.CompareConditionType != CompareConditionType.None_Any)
                         {
                             List<CsvImportItemInfo> itemInfoList = new List<CsvImportItemInfo>();
@@ -106,7 +103,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     }
 
 
-                    ExDeviceInfo exDeviceInfo2 = DataManager.GetExDeviceInfo(monitoringData2.DeviceData.StrDeviceStart, ExEventDeviceType.Condition);
+                    ExDeviceInfo exDeviceInfo2 = DataManager.GetExDeviceInfo(monitoringData2.DeviceData.StrDeviceStart, ExEventDeviceType.Monitoring);
                     // 判定値が外部機器だった場合
                     if (exDeviceInfo2.DeviceType == DeviceType.ExternalDevice)
                     {
@@ -134,7 +131,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             return new CsvImportResult(itemInfoList, HSDLCommunicationReturnCode.CSV_IMPORT_EXEVT_TYPE_CND2_ERROR);
                         }
                         // (右辺)比較条件種別が--以外の場合
-                        else if (monitoringData2.CompareConditionType != CompareConditionType.None_None &&
+                        else if (monitoringData2.CompareConditionType != CompareConditionType.None &&
                                  monitoringData2.CompareConditionType != CompareConditionType.None_Any)
                         {
                             List<CsvImportItemInfo> itemInfoList = new List<CsvImportItemInfo>();
@@ -270,8 +267,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                     return new CsvImportResult(itemInfoList, HSDLCommunicationReturnCode.CSV_IMPORT_EXEVT_DEVICE_END_ERROR);
                                 }
 
-                                if (deviceData.DataType == DataType.Int32 ||
-                                    deviceData.DataType == DataType.Float)
+                                if (deviceData.DataType == DataType.DInt ||
+                                    deviceData.DataType == DataType.Real)
                                 {
                                     if (deviceData.OutputTypeData.NumberCsvOutputType == NumberCsvOutputType.Binary)
                                     {
@@ -423,7 +420,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             SaveFileNameData saveFileNameData = exEventSettingData.EventSettingData.EventSaveData.SaveFileNameData;
 
             // ファイル名種別が"詳細データ"の場合
-            if (saveFileNameData.SaveFileNameType == SaveFileNameType.DetailData)
+            if (saveFileNameData.SaveFileNameType == SaveFileNameType.Detail)
             {
                 // ファイル名詳細データ配列(0)
                 SaveFileNameDetailData saveFileNameDetailData1 = saveFileNameData.SaveFileNameDetailDataArray[0];

@@ -77,13 +77,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         else
                         {
                             deviceDataArray[deviceDataIndex] = new DeviceData();
-                            deviceDataArray[deviceDataIndex].DeviceDataType = DeviceDataType.EVENT;
+                            deviceDataArray[deviceDataIndex].DeviceDataType = DeviceDataType.Event;
                             eventConditionData.SimpleConditionData.IDeviceDataIndex = deviceDataIndex;
                         }
                     }
 
                     DeviceData deviceData = new DeviceData();
-                    deviceData.DeviceDataType = DeviceDataType.EVENT;
+                    deviceData.DeviceDataType = DeviceDataType.Event;
                     deviceData.StrDataName = txtDeviceName.StringValue;
                     deviceData.StrDeviceStart = txtDeviceStart.StringValue;
                     deviceData.IAccessCpuIndex = cmbAccessCpu.IntValue;
@@ -109,7 +109,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     {
                         if (cmbAccessCpu.IntValue != 0)
                         {
-                            AppError error = new Ctrl.Common.CtrlError(GuiIconIdType.ERROR, 777,
+                            AppError error = new Ctrl.Common.CtrlError(GuiIconIdType.Error, 777,
                                 0, Properties.Resources.IntervalTypeHighSpeedCheckAccessCpuErrorMessage);
                             error.ShowMessageBox();
                             e.Cancel = true;
@@ -130,31 +130,31 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                     if (rdoCompareConditionTypeEqual.BoolValue == true)
                     {
-                        eventConditionData.SimpleConditionData.CompareConditionType = CompareConditionType.EQUAL;
+                        eventConditionData.SimpleConditionData.CompareConditionType = CompareConditionType.Equal;
                     }
                     if (rdoCompareConditionTypeNotEqual.BoolValue == true)
                     {
-                        eventConditionData.SimpleConditionData.CompareConditionType = CompareConditionType.NOT_EQUAL;
+                        eventConditionData.SimpleConditionData.CompareConditionType = CompareConditionType.NotEqual;
                     }
                     if (rdoCompareConditionTypeGreaterThanOrEqual.BoolValue == true)
                     {
-                        eventConditionData.SimpleConditionData.CompareConditionType = CompareConditionType.GREATER_THAN_OR_EQUAL;
+                        eventConditionData.SimpleConditionData.CompareConditionType = CompareConditionType.GreaterThanOrEqual;
                     }
                     if (rdoCompareConditionTypeGreaterThan.BoolValue == true)
                     {
-                        eventConditionData.SimpleConditionData.CompareConditionType = CompareConditionType.GREATER_THAN;
+                        eventConditionData.SimpleConditionData.CompareConditionType = CompareConditionType.GreaterThan;
                     }
                     if (rdoCompareConditionTypeLessThanOrEqual.BoolValue == true)
                     {
-                        eventConditionData.SimpleConditionData.CompareConditionType = CompareConditionType.LESS_THAN_OR_EQUAL;
+                        eventConditionData.SimpleConditionData.CompareConditionType = CompareConditionType.LessThanOrEqual;
                     }
                     if (rdoCompareConditionTypeLessThan.BoolValue == true)
                     {
-                        eventConditionData.SimpleConditionData.CompareConditionType = CompareConditionType.LESS_THAN;
+                        eventConditionData.SimpleConditionData.CompareConditionType = CompareConditionType.LessThan;
                     }
                     if (rdoCompareConditionTypeValueChanged.BoolValue == true)
                     {
-                        eventConditionData.SimpleConditionData.CompareConditionType = CompareConditionType.VALUE_CHANGE;
+                        eventConditionData.SimpleConditionData.CompareConditionType = CompareConditionType.ValueChanged;
                     }
                     eventConditionData.SimpleConditionData.StrObservedValue = txtObservedValue.StringValue;
                     eventConditionData.SimpleConditionData.BitObservedValueType = (BitValueType)(int)cmbObservedBitValueType.IntValue;
@@ -170,44 +170,44 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                     if (rdoComplexTypeCompare.BoolValue == true)
                     {
-                        eventConditionData.ComplexType = ComplexType.COMPARE;
+                        eventConditionData.ComplexType = ComplexType.Compare;
                     }
                     if (rdoComplexTypeCount.BoolValue == true)
                     {
-                        eventConditionData.ComplexType = ComplexType.COUNT;
+                        eventConditionData.ComplexType = ComplexType.Count;
                     }
                     if (rdoComplexTypeOrder.BoolValue == true)
                     {
-                        eventConditionData.ComplexType = ComplexType.ORDER;
+                        eventConditionData.ComplexType = ComplexType.Order;
                     }
 
                     if (rdoCombinationTypeAnd.BoolValue == true)
                     {
-                        eventConditionData.CombinationType = CombinationType.AND;
+                        eventConditionData.CombinationType = CombinationType.And;
                     }
                     if (rdoCombinationTypeOr.BoolValue == true)
                     {
-                        eventConditionData.CombinationType = CombinationType.OR;
+                        eventConditionData.CombinationType = CombinationType.Or;
                     }
 
                     if (rdoCountTypeEndCondition.BoolValue == true)
                     {
-                        eventConditionData.CountType = CountType.END_CONDITION_ESTABLISHMENT;
+                        eventConditionData.CountType = CountType.EndCondition;
                     }
                     if (rdoCountTypeCountOver.BoolValue == true)
                     {
-                        eventConditionData.CountType = CountType.COUNT_OVER;
+                        eventConditionData.CountType = CountType.CountOver;
                     }
 
                     eventConditionData.CountConditionType = (CompareConditionType)cmbCountConditionType.IntValue;
                     eventConditionData.ICount = txtCount.IntValue;
                     if (rdoOrderTypeDifferentOrder.BoolValue == true)
                     {
-                        eventConditionData.OrderType = OrderType.DIFFERENT_ORDER;
+                        eventConditionData.OrderType = OrderType.DifferentOrder;
                     }
                     if (rdoOrderTypeComplete.BoolValue == true)
                     {
-                        eventConditionData.OrderType = OrderType.COMPLETION;
+                        eventConditionData.OrderType = OrderType.Complete;
                     }
                     eventConditionData.BTimeout = chkTimeout.BoolValue;
 
@@ -240,7 +240,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
             else if (isChanged == true)
             {
-                AppError ae = new CtrlError(GuiIconIdType.WARNING, 777, 0, Properties.Resources.DialogCancelConfirmMessage);
+                AppError ae = new CtrlError(GuiIconIdType.Warning, 777, 0, Properties.Resources.DialogCancelConfirmMessage);
                 DialogResult result = ae.ShowMessageBox();
                 if (result != DialogResult.OK)
                 {
@@ -329,7 +329,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 switch (GetComplexType())
                 {
-                    case ComplexType.COMPARE:
+                    case ComplexType.Compare:
                         //比較条件
                         //最初の行
                         for (int rowIndex = 0; rowIndex < eventConditionData.ConditionCompareDataArray.Length; rowIndex++)
@@ -344,7 +344,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             appErrorList.Add(new DataRequiredError(777, 0, grdComplexCompare.ItemName));
                         }
                         break;
-                    case ComplexType.COUNT:
+                    case ComplexType.Count:
                         //回数条件
                         ConditionData[] countDataArray = eventConditionData.ConditionCountDataArray;
                         if (countDataArray[0] == null)
@@ -363,7 +363,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             appErrorList.Add(new DataRequiredError(777, 0, name));
                         }
                         break;
-                    case ComplexType.ORDER:
+                    case ComplexType.Order:
                         //順序条件
                         ConditionOrderData[] orderDataArray = eventConditionData.ConditionOrderDataArray;
                         //[開始]
@@ -382,7 +382,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         //二番目が入力されていない場合、三番目が入力されていてはいけない
                         if (orderDataArray[2] == null && orderDataArray[3] != null)
                         {
-                            appErrorList.Add(new Ctrl.Common.CtrlError(GuiIconIdType.ERROR, 777, 0,
+                            appErrorList.Add(new Ctrl.Common.CtrlError(GuiIconIdType.Error, 777, 0,
                                 Properties.Resources.ConditionOrderDataSecondRequiredErrorMessage));
                         }
                         break;
@@ -439,16 +439,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         DataType dataTypeAct = (DataType)cmbDataType.IntValue;
 
                         //ビット→ワード
-                        if (deviceTypeAct == DeviceType.WORD && deviceTypeBk != DeviceType.WORD)
+                        if (deviceTypeAct == DeviceType.Word && deviceTypeBk != DeviceType.Word)
                         {
                             //bk値をデータ型にセット
                             dataTypeAct = wordDataTypeBk;
                         }
                         //ワード→ビット
-                        if (deviceTypeAct == DeviceType.BIT && deviceTypeBk != DeviceType.BIT)
+                        if (deviceTypeAct == DeviceType.Bit && deviceTypeBk != DeviceType.Bit)
                         {
                             //ビットにセット
-                            dataTypeAct = DataType.BIT;
+                            dataTypeAct = DataType.Bit;
                         }
                         //現在設定されているデータ型がコンボボックスに存在しなければ、先頭（=ビット）を選択
                         SortedList<int, string> dataTypeDisplayArray = DataManager.GetDataTypeMap(txtDeviceStart.Text);
@@ -499,24 +499,24 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     complexBk = rdoEventTypeComplex.Checked;
                 }
                 //複合=>複合型
-                if (sender == rdoComplexTypeCompare && this.complexTypeBk == ComplexType.COMPARE && rdoComplexTypeCompare.Checked == false && !CheckChangeComplex())
+                if (sender == rdoComplexTypeCompare && this.complexTypeBk == ComplexType.Compare && rdoComplexTypeCompare.Checked == false && !CheckChangeComplex())
                 {
-                    rdoComplexTypeCompare.BoolValue = (this.complexTypeBk == ComplexType.COMPARE);
-                    rdoComplexTypeCount.BoolValue = (this.complexTypeBk == ComplexType.COUNT);
-                    rdoComplexTypeOrder.BoolValue = (this.complexTypeBk == ComplexType.ORDER);
+                    rdoComplexTypeCompare.BoolValue = (this.complexTypeBk == ComplexType.Compare);
+                    rdoComplexTypeCount.BoolValue = (this.complexTypeBk == ComplexType.Count);
+                    rdoComplexTypeOrder.BoolValue = (this.complexTypeBk == ComplexType.Order);
                     return;
                 }
                 if (sender == rdoComplexTypeCompare && rdoComplexTypeCompare.Checked == true)
                 {
-                    complexTypeBk = ComplexType.COMPARE;
+                    complexTypeBk = ComplexType.Compare;
                 }
                 if (sender == rdoComplexTypeCount && rdoComplexTypeCount.Checked == true)
                 {
-                    complexTypeBk = ComplexType.COUNT;
+                    complexTypeBk = ComplexType.Count;
                 }
                 if (sender == rdoComplexTypeOrder && rdoComplexTypeOrder.Checked == true)
                 {
-                    complexTypeBk = ComplexType.ORDER;
+                    complexTypeBk = ComplexType.Order;
                 }
             }
 
@@ -527,7 +527,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 rdoEventTypeSimple.Checked = true;
                 rdoEventTypeSimple.Select();
 
-                AppError error = new CtrlError(GuiIconIdType.ERROR, 777, 0,
+                AppError error = new CtrlError(GuiIconIdType.Error, 777, 0,
                     Properties.Resources.DeviceContinuousCheckComplexEventErrorMessage);
                 error.ShowMessageBox();
                 return;
@@ -552,7 +552,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     deviceIndexList.Add(deviceDataIndex);
                 }
             }
-            else if (eventConditionData.ComplexType == ComplexType.COMPARE)
+            else if (eventConditionData.ComplexType == ComplexType.Compare)
             {
                 foreach (EventConditionCompareData conditionCompareData in eventConditionData.ConditionCompareDataArray)
                 {
@@ -573,7 +573,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 DataManagerCheckResult checkResult = DataManager.CheckChangeDeviceDataType(this._settingType, this._settingIndex, deviceIndexList[i], (DataType)0);
                 if (checkResult.IsError)
                 {
-                    CtrlError error = new Ctrl.Common.CtrlError(GuiIconIdType.ERROR, 777,
+                    CtrlError error = new Ctrl.Common.CtrlError(GuiIconIdType.Error, 777,
                                 0, Properties.Resources.ChangeComplexConditionErrorMessage);
                     error.ShowMessageBox();
                     return false;

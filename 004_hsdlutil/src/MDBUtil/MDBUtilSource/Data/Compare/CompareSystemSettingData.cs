@@ -157,8 +157,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             }
 
             // IPアドレス設定が「ユーザ指定」の場合
-            if (source.IpAddressType == IpAddressType.UIAssignment
-                && target.IpAddressType == IpAddressType.UIAssignment)
+            if (source.IpAddressType == IpAddressType.Specify
+                && target.IpAddressType == IpAddressType.Specify)
             {
                 // IPアドレス設定『ユーザ指定』チェックボックス
                 if (source.IpAddress.BEnabled != target.IpAddress.BEnabled)
@@ -490,8 +490,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 
                     // 設定対象による変更
                     // サマータイムのタイプが「曜日で指定する」の場合
-                    if (source.SummerTimeType == SummerTimeType.WeekSpecify
-                        && target.SummerTimeType == SummerTimeType.WeekSpecify)
+                    if (source.SummerTimeType == SummerTimeType.Week
+                        && target.SummerTimeType == SummerTimeType.Week)
                     {
                         tempList = this.CompareWeekSpecifyDataArray(
                             source.WeekSpecifyDataArray,
@@ -503,8 +503,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 
                     // 設定対象による変更
                     // サマータイムのタイプが「日付で指定する」の場合
-                    if (source.SummerTimeType == SummerTimeType.DateSpecify
-                        && target.SummerTimeType == SummerTimeType.DateSpecify)
+                    if (source.SummerTimeType == SummerTimeType.Date
+                        && target.SummerTimeType == SummerTimeType.Date)
                     {
                         tempList = this.CompareDataSpecifyDataArray(
                             source.DateSpecifyDataArray,
@@ -529,8 +529,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                 }
 
                 // 時刻同期のタイミングが「間隔」の場合
-                if (source.SynchronousTimingType == SynchronousTimingType.Interval
-                    && target.SynchronousTimingType == SynchronousTimingType.Interval)
+                if (source.SynchronousTimingType == SynchronousTimingType.Cycle
+                    && target.SynchronousTimingType == SynchronousTimingType.Cycle)
                 {
                     if (source.IInterval != target.IInterval)
                     {
@@ -1055,8 +1055,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                 }
 
                 // アクセス機器種別が「構内」の場合
-                if (source[cpuNo].AccessCpuType == AccessCpuType.OwnUnit
-                    && target[cpuNo].AccessCpuType == AccessCpuType.OwnUnit)
+                if (source[cpuNo].AccessCpuType == AccessCpuType.Own
+                    && target[cpuNo].AccessCpuType == AccessCpuType.Own)
                 {
                     // 配置箇所(配置位置)が異なる
                     if (source[cpuNo].OwnUnitType != target[cpuNo].OwnUnitType)
@@ -1566,9 +1566,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                         {
                             // GD2プロジェクトのプロジェクトパス
                             if (source[cpuNo].AccessCpuLabelRelationData.CommentProjectType ==
-                                                            CommentProjectType.Gd2Project
+                                                            CommentProjectType.Gd2
                                 && target[cpuNo].AccessCpuLabelRelationData.CommentProjectType ==
-                                                            CommentProjectType.Gd2Project
+                                                            CommentProjectType.Gd2
                                 && source[cpuNo].AccessCpuLabelRelationData.StrCommentGd2ProjectPath !=
                                     target[cpuNo].AccessCpuLabelRelationData.StrCommentGd2ProjectPath)
                             {
@@ -1592,9 +1592,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 
                             // GD1プロジェクトのプロジェクトパス
                             if (source[cpuNo].AccessCpuLabelRelationData.CommentProjectType ==
-                                                            CommentProjectType.Gd1Project
+                                                            CommentProjectType.Gd1
                                 && target[cpuNo].AccessCpuLabelRelationData.CommentProjectType ==
-                                                            CommentProjectType.Gd1Project
+                                                            CommentProjectType.Gd1
                                 && source[cpuNo].AccessCpuLabelRelationData.StrCommentGd1ProjectPath !=
                                     target[cpuNo].AccessCpuLabelRelationData.StrCommentGd1ProjectPath)
                             {
@@ -1919,8 +1919,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                 }
 
                 // POP Before SMTP認証
-                if (source.AuthenticationType == AuthenticationType.PopBeaforeSmtp
-                    && target.AuthenticationType == AuthenticationType.PopBeaforeSmtp)
+                if (source.AuthenticationType == AuthenticationType.PopBeforSmtp
+                    && target.AuthenticationType == AuthenticationType.PopBeforSmtp)
                 {
                     // POPサーバ名
                     if (source.StrPopServerName != target.StrPopServerName)
@@ -2435,7 +2435,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                         + Resources.CompareText_freeSpaceType);
                     retList.Add(errorItem);
                 }
-                else if(source.FreeSpaceType == FreeSpaceType.Percentage)
+                else if(source.FreeSpaceType == FreeSpaceType.Percent)
                 {
                     // 残容量(%)の設定
                     if (source.IPercent != target.IPercent)

@@ -138,7 +138,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 // 確認ダイアログ表示
                 CtrlError confirmError = new CtrlError(
-                    GuiIconIdType.QUESTION,
+                    GuiIconIdType.Question,
                     CLASS_CODE,
                     0,
                     Properties.Resources.LabelRelationUpdateConfirmMessage
@@ -236,7 +236,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 {
                     // ロールバック確認ダイアログ表示
                     CtrlError confirmError = new CtrlError(
-                        GuiIconIdType.QUESTION,
+                        GuiIconIdType.Question,
                         CLASS_CODE,
                         0,
                         Properties.Resources.DialogCancelConfirmMessage
@@ -463,7 +463,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 // グリッドのツリー構成用ノードを末端のデータ行追加分追加
                 grdUpdatelList.Rows.Count += 1;
                 
-                SettingType lastType = SettingType.NONE;
+                SettingType lastType = SettingType.None;
                 int lastIndex = -1;
 
                 // グリッド2行目以降を作成
@@ -481,10 +481,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     if (type != lastType)
                     {
                         SortedList<SByte, string> tmpSttingTextSl = new SortedList<SByte, string>();
-                        tmpSttingTextSl.Add((SByte)SettingType.NONE, Resources.SettingTypeNoneText);
-                        tmpSttingTextSl.Add((SByte)SettingType.LOGGING_SETTING, Resources.LoggingSettingText);
-                        tmpSttingTextSl.Add((SByte)SettingType.EVENT_SETTING, Resources.EventSettingText);
-                        tmpSttingTextSl.Add((SByte)SettingType.REPORT_SETTING, Resources.ReportSettingText);
+                        tmpSttingTextSl.Add((SByte)SettingType.None, Resources.SettingTypeNoneText);
+                        tmpSttingTextSl.Add((SByte)SettingType.Logging, Resources.LoggingSettingText);
+                        tmpSttingTextSl.Add((SByte)SettingType.Event, Resources.EventSettingText);
+                        tmpSttingTextSl.Add((SByte)SettingType.Report, Resources.ReportSettingText);
 
                         String settingTypeName = tmpSttingTextSl[(SByte)type];
 

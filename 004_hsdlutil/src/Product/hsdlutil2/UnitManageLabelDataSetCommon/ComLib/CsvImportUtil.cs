@@ -2,9 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using GalleRex.QD81DL96.HSDLUtil.Data.Dataset;
-using GalleRex.QD81DL96.HSDLUtil.Data.DataAccess;
-using GalleRex.QD81DL96.HSDLUtil.Common;
 
 namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
     /// <summary>
@@ -18,68 +15,68 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// <param name="isEvery">tureの場合、EVERYを分に使用する。</param>
         private static SortedList<string, MinuteType> GetMinuteTypeMap(bool isEvery) {
             SortedList<string, MinuteType> map = new SortedList<string, MinuteType>();
-            map.Add("00", MinuteType._0);
-            map.Add("01", MinuteType._1);
-            map.Add("02", MinuteType._2);
-            map.Add("03", MinuteType._3);
-            map.Add("04", MinuteType._4);
-            map.Add("05", MinuteType._5);
-            map.Add("06", MinuteType._6);
-            map.Add("07", MinuteType._7);
-            map.Add("08", MinuteType._8);
-            map.Add("09", MinuteType._9);
-            map.Add("10", MinuteType._10);
-            map.Add("11", MinuteType._11);
-            map.Add("12", MinuteType._12);
-            map.Add("13", MinuteType._13);
-            map.Add("14", MinuteType._14);
-            map.Add("15", MinuteType._15);
-            map.Add("16", MinuteType._16);
-            map.Add("17", MinuteType._17);
-            map.Add("18", MinuteType._18);
-            map.Add("19", MinuteType._19);
-            map.Add("20", MinuteType._20);
-            map.Add("21", MinuteType._21);
-            map.Add("22", MinuteType._22);
-            map.Add("23", MinuteType._23);
-            map.Add("24", MinuteType._24);
-            map.Add("25", MinuteType._25);
-            map.Add("26", MinuteType._26);
-            map.Add("27", MinuteType._27);
-            map.Add("28", MinuteType._28);
-            map.Add("29", MinuteType._29);
-            map.Add("30", MinuteType._30);
-            map.Add("31", MinuteType._31);
-            map.Add("32", MinuteType._32);
-            map.Add("33", MinuteType._33);
-            map.Add("34", MinuteType._34);
-            map.Add("35", MinuteType._35);
-            map.Add("36", MinuteType._36);
-            map.Add("37", MinuteType._37);
-            map.Add("38", MinuteType._38);
-            map.Add("39", MinuteType._39);
-            map.Add("40", MinuteType._40);
-            map.Add("41", MinuteType._41);
-            map.Add("42", MinuteType._42);
-            map.Add("43", MinuteType._43);
-            map.Add("44", MinuteType._44);
-            map.Add("45", MinuteType._45);
-            map.Add("46", MinuteType._46);
-            map.Add("47", MinuteType._47);
-            map.Add("48", MinuteType._48);
-            map.Add("49", MinuteType._49);
-            map.Add("50", MinuteType._50);
-            map.Add("51", MinuteType._51);
-            map.Add("52", MinuteType._52);
-            map.Add("53", MinuteType._53);
-            map.Add("54", MinuteType._54);
-            map.Add("55", MinuteType._55);
-            map.Add("56", MinuteType._56);
-            map.Add("57", MinuteType._57);
-            map.Add("58", MinuteType._58);
-            map.Add("59", MinuteType._59);
+            map.Add("00", MinuteType.Minute00);
+            map.Add("01", MinuteType.Minute01);
+            map.Add("02", MinuteType.Minute02);
+            map.Add("03", MinuteType.Minute03);
+            map.Add("04", MinuteType.Minute04);
+            map.Add("05", MinuteType.Minute05);
+            map.Add("06", MinuteType.Minute06);
+            map.Add("07", MinuteType.Minute07);
+            map.Add("08", MinuteType.Minute08);
+            map.Add("09", MinuteType.Minute09);
+            map.Add("10", MinuteType.Minute10);
+            map.Add("11", MinuteType.Minute11);
+            map.Add("12", MinuteType.Minute12);
+            map.Add("13", MinuteType.Minute13);
+            map.Add("14", MinuteType.Minute14);
+            map.Add("15", MinuteType.Minute15);
+            map.Add("16", MinuteType.Minute16);
+            map.Add("17", MinuteType.Minute17);
+            map.Add("18", MinuteType.Minute18);
+            map.Add("19", MinuteType.Minute19);
+            map.Add("20", MinuteType.Minute20);
+            map.Add("21", MinuteType.Minute21);
+            map.Add("22", MinuteType.Minute22);
+            map.Add("23", MinuteType.Minute23);
+            map.Add("24", MinuteType.Minute24);
+            map.Add("25", MinuteType.Minute25);
+            map.Add("26", MinuteType.Minute26);
+            map.Add("27", MinuteType.Minute27);
+            map.Add("28", MinuteType.Minute28);
+            map.Add("29", MinuteType.Minute29);
+            map.Add("30", MinuteType.Minute30);
+            map.Add("31", MinuteType.Minute31);
+            map.Add("32", MinuteType.Minute32);
+            map.Add("33", MinuteType.Minute33);
+            map.Add("34", MinuteType.Minute34);
+            map.Add("35", MinuteType.Minute35);
+            map.Add("36", MinuteType.Minute36);
+            map.Add("37", MinuteType.Minute37);
+            map.Add("38", MinuteType.Minute38);
+            map.Add("39", MinuteType.Minute39);
+            map.Add("40", MinuteType.Minute40);
+            map.Add("41", MinuteType.Minute41);
+            map.Add("42", MinuteType.Minute42);
+            map.Add("43", MinuteType.Minute43);
+            map.Add("44", MinuteType.Minute44);
+            map.Add("45", MinuteType.Minute45);
+            map.Add("46", MinuteType.Minute46);
+            map.Add("47", MinuteType.Minute47);
+            map.Add("48", MinuteType.Minute48);
+            map.Add("49", MinuteType.Minute49);
+            map.Add("50", MinuteType.Minute50);
+            map.Add("51", MinuteType.Minute51);
+            map.Add("52", MinuteType.Minute52);
+            map.Add("53", MinuteType.Minute53);
+            map.Add("54", MinuteType.Minute54);
+            map.Add("55", MinuteType.Minute55);
+            map.Add("56", MinuteType.Minute56);
+            map.Add("57", MinuteType.Minute57);
+            map.Add("58", MinuteType.Minute58);
+            map.Add("59", MinuteType.Minute59);
             if (isEvery) {
-                map.Add("EVERY", MinuteType.EVERY);
+                map.Add("EVERY", MinuteType.Any);
             }
             return map;
         }
@@ -89,66 +86,66 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, SecondType> GetSecondTypeMap() {
             SortedList<string, SecondType> map = new SortedList<string, SecondType>();
-            map.Add("00", SecondType._0);
-            map.Add("01", SecondType._1);
-            map.Add("02", SecondType._2);
-            map.Add("03", SecondType._3);
-            map.Add("04", SecondType._4);
-            map.Add("05", SecondType._5);
-            map.Add("06", SecondType._6);
-            map.Add("07", SecondType._7);
-            map.Add("08", SecondType._8);
-            map.Add("09", SecondType._9);
-            map.Add("10", SecondType._10);
-            map.Add("11", SecondType._11);
-            map.Add("12", SecondType._12);
-            map.Add("13", SecondType._13);
-            map.Add("14", SecondType._14);
-            map.Add("15", SecondType._15);
-            map.Add("16", SecondType._16);
-            map.Add("17", SecondType._17);
-            map.Add("18", SecondType._18);
-            map.Add("19", SecondType._19);
-            map.Add("20", SecondType._20);
-            map.Add("21", SecondType._21);
-            map.Add("22", SecondType._22);
-            map.Add("23", SecondType._23);
-            map.Add("24", SecondType._24);
-            map.Add("25", SecondType._25);
-            map.Add("26", SecondType._26);
-            map.Add("27", SecondType._27);
-            map.Add("28", SecondType._28);
-            map.Add("29", SecondType._29);
-            map.Add("30", SecondType._30);
-            map.Add("31", SecondType._31);
-            map.Add("32", SecondType._32);
-            map.Add("33", SecondType._33);
-            map.Add("34", SecondType._34);
-            map.Add("35", SecondType._35);
-            map.Add("36", SecondType._36);
-            map.Add("37", SecondType._37);
-            map.Add("38", SecondType._38);
-            map.Add("39", SecondType._39);
-            map.Add("40", SecondType._40);
-            map.Add("41", SecondType._41);
-            map.Add("42", SecondType._42);
-            map.Add("43", SecondType._43);
-            map.Add("44", SecondType._44);
-            map.Add("45", SecondType._45);
-            map.Add("46", SecondType._46);
-            map.Add("47", SecondType._47);
-            map.Add("48", SecondType._48);
-            map.Add("49", SecondType._49);
-            map.Add("50", SecondType._50);
-            map.Add("51", SecondType._51);
-            map.Add("52", SecondType._52);
-            map.Add("53", SecondType._53);
-            map.Add("54", SecondType._54);
-            map.Add("55", SecondType._55);
-            map.Add("56", SecondType._56);
-            map.Add("57", SecondType._57);
-            map.Add("58", SecondType._58);
-            map.Add("59", SecondType._59);
+            map.Add("00", SecondType.Second00);
+            map.Add("01", SecondType.Second01);
+            map.Add("02", SecondType.Second02);
+            map.Add("03", SecondType.Second03);
+            map.Add("04", SecondType.Second04);
+            map.Add("05", SecondType.Second05);
+            map.Add("06", SecondType.Second06);
+            map.Add("07", SecondType.Second07);
+            map.Add("08", SecondType.Second08);
+            map.Add("09", SecondType.Second09);
+            map.Add("10", SecondType.Second10);
+            map.Add("11", SecondType.Second11);
+            map.Add("12", SecondType.Second12);
+            map.Add("13", SecondType.Second13);
+            map.Add("14", SecondType.Second14);
+            map.Add("15", SecondType.Second15);
+            map.Add("16", SecondType.Second16);
+            map.Add("17", SecondType.Second17);
+            map.Add("18", SecondType.Second18);
+            map.Add("19", SecondType.Second19);
+            map.Add("20", SecondType.Second20);
+            map.Add("21", SecondType.Second21);
+            map.Add("22", SecondType.Second22);
+            map.Add("23", SecondType.Second23);
+            map.Add("24", SecondType.Second24);
+            map.Add("25", SecondType.Second25);
+            map.Add("26", SecondType.Second26);
+            map.Add("27", SecondType.Second27);
+            map.Add("28", SecondType.Second28);
+            map.Add("29", SecondType.Second29);
+            map.Add("30", SecondType.Second30);
+            map.Add("31", SecondType.Second31);
+            map.Add("32", SecondType.Second32);
+            map.Add("33", SecondType.Second33);
+            map.Add("34", SecondType.Second34);
+            map.Add("35", SecondType.Second35);
+            map.Add("36", SecondType.Second36);
+            map.Add("37", SecondType.Second37);
+            map.Add("38", SecondType.Second38);
+            map.Add("39", SecondType.Second39);
+            map.Add("40", SecondType.Second40);
+            map.Add("41", SecondType.Second41);
+            map.Add("42", SecondType.Second42);
+            map.Add("43", SecondType.Second43);
+            map.Add("44", SecondType.Second44);
+            map.Add("45", SecondType.Second45);
+            map.Add("46", SecondType.Second46);
+            map.Add("47", SecondType.Second47);
+            map.Add("48", SecondType.Second48);
+            map.Add("49", SecondType.Second49);
+            map.Add("50", SecondType.Second50);
+            map.Add("51", SecondType.Second51);
+            map.Add("52", SecondType.Second52);
+            map.Add("53", SecondType.Second53);
+            map.Add("54", SecondType.Second54);
+            map.Add("55", SecondType.Second55);
+            map.Add("56", SecondType.Second56);
+            map.Add("57", SecondType.Second57);
+            map.Add("58", SecondType.Second58);
+            map.Add("59", SecondType.Second59);
             return map;
         }
 
@@ -157,8 +154,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, AccessCpuType> GetAccessCpuTypeMap() {
             SortedList<string, AccessCpuType> map = new SortedList<string, AccessCpuType>();
-            map.Add("OWN", AccessCpuType.OWN);
-            map.Add("OTHER", AccessCpuType.OTHER);
+            map.Add("OWN", AccessCpuType.Own);
+            map.Add("OTHER", AccessCpuType.Other);
             return map;
         }
 
@@ -167,12 +164,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, OwnUnitType> GetOwnUnitTypeMap() {
             SortedList<string, OwnUnitType> map = new SortedList<string, OwnUnitType>();
-            map.Add("CCIEC", OwnUnitType.CCIEC);
-            map.Add("CCIEF", OwnUnitType.CCIEF);
-            map.Add("NETH", OwnUnitType.NETH);
-            map.Add("CCLINK", OwnUnitType.CCLINK);
-            map.Add("ETHER", OwnUnitType.ETHER);
-            map.Add("SERIAL", OwnUnitType.SERIAL);
+            map.Add("CCIEC", OwnUnitType.CclinkIe);
+            map.Add("CCIEF", OwnUnitType.CclinkField);
+            map.Add("NETH", OwnUnitType.Melsecnet);
+            map.Add("CCLINK", OwnUnitType.Cclink);
+            map.Add("ETHER", OwnUnitType.Ethernet);
+            map.Add("SERIAL", OwnUnitType.Serial);
             map.Add("HSDL", OwnUnitType.HSDL);
             return map;
         }
@@ -182,8 +179,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, OtherUnitType> GetOtherUnitTypeMap() {
             SortedList<string, OtherUnitType> map = new SortedList<string, OtherUnitType>();
-            map.Add("ETHERCPU", OtherUnitType.ETHERCPU);
-            map.Add("ETHERMOD", OtherUnitType.ETHERMOD);
+            map.Add("ETHERCPU", OtherUnitType.InternalEthernet);
+            map.Add("ETHERMOD", OtherUnitType.Ethernet);
             return map;
         }
 
@@ -192,12 +189,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, DifferentNetworkUnitType> GetDifferentNetworkUnitTypeMap() {
             SortedList<string, DifferentNetworkUnitType> map = new SortedList<string, DifferentNetworkUnitType>();
-            map.Add("CCIEC", DifferentNetworkUnitType.CCIEC);
-            map.Add("CCIEF", DifferentNetworkUnitType.CCIEF);
-            map.Add("NETH", DifferentNetworkUnitType.NETH);
-            map.Add("CCLINK", DifferentNetworkUnitType.CCLINK);
-            map.Add("ETHER", DifferentNetworkUnitType.ETHER);
-            map.Add("SERIAL", DifferentNetworkUnitType.SERIAL);
+            map.Add("CCIEC", DifferentNetworkUnitType.CclinkIe);
+            map.Add("CCIEF", DifferentNetworkUnitType.CclinkField);
+            map.Add("NETH", DifferentNetworkUnitType.Melsecnet);
+            map.Add("CCLINK", DifferentNetworkUnitType.Cclink);
+            map.Add("ETHER", DifferentNetworkUnitType.Ethernet);
+            map.Add("SERIAL", DifferentNetworkUnitType.Serial);
             return map;
         }
 
@@ -206,11 +203,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, MultiCpuType> GetMultiCpuTypeMap() {
             SortedList<string, MultiCpuType> map = new SortedList<string, MultiCpuType>();
-            map.Add("NOTSPECIFY", MultiCpuType.NOTSPECIFY);
-            map.Add("1st", MultiCpuType._1st);
-            map.Add("2nd", MultiCpuType._2nd);
-            map.Add("3rd", MultiCpuType._3rd);
-            map.Add("4th", MultiCpuType._4th);
+            map.Add("NOTSPECIFY", MultiCpuType.NoSpecify);
+            map.Add("1st", MultiCpuType.First);
+            map.Add("2nd", MultiCpuType.Second);
+            map.Add("3rd", MultiCpuType.Third);
+            map.Add("4th", MultiCpuType.Fourth);
             return map;
         }
 
@@ -220,7 +217,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         private static SortedList<string, CommentProjectType> GetCommentProjectTypeMap() {
             SortedList<string, CommentProjectType> map = new SortedList<string, CommentProjectType>();
             map.Add("GD", CommentProjectType.GD);
-            map.Add("GXW2", CommentProjectType.GXW2);
+            map.Add("GXW2", CommentProjectType.Gd2);
             return map;
         }
 
@@ -229,8 +226,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, FtpModeType> GetFtpModeTypeMap() {
             SortedList<string, FtpModeType> map = new SortedList<string, FtpModeType>();
-            map.Add("PORT", FtpModeType.PORT);
-            map.Add("PASV", FtpModeType.PASV);
+            map.Add("PORT", FtpModeType.Port);
+            map.Add("PASV", FtpModeType.Passive);
             return map;
         }
 
@@ -239,7 +236,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, AuthorityType> GetAuthorityTypeMap() {
             SortedList<string, AuthorityType> map = new SortedList<string, AuthorityType>();
-            map.Add("ADMIN", AuthorityType.ADMIN);
+            map.Add("ADMIN", AuthorityType.Administrator);
             map.Add("MAINTE", AuthorityType.MAINTE);
             map.Add("NORMAL", AuthorityType.NORMAL);
             return map;
@@ -250,8 +247,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, StopType> GetStopTypeMap() {
             SortedList<string, StopType> map = new SortedList<string, StopType>();
-            map.Add("ALL", StopType.ALL);
-            map.Add("ANY", StopType.ANY);
+            map.Add("ALL", StopType.AllStop);
+            map.Add("ANY", StopType.AnyStop);
             return map;
         }
 
@@ -270,8 +267,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, FreeSpaceType> GetFreeSpaceTypeMap() {
             SortedList<string, FreeSpaceType> map = new SortedList<string, FreeSpaceType>();
-            map.Add("PERCENT", FreeSpaceType.PERCENT);
-            map.Add("SIZE", FreeSpaceType.SIZE);
+            map.Add("PERCENT", FreeSpaceType.Percent);
+            map.Add("SIZE", FreeSpaceType.Size);
             return map;
         }
 
@@ -280,8 +277,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, LoggingType> GetLoggingTypeMap() {
             SortedList<string, LoggingType> map = new SortedList<string, LoggingType>();
-            map.Add("CONT", LoggingType.CONT);
-            map.Add("TRIGGER", LoggingType.TRIGGER);
+            map.Add("CONT", LoggingType.Always);
+            map.Add("TRIGGER", LoggingType.Trigger);
             return map;
         }
 
@@ -290,8 +287,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, FileType> GetFileTypeMap() {
             SortedList<string, FileType> map = new SortedList<string, FileType>();
-            map.Add("CSV", FileType.CSV);
-            map.Add("BINARY", FileType.BINARY);
+            map.Add("CSV", FileType.Csv);
+            map.Add("BINARY", FileType.Binary);
             return map;
         }
 
@@ -310,17 +307,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, DataType> GetDataTypeMap() {
             SortedList<string, DataType> map = new SortedList<string, DataType>();
-            map.Add("BIT", DataType.BIT);
-            map.Add("SWORD", DataType.SWORD);
-            map.Add("SDWORD", DataType.SDWORD);
-            map.Add("UWORD", DataType.UWORD);
-            map.Add("UDWORD", DataType.UDWORD);
-            map.Add("FLOAT", DataType.FLOAT);
-            map.Add("DFLOAT", DataType.DFLOAT);
-            map.Add("16BCD", DataType.BCD16);
-            map.Add("32BCD", DataType.BCD32);
-            map.Add("STRING", DataType.STRING);
-            map.Add("RAW", DataType.RAW);
+            map.Add("BIT", DataType.Bit);
+            map.Add("SWORD", DataType.Int);
+            map.Add("SDWORD", DataType.DInt);
+            map.Add("UWORD", DataType.Word);
+            map.Add("UDWORD", DataType.DWord);
+            map.Add("FLOAT", DataType.Real);
+            map.Add("DFLOAT", DataType.DReal);
+            map.Add("16BCD", DataType.Bcd16);
+            map.Add("32BCD", DataType.Bcd32);
+            map.Add("STRING", DataType.String);
+            map.Add("RAW", DataType.Binary);
             return map;
         }
 
@@ -329,9 +326,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, NumberCsvOutputType> GetNumberCsvOutputTypeMap() {
             SortedList<string, NumberCsvOutputType> map = new SortedList<string, NumberCsvOutputType>();
-            map.Add("DECIMAL", NumberCsvOutputType.DECIMAL);
+            map.Add("DECIMAL", NumberCsvOutputType.Decimal);
             map.Add("EXPONENTIAL", NumberCsvOutputType.EXPONENTIAL);
-            map.Add("HEXADECIMAL", NumberCsvOutputType.HEXADECIMAL);
+            map.Add("HEXADECIMAL", NumberCsvOutputType.Hex);
             return map;
         }
 
@@ -340,14 +337,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, NumberBinaryOutputType> GetNumberBinaryOutputTypeMap() {
             SortedList<string, NumberBinaryOutputType> map = new SortedList<string, NumberBinaryOutputType>();
-            map.Add("SWORD", NumberBinaryOutputType.SWORD);
-            map.Add("SDWORD", NumberBinaryOutputType.SDWORD);
-            map.Add("UWORD", NumberBinaryOutputType.UWORD);
-            map.Add("UDWORD", NumberBinaryOutputType.UDWORD);
-            map.Add("FLOAT", NumberBinaryOutputType.FLOAT);
-            map.Add("DFLOAT", NumberBinaryOutputType.DFLOAT);
-            map.Add("16BCD", NumberBinaryOutputType.BCD16);
-            map.Add("32BCD", NumberBinaryOutputType.BCD32);
+            map.Add("SWORD", NumberBinaryOutputType.Int);
+            map.Add("SDWORD", NumberBinaryOutputType.DInt);
+            map.Add("UWORD", NumberBinaryOutputType.Word);
+            map.Add("UDWORD", NumberBinaryOutputType.DWord);
+            map.Add("FLOAT", NumberBinaryOutputType.Real);
+            map.Add("DFLOAT", NumberBinaryOutputType.DReal);
+            map.Add("16BCD", NumberBinaryOutputType.Bcd16);
+            map.Add("32BCD", NumberBinaryOutputType.Bcd32);
             return map;
         }
 
@@ -356,8 +353,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, BitOutputType> GetBitOutputTypeMap() {
             SortedList<string, BitOutputType> map = new SortedList<string, BitOutputType>();
-            map.Add("DEFAULT", BitOutputType.DEFAULT);
-            map.Add("SPECIFY", BitOutputType.SPECIFY);
+            map.Add("DEFAULT", BitOutputType.Default);
+            map.Add("SPECIFY", BitOutputType.Specify);
             return map;
         }
 
@@ -366,8 +363,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, SaveFileOutputType> GetSaveFileOutputTypeMap() {
             SortedList<string, SaveFileOutputType> map = new SortedList<string, SaveFileOutputType>();
-            map.Add("DECIMALINT", SaveFileOutputType.DECIMALINT);
-            map.Add("HEXADECIMAL", SaveFileOutputType.HEXADECIMAL);
+            map.Add("DECIMALINT", SaveFileOutputType.Decimal);
+            map.Add("HEXADECIMAL", SaveFileOutputType.Hex);
             return map;
         }
 
@@ -376,10 +373,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, FilterType> GetFilterTypeMap() {
             SortedList<string, FilterType> map = new SortedList<string, FilterType>();
-            map.Add("DATA", FilterType.DATA);
-            map.Add("DATE", FilterType.DATE);
-            map.Add("TIME", FilterType.TIME);
-            map.Add("WEEK", FilterType.WEEK);
+            map.Add("DATA", FilterType.Device);
+            map.Add("DATE", FilterType.Date);
+            map.Add("TIME", FilterType.Time);
+            map.Add("WEEK", FilterType.Week);
             return map;
         }
 
@@ -388,12 +385,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, CompareConditionType> GetCompareConditionTypeMap() {
             SortedList<string, CompareConditionType> map = new SortedList<string, CompareConditionType>();
-            map.Add("EQUAL", CompareConditionType.EQUAL);
-            map.Add("NOTEQUAL", CompareConditionType.NOTEQUAL);
-            map.Add("GREATERTHANEQUAL", CompareConditionType.GREATERTHANEQUAL);
-            map.Add("GREATERTHAN", CompareConditionType.GREATERTHAN);
-            map.Add("LESSTHANEQUAL", CompareConditionType.LESSTHANEQUAL);
-            map.Add("LESSTHAN", CompareConditionType.LESSTHAN);
+            map.Add("EQUAL", CompareConditionType.Equal);
+            map.Add("NOTEQUAL", CompareConditionType.NotEqual);
+            map.Add("GREATERTHANEQUAL", CompareConditionType.GreaterThanOrEqual);
+            map.Add("GREATERTHAN", CompareConditionType.GreaterThan);
+            map.Add("LESSTHANEQUAL", CompareConditionType.LessThanOrEqual);
+            map.Add("LESSTHAN", CompareConditionType.LessThan);
             return map;
         }
         #endregion

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
+using GalleRex.QD81DL96.HSDLUtilBase.Ctrl.Common;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
 {
@@ -31,7 +32,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
 			}
 			else
 			{
-				MessageBoxEx.Show(owner, message, Resources.HSDL_UTL_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				CustomMessageBox.Show(owner, message, Resources.HSDL_UTL_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}
 	}

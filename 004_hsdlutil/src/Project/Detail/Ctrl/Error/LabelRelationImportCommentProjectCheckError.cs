@@ -19,7 +19,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
 		/// <param name="guiScreenId">GUIスクリーンID</param>
 		/// <param name="guiUniqueCode">GUIユニークコード</param>
 		public LabelRelationImportCommentProjectCheckError(UInt16 guiScreenId, UInt16 guiUniqueCode) :
-			base(GuiIconIdType.LISTED_ICON, guiScreenId, guiUniqueCode, Resources.LabelRelationImportCommentProjectCheckErrorMessage)
+			base(GuiIconIdType.Error, guiScreenId, guiUniqueCode, Resources.LabelRelationImportCommentProjectCheckErrorMessage)
 		{
 		}
 	}

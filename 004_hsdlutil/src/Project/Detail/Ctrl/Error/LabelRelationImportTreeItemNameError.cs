@@ -20,15 +20,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
 		/// <param name="guiUniqueCode">GUIユニークコード</param>
 		/// <param name="labelRelationType">ラベル関連種別</param>
 		public LabelRelationImportTreeItemNameError(UInt16 guiScreenId, UInt16 guiUniqueCode, LabelRelationType labelRelationType) :
-			base(GuiIconIdType.LISTED_ICON, guiScreenId, guiUniqueCode, string.Empty)
+			base(GuiIconIdType.Error, guiScreenId, guiUniqueCode, string.Empty)
 		{
 			switch (labelRelationType)
 			{
-				case LabelRelationType.LABEL:
+				case LabelRelationType.Label:
 				default:
 					this._errorTitle = Resources.LabelRelationImportTreeItemNameLabelErrorMessage;
 					break;
-				case LabelRelationType.COMMENT:
+				case LabelRelationType.Comment:
 					this._errorTitle = Resources.LabelRelationImportTreeItemNameCommentErrorMessage;
 					break;
 			}

@@ -19,7 +19,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
 		/// <param name="guiUniqueCode">GUIユニークコード</param>
 		/// <param name="itemName">項目名</param>
 		public ReplaceDevicePointCheckError(UInt16 guiScreenId, UInt16 guiUniqueCode, string itemName) :
-			base(GuiIconIdType.LISTED_ICON, guiScreenId, guiUniqueCode, null)
+			base(GuiIconIdType.Error, guiScreenId, guiUniqueCode, null)
 		{
 			this._errorTitle = string.Format(Resources.ReplaceDevicePointCheckErrorMessageFormat, itemName);
 		}

@@ -123,7 +123,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 catch (AppException ex)
                 {
                     // メッセージ出力
-                    ex.ShowMessageBox(CLASS_CODE);
+                    ex.ShowMessageBox(CLASS_CODE, 0);
                     e.Cancel = true;
                 }
             }
@@ -181,7 +181,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             var appCheckResult = CheckConsistencyMailContent();
             if (appCheckResult.IsError)
             {
-                appCheckResult.ShowMessageBox(CLASS_CODE);
+                appCheckResult.ShowMessageBox(CLASS_CODE, 0);
                 return false;
             }
 
@@ -204,18 +204,18 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 AppCheckResult appCheckResult;
 
                 // タイトルのタグ情報書式チェック
-                appCheckResult = DataManager.CheckMailContentTagFormat(mailContentData.StrTitle, MailType.Mail,
+                appCheckResult = DataManager.CheckMailContentTagFormat(mailContentData.StrTitle, MailType.EventMail,
                     Resources.MailContentFormTxtTitleItemName);
                 if (appCheckResult.IsError) return appCheckResult;
                 // 本文のタグの書式チェック
-                appCheckResult = DataManager.CheckMailContentTagFormat(mailContentData.StrBody, MailType.Mail,
+                appCheckResult = DataManager.CheckMailContentTagFormat(mailContentData.StrBody, MailType.EventMail,
                     Resources.MailContentFormTxtBodyItemName);
                 if (appCheckResult.IsError) return appCheckResult;
 
                 var tagStrings = new List<string> {mailContentData.StrTitle, mailContentData.StrBody};
 
                 // 添付データ数のチェック
-                appCheckResult = DataManager.CheckMailContentTagCount(tagStrings, MailType.Mail);
+                appCheckResult = DataManager.CheckMailContentTagCount(tagStrings, MailType.EventMail);
                 if (appCheckResult.IsError)
                 {
                     AppError appError = new MailContentTagCountCheckError(
@@ -237,11 +237,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 for (var i = 0; i < keys.Length; i++)
                 {
                     if (mailContentData.MailContentDetailDataArray[i].BAttached &&
-                        !DataManager.IsContainsListData(tagStrings, MailType.Mail, keys[i]))
+                        !DataManager.IsContainsListData(tagStrings, MailType.EventMail, keys[i]))
                     {
                         AppError appError = new MailContentDetailDataFormatCheckTextError(
                             new DataManagerErrorCode(CLASS_CODE, 0),
-                            MailType.Mail, keys[i]);
+                            MailType.EventMail, keys[i]);
                         return new AppCheckResult(appError);
                     }
                 }
@@ -250,11 +250,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 for (var i = 0; i < keys.Length; i++)
                 {
                     if (!mailContentData.MailContentDetailDataArray[i].BAttached &&
-                        DataManager.IsContainsListData(tagStrings, MailType.Mail, keys[i]))
+                        DataManager.IsContainsListData(tagStrings, MailType.EventMail, keys[i]))
                     {
                         AppError appError =
                             new MailContentDetailDataFormatCheckDataError(new DataManagerErrorCode(CLASS_CODE, 0),
-                                MailType.Mail, keys[i]);
+                                MailType.EventMail, keys[i]);
                         return new AppCheckResult(appError);
                     }
                 }
@@ -387,7 +387,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         out deviceDataIndex);
                     if (appCheckResult.IsError)
                     {
-                        appCheckResult.ShowMessageBox(CLASS_CODE);
+                        appCheckResult.ShowMessageBox(CLASS_CODE, 0);
                         return;
                     }
                 }
@@ -469,7 +469,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             var appCheckResult = CheckConsistencyMailContent();
             if (appCheckResult.IsError)
             {
-                appCheckResult.ShowMessageBox(CLASS_CODE);
+                appCheckResult.ShowMessageBox(CLASS_CODE, 0);
                 return;
             }
 
@@ -478,7 +478,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 // Formを表示する
                 mailContentConfirmForm.SettingType = _settingType;
                 mailContentConfirmForm.SettingIndex = _settingIndex;
-                mailContentConfirmForm.MailType = MailType.Mail;
+                mailContentConfirmForm.MailType = MailType.EventMail;
                 mailContentConfirmForm.ShowDialog();
             }
         }

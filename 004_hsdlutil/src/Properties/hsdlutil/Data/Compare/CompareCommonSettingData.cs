@@ -219,9 +219,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             }
 
             //ﾃﾞｰﾀ型が文字列で他方も文字列だった場合のﾃﾞｰﾀ長の比較
-            if ((source.DataType == DataType.StringSJIS) || (source.DataType == DataType.StringUnicode))
+            if ((source.DataType == DataType.String) || (source.DataType == DataType.String))
             {
-                if ((target.DataType == DataType.StringSJIS) || (target.DataType == DataType.StringUnicode))
+                if ((target.DataType == DataType.String) || (target.DataType == DataType.String))
                 {
                     if (source.ISize != target.ISize)
                     {
@@ -231,9 +231,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             }
 
             //ﾃﾞｰﾀ型が整数・実数のいずれか且つ他方も整数・実数のいずれかだった場合の倍力演算を比較する
-            if ((source.DataType == DataType.Int16) || (source.DataType == DataType.Int32) || (source.DataType == DataType.Int64) || (source.DataType == DataType.UInt16) || (source.DataType == DataType.UInt32) || (source.DataType == DataType.UInt64) || (source.DataType == DataType.Float) || (source.DataType == DataType.Double))
+            if ((source.DataType == DataType.Int) || (source.DataType == DataType.DInt) || (source.DataType == DataType.Int64) || (source.DataType == DataType.Word) || (source.DataType == DataType.DWord) || (source.DataType == DataType.UInt64) || (source.DataType == DataType.Real) || (source.DataType == DataType.DReal))
             {
-                if ((target.DataType == DataType.Int16) || (target.DataType == DataType.Int32) || (target.DataType == DataType.Int64) || (target.DataType == DataType.UInt16) || (target.DataType == DataType.UInt32) || (target.DataType == DataType.UInt64) || (target.DataType == DataType.Float) || (target.DataType == DataType.Double))
+                if ((target.DataType == DataType.Int) || (target.DataType == DataType.DInt) || (target.DataType == DataType.Int64) || (target.DataType == DataType.Word) || (target.DataType == DataType.DWord) || (target.DataType == DataType.UInt64) || (target.DataType == DataType.Real) || (target.DataType == DataType.DReal))
                 {
                     if (source.StrScaleTransform != target.StrScaleTransform)
                     {
@@ -243,9 +243,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             }
 
             //ﾃﾞｰﾀ型が整数・実数・ﾋﾞｯﾄのいずれか且つ他方も整数・実数・ﾋﾞｯﾄのいずれかだった場合の出力型の詳細を比較する
-            if ((source.DataType == DataType.Bit) || (source.DataType == DataType.Int16) || (source.DataType == DataType.Int32) || (source.DataType == DataType.Int64) || (source.DataType == DataType.UInt16) || (source.DataType == DataType.UInt32) || (source.DataType == DataType.UInt64) || (source.DataType == DataType.Float) || (source.DataType == DataType.Double))
+            if ((source.DataType == DataType.Bit) || (source.DataType == DataType.Int) || (source.DataType == DataType.DInt) || (source.DataType == DataType.Int64) || (source.DataType == DataType.Word) || (source.DataType == DataType.DWord) || (source.DataType == DataType.UInt64) || (source.DataType == DataType.Real) || (source.DataType == DataType.DReal))
             {
-                if ((target.DataType == DataType.Bit) || (target.DataType == DataType.Int16) || (target.DataType == DataType.Int32) || (target.DataType == DataType.Int64) || (target.DataType == DataType.UInt16) || (target.DataType == DataType.UInt32) || (target.DataType == DataType.UInt64) || (target.DataType == DataType.Float) || (target.DataType == DataType.Double))
+                if ((target.DataType == DataType.Bit) || (target.DataType == DataType.Int) || (target.DataType == DataType.DInt) || (target.DataType == DataType.Int64) || (target.DataType == DataType.Word) || (target.DataType == DataType.DWord) || (target.DataType == DataType.UInt64) || (target.DataType == DataType.Real) || (target.DataType == DataType.DReal))
                 {
                     resultCompareErrorItemList = this.CompareOutputTypeData(source.OutputTypeData, source.DataType, target.OutputTypeData, target.DataType, thisSettingName, compareDeviceDataType);
 
@@ -315,7 +315,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                 #endregion
                 #region CompareOutputTypeData04
                 //当処理で整数、実数の比較
-                if (((sourceDataType == DataType.Int16) || (sourceDataType == DataType.Int32) || (sourceDataType == DataType.Int64) || (sourceDataType == DataType.UInt16) || (sourceDataType == DataType.UInt32) || (sourceDataType == DataType.UInt64) || (sourceDataType == DataType.Float) || (sourceDataType == DataType.Double)) && ((targetDataType == DataType.Int16) || (targetDataType == DataType.Int32) || (targetDataType == DataType.Int64) || (targetDataType == DataType.UInt16) || (targetDataType == DataType.UInt32) || (targetDataType == DataType.UInt64) || (targetDataType == DataType.Float) || (targetDataType == DataType.Double)) && (this.settingType != SettingType.After1_10A))
+                if (((sourceDataType == DataType.Int) || (sourceDataType == DataType.DInt) || (sourceDataType == DataType.Int64) || (sourceDataType == DataType.Word) || (sourceDataType == DataType.DWord) || (sourceDataType == DataType.UInt64) || (sourceDataType == DataType.Real) || (sourceDataType == DataType.DReal)) && ((targetDataType == DataType.Int) || (targetDataType == DataType.DInt) || (targetDataType == DataType.Int64) || (targetDataType == DataType.Word) || (targetDataType == DataType.DWord) || (targetDataType == DataType.UInt64) || (targetDataType == DataType.Real) || (targetDataType == DataType.DReal)) && (this.settingType != SettingType.After1_10A))
                 {
                     if ((this.sourceFileTypeData.BCsv) && (this.targetFileTypeData.BCsv))
                     {
@@ -376,7 +376,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                 #endregion
                 #region CompareOutputTypeData06
                 //当処理で整数、実数の比較
-                if (((sourceDataType == DataType.Int16) || (sourceDataType == DataType.Int32) || (sourceDataType == DataType.Int64) || (sourceDataType == DataType.UInt16) || (sourceDataType == DataType.UInt32) || (sourceDataType == DataType.UInt64) || (sourceDataType == DataType.Float) || (sourceDataType == DataType.Double)) && ((targetDataType == DataType.Int16) || (targetDataType == DataType.Int32) || (targetDataType == DataType.Int64) || (targetDataType == DataType.UInt16) || (targetDataType == DataType.UInt32) || (targetDataType == DataType.UInt64) || (targetDataType == DataType.Float) || (targetDataType == DataType.Double)))
+                if (((sourceDataType == DataType.Int) || (sourceDataType == DataType.DInt) || (sourceDataType == DataType.Int64) || (sourceDataType == DataType.Word) || (sourceDataType == DataType.DWord) || (sourceDataType == DataType.UInt64) || (sourceDataType == DataType.Real) || (sourceDataType == DataType.DReal)) && ((targetDataType == DataType.Int) || (targetDataType == DataType.DInt) || (targetDataType == DataType.Int64) || (targetDataType == DataType.Word) || (targetDataType == DataType.DWord) || (targetDataType == DataType.UInt64) || (targetDataType == DataType.Real) || (targetDataType == DataType.DReal)))
                 {
                     //数値型の出力設定を比較
                     if (sourceOutputTypeData.NumberCsvOutputType != targetOutputTypeData.NumberCsvOutputType)
@@ -399,9 +399,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             }
             else if (CompareDeviceDataType.SaveFileNameData == compareDeviceDataType)
             {
-                if ((sourceDataType == DataType.Int32) || (sourceDataType == DataType.UInt32) || (sourceDataType == DataType.Float) || (sourceDataType == DataType.Double))
+                if ((sourceDataType == DataType.DInt) || (sourceDataType == DataType.DWord) || (sourceDataType == DataType.Real) || (sourceDataType == DataType.DReal))
                 {
-                    if ((targetDataType == DataType.Int32) || (targetDataType == DataType.UInt32) || (targetDataType == DataType.Float) || (targetDataType == DataType.Double))
+                    if ((targetDataType == DataType.DInt) || (targetDataType == DataType.DWord) || (targetDataType == DataType.Real) || (targetDataType == DataType.DReal))
                     {
                         if (sourceOutputTypeData.SaveFileOutputType != targetOutputTypeData.SaveFileOutputType)
                         {
@@ -836,7 +836,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             }
 
             //監視値設定型がﾃﾞﾊﾞｲｽﾃﾞｰﾀ名の場合の監視値設定ﾃﾞﾊﾞｲｽ名称を比較
-            if ((source.CompareTargetType == CompareTargetType.DeviceDataName) && (target.CompareTargetType == CompareTargetType.DeviceDataName))
+            if ((source.CompareTargetType == CompareTargetType.DeviceData) && (target.CompareTargetType == CompareTargetType.DeviceData))
             {
                 string deviceDataNameValueString = currentSettingName + Resources.PartString + Resources.CompareText_DeviceDataNameValue;
                 resultCompareErrorItemList = this.CompareDeviceData(source.IDeviceDataTargetIndex, target.IDeviceDataTargetIndex, deviceDataNameValueString);
@@ -845,7 +845,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             }
 
             //監視値設定型が設定値の場合の監視値設定値を比較
-            if ((source.CompareTargetType == CompareTargetType.Value) && (target.CompareTargetType == CompareTargetType.Value))
+            if ((source.CompareTargetType == CompareTargetType.Constant) && (target.CompareTargetType == CompareTargetType.Constant))
             {
                 string deviceDataNameValueString = currentSettingName + Resources.PartString + Resources.CompareText_DeviceDataNameValue;
                 DataType currentDataType = sourceDeviceDataArray[source.IDeviceDataIndex].DataType;
@@ -903,7 +903,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             }
 
             //比較型がﾃﾞﾊﾞｲｽﾃﾞｰﾀ比較の時の比較設定情報の比較
-            if ((source.CompareType == CompareType.DeviceCompare) && (target.CompareType == CompareType.DeviceCompare))
+            if ((source.CompareType == CompareType.Compare) && (target.CompareType == CompareType.Compare))
             {
                 string specifyName = thisSettingName + Resources.PartString + Resources.CompareText_ConditionDataCompareType;
                 resultCompareErrorItemList = this.CompareConditionDataCompare(source, target, specifyName);
@@ -912,7 +912,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             }
 
             //比較型がﾃﾞｰﾀ変化の時の監視対象ﾃﾞﾊﾞｲｽﾃﾞｰﾀを比較
-            if ((source.CompareType == CompareType.DataChanging) && (target.CompareType == CompareType.DataChanging))
+            if ((source.CompareType == CompareType.ValueChanged) && (target.CompareType == CompareType.ValueChanged))
             {
                 string specifyName = thisSettingName + Resources.PartString + Resources.CompareText_ConditionDataChangeType + Resources.PartString + Resources.CompareText_DeviceDataName;
                 resultCompareErrorItemList = this.CompareDeviceData(source.IDeviceDataValueChangedIndex, target.IDeviceDataValueChangedIndex, specifyName);
@@ -1058,7 +1058,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             #endregion
             #region CompareTriggerConditionCompareData03
             //ﾄﾘｶﾞ条件型が条件比較の場合の条件比較項目情報
-            if ((source.TriggerConditionType == TriggerConditionType.ConditionCompare) && (target.TriggerConditionType == TriggerConditionType.ConditionCompare))
+            if ((source.TriggerConditionType == TriggerConditionType.Device) && (target.TriggerConditionType == TriggerConditionType.Device))
             {
                 resultCompareErrorItemList = this.CompareConditionData(source.ConditionData, target.ConditionData, currentSettingName, strConditionTypeName);
 
@@ -1067,7 +1067,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             #endregion
             #region CompareTriggerConditionCompareData04
             //ﾄﾘｶﾞ条件型が定時間隔の場合の定時間隔の比較
-            if ((source.TriggerConditionType == TriggerConditionType.ConstantInterval) && (target.TriggerConditionType == TriggerConditionType.ConstantInterval))
+            if ((source.TriggerConditionType == TriggerConditionType.Interval) && (target.TriggerConditionType == TriggerConditionType.Interval))
             {
                 if (source.IConstantInterval != target.IConstantInterval)
                 {
@@ -1075,7 +1075,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                 }
             }
 
-            if ((source.TriggerConditionType == TriggerConditionType.TimeInterval) && (target.TriggerConditionType == TriggerConditionType.TimeInterval))
+            if ((source.TriggerConditionType == TriggerConditionType.Interval) && (target.TriggerConditionType == TriggerConditionType.Interval))
             {
                 if ((source.IIntervalTime != target.IIntervalTime) || (source.IntervalTimeUnitType != target.IntervalTimeUnitType))
                 {
@@ -1085,7 +1085,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             #endregion
             #region CompareTriggerConditionCompareData05
             //ﾄﾘｶﾞ条件型が特定時刻の場合の比較時刻
-            if ((source.TriggerConditionType == TriggerConditionType.CompareTime) && (target.TriggerConditionType == TriggerConditionType.CompareTime))
+            if ((source.TriggerConditionType == TriggerConditionType.Time) && (target.TriggerConditionType == TriggerConditionType.Time))
             {
                 if (source.MonthType != target.MonthType)
                 {

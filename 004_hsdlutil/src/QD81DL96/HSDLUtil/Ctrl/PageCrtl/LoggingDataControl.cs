@@ -13,7 +13,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Data.Error;
 using CellStyle = C1.Win.C1FlexGrid.CellStyle;
 using LabelRelationType = GalleRex.QD81DL96.HSDLUtil.Data.Common.LabelRelationType;
-using ApplicationProcessing = GalleRex.QD81DL96.HSDLUtil.Resource.ApplicationText.LoggingDataControl.ApplicationProcessing;
+using ApplicationProcessing = GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl.ApplicationProcessing;
 
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
@@ -216,18 +216,18 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             SortedList<sbyte, string> smap = new SortedList<sbyte, string>();
 
-            smap.Add((sbyte)DataType.NotUsed    , "");
-            smap.Add((sbyte)DataType.BIT        , Properties.Resources.DataTypeBitText);
-            smap.Add((sbyte)DataType.INT        , Properties.Resources.DataTypeIntText);
-            smap.Add((sbyte)DataType.DINT       , Properties.Resources.DataTypeDIntText);
-            smap.Add((sbyte)DataType.WORD       , Properties.Resources.DataTypeWordText);
-            smap.Add((sbyte)DataType.DWORD      , Properties.Resources.DataTypeDWordText);
-            smap.Add((sbyte)DataType.REAL       , Properties.Resources.DataTypeRealText);
-            smap.Add((sbyte)DataType.DREAL      , Properties.Resources.DataTypeDRealText);
-            smap.Add((sbyte)DataType.BCD16      , Properties.Resources.DataTypeBcd16Text);
-            smap.Add((sbyte)DataType.BCD32      , Properties.Resources.DataTypeBcd32Text);
-            smap.Add((sbyte)DataType.STRING     , Properties.Resources.DataTypeStringText);
-            smap.Add((sbyte)DataType.BINARY     , Properties.Resources.DataTypeBinaryText);
+            smap.Add((sbyte)DataType.None    , "");
+            smap.Add((sbyte)DataType.Bit        , Properties.Resources.DataTypeBitText);
+            smap.Add((sbyte)DataType.Int        , Properties.Resources.DataTypeIntText);
+            smap.Add((sbyte)DataType.DInt       , Properties.Resources.DataTypeDIntText);
+            smap.Add((sbyte)DataType.Word       , Properties.Resources.DataTypeWordText);
+            smap.Add((sbyte)DataType.DWord      , Properties.Resources.DataTypeDWordText);
+            smap.Add((sbyte)DataType.Real       , Properties.Resources.DataTypeRealText);
+            smap.Add((sbyte)DataType.DReal      , Properties.Resources.DataTypeDRealText);
+            smap.Add((sbyte)DataType.Bcd16      , Properties.Resources.DataTypeBcd16Text);
+            smap.Add((sbyte)DataType.Bcd32      , Properties.Resources.DataTypeBcd32Text);
+            smap.Add((sbyte)DataType.String     , Properties.Resources.DataTypeStringText);
+            smap.Add((sbyte)DataType.Binary     , Properties.Resources.DataTypeBinaryText);
 
             this.cellStyleDataTypeInit.DataType = typeof(sbyte);
             this.cellStyleDataTypeInit.DataMap = smap;
@@ -239,8 +239,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             this.cellStyleDataTypeBit = this.grdLoggingData.Styles.Add("DataTypeBit");
 
             SortedList<sbyte, string> smapBit = new SortedList<sbyte, string>();
-            smapBit.Add((sbyte)DataType.NotUsed     , "");
-            smapBit.Add((sbyte)DataType.BIT         , Properties.Resources.DataTypeBitText);
+            smapBit.Add((sbyte)DataType.None     , "");
+            smapBit.Add((sbyte)DataType.Bit         , Properties.Resources.DataTypeBitText);
 
             this.cellStyleDataTypeBit.DataType = typeof(sbyte);
             this.cellStyleDataTypeBit.DataMap = smapBit;
@@ -250,17 +250,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             SortedList<sbyte, string> smapWord = new SortedList<sbyte, string>();
 
-            smapWord.Add((sbyte)DataType.NotUsed    , "");
-            smapWord.Add((sbyte)DataType.INT        , Properties.Resources.DataTypeIntText);
-            smapWord.Add((sbyte)DataType.DINT       , Properties.Resources.DataTypeDIntText);
-            smapWord.Add((sbyte)DataType.WORD       , Properties.Resources.DataTypeWordText);
-            smapWord.Add((sbyte)DataType.DWORD      , Properties.Resources.DataTypeDWordText);
-            smapWord.Add((sbyte)DataType.REAL       , Properties.Resources.DataTypeRealText);
-            smapWord.Add((sbyte)DataType.DREAL      , Properties.Resources.DataTypeDRealText);
-            smapWord.Add((sbyte)DataType.BCD16      , Properties.Resources.DataTypeBcd16Text);
-            smapWord.Add((sbyte)DataType.BCD32      , Properties.Resources.DataTypeBcd32Text);
-            smapWord.Add((sbyte)DataType.STRING     , Properties.Resources.DataTypeStringText);
-            smapWord.Add((sbyte)DataType.BINARY     , Properties.Resources.DataTypeBinaryText);
+            smapWord.Add((sbyte)DataType.None    , "");
+            smapWord.Add((sbyte)DataType.Int        , Properties.Resources.DataTypeIntText);
+            smapWord.Add((sbyte)DataType.DInt       , Properties.Resources.DataTypeDIntText);
+            smapWord.Add((sbyte)DataType.Word       , Properties.Resources.DataTypeWordText);
+            smapWord.Add((sbyte)DataType.DWord      , Properties.Resources.DataTypeDWordText);
+            smapWord.Add((sbyte)DataType.Real       , Properties.Resources.DataTypeRealText);
+            smapWord.Add((sbyte)DataType.DReal      , Properties.Resources.DataTypeDRealText);
+            smapWord.Add((sbyte)DataType.Bcd16      , Properties.Resources.DataTypeBcd16Text);
+            smapWord.Add((sbyte)DataType.Bcd32      , Properties.Resources.DataTypeBcd32Text);
+            smapWord.Add((sbyte)DataType.String     , Properties.Resources.DataTypeStringText);
+            smapWord.Add((sbyte)DataType.Binary     , Properties.Resources.DataTypeBinaryText);
 
             this.cellStyleDataTypeWord.DataType = typeof(sbyte);
             this.cellStyleDataTypeWord.DataMap = smapWord;
@@ -270,10 +270,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             SortedList<sbyte, string> smapDegitInt = new SortedList<sbyte, string>();
 
-            smapDegitInt.Add((sbyte)DataType.NotUsed    , "");
-            smapDegitInt.Add((sbyte)DataType.INT        , Properties.Resources.DataTypeIntText);
-            smapDegitInt.Add((sbyte)DataType.WORD       , Properties.Resources.DataTypeWordText);
-            smapDegitInt.Add((sbyte)DataType.BCD16      , Properties.Resources.DataTypeBcd16Text);
+            smapDegitInt.Add((sbyte)DataType.None    , "");
+            smapDegitInt.Add((sbyte)DataType.Int        , Properties.Resources.DataTypeIntText);
+            smapDegitInt.Add((sbyte)DataType.Word       , Properties.Resources.DataTypeWordText);
+            smapDegitInt.Add((sbyte)DataType.Bcd16      , Properties.Resources.DataTypeBcd16Text);
 
             this.cellStyleDataTypeDegitInt.DataType = typeof(sbyte);
             this.cellStyleDataTypeDegitInt.DataMap = smapDegitInt;
@@ -283,10 +283,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             SortedList<sbyte, string> smapDegitDInt = new SortedList<sbyte, string>();
 
-            smapDegitDInt.Add((sbyte)DataType.NotUsed    , "");
-            smapDegitDInt.Add((sbyte)DataType.DINT       , Properties.Resources.DataTypeDIntText);
-            smapDegitDInt.Add((sbyte)DataType.DWORD      , Properties.Resources.DataTypeDWordText);
-            smapDegitDInt.Add((sbyte)DataType.BCD32      , Properties.Resources.DataTypeBcd32Text);
+            smapDegitDInt.Add((sbyte)DataType.None    , "");
+            smapDegitDInt.Add((sbyte)DataType.DInt       , Properties.Resources.DataTypeDIntText);
+            smapDegitDInt.Add((sbyte)DataType.DWord      , Properties.Resources.DataTypeDWordText);
+            smapDegitDInt.Add((sbyte)DataType.Bcd32      , Properties.Resources.DataTypeBcd32Text);
 
             this.cellStyleDataTypeDegitDInt.DataType = typeof(sbyte);
             this.cellStyleDataTypeDegitDInt.DataMap = smapDegitDInt;
@@ -301,11 +301,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             // 値初期化
             for (int i = 0; i < this.deviceTypeBkArray.Length; i++)
             {
-                deviceTypeBkArray[i] = DeviceType.Noset;
+                deviceTypeBkArray[i] = DeviceType.None;
             }
             for (int i = 0; i < this.wordDataTypeBkArray.Length; i++)
             {
-                wordDataTypeBkArray[i] = DataType.INT;
+                wordDataTypeBkArray[i] = DataType.Int;
             }
 
             for (int i = 0; i < this.isScaleTransformBkArray.Length; i++)
@@ -318,7 +318,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             RedrawComboList();
             for (int i = 0; i < this.dataTypeBkArray.Length; i++)
             {
-                dataTypeBkArray[i] = DataType.INT;
+                dataTypeBkArray[i] = DataType.Int;
             }
             for (int i = 0; i < this.deviceStartBkArray.Length; i++)
             {
@@ -741,7 +741,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                             }
                         }
                         //データ型
-                        if (this.grdLoggingData[row, 6] == null || (DataType)this.grdLoggingData[row, 6] == DataType.NotUsed)
+                        if (this.grdLoggingData[row, 6] == null || (DataType)this.grdLoggingData[row, 6] == DataType.None)
                         {
                             string name = string.Format("{0}[{1:d3}:{2}]", this.grdLoggingData.ItemName, i + 1, Properties.Resources.LoggingDataGridColDataTypeText);
                             string error = string.Format(Properties.Resources.DataRequiredErrorLoggingDataGridDataTypeFormat, name);
@@ -941,14 +941,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     this.grdLoggingData.SetValue(row, 2, "");
                     this.grdLoggingData.SetValue(row, 3, "");
                     this.grdLoggingData.SetValue(row, 4, -1);
-                    this.grdLoggingData.SetValue(row, 6, DataType.NotUsed);
+                    this.grdLoggingData.SetValue(row, 6, DataType.None);
                     this.grdLoggingData.SetValue(row, 7, null);
                     this.grdLoggingData.SetValue(row, 8, "");
                     this.grdLoggingData.SetValue(row, 10, "");
 
-                    this.deviceTypeBkArray[i] = DeviceType.Noset;
-                    this.wordDataTypeBkArray[i] = DataType.INT;
-                    this.dataTypeBkArray[i] = DataType.INT;
+                    this.deviceTypeBkArray[i] = DeviceType.None;
+                    this.wordDataTypeBkArray[i] = DataType.Int;
+                    this.dataTypeBkArray[i] = DataType.Int;
                     this.deviceStartBkArray[i] = "";
 					this.isScaleTransformBkArray[i] = false;
                 }
@@ -970,8 +970,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
                     DeviceType deviceType = DataManager.GetDeviceType(dd.StrDeviceStart);
                     this.deviceTypeBkArray[i] = deviceType;
-                    if ((DataType)this.grdLoggingData[row, 6] != DataType.NotUsed &&
-                        (DataType)this.grdLoggingData[row, 6] != DataType.BIT)
+                    if ((DataType)this.grdLoggingData[row, 6] != DataType.None &&
+                        (DataType)this.grdLoggingData[row, 6] != DataType.Bit)
                     {
                         this.wordDataTypeBkArray[i] = (DataType)this.grdLoggingData[row, 6];
                     }
@@ -1254,7 +1254,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             if (col == 2 &&
                 string.IsNullOrEmpty((String)this.grdLoggingData[row, 2]) ||
                 (col == 4 && (this.grdLoggingData[row, 4] == null || (int)this.grdLoggingData[row, 4] == -1)) ||
-                (col == 6 && (this.grdLoggingData[row, 6] == null || (DataType)this.grdLoggingData[row, 6] == DataType.NotUsed)))
+                (col == 6 && (this.grdLoggingData[row, 6] == null || (DataType)this.grdLoggingData[row, 6] == DataType.None)))
             {
                 if (idx != -1)
                 {
@@ -1289,7 +1289,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             if (string.IsNullOrEmpty((String)this.grdLoggingData[row, 1]) &&
                 string.IsNullOrEmpty((String)this.grdLoggingData[row, 2]) &&
                 (this.grdLoggingData[row, 4] == null || (int)this.grdLoggingData[row, 4] == -1 || (int)this.grdLoggingData[row, 4] == int.MaxValue) &&
-                (this.grdLoggingData[row, 6] == null || (DataType)this.grdLoggingData[row, 6] == DataType.NotUsed) &&
+                (this.grdLoggingData[row, 6] == null || (DataType)this.grdLoggingData[row, 6] == DataType.None) &&
                 this.grdLoggingData[row, 7] == null &&
                 string.IsNullOrEmpty((String)this.grdLoggingData[row, 8]))
             {
@@ -1314,7 +1314,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             // 該当データが存在しない場合は作成する
             if (idx == -1)
             {
-                AppCheckResult resultCheck = DataManager.CheckAddDeviceDataCount(SettingType.DataLogging, settingIndex, out idx);
+                AppCheckResult resultCheck = DataManager.CheckAddDeviceDataCount(SettingType.Logging, settingIndex, out idx);
                 if (resultCheck.IsError)
                 {
                     resultCheck.ShowMessageBox((ushort)CLASS_CODE, (ushort)ApplicationProcessing.Commit);
@@ -1358,7 +1358,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                 }
                 if (deviceType == DeviceType.Bit && this.deviceTypeBkArray[index] != DeviceType.Bit)
                 {
-                    dataType = DataType.BIT;
+                    dataType = DataType.Bit;
                 }
                 SortedList<int, string> map = DataManager.GetDataTypeMap(logDeviceData.StrDeviceStart);
 
@@ -1392,14 +1392,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     }
                     if (chgDeviceType == DeviceType.Bit && this.deviceTypeBkArray[index] != DeviceType.Bit)
                     {
-                        if ((DataType)this.grdLoggingData[row, 6] != DataType.NotUsed &&
-                             (DataType)this.grdLoggingData[row, 6] != DataType.BIT)
+                        if ((DataType)this.grdLoggingData[row, 6] != DataType.None &&
+                             (DataType)this.grdLoggingData[row, 6] != DataType.Bit)
                         {
                             this.wordDataTypeBkArray[index] = (DataType)this.grdLoggingData[row, 6];
                         }
                         this.deviceTypeBkArray[index] = chgDeviceType;
-                        chgDataType = DataType.BIT;
-                        logDeviceData.DataType = DataType.BIT;
+                        chgDataType = DataType.Bit;
+                        logDeviceData.DataType = DataType.Bit;
                     }
                     SetCellStyleDataType(row, logDeviceData.StrDeviceStart, chgDataType);
                 }
@@ -1437,8 +1437,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     this.grdLoggingData[row, 10] = DataManager.GetOutputTypeData(logDeviceData.DataType, outputTypeData, fileType);
                 }
 
-                if (logDeviceData.DataType != DataType.NotUsed &&
-                     logDeviceData.DataType != DataType.BIT)
+                if (logDeviceData.DataType != DataType.None &&
+                     logDeviceData.DataType != DataType.Bit)
                 {
                     this.wordDataTypeBkArray[index] = logDeviceData.DataType;
                 }
@@ -1497,7 +1497,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             if (idx != -1)
             {
                 DeviceData dd = dm.SettingData.LoggingSettingDataArray[settingIndex].DeviceDataArray[idx];
-                if (dd.LabelRelationData.LabelRelationType != LabelRelationType.Blank &&
+                if (dd.LabelRelationData.LabelRelationType != LabelRelationType.None &&
                     e.Col != 9 &&
                     e.Col != 11)
                 {
@@ -1532,7 +1532,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                         int dataIndex = dm.SettingData.LoggingSettingDataArray[settingIndex].LoggingDeviceData.IDeviceDataIndexArray[index];
                         if (dataIndex == -1)
                         {
-                            AppCheckResult resultCheck = DataManager.CheckAddDeviceDataCount(SettingType.DataLogging, settingIndex, out dataIndex);
+                            AppCheckResult resultCheck = DataManager.CheckAddDeviceDataCount(SettingType.Logging, settingIndex, out dataIndex);
                             if (resultCheck.IsError)
                             {
                                 resultCheck.ShowMessageBox((ushort)CLASS_CODE, (ushort)ApplicationProcessing.Commit);
@@ -1564,14 +1564,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                 // スケール変換ウィンドウ
                 switch (dataType)
                 {
-                    case DataType.INT:
-                    case DataType.DINT:
-                    case DataType.WORD:
-                    case DataType.DWORD:
-                    case DataType.REAL:
-                    case DataType.DREAL:
-                    case DataType.BCD16:
-                    case DataType.BCD32:
+                    case DataType.Int:
+                    case DataType.DInt:
+                    case DataType.Word:
+                    case DataType.DWord:
+                    case DataType.Real:
+                    case DataType.DReal:
+                    case DataType.Bcd16:
+                    case DataType.Bcd32:
                         {
                             ScaleTransform scaleTransform;
                             DataManagerCheckResult resultCheck = DataManager.CheckScaleTransform((string)this.grdLoggingData[e.Row, 8], out scaleTransform);
@@ -1687,7 +1687,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                 dd = dm.SettingData.LoggingSettingDataArray[settingIndex].DeviceDataArray[idx];
             }
 
-            if (dd.LabelRelationData.LabelRelationType == LabelRelationType.Blank)
+            if (dd.LabelRelationData.LabelRelationType == LabelRelationType.None)
             {
                 this.grdLoggingData.SetCellStyle(row, 2, (CellStyle)null);
                 this.grdLoggingData.SetCellStyle(row, 4, (CellStyle)null);
@@ -1717,8 +1717,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             switch (dd.DataType)
             {
-                case DataType.STRING:
-                case DataType.BINARY:
+                case DataType.String:
+                case DataType.Binary:
                     this.grdLoggingData.SetCellEnabled(row, 7, true);
                     this.grdLoggingData.SetValue(row, 7, dd.ISize);
                     break;
@@ -1730,14 +1730,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             switch (dd.DataType)
             {
-                case DataType.INT:
-                case DataType.DINT:
-                case DataType.WORD:
-                case DataType.DWORD:
-                case DataType.REAL:
-                case DataType.DREAL:
-                case DataType.BCD16:
-                case DataType.BCD32:
+                case DataType.Int:
+                case DataType.DInt:
+                case DataType.Word:
+                case DataType.DWord:
+                case DataType.Real:
+                case DataType.DReal:
+                case DataType.Bcd16:
+                case DataType.Bcd32:
                     this.grdLoggingData.SetCellEnabled(row, 8, true);
                     this.grdLoggingData.SetValue(row, 8, dd.StrScaleTransform);
                     break;
@@ -1749,7 +1749,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             string device = (string)this.grdLoggingData[row, 2];
             FileTypeData fileType = DataManager.GetFileTypeData(settingType, settingIndex);
             if (CtrlUtil.GetOutputFormType(dd.DataType) != OutputFormType.None &&
-                ((dd.DataType != DataType.NotUsed && dd.DataType != DataType.BIT) ||
+                ((dd.DataType != DataType.None && dd.DataType != DataType.Bit) ||
                  fileType.BCsv))
             {
                 OutputTypeData outputTypeData = dm.SettingData.LoggingSettingDataArray[settingIndex].DeviceDataArray[idx].OutputTypeData;
@@ -1762,7 +1762,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                 this.grdLoggingData.SetValue(row, 10, "");
             }
 
-            if (dd.LabelRelationData.LabelRelationType != LabelRelationType.Blank)
+            if (dd.LabelRelationData.LabelRelationType != LabelRelationType.None)
             {
                 this.grdLoggingData.SetCellEnabled(row, 2, false);
                 this.grdLoggingData.SetCellEnabled(row, 4, false);
@@ -2144,7 +2144,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     if (selectCols.Count <= j) break;
                     int iCol = selectCols[j];
                     string str = textArray[i][j];
-                    if (dd.LabelRelationData.LabelRelationType == LabelRelationType.Blank || iCol == 1 || iCol == 8 || iCol == 10)
+                    if (dd.LabelRelationData.LabelRelationType == LabelRelationType.None || iCol == 1 || iCol == 8 || iCol == 10)
                     {
                         // デバ番号のセルが選択されていない場合は、ここでデバイスデータを削除してしまう。
                         if ((iCol == 2) ||
@@ -2258,13 +2258,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                                 }
                                 if (chkDeviceType == DeviceType.Bit && this.deviceTypeBkArray[index] != DeviceType.Bit)
                                 {
-                                    if (dd.DataType != DataType.NotUsed &&
-                                         dd.DataType != DataType.BIT)
+                                    if (dd.DataType != DataType.None &&
+                                         dd.DataType != DataType.Bit)
                                     {
                                         this.wordDataTypeBkArray[index] = dd.DataType;
                                     }
                                     this.deviceTypeBkArray[index] = chkDeviceType;
-                                    dd.DataType = DataType.BIT;
+                                    dd.DataType = DataType.Bit;
                                 }
 
                                 SortedList<int, string> map = DataManager.GetDataTypeMap(dd.StrDeviceStart);
@@ -2316,7 +2316,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                         // データ型
                         else if (iCol == 6)
                         {
-                            if (dd.DataType == DataType.NotUsed &&
+                            if (dd.DataType == DataType.None &&
                                  str == string.Empty)
                             {
                                 continue;
@@ -2325,24 +2325,24 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
                             // 入力チェック
                             SortedList<int, string> map = new SortedList<int, string>();
-                            map.Add((sbyte)DataType.NotUsed, "");
-                            map.Add((sbyte)DataType.BIT, Properties.Resources.DataTypeBitText);
-                            map.Add((sbyte)DataType.INT, Properties.Resources.DataTypeIntText);
-                            map.Add((sbyte)DataType.DINT, Properties.Resources.DataTypeDIntText);
-                            map.Add((sbyte)DataType.WORD, Properties.Resources.DataTypeWordText);
-                            map.Add((sbyte)DataType.DWORD, Properties.Resources.DataTypeDWordText);
-                            map.Add((sbyte)DataType.REAL, Properties.Resources.DataTypeRealText);
-                            map.Add((sbyte)DataType.DREAL, Properties.Resources.DataTypeDRealText);
-                            map.Add((sbyte)DataType.BCD16, Properties.Resources.DataTypeBcd16Text);
-                            map.Add((sbyte)DataType.BCD32, Properties.Resources.DataTypeBcd32Text);
-                            map.Add((sbyte)DataType.STRING, Properties.Resources.DataTypeStringText);
-                            map.Add((sbyte)DataType.BINARY, Properties.Resources.DataTypeBinaryText);
+                            map.Add((sbyte)DataType.None, "");
+                            map.Add((sbyte)DataType.Bit, Properties.Resources.DataTypeBitText);
+                            map.Add((sbyte)DataType.Int, Properties.Resources.DataTypeIntText);
+                            map.Add((sbyte)DataType.DInt, Properties.Resources.DataTypeDIntText);
+                            map.Add((sbyte)DataType.Word, Properties.Resources.DataTypeWordText);
+                            map.Add((sbyte)DataType.DWord, Properties.Resources.DataTypeDWordText);
+                            map.Add((sbyte)DataType.Real, Properties.Resources.DataTypeRealText);
+                            map.Add((sbyte)DataType.DReal, Properties.Resources.DataTypeDRealText);
+                            map.Add((sbyte)DataType.Bcd16, Properties.Resources.DataTypeBcd16Text);
+                            map.Add((sbyte)DataType.Bcd32, Properties.Resources.DataTypeBcd32Text);
+                            map.Add((sbyte)DataType.String, Properties.Resources.DataTypeStringText);
+                            map.Add((sbyte)DataType.Binary, Properties.Resources.DataTypeBinaryText);
                             int index1 = map.IndexOfValue(str);
 
                             // [バグ対応：1320]デバイスの種類により、変更するデータ型表示を切り替える
                             DeviceInfo pDeviceInfo;
                             DataManager.GetDeviceInfo(dd.StrDeviceStart, out pDeviceInfo);
-                            if (pDeviceInfo.DeviceType != DeviceType.Noset)
+                            if (pDeviceInfo.DeviceType != DeviceType.None)
                             {
                                 map = DataManager.GetDataTypeMap(dd.StrDeviceStart);
                                 index1 = map.IndexOfValue(str);
@@ -2365,8 +2365,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                                 DataManager.SetNumberCsvOutputTypeInit(outputTypeData, dd.DataType);
                                 DataManager.SetNumberBinaryOutputTypeInit(outputTypeData, isScaleTransform, dd.DataType);
                             }
-                            if (dd.DataType != DataType.NotUsed &&
-                                 dd.DataType != DataType.BIT)
+                            if (dd.DataType != DataType.None &&
+                                 dd.DataType != DataType.Bit)
                             {
                                 this.wordDataTypeBkArray[index] = dd.DataType;
                             }
@@ -2376,8 +2376,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                         {
                             switch (dd.DataType)
                             {
-                                case DataType.STRING:
-                                case DataType.BINARY:
+                                case DataType.String:
+                                case DataType.Binary:
                                     {
                                         string prp = Properties.Resources.PasteSettingLoggingDataGridColSizeText;
                                         int max = 4;
@@ -2428,14 +2428,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                             }
                             switch (dd.DataType)
                             {
-                                case DataType.INT:
-                                case DataType.DINT:
-                                case DataType.WORD:
-                                case DataType.DWORD:
-                                case DataType.REAL:
-                                case DataType.DREAL:
-                                case DataType.BCD16:
-                                case DataType.BCD32:
+                                case DataType.Int:
+                                case DataType.DInt:
+                                case DataType.Word:
+                                case DataType.DWord:
+                                case DataType.Real:
+                                case DataType.DReal:
+                                case DataType.Bcd16:
+                                case DataType.Bcd32:
                                     {
                                         string prp = Properties.Resources.PasteSettingLoggingDataGridColScaleTransformText;
                                         int max = 22;
@@ -2492,8 +2492,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                         {
                             FileTypeData fileType = DataManager.GetFileTypeData(settingType, settingIndex);
                             if (CtrlUtil.GetOutputFormType(dd.DataType) == OutputFormType.None ||
-                                ((dd.DataType == DataType.NotUsed ||
-                                   dd.DataType == DataType.BIT) &&
+                                ((dd.DataType == DataType.None ||
+                                   dd.DataType == DataType.Bit) &&
                                    fileType.BCsv == false))
                             {
                                 continue;
@@ -2532,7 +2532,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                         if (dd.IAccessCpuIndex == -1 ||
                              dd.IAccessCpuIndex == int.MaxValue)
                         {
-                            if (dd.DataType == DataType.NotUsed)
+                            if (dd.DataType == DataType.None)
                             {
                                 if (idx == -1)
                                 {
@@ -2828,7 +2828,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                         logDevIndex = logData.LoggingDeviceData.IDeviceDataIndexArray;
                         int idx = logDevIndex[index];
                         if (idx != -1 &&
-                            deviceData[idx].LabelRelationData.LabelRelationType != LabelRelationType.Blank)
+                            deviceData[idx].LabelRelationData.LabelRelationType != LabelRelationType.None)
                         {
                             e.Image = this.imageList1.Images[0];
                         }
@@ -2938,7 +2938,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     int index = selectedRows[i] - this.grdLoggingData.Rows.Fixed;
                     //選択されたインデックスを取得する
                     int logDevIndex = dm.SettingData.LoggingSettingDataArray[settingIndex].LoggingDeviceData.IDeviceDataIndexArray[index];
-                    if (logDevIndex != -1 && deviceData[logDevIndex].LabelRelationData.LabelRelationType != LabelRelationType.Blank)
+                    if (logDevIndex != -1 && deviceData[logDevIndex].LabelRelationData.LabelRelationType != LabelRelationType.None)
                     {
                         //ラベル関連付けされている場合リストに格納していく
                         lstIndex.Add(logDevIndex);
@@ -3138,18 +3138,18 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             }
 
             SortedList<sbyte, string> mapDataType = new SortedList<sbyte, string>();
-            mapDataType.Add((sbyte)DataType.NotUsed, "");
-            mapDataType.Add((sbyte)DataType.BIT, Properties.Resources.DataTypeBitText);
-            mapDataType.Add((sbyte)DataType.INT, Properties.Resources.DataTypeIntText);
-            mapDataType.Add((sbyte)DataType.DINT, Properties.Resources.DataTypeDIntText);
-            mapDataType.Add((sbyte)DataType.WORD, Properties.Resources.DataTypeWordText);
-            mapDataType.Add((sbyte)DataType.DWORD, Properties.Resources.DataTypeDWordText);
-            mapDataType.Add((sbyte)DataType.REAL, Properties.Resources.DataTypeRealText);
-            mapDataType.Add((sbyte)DataType.DREAL, Properties.Resources.DataTypeDRealText);
-            mapDataType.Add((sbyte)DataType.BCD16, Properties.Resources.DataTypeBcd16Text);
-            mapDataType.Add((sbyte)DataType.BCD32, Properties.Resources.DataTypeBcd32Text);
-            mapDataType.Add((sbyte)DataType.STRING, Properties.Resources.DataTypeStringText);
-            mapDataType.Add((sbyte)DataType.BINARY, Properties.Resources.DataTypeBinaryText);
+            mapDataType.Add((sbyte)DataType.None, "");
+            mapDataType.Add((sbyte)DataType.Bit, Properties.Resources.DataTypeBitText);
+            mapDataType.Add((sbyte)DataType.Int, Properties.Resources.DataTypeIntText);
+            mapDataType.Add((sbyte)DataType.DInt, Properties.Resources.DataTypeDIntText);
+            mapDataType.Add((sbyte)DataType.Word, Properties.Resources.DataTypeWordText);
+            mapDataType.Add((sbyte)DataType.DWord, Properties.Resources.DataTypeDWordText);
+            mapDataType.Add((sbyte)DataType.Real, Properties.Resources.DataTypeRealText);
+            mapDataType.Add((sbyte)DataType.DReal, Properties.Resources.DataTypeDRealText);
+            mapDataType.Add((sbyte)DataType.Bcd16, Properties.Resources.DataTypeBcd16Text);
+            mapDataType.Add((sbyte)DataType.Bcd32, Properties.Resources.DataTypeBcd32Text);
+            mapDataType.Add((sbyte)DataType.String, Properties.Resources.DataTypeStringText);
+            mapDataType.Add((sbyte)DataType.Binary, Properties.Resources.DataTypeBinaryText);
 
             FlexGridSelectedInfo flex = this.grdLoggingData.GetSelectedCellInfo();
             List<int> selectRows = flex.SelRowList;

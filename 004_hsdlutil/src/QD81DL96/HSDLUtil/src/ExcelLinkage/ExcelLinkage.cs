@@ -229,7 +229,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
                     if (tmpExcelFile == null)
                     {
                         ExcelLinkageErrorCode errorCode = new ExcelLinkageErrorCode(1, 2);
-                        errorCode.SetGuiIconID(GuiIconIdType.NORMAL);
+                        errorCode.SetGuiIconID(GuiIconIdType.Information);
                         AppError excelFileNotFoundError = new AppError(errorCode,
                                                                         ExcelLinkageMessageResource.D0002,
                                                                         ExcelLinkageMessageResource.E0002,

@@ -20,6 +20,21 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
         /// </summary>
         private const UInt16 CLASS_CODE = 0x1000;
 
+        /// <summary>レシピ画面の表：列（No.、先頭デバイス、データ型、設定数、コメント、レコード1～）と見出し行</summary>
+        public const int COLUMN_RECIPE_NO_INDEX = 0;
+        public const int COLUMN_DEVICE_START_INDEX = 1;
+        public const int COLUMN_DATA_TYPE_INDEX = 2;
+        public const int COLUMN_DATA_COUNT_INDEX = 3;
+        public const int COLUMN_DEVICE_COMMENT_INDEX = 4;
+        public const int COLUMN_RECORD_START_INDEX = 5;
+        public const int ROW_HEADER_NO_INDEX = 0;
+        public const int ROW_HEADER_COMMENT_INDEX = 1;
+
+        /// <summary>ブロック行数（全ブロックの設定数の合計）とレコード数の上限（配列は256件）</summary>
+        public const int MIN_RECIPE_BLOCK_DATA_COUNT = 1;
+        public const int MAX_RECIPE_BLOCK_DATA_COUNT = 256;
+        public const int MAX_RECIPE_RECORD_DATA_COUNT = 256;
+
         private RecipeBlockData[] _recipeBlockDataArray;
         private RecipeRecordData[] _recipeRecordDataArray;
         private int _iBlockCount;

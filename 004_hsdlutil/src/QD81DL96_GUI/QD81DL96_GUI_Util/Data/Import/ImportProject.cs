@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
-using GalleRex.QD81DL96.HSDLUtil.Util;
-using GalleRex.QD81DL96.HSDLUtil.Data.Options;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
@@ -48,13 +46,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
           UseLocationDeviceDataInformation locationInfo = GetUseLocationOfDeviceData(loggingSettingData, i);
 
           string destinationSettingName
-          = this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSettingData)
+          = GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSettingData)
             + Resources.ImportText_Loc_Part_Text
-            + this.GetAccessCpuLocText(indexOfDestination, loggingSettingData.StrLoggingName)
+            + GetAccessCpuLocText(indexOfDestination, loggingSettingData.StrLoggingName)
             + Resources.ImportText_Loc_Part_Text
             + locationInfo.StrLocation
             + Resources.ImportText_Loc_Part_Text
-            + this.GetAddQuoteStringOfSetting(Resources.CompareText_IAccessCpuIndex);
+            + GetAddQuoteStringOfSetting(Resources.CompareText_IAccessCpuIndex);
 
           string lastMessage
                 = string.Format("{0:d2}:{1}",
@@ -93,14 +91,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             if (number == -1)
             {
               List<string> buffer = new List<string>();
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSettingData));
-              buffer.Add(this.GetAccessCpuLocText(indexOfDestination, loggingSettingData.StrLoggingName));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveData));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveDataFileChangeSetting));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingTransferData));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_FtpTransfer));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_BFtpTransfer));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_IFtpDataIndex1));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSettingData));
+              buffer.Add(GetAccessCpuLocText(indexOfDestination, loggingSettingData.StrLoggingName));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveData));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveDataFileChangeSetting));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingTransferData));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_FtpTransfer));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BFtpTransfer));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_IFtpDataIndex1));
               string errorString = string.Format(Resources.ImportText_ImportFailed_FtpDestNotFoundMessage,
                                           GetSettingLocationText(buffer));
               CtrlError err = new CtrlError(GuiIconIdType.Error,
@@ -125,14 +123,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             if (number == -1)
             {
               List<string> buffer = new List<string>();
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSettingData));
-              buffer.Add(this.GetAccessCpuLocText(indexOfDestination, loggingSettingData.StrLoggingName));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveData));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveDataFileChangeSetting));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingTransferData));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_FtpTransfer));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_BFtpTransfer));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_IFtpDataIndex2));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSettingData));
+              buffer.Add(GetAccessCpuLocText(indexOfDestination, loggingSettingData.StrLoggingName));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveData));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveDataFileChangeSetting));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingTransferData));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_FtpTransfer));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BFtpTransfer));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_IFtpDataIndex2));
               string errorString = string.Format(Resources.ImportText_ImportFailed_FtpDestNotFoundMessage,
                                           GetSettingLocationText(buffer));
               CtrlError err = new CtrlError(GuiIconIdType.Error,
@@ -157,14 +155,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             if (number == -1)
             {
               List<string> buffer = new List<string>();
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSettingData));
-              buffer.Add(this.GetAccessCpuLocText(indexOfDestination, loggingSettingData.StrLoggingName));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveData));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveDataFileChangeSetting));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingTransferData));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_FtpTransfer));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_BFtpTransfer));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_IFtpDataIndex3));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSettingData));
+              buffer.Add(GetAccessCpuLocText(indexOfDestination, loggingSettingData.StrLoggingName));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveData));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveDataFileChangeSetting));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingTransferData));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_FtpTransfer));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BFtpTransfer));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_IFtpDataIndex3));
               string errorString = string.Format(Resources.ImportText_ImportFailed_FtpDestNotFoundMessage,
                                           GetSettingLocationText(buffer));
               CtrlError err = new CtrlError(GuiIconIdType.Error,
@@ -202,16 +200,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                             );
 
               List<string> buffer = new List<string>();
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSettingData));
-              buffer.Add(this.GetAccessCpuLocText(indexOfDestination, loggingSettingData.StrLoggingName));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveData));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveDataFileChangeSetting));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingTransferData));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_MailSend));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_BMailSend));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_IMailDetailDataIndex1));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSettingData));
+              buffer.Add(GetAccessCpuLocText(indexOfDestination, loggingSettingData.StrLoggingName));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveData));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveDataFileChangeSetting));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingTransferData));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_MailSend));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BMailSend));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_IMailDetailDataIndex1));
               string destinationSettingName
-              = this.GetSettingLocationText(buffer);
+              = GetSettingLocationText(buffer);
 
               string lastMessage
                     = string.Format("{0:d2}:{1}",
@@ -251,16 +249,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                             );
 
               List<string> buffer = new List<string>();
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSettingData));
-              buffer.Add(this.GetAccessCpuLocText(indexOfDestination, loggingSettingData.StrLoggingName));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveData));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveDataFileChangeSetting));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingTransferData));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_MailSend));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_BMailSend));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_IMailDetailDataIndex2));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSettingData));
+              buffer.Add(GetAccessCpuLocText(indexOfDestination, loggingSettingData.StrLoggingName));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveData));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveDataFileChangeSetting));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingTransferData));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_MailSend));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BMailSend));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_IMailDetailDataIndex2));
               string destinationSettingName
-              = this.GetSettingLocationText(buffer);
+              = GetSettingLocationText(buffer);
 
               string lastMessage
                     = string.Format("{0:d2}:{1}",
@@ -300,16 +298,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                             );
 
               List<string> buffer = new List<string>();
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSettingData));
-              buffer.Add(this.GetAccessCpuLocText(indexOfDestination, loggingSettingData.StrLoggingName));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveData));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveDataFileChangeSetting));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_LoggingTransferData));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_MailSend));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_BMailSend));
-              buffer.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_IMailDetailDataIndex3));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSettingData));
+              buffer.Add(GetAccessCpuLocText(indexOfDestination, loggingSettingData.StrLoggingName));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveData));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingSaveDataFileChangeSetting));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_LoggingTransferData));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_MailSend));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BMailSend));
+              buffer.Add(GetAddQuoteStringOfSetting(Resources.CompareText_IMailDetailDataIndex3));
               string destinationSettingName
-              = this.GetSettingLocationText(buffer);
+              = GetSettingLocationText(buffer);
 
               string lastMessage
                     = string.Format("{0:d2}:{1}",

@@ -24,7 +24,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
         public LabelRelationImportCommentProjectNoneError(ushort guiScreenId
                                                         , ushort guiUniqueCode
                                                         )
-                 : base(GuiIconIdType.ERROR
+                 : base(GuiIconIdType.Error
                       , guiScreenId
                       , guiUniqueCode
                       , Resources.LabelRelationImportCommentProjectNoneErrorMessage

@@ -5,7 +5,7 @@ using GalleRex.QD81DL96.HSDLUtil;
 
 namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 {
-    internal static class CsvImportUtil
+    internal static partial class CsvImportUtil
     {
         /// <summary>
         /// CSVファイルからデータロギング設定データを取り込みます。
@@ -67,7 +67,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     {
                         case "NAME":
                             result = CheckTextValue(val, itemInfo, 1, 32);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -76,7 +76,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "TFFLGTP":
                             LoggingType loggingType;
                             result = CheckEnumValue<LoggingType>(val, itemInfo, GetLoggingTypeMap(), out loggingType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -85,7 +85,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "TFFFILE":
                             FileType fileType;
                             result = CheckEnumValue<FileType>(val, itemInfo, GetFileTypeMap(), out fileType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -95,7 +95,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SMPTYPE":
                             LoggingIntervalType loggingIntervalType;
                             result = CheckEnumValue<LoggingIntervalType>(val, itemInfo, GetLoggingIntervalTypeMap(), out loggingIntervalType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -104,7 +104,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SMPHSPDTYPE":
                             LoggingUnitType loggingUnitType;
                             result = CheckEnumValue<LoggingUnitType>(val, itemInfo, GetLoggingUnitTypeMap(), out loggingUnitType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -113,7 +113,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SMPHSPDTIME":
                             int hSpeedInterval;
                             result = CheckNumberValue(val, itemInfo, 1, 32767, out hSpeedInterval);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -122,7 +122,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SMPHSPDCONT":
                             bool bSpeedContinue;
                             result = CheckBoolValue(val, itemInfo, out bSpeedContinue);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -131,7 +131,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SMPGNRLTYPE":
                             LoggingGeneralUnitType loggingGeneralUnitType;
                             result = CheckEnumValue<LoggingGeneralUnitType>(val, itemInfo, GetLoggingGeneralUnitTypeMap(), out loggingGeneralUnitType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -140,7 +140,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SMPGNRLTIME":
                             int generalInterval;
                             result = CheckGeneralIntervalValue(val, itemInfo, out generalInterval);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -149,7 +149,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SMPGNRLONHRTIME":
                             TimeValueType timeValueType;
                             result = CheckEnumValue<TimeValueType>(val, itemInfo, GetTimeValueTypeMap(), out timeValueType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -158,7 +158,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SMPGNRLONHRUNIT":
                             TimeUnitType timeUnitType;
                             result = CheckEnumValue<TimeUnitType>(val, itemInfo, GetTimeUnitTypeMap(), out timeUnitType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -167,7 +167,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "PRD":
                             bool bSampling;
                             result = CheckBoolValue(val, itemInfo, out bSampling);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -176,7 +176,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "PRDTYPE":
                             ExeType exeType;
                             result = CheckEnumValue<ExeType>(val, itemInfo, GetExeTypeMap(), out exeType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -185,7 +185,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "PRDCOMB":
                             FilterCombinationType filterCombinationType;
                             result = CheckEnumValue<FilterCombinationType>(val, itemInfo, GetFilterCombinationTypeMap(), out filterCombinationType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -194,7 +194,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "TRGCONDTYPE":
                             ConditionType conditionType;
                             result = CheckEnumValue<ConditionType>(val, itemInfo, GetConditionTypeMap(), out conditionType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -203,7 +203,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "TRGCOMPTYPE":
                             ConditionDataType complexType;
                             result = CheckEnumValue<ConditionDataType>(val, itemInfo, GetComplexTypeMap(), out complexType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -230,7 +230,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "TRGCOMPTIMESTYPE":
                             CountType countType;
                             result = CheckEnumValue<CountType>(val, itemInfo, GetCountTypeMap(), out countType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -239,7 +239,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "TRGCOMPTIMESNUMOPE":
                             CompareConditionType countConditionType;
                             result = CheckEnumValue<CompareConditionType>(val, itemInfo, GetCompareConditionTypeMap(), out countConditionType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -248,7 +248,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "TRGCOMPTIMESNUM":
                             int count;
                             result = CheckNumberValue(val, itemInfo, 0, 32767, out count);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -257,7 +257,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "TRGCOMPORDERTYPE":
                             OrderType orderType;
                             result = CheckEnumValue<OrderType>(val, itemInfo, GetOrderTypeMap(), out orderType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -266,7 +266,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "TRGCOMPORDERTIMEOUT":
                             bool bTimeout;
                             result = CheckBoolValue(val, itemInfo, out bTimeout);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -275,7 +275,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "LLNTYPE":
                             LoggingLineType loggingLineType;
                             result = CheckEnumValue<LoggingLineType>(val, itemInfo, GetLoggingLineTypeMap(), out loggingLineType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -284,7 +284,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "LLNBEFOR":
                             int lineBefor;
                             result = CheckNumberValue(val, itemInfo, 0, 65534, out lineBefor);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -293,7 +293,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "LLNAFTER":
                             int lineAfter;
                             result = CheckNumberValue(val, itemInfo, 1, 65535, out lineAfter);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -303,7 +303,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "LLNTOTAL":
                             int lineTotal;
                             result = CheckNumberValue(val, itemInfo, 1, 65535, out lineTotal);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -312,7 +312,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "CSVDATE":
                             bool bDateOut;
                             result = CheckBoolValue(val, itemInfo, out bDateOut);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -321,7 +321,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "CSVDATESPFRMT":
                             bool bDateFormat;
                             result = CheckBoolValue(val, itemInfo, out bDateFormat);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -329,7 +329,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             break;
                         case "CSVDATEDATSTR":
                             result = CheckTextValue(val, itemInfo, 1, 32);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -338,7 +338,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "CSVDATEFRMT":
                             string strDummy;
                             result = CheckTextValue(val, itemInfo, 1, 32);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -351,7 +351,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "CSVTRIG":
                             bool bTrigger;
                             result = CheckBoolValue(val, itemInfo, out bTrigger);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -359,7 +359,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             break;
                         case "CSVTRIGDATSTR":
                             result = CheckTextValue(val, itemInfo, 1, 32);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -367,7 +367,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             break;
                         case "CSVTRIGRISE":
                             result = CheckTextValue(val, itemInfo, 1, 32);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -375,7 +375,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             break;
                         case "CSVTRIGFALL":
                             result = CheckTextValue(val, itemInfo, 1, 32);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -384,7 +384,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "CSVINDX":
                             bool bIndex;
                             result = CheckBoolValue(val, itemInfo, out bIndex);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -393,7 +393,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "BINDATE":
                             bool bTimeOut;
                             result = CheckBoolValue(val, itemInfo, out bTimeOut);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -402,7 +402,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "BINDATETYPE":
                             UnitType unitType;
                             result = CheckEnumValue<UnitType>(val, itemInfo, GetUnitTypeMap(), out unitType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -411,7 +411,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "BININDX":
                             bool bBinIndex;
                             result = CheckBoolValue(val, itemInfo, out bBinIndex);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -420,7 +420,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "BINTRIG":
                             bool bBinTrigger;
                             result = CheckBoolValue(val, itemInfo, out bBinTrigger);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -428,7 +428,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             break;
                         case "SAVDEST":
                             result = CheckTextValue(val, itemInfo, 1, 32);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -437,7 +437,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVSWICTMNTYPE":
                             SaveSwitchType saveSwitchType;
                             result = CheckEnumValue<SaveSwitchType>(val, itemInfo, GetSaveSwitchTypeMap(), out saveSwitchType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -474,7 +474,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVSWICTMNTYPEREC":
                             bool bFileChangeSwitchLine;
                             result = CheckBoolValue(val, itemInfo, out bFileChangeSwitchLine);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -483,7 +483,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVSWICTMNTYPEFILE":
                             bool bFileChangeSwitchFileSize;
                             result = CheckBoolValue(val, itemInfo, out bFileChangeSwitchFileSize);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -492,7 +492,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVSWICTMNTYPECOND":
                             bool bFileChangeSwitchCondition;
                             result = CheckBoolValue(val, itemInfo, out bFileChangeSwitchCondition);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -501,7 +501,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVSWICTMNTYPETRIG":
                             bool bFileChangeSwitchTriggerLogging;
                             result = CheckBoolValue(val, itemInfo, out bFileChangeSwitchTriggerLogging);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -510,7 +510,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVSWICTMNRECNUM":
                             int recordNumber;
                             result = CheckNumberValue(val, itemInfo, 100, 100000, out recordNumber);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -519,7 +519,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVSWICTMNFILESIZE":
                             int fileSizeNumber;
                             result = CheckNumberValue(val, itemInfo, 10, 16384, out fileSizeNumber);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -528,7 +528,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVSWICTMNCONDTYPE":
                             ConditionType conditionTypeSaveSwitch;
                             result = CheckEnumValue<ConditionType>(val, itemInfo, GetConditionTypeMap(), out conditionTypeSaveSwitch);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -537,7 +537,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVSWICTMNCOMPTYPE":
                             CombinationType complexTypeSaveSwitch;
                             result = CheckEnumValue<CombinationType>(val, itemInfo, GetCombinationTypeMap(), out complexTypeSaveSwitch);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -546,7 +546,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVNAMETYPE":
                             SaveFileNameType saveFileNameType;
                             result = CheckEnumValue<SaveFileNameType>(val, itemInfo, GetSaveFileNameTypeMap(), out saveFileNameType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -555,7 +555,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVNAMESIMPNAME":
                             bool bDataLoggerName;
                             result = CheckBoolValue(val, itemInfo, out bDataLoggerName);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -564,7 +564,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVNAMESIMPDATE":
                             bool bDate;
                             result = CheckBoolValue(val, itemInfo, out bDate);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -573,7 +573,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVNAMESIMPTIME":
                             bool bTime;
                             result = CheckBoolValue(val, itemInfo, out bTime);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -581,7 +581,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             break;
                         case "SAVNAMEDETLFRMT":
                             result = CheckTextValue(val, itemInfo, 1, 32);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -594,7 +594,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVNAMEDETLDATA1":
                             DeviceNumberInfo saveDeviceNumberInfo1;
                             result = CheckDeviceNumberValue(val, itemInfo, 1, CSV_COL_COUNT_MAX, out saveDeviceNumberInfo1);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -632,7 +632,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVNAMEDETLDATA2":
                             DeviceNumberInfo saveDeviceNumberInfo2;
                             result = CheckDeviceNumberValue(val, itemInfo, 1, CSV_COL_COUNT_MAX, out saveDeviceNumberInfo2);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -670,7 +670,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVNAMETIMETYPE":
                             SaveFileNameDateType saveFileNameDateType;
                             result = CheckEnumValue<SaveFileNameDateType>(val, itemInfo, GetSaveFileNameDateTypeMap(), out saveFileNameDateType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -679,7 +679,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVFNUM":
                             int fileNum;
                             result = CheckNumberValue(val, itemInfo, 1, 65535, out fileNum);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -688,7 +688,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVFNUMTYPE":
                             FileExcessType fileExcessType;
                             result = CheckEnumValue<FileExcessType>(val, itemInfo, GetFileExcessTypeMap(), out fileExcessType);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -697,7 +697,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVFTPT":
                             bool bFtpTransfer;
                             result = CheckBoolValue(val, itemInfo, out bFtpTransfer);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -706,7 +706,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVFTPT1":
                             int ftpPrpx1;
                             result = CheckFtpNumberValue(val, itemInfo, 1, 16, out ftpPrpx1);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -715,7 +715,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVFTPT2":
                             int ftpPrpx2;
                             result = CheckFtpNumberValue(val, itemInfo, 1, 16, out ftpPrpx2);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }
@@ -724,7 +724,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "SAVFTPT3":
                             int ftpPrpx3;
                             result = CheckFtpNumberValue(val, itemInfo, 1, 16, out ftpPrpx3);
-                            if (result.ReturnCode != HSDLCommunicationReturnCode.NORMAL_END)
+                            if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return result;
                             }

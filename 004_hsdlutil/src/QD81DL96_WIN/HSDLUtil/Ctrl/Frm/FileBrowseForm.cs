@@ -173,14 +173,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			{
 				CtrlError ctrlError;
 
-				if ( (umce.ErrorCode == UnitManageClientError.InvalidUser) || (umce.ErrorCode == UnitManageClientError.InvalidPassword) )
+				if ( (umce.ErrorCode == UnitManageClientError.INVALID_USER) || (umce.ErrorCode == UnitManageClientError.INVALID_PASSWORD) )
 				{
 					bShowConnectSettingFormAgain = true;
 					DialogResult = DialogResult.Cancel;
 					Close();
 					return;
 				}
-				else if( umce.ErrorCode == UnitManageClientError.UnitDiskDisable )
+				else if( umce.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE )
 				{
 					ctrlError = new CtrlError(
 						GuiIconIdType.Error,
@@ -382,7 +382,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			}
 			catch (UnitManageClientException umce)
 			{
-				if ( umce.ErrorCode == UnitManageClientError.UnitIsDir )
+				if ( umce.ErrorCode == UnitManageClientError.UNIT_IS_NOT_DIR )
 				{
 					CtrlError error = new CtrlError(
 						GuiIconIdType.Error,
@@ -392,14 +392,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						);
 					error.ShowMessageBox();
 				}
-				else if	(	umce.ErrorCode == UnitManageClientError.UnitFileNotFound		||
-							umce.ErrorCode == UnitManageClientError.UnitPathTooLong		||
-							umce.ErrorCode == UnitManageClientError.UnitBadPathname		||
-							umce.ErrorCode == UnitManageClientError.UnitNotFound		||
-							umce.ErrorCode == UnitManageClientError.UnitUnitFileNotOpened	||
-							umce.ErrorCode == UnitManageClientError.UnitFileAccessDeniedForFileBrowser	||
-							umce.ErrorCode == UnitManageClientError.UnitFile			||
-							umce.ErrorCode == UnitManageClientError.UnitIoError
+				else if	(	umce.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_FOUND		||
+							umce.ErrorCode == UnitManageClientError.UNIT_PATH_TOO_LONG		||
+							umce.ErrorCode == UnitManageClientError.UNIT_BAD_PATHNAME		||
+							umce.ErrorCode == UnitManageClientError.UNIT_NOT_FOUND		||
+							umce.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_OPENED	||
+							umce.ErrorCode == UnitManageClientError.UNIT_FILE_ACCESS_DENIED	||
+							umce.ErrorCode == UnitManageClientError.UNIT_FILE_IO_ERROR			||
+							umce.ErrorCode == UnitManageClientError.UNIT_FILE_IO_ERROR
 						)
 				{
 					CtrlError error = new CtrlError(
@@ -412,7 +412,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						);
 					error.ShowMessageBox();
 				}
-				else if( umce.ErrorCode == UnitManageClientError.UnitDiskDisable )
+				else if( umce.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE )
 				{
 					CtrlError error = new CtrlError(
 						GuiIconIdType.Error,
@@ -807,14 +807,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				}
 				catch ( UnitManageClientException umce )
 				{
-					if		(	umce.ErrorCode == UnitManageClientError.UnitFileNotFound		||
-						umce.ErrorCode == UnitManageClientError.UnitPathTooLong		||
-						umce.ErrorCode == UnitManageClientError.UnitBadPathname		||
-						umce.ErrorCode == UnitManageClientError.UnitNotFound		||
-						umce.ErrorCode == UnitManageClientError.UnitUnitFileNotOpened	||
-						umce.ErrorCode == UnitManageClientError.UnitFileAccessDeniedForFileBrowser	||
-						umce.ErrorCode == UnitManageClientError.UnitFile			||
-						umce.ErrorCode == UnitManageClientError.UnitIoError
+					if		(	umce.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_FOUND		||
+						umce.ErrorCode == UnitManageClientError.UNIT_PATH_TOO_LONG		||
+						umce.ErrorCode == UnitManageClientError.UNIT_BAD_PATHNAME		||
+						umce.ErrorCode == UnitManageClientError.UNIT_NOT_FOUND		||
+						umce.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_OPENED	||
+						umce.ErrorCode == UnitManageClientError.UNIT_FILE_ACCESS_DENIED	||
+						umce.ErrorCode == UnitManageClientError.UNIT_FILE_IO_ERROR			||
+						umce.ErrorCode == UnitManageClientError.UNIT_FILE_IO_ERROR
 						)
 					{
 						CtrlError error = new CtrlError(
@@ -827,7 +827,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 							);
 						error.ShowMessageBox();
 					}
-					else if( umce.ErrorCode == UnitManageClientError.UnitDiskDisable )
+					else if( umce.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE )
 					{
 						CtrlError error = new CtrlError(
 							GuiIconIdType.Error,
@@ -968,14 +968,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			}
 			catch ( UnitManageClientException umce )
 			{
-				if		(	umce.ErrorCode == UnitManageClientError.UnitFileNotFound		||
-							umce.ErrorCode == UnitManageClientError.UnitPathTooLong		||
-							umce.ErrorCode == UnitManageClientError.UnitBadPathname		||
-							umce.ErrorCode == UnitManageClientError.UnitNotFound		||
-							umce.ErrorCode == UnitManageClientError.UnitUnitFileNotOpened	||
-							umce.ErrorCode == UnitManageClientError.UnitFileAccessDeniedForFileBrowser	||
-							umce.ErrorCode == UnitManageClientError.UnitFile			||
-							umce.ErrorCode == UnitManageClientError.UnitIoError
+				if		(	umce.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_FOUND		||
+							umce.ErrorCode == UnitManageClientError.UNIT_PATH_TOO_LONG		||
+							umce.ErrorCode == UnitManageClientError.UNIT_BAD_PATHNAME		||
+							umce.ErrorCode == UnitManageClientError.UNIT_NOT_FOUND		||
+							umce.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_OPENED	||
+							umce.ErrorCode == UnitManageClientError.UNIT_FILE_ACCESS_DENIED	||
+							umce.ErrorCode == UnitManageClientError.UNIT_FILE_IO_ERROR			||
+							umce.ErrorCode == UnitManageClientError.UNIT_FILE_IO_ERROR
 				)
 				{
 					CtrlError error = new CtrlError(
@@ -988,7 +988,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						);
 					error.ShowMessageBox();
 				}
-				else if( umce.ErrorCode == UnitManageClientError.UnitDiskDisable )
+				else if( umce.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE )
 				{
 					CtrlError error = new CtrlError(
 						GuiIconIdType.Error,
@@ -1349,14 +1349,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						}
 						catch (UnitManageClientException umce)
 						{
-							if ( (umce.ErrorCode == UnitManageClientError.UnitFileNotFound) ||
-								 (umce.ErrorCode == UnitManageClientError.UnitPathTooLong) ||
-								 (umce.ErrorCode == UnitManageClientError.UnitBadPathname) ||
-								 (umce.ErrorCode == UnitManageClientError.UnitNotFound) ||
-								 (umce.ErrorCode == UnitManageClientError.UnitUnitFileNotOpened) ||
-								 (umce.ErrorCode == UnitManageClientError.UnitFileAccessDeniedForFileBrowser) ||
-								 (umce.ErrorCode == UnitManageClientError.UnitFile) ||
-								 (umce.ErrorCode == UnitManageClientError.UnitIoError)
+							if ( (umce.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_FOUND) ||
+								 (umce.ErrorCode == UnitManageClientError.UNIT_PATH_TOO_LONG) ||
+								 (umce.ErrorCode == UnitManageClientError.UNIT_BAD_PATHNAME) ||
+								 (umce.ErrorCode == UnitManageClientError.UNIT_NOT_FOUND) ||
+								 (umce.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_OPENED) ||
+								 (umce.ErrorCode == UnitManageClientError.UNIT_FILE_ACCESS_DENIED) ||
+								 (umce.ErrorCode == UnitManageClientError.UNIT_FILE_IO_ERROR) ||
+								 (umce.ErrorCode == UnitManageClientError.UNIT_FILE_IO_ERROR)
 								)
 							{
 								CtrlError error = new CtrlError(
@@ -1369,7 +1369,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 									);
 								error.ShowMessageBox();
 							}
-							else if( umce.ErrorCode == UnitManageClientError.UnitDiskDisable )
+							else if( umce.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE )
 							{
 								CtrlError error = new CtrlError(
 									GuiIconIdType.Error,
@@ -1424,14 +1424,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						}
 						catch (UnitManageClientException umce)
 						{
-							if ( (umce.ErrorCode == UnitManageClientError.UnitFileNotFound) ||
-								 (umce.ErrorCode == UnitManageClientError.UnitPathTooLong) ||
-								 (umce.ErrorCode == UnitManageClientError.UnitBadPathname) ||
-								 (umce.ErrorCode == UnitManageClientError.UnitNotFound) ||
-								 (umce.ErrorCode == UnitManageClientError.UnitUnitFileNotOpened) ||
-								 (umce.ErrorCode == UnitManageClientError.UnitFileAccessDeniedForFileBrowser) ||
-								 (umce.ErrorCode == UnitManageClientError.UnitFile) ||
-								 (umce.ErrorCode == UnitManageClientError.UnitIoError)
+							if ( (umce.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_FOUND) ||
+								 (umce.ErrorCode == UnitManageClientError.UNIT_PATH_TOO_LONG) ||
+								 (umce.ErrorCode == UnitManageClientError.UNIT_BAD_PATHNAME) ||
+								 (umce.ErrorCode == UnitManageClientError.UNIT_NOT_FOUND) ||
+								 (umce.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_OPENED) ||
+								 (umce.ErrorCode == UnitManageClientError.UNIT_FILE_ACCESS_DENIED) ||
+								 (umce.ErrorCode == UnitManageClientError.UNIT_FILE_IO_ERROR) ||
+								 (umce.ErrorCode == UnitManageClientError.UNIT_FILE_IO_ERROR)
 								)
 							{
 								CtrlError error = new CtrlError(
@@ -1444,7 +1444,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 									);
 								error.ShowMessageBox();
 							}
-							else if( umce.ErrorCode == UnitManageClientError.UnitDiskDisable )
+							else if( umce.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE )
 							{
 								CtrlError error = new CtrlError(
 									GuiIconIdType.Error,
@@ -1590,55 +1590,55 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 		{
 			switch (unitManageClientError)
 			{
-				case UnitManageClientError.General:						// (1)
+				case UnitManageClientError.GENERAL_ERROR:						// (1)
 					return Properties.Resources.UmceGeneralErrorMessage;
 				/* Platform Error 100-199 */
-				case UnitManageClientError.Timeout:						// (101)
+				case UnitManageClientError.TIMEOUT:						// (101)
 					return Properties.Resources.UmceTimeoutMessage;
-				case UnitManageClientError.IoError:						// (102)
+				case UnitManageClientError.IO_ERROR:						// (102)
 					return Properties.Resources.UmceIoErrorMessage;
-				case UnitManageClientError.InvalidUser:						// (103)
+				case UnitManageClientError.INVALID_USER:						// (103)
 					return Properties.Resources.UmceInvalidUserMessage;
-				case UnitManageClientError.InvalidPassword:					// (104)
+				case UnitManageClientError.INVALID_PASSWORD:					// (104)
 					return Properties.Resources.UmceInvalidPasswordMessage;
-				case UnitManageClientError.ConnectOver:						// (105)
+				case UnitManageClientError.CONNECT_OVER:						// (105)
 					return Properties.Resources.UmceConnectOverMessage;
-				case UnitManageClientError.UnitNotFound:					// (106)
+				case UnitManageClientError.UNIT_NOT_FOUND:					// (106)
 					return Properties.Resources.UmceUnitNotFoundMessage;
-				case UnitManageClientError.ManyUnitFound:					// (107)
+				case UnitManageClientError.MANY_UNIT_FOUND:					// (107)
 					return Properties.Resources.UmceManyUnitFoundMessage;
-				case UnitManageClientError.ConnectAlready:					// (108)
+				case UnitManageClientError.CONNECT_ALREADY:					// (108)
 					return Properties.Resources.UmceConnectAlreadyMessage;
-				case UnitManageClientError.ConnectRefused:					// (109)
+				case UnitManageClientError.CONNECT_REFUSED:					// (109)
 					return Properties.Resources.UmceConnectRefusedMessage;
-				case UnitManageClientError.ConnectUnitError:				// (110)
+				case UnitManageClientError.CONNECT_UNIT_ERROR:				// (110)
 					return Properties.Resources.UmceConnectUnitErrorMessage;
-				case UnitManageClientError.Disconnected:					// (111)
+				case UnitManageClientError.DISCONNECTED:					// (111)
 					return Properties.Resources.UmceDisconnectedMessage;
-				case UnitManageClientError.AbortedByPeer:					// (112)
+				case UnitManageClientError.ABORTED_BY_PEER:					// (112)
 					return Properties.Resources.UmceAbortedByPeerMessage;
-				case UnitManageClientError.InvalidRequest:					// (113)
+				case UnitManageClientError.INVALID_REQUEST:					// (113)
 					return Properties.Resources.UmceInvalidRequestMessage;
-				case UnitManageClientError.InvalidResponse:					// (114)
+				case UnitManageClientError.INVALID_RESPONSE:					// (114)
 					return Properties.Resources.UmceInvalidResponseMessage;
 				/* Unit Manage Client Error 300-399 */
-				case UnitManageClientError.UnitNoMemory:					// (301)
+				case UnitManageClientError.UNIT_NO_MEMORY:					// (301)
 					return Properties.Resources.UmceUnitNoMemoryMessage;
-				case UnitManageClientError.UnitFileNotFound:				// (302)
+				case UnitManageClientError.UNIT_FILE_NOT_FOUND:				// (302)
 					return Properties.Resources.UmceUnitFileNotFoundMessage;
-				case UnitManageClientError.UnitPathTooLong:					// (303)
+				case UnitManageClientError.UNIT_PATH_TOO_LONG:					// (303)
 					return Properties.Resources.UmceUnitPathTooLongMessage;
-				case UnitManageClientError.UnitBadPathname:					// (304)
+				case UnitManageClientError.UNIT_BAD_PATHNAME:					// (304)
 					return Properties.Resources.UmceUnitBadPathnameMessage;
-				case UnitManageClientError.UnitIsDir:						// (307)
+				case UnitManageClientError.UNIT_IS_NOT_DIR:						// (307)
 					return Properties.Resources.UmceUnitIsNotDirMessage;
-				case UnitManageClientError.UnitUnitFileNotOpened:			// (308)
+				case UnitManageClientError.UNIT_FILE_NOT_OPENED:			// (308)
 					return Properties.Resources.UmceUnitFileNotOpenedMessage;
-				case UnitManageClientError.UnitFileAccessDeniedForFileBrowser:	// (309)
+				case UnitManageClientError.UNIT_FILE_ACCESS_DENIED:	// (309)
 					return Properties.Resources.UmceUnitFileAcccessDeniedForFileBrowserMessage;
-				case UnitManageClientError.UnitFile:						// (311)
+				case UnitManageClientError.UNIT_FILE_IO_ERROR:						// (311)
 					return Properties.Resources.UmceUnitFileIoErrorMessage;
-				case UnitManageClientError.UnitDiskDisable:					// (313)
+				case UnitManageClientError.UNIT_DISK_DISABLE:					// (313)
 					return Properties.Resources.UmceUnitDiskDisableMessage;
 				default:
 					return Properties.Resources.UmceUnknownErrorMessage;
@@ -1718,7 +1718,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					}
 					catch (UnitManageClientException umce)
 					{
-						if (umce.ErrorCode == UnitManageClientError.UnitFileNotFound)
+						if (umce.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_FOUND)
 						{
 							// ファイルが見つからない時は失敗しても削除処理を行う
 							continue;
@@ -1777,7 +1777,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						}
 						catch (UnitManageClientException umce)
 						{
-							if ( umce.ErrorCode == UnitManageClientError.InvalidUser)
+							if ( umce.ErrorCode == UnitManageClientError.INVALID_USER)
 							{
 								bUnnecessaryAuthentication = false;
 								unitManageClient.Connect(csd.StrUserName, csd.StrPassword);
@@ -2004,14 +2004,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				}
 				catch (UnitManageClientException umce)
 				{
-					if		(	umce.ErrorCode == UnitManageClientError.UnitFileNotFound		||
-						umce.ErrorCode == UnitManageClientError.UnitPathTooLong		||
-						umce.ErrorCode == UnitManageClientError.UnitBadPathname		||
-						umce.ErrorCode == UnitManageClientError.UnitNotFound		||
-						umce.ErrorCode == UnitManageClientError.UnitUnitFileNotOpened	||
-						umce.ErrorCode == UnitManageClientError.UnitFileAccessDeniedForFileBrowser	||
-						umce.ErrorCode == UnitManageClientError.UnitFile			||
-						umce.ErrorCode == UnitManageClientError.UnitIoError
+					if		(	umce.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_FOUND		||
+						umce.ErrorCode == UnitManageClientError.UNIT_PATH_TOO_LONG		||
+						umce.ErrorCode == UnitManageClientError.UNIT_BAD_PATHNAME		||
+						umce.ErrorCode == UnitManageClientError.UNIT_NOT_FOUND		||
+						umce.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_OPENED	||
+						umce.ErrorCode == UnitManageClientError.UNIT_FILE_ACCESS_DENIED	||
+						umce.ErrorCode == UnitManageClientError.UNIT_FILE_IO_ERROR			||
+						umce.ErrorCode == UnitManageClientError.UNIT_FILE_IO_ERROR
 						)
 					{
 						CtrlError error = new CtrlError(
@@ -2024,7 +2024,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 							);
 						error.ShowMessageBox();
 					}
-					else if( umce.ErrorCode == UnitManageClientError.UnitDiskDisable )
+					else if( umce.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE )
 					{
 						CtrlError error = new CtrlError(
 							GuiIconIdType.Error,
@@ -2077,10 +2077,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 		{
 			switch ( csd.UnitConnectType )
 			{
-				case UnitConnectType.Ethernet:
+				case UnitConnectType.IP_ADDRESS:
 					unitManageClient = new UnitManageClient(csd.UnitConnectType, csd.IpAddress);
 					break;
-				case UnitConnectType.AutoFind:
+				case UnitConnectType.ETHER_DIRECT:
 					unitManageClient = new UnitManageClient(csd.UnitConnectType);
 					// 効率化のためにルックアップ時間を400msとする
 					unitManageClient.LookupTimeout = 400;

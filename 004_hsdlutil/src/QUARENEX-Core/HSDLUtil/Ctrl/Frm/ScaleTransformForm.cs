@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using HSDLCommon;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Data.Error;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Data.Item;
 
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
@@ -154,22 +152,22 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             //OperatorType1 combo set
             SortedList<sbyte, string> operatorType1List = new SortedList<sbyte, string>();
-            operatorType1List.Add((sbyte)OperatorType.None, Constants.STRING_EMPTY);
+            operatorType1List.Add((sbyte)OperatorType.None, string.Empty);
             operatorType1List.Add((sbyte)OperatorType.Multiplication, Resources.OperatorTypeMultiplicationText);
             operatorType1List.Add((sbyte)OperatorType.Division, Resources.OperatorTypeDivisionText);
 
             grdScaleTransform.Cols[DATA_GRID_OPERATOR1_COL].DataType = typeof(sbyte);
-            grdScaleTransform.Cols[DATA_GRID_OPERATOR1_COL].ComboList = Constants.STRING_EMPTY;
+            grdScaleTransform.Cols[DATA_GRID_OPERATOR1_COL].ComboList = string.Empty;
             grdScaleTransform.Cols[DATA_GRID_OPERATOR1_COL].DataMap = operatorType1List;
 
             //OperatorType2 combo set
             SortedList<sbyte, string> operatorType2List = new SortedList<sbyte, string>();
-            operatorType2List.Add((sbyte)OperatorType.None, Constants.STRING_EMPTY);
-            operatorType2List.Add((sbyte)OperatorType.Addition, Resources.OperatorTypePlusText);
-            operatorType2List.Add((sbyte)OperatorType.Subtraction, Resources.OperatorTypeMinusText);
+            operatorType2List.Add((sbyte)OperatorType.None, string.Empty);
+            operatorType2List.Add((sbyte)OperatorType.Plus, Resources.OperatorTypePlusText);
+            operatorType2List.Add((sbyte)OperatorType.Minus, Resources.OperatorTypeMinusText);
 
             grdScaleTransform.Cols[DATA_GRID_OPERATOR2_COL].DataType = typeof(sbyte);
-            grdScaleTransform.Cols[DATA_GRID_OPERATOR2_COL].ComboList = Constants.STRING_EMPTY;
+            grdScaleTransform.Cols[DATA_GRID_OPERATOR2_COL].ComboList = string.Empty;
             grdScaleTransform.Cols[DATA_GRID_OPERATOR2_COL].DataMap = operatorType2List;
 
             //Fraction1 edit set
@@ -265,16 +263,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     if (grdScaleTransform[DATA_GRID_ROW, DATA_GRID_OPERATOR1_COL] != null && grdScaleTransform[DATA_GRID_ROW, DATA_GRID_VALUE1_COL] != null)
                     {
                         this.ScaleTransform.Operator1 = (OperatorType)grdScaleTransform[DATA_GRID_ROW, DATA_GRID_OPERATOR1_COL];
-                        this.ScaleTransform.LValue1 = DataManager.GetScaleTransformValue(Constants.STRING_EMPTY + grdScaleTransform[DATA_GRID_ROW, DATA_GRID_VALUE1_COL]);
+                        this.ScaleTransform.LValue1 = DataManager.GetScaleTransformValue(string.Empty + grdScaleTransform[DATA_GRID_ROW, DATA_GRID_VALUE1_COL]);
                     }
                     if (grdScaleTransform[DATA_GRID_ROW, DATA_GRID_OPERATOR2_COL] != null && grdScaleTransform[DATA_GRID_ROW, DATA_GRID_VALUE2_COL] != null)
                     {
                         this.ScaleTransform.Operator2 = (OperatorType)grdScaleTransform[DATA_GRID_ROW, DATA_GRID_OPERATOR2_COL];
-                        this.ScaleTransform.LValue2 = DataManager.GetScaleTransformValue(Constants.STRING_EMPTY + grdScaleTransform[DATA_GRID_ROW, DATA_GRID_VALUE2_COL]);
+                        this.ScaleTransform.LValue2 = DataManager.GetScaleTransformValue(string.Empty + grdScaleTransform[DATA_GRID_ROW, DATA_GRID_VALUE2_COL]);
                     }
 
                     //Zero check divide by 0
-                    if (ScaleTransform.Operator1 == OperatorType.Division || ScaleTransform.Operator1 == OperatorType.IntegerDivision)
+                    if (ScaleTransform.Operator1 == OperatorType.Division || ScaleTransform.Operator1 == OperatorType.Remainder)
                     {
                         if (ScaleTransform.LValue1 == 0)
                         {	// Target data is divide by 0 error

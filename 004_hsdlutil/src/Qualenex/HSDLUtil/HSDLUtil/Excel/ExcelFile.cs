@@ -734,7 +734,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel
 
             _WorkbookBuffer.SetShort(offsetRecord, 0x0201); // BLANK
 
-            if (patchElement._dataType == DataType.DT_STR)
+            if (patchElement._dataType == DataType.String)
             {
                 int largeCell = _WorkbookBuffer.GetShort(offsetRecord + 2);
 
@@ -918,7 +918,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel
                     patchElement._cellAddress._strSheetName = reportLayoutData.StrSheetName.ToLower();
                     patchElement._cellAddress._iCellRow = reportLayoutData.ICellRangeRowStart + i;
                     patchElement._cellAddress._iCellCol = reportLayoutData.ICellRangeColStart + j;
-                    patchElement._dataType = DataType.DT_DONOTHING;
+                    patchElement._dataType = DataType.None;
 
                     try
                     {
@@ -929,7 +929,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel
                             {
                                 if (i == 0)
                                 {
-                                    patchElement._dataType = DataType.DT_STR;
+                                    patchElement._dataType = DataType.String;
                                     patchElement._strValue = strDataNameArray[j];
                                 }
                             }
@@ -937,7 +937,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel
                             {
                                 if (j == 0)
                                 {
-                                    patchElement._dataType = DataType.DT_STR;
+                                    patchElement._dataType = DataType.String;
                                     patchElement._strValue = strDataNameArray[i];
                                 }
                             }

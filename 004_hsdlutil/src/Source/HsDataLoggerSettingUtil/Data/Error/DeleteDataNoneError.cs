@@ -16,7 +16,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
 		/// @param GUIID
 		/// @param GUI
 		public DeleteDataNoneError(ushort guiScreenId, ushort guiUniqueCode)
-            : base(GuiIconIdType.ERROR, guiScreenId, guiUniqueCode, Resources.DeleteDataNoneErrorMessage)
+            : base(GuiIconIdType.Error, guiScreenId, guiUniqueCode, Resources.DeleteDataNoneErrorMessage)
 		{
 		}
 	}

@@ -111,7 +111,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
             response.parameter[0][24] = "" + reportLayoutData.PresentDataLayoutData.IOutputCount;                  // o͌
             
             // C xe[vo
-            if (reportLayoutData.ReportSettingType == ReportSettingType.EVENT) {
+            if (reportLayoutData.ReportSettingType == ReportSettingType.Event) {
                 response.parameter[0][25] = "" + reportLayoutData.LoggingLayoutData.ITriggerLineNumber;            // Event[OeẫgK[
             }
 

@@ -203,7 +203,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     string absolutePath;
 
                     // 指定された接続先CPUのラベル関連ラベルプロジェクトのフルパスが存在するかチェック
-                    AppCheckResult appError = LabelManager.CheckProjectPath(LabelRelationType.ToLabel, accessCpuIndex, out absolutePath);
+                    AppCheckResult appError = LabelManager.CheckProjectPath(LabelRelationType.Label, accessCpuIndex, out absolutePath);
                     if (appError.IsError)
                     {
                         // ラベルプロジェクトが存在しない時はリスト除外
@@ -303,7 +303,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         /// </summary>
         private void RedrawGrid()
         {
-            this.labelRelationProjectDataList = LabelManager.GetLabelRelationProjectDataList(LabelRelationType.ToLabel);
+            this.labelRelationProjectDataList = LabelManager.GetLabelRelationProjectDataList(LabelRelationType.Label);
 
             this.grdProjectList.Rows.Count = this.grdProjectList.Rows.Fixed + this.labelRelationProjectDataList.Count;
 

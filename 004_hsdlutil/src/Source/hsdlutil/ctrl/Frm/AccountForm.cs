@@ -312,9 +312,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             txtUserName.StringValue = data.StrUserName;
             txtPassword.StringValue = data.StrPassword;
             txtPasswordConfirm.StringValue = data.StrPassword;
-            rdoAuthorityTypeAdministrator.BoolValue = (data.AuthorityType == AuthorityType.ADMINISTRATOR );
-            rdoAuthorityTypeReadWrite.BoolValue = (data.AuthorityType == AuthorityType.READ_WRITE);
-            rdoAuthorityTypeReadOnly.BoolValue = (data.AuthorityType == AuthorityType.READ_ONLY);
+            rdoAuthorityTypeAdministrator.BoolValue = (data.AuthorityType == AuthorityType.Administrator );
+            rdoAuthorityTypeReadWrite.BoolValue = (data.AuthorityType == AuthorityType.ReadWrite);
+            rdoAuthorityTypeReadOnly.BoolValue = (data.AuthorityType == AuthorityType.ReadOnly);
             chkReport.BoolValue = data.BReport;
             chkLogging.BoolValue = data.BLogging;
             chkEvent.BoolValue = data.BEvent;
@@ -351,7 +351,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 //パスワード一致チェック
                 if (txtPassword.Text != txtPasswordConfirm.Text)
                 {
-                    tran_e = new CtrlError(GuiIconIdType.WARNING, CLASS_CODE, 0, Resources.ConfirmedPasswordDifferentErrorMessage);
+                    tran_e = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Resources.ConfirmedPasswordDifferentErrorMessage);
                     tran_e.ShowMessageBox();
                     e.Cancel = true;
                     return;
@@ -365,15 +365,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 accountDetailData.StrPassword = txtPassword.StringValue;
 				if (rdoAuthorityTypeAdministrator.BoolValue)
                 {
-                    accountDetailData.AuthorityType = AuthorityType.ADMINISTRATOR;
+                    accountDetailData.AuthorityType = AuthorityType.Administrator;
                 }
                 if (rdoAuthorityTypeReadWrite.BoolValue)
                 {
-                    accountDetailData.AuthorityType = AuthorityType.READ_WRITE;
+                    accountDetailData.AuthorityType = AuthorityType.ReadWrite;
                 }
                 if (rdoAuthorityTypeReadOnly.BoolValue)
                 {
-                    accountDetailData.AuthorityType = AuthorityType.READ_ONLY;
+                    accountDetailData.AuthorityType = AuthorityType.ReadOnly;
                 }
                 accountDetailData.BReport = chkReport.BoolValue;
                 accountDetailData.BLogging = chkLogging.BoolValue;
@@ -407,7 +407,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             {
                 if (isChanged)
                 {
-                    CtrlError cancelError = new CtrlError(GuiIconIdType.EXCLAMATION, CLASS_CODE, 0, Resources.DialogCancelConfirmMessage);
+                    CtrlError cancelError = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Resources.DialogCancelConfirmMessage);
                     if (cancelError.ShowMessageBox() != DialogResult.OK)
                     {
                         e.Cancel = true;
@@ -464,7 +464,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 !(chkReport.Checked || chkLogging.Checked || chkEvent.Checked || chkRecipe.Checked))
             {
                 // フォルダが一つも選択されていない場合、読み取り専用に変更するか確認する
-                CtrlError ctrlError = new CtrlError(GuiIconIdType.EXCLAMATION, CLASS_CODE, 0, Resources.AccountDetailDataFolderRequiredConfirmMessage);
+                CtrlError ctrlError = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Resources.AccountDetailDataFolderRequiredConfirmMessage);
                 DialogResult result2 = ctrlError.ShowMessageBox(MessageBoxButtons.OKCancel);
                 if (result2 == DialogResult.OK)
                 {

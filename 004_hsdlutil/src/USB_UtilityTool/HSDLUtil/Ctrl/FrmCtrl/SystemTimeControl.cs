@@ -870,7 +870,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             TimeData timeData = dataManager.SettingData.SystemSettingData.TimeData;
 
             // 同期方式（CPU時刻）です。
-            this.rdoSynchronousCpu.BoolValue = (timeData.SynchronousType == SynchronousType.CpuTime);
+            this.rdoSynchronousCpu.BoolValue = (timeData.SynchronousType == SynchronousType.Cpu);
 
             // 同期方式（Sntpサーバ）です。
             this.rdoSynchronousSntp.BoolValue = (timeData.SynchronousType == SynchronousType.Sntp);
@@ -892,7 +892,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             this.rdoSummerTimeDate.BoolValue = (timeData.SummerTimeType == SummerTimeType.Date);
 
             // 同期タイミング（周期）です。
-            this.rdoSynchronousTimingCycle.BoolValue = (timeData.SynchronousTimingType == SynchronousTimingType.Interval);
+            this.rdoSynchronousTimingCycle.BoolValue = (timeData.SynchronousTimingType == SynchronousTimingType.Cycle);
 
             // 同期タイミング（時刻）です。
             this.rdoSynchronousTimingTime.BoolValue = (timeData.SynchronousTimingType == SynchronousTimingType.Time);
@@ -1001,7 +1001,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             // 同期方式（CPU時刻）です。
             if (this.rdoSynchronousCpu.BoolValue)
             {
-                timeData.SynchronousType = SynchronousType.CpuTime;
+                timeData.SynchronousType = SynchronousType.Cpu;
             }
 
             // 同期方式（Sntpサーバ）です。
@@ -1034,7 +1034,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             // 同期タイミング（周期）です。
             if (this.rdoSynchronousTimingCycle.BoolValue)
             {
-                timeData.SynchronousTimingType = SynchronousTimingType.Interval;
+                timeData.SynchronousTimingType = SynchronousTimingType.Cycle;
             }
 
             // 同期タイミング（時刻）です。

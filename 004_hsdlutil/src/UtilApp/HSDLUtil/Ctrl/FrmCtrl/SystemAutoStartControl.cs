@@ -54,8 +54,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             this.chkLoggingStop.BoolValue = autoStartData.BLoggingStop;
 
             // 収録停止条件
-            this.rdoStopTypeAll.BoolValue = autoStartData.StopType == StopType.SpecialAll;
-            this.rdoStopTypeAny.BoolValue = autoStartData.StopType == StopType.SpecialAny;
+            this.rdoStopTypeAll.BoolValue = autoStartData.StopType == StopType.AllStop;
+            this.rdoStopTypeAny.BoolValue = autoStartData.StopType == StopType.AnyStop;
 
             // 定時刻停止
             this.chkTimerStop.BoolValue = autoStartData.BTimerStop;
@@ -96,8 +96,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 
             autoStartData.BAutoStart = this.chkAutoStart.BoolValue;
             autoStartData.BLoggingStop = this.chkLoggingStop.BoolValue;
-            if (this.rdoStopTypeAll.BoolValue) { autoStartData.StopType = StopType.SpecialAll; }
-            if (this.rdoStopTypeAny.BoolValue) { autoStartData.StopType = StopType.SpecialAny; }
+            if (this.rdoStopTypeAll.BoolValue) { autoStartData.StopType = StopType.AllStop; }
+            if (this.rdoStopTypeAny.BoolValue) { autoStartData.StopType = StopType.AnyStop; }
             autoStartData.BTimerStop = this.chkTimerStop.BoolValue;
             autoStartData.ITime = this.txtTime.IntValue;
 
@@ -367,7 +367,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
         private void btnStopAll_Click(object sender, EventArgs e)
         {
             //確認ダイアログを表示する
-            CtrlError cErr = new CtrlError(GuiIconIdType.QuestionIcon, CLASS_CODE, 0, Resources.SystemAutoStartStopAllConfirmMessage);
+            CtrlError cErr = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Resources.SystemAutoStartStopAllConfirmMessage);
             if (cErr.ShowMessageBox() != DialogResult.OK)
             {
                 return;

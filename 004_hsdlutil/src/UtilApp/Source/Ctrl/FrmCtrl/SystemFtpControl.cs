@@ -6,7 +6,6 @@ using System.Net;
 using System.Globalization;
 using System.Threading;
 using GalleRex.HsDataLoggerUnit;
-using GalleRex.QD81DL96.HSDLUtil.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
@@ -902,7 +901,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                 if (this.validateWorkerResult.bError)
                 {
                     UnitManageClientException ex = this.validateWorkerResult.unitManageClientException;
-                    if (ex.ErrorCode == UnitManageClientError.InvalidUser || ex.ErrorCode == UnitManageClientError.InvalidPassword)
+                    if (ex.ErrorCode == UnitManageClientError.INVALID_USER || ex.ErrorCode == UnitManageClientError.INVALID_PASSWORD)
                     {
                         CtrlError err = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, string.Format("{0}\r\n{1}\r\n{2}", Properties.Resources.UmceInvalidUserMessage, Properties.Resources.FailToSendFileMessage, Properties.Resources.DoYouOpenConnectSettingFormAgainMessage));
                         if (err.ShowMessageBox(this, MessageBoxButtons.YesNo) != DialogResult.Yes)
@@ -1385,59 +1384,59 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             string errMessage;
             switch (unitManageClientError)
             {
-                case UnitManageClientError.Timeout:
+                case UnitManageClientError.TIMEOUT:
                     errMessage = Properties.Resources.UmceTimeoutMessage;
                     break;
 
-                case UnitManageClientError.IoError:
+                case UnitManageClientError.IO_ERROR:
                     errMessage = Properties.Resources.UmceIoErrorMessage;
                     break;
 
-                case UnitManageClientError.InvalidUser:
+                case UnitManageClientError.INVALID_USER:
                     errMessage = Properties.Resources.UmceInvalidUserMessage;
                     break;
 
-                case UnitManageClientError.InvalidPassword:
+                case UnitManageClientError.INVALID_PASSWORD:
                     errMessage = Properties.Resources.UmceInvalidPasswordMessage;
                     break;
 
-                case UnitManageClientError.ConnectOver:
+                case UnitManageClientError.CONNECT_OVER:
                     errMessage = Properties.Resources.UmceConnectOverMessage;
                     break;
 
-                case UnitManageClientError.UnitNotFound:
+                case UnitManageClientError.UNIT_NOT_FOUND:
                     errMessage = Properties.Resources.UmceUnitNotFoundMessage;
                     break;
 
-                case UnitManageClientError.ManyUnitFound:
+                case UnitManageClientError.MANY_UNIT_FOUND:
                     errMessage = Properties.Resources.UmceManyUnitFoundMessage;
                     break;
 
-                case UnitManageClientError.ConnectAlready:
+                case UnitManageClientError.CONNECT_ALREADY:
                     errMessage = Properties.Resources.UmceConnectAlreadyMessage;
                     break;
 
-                case UnitManageClientError.ConnectRefused:
+                case UnitManageClientError.CONNECT_REFUSED:
                     errMessage = Properties.Resources.UmceConnectRefusedMessage;
                     break;
 
-                case UnitManageClientError.ConnectUnitError:
+                case UnitManageClientError.CONNECT_UNIT_ERROR:
                     errMessage = Properties.Resources.UmceConnectUnitErrorMessage;
                     break;
 
-                case UnitManageClientError.Disconnected:
+                case UnitManageClientError.DISCONNECTED:
                     errMessage = Properties.Resources.UmceDisconnectedMessage;
                     break;
 
-                case UnitManageClientError.AbortedByPeer:
+                case UnitManageClientError.ABORTED_BY_PEER:
                     errMessage = Properties.Resources.UmceAbortedByPeerMessage;
                     break;
 
-                case UnitManageClientError.InvalidRequest:
+                case UnitManageClientError.INVALID_REQUEST:
                     errMessage = Properties.Resources.UmceInvalidRequestMessage;
                     break;
 
-                case UnitManageClientError.InvalidResponse:
+                case UnitManageClientError.INVALID_RESPONSE:
                     errMessage = Properties.Resources.UmceInvalidResponseMessage;
                     break;
 
@@ -1496,7 +1495,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                     }
                     catch (UnitManageClientException ex)
                     {
-                        if (ex.ErrorCode == UnitManageClientError.InvalidUser)
+                        if (ex.ErrorCode == UnitManageClientError.INVALID_USER)
                         {
                             bCanDoNonAuthentication = false;
 

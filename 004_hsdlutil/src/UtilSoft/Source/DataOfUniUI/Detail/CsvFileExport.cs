@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using GalleRex.QD81DL96.HSDLUtil.Data.Common.Display;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 {
@@ -24,13 +23,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             cfgList.Add((nIndexsub + 1).ToString());
 
             /*type*/
-            if (tccd.TriggerConditionType == TriggerConditionType.DataComparision)
+            if (tccd.TriggerConditionType == TriggerConditionType.Device)
             {
-                if (tccd.ConditionData.CompareType == CompareType.CompareConstant)
+                if (tccd.ConditionData.CompareType == CompareType.Compare)
                 {
                     cfgList.Add("DATACOMP");
                 }
-                else if (tccd.ConditionData.CompareType == CompareType.CompareDevice)
+                else if (tccd.ConditionData.CompareType == CompareType.Compare)
                 {
                     cfgList.Add("DATACHANGE");
                 }
@@ -113,7 +112,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 cfgList.Add(string.Empty);
             }
 
-            if (tccd.TriggerConditionType != TriggerConditionType.DataComparision)
+            if (tccd.TriggerConditionType != TriggerConditionType.Device)
             {
                 /*devaddr*/
                 cfgList.Add(string.Empty);
@@ -155,15 +154,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             /*interval_unit*/
             if (tccd.TriggerConditionType == TriggerConditionType.Interval)
             {
-                if (tccd.IntervalTimeUnitType == TimeUnitType.hour)
+                if (tccd.IntervalTimeUnitType == TimeUnitType.Hour)
                 {
                     cfgList.Add("HOUR");
                 }
-                else if (tccd.IntervalTimeUnitType == TimeUnitType.min)
+                else if (tccd.IntervalTimeUnitType == TimeUnitType.Minute)
                 {
                     cfgList.Add("MIN");
                 }
-                else if (tccd.IntervalTimeUnitType == TimeUnitType.sec)
+                else if (tccd.IntervalTimeUnitType == TimeUnitType.Second)
                 {
                     cfgList.Add("SEC");
                 }
@@ -182,55 +181,55 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             /*month*/
             if (tccd.TriggerConditionType == TriggerConditionType.Time)
             {
-                if (tccd.MonthType == MonthType.JAN)
+                if (tccd.MonthType == MonthType.January)
                 {
                     cfgList.Add("JAN");
                 }
-                else if (tccd.MonthType == MonthType.FEB)
+                else if (tccd.MonthType == MonthType.February)
                 {
                     cfgList.Add("FEB");
                 }
-                else if (tccd.MonthType == MonthType.MAR)
+                else if (tccd.MonthType == MonthType.March)
                 {
                     cfgList.Add("MAR");
                 }
-                else if (tccd.MonthType == MonthType.APR)
+                else if (tccd.MonthType == MonthType.April)
                 {
                     cfgList.Add("APR");
                 }
-                else if (tccd.MonthType == MonthType.MAY)
+                else if (tccd.MonthType == MonthType.May)
                 {
                     cfgList.Add("MAY");
                 }
-                else if (tccd.MonthType == MonthType.JUN)
+                else if (tccd.MonthType == MonthType.June)
                 {
                     cfgList.Add("JUN");
                 }
-                else if (tccd.MonthType == MonthType.JUL)
+                else if (tccd.MonthType == MonthType.July)
                 {
                     cfgList.Add("JUL");
                 }
-                else if (tccd.MonthType == MonthType.AUG)
+                else if (tccd.MonthType == MonthType.August)
                 {
                     cfgList.Add("AUG");
                 }
-                else if (tccd.MonthType == MonthType.SEP)
+                else if (tccd.MonthType == MonthType.September)
                 {
                     cfgList.Add("SEP");
                 }
-                else if (tccd.MonthType == MonthType.OCT)
+                else if (tccd.MonthType == MonthType.October)
                 {
                     cfgList.Add("OCT");
                 }
-                else if (tccd.MonthType == MonthType.NOV)
+                else if (tccd.MonthType == MonthType.November)
                 {
                     cfgList.Add("NOV");
                 }
-                else if (tccd.MonthType == MonthType.DEC)
+                else if (tccd.MonthType == MonthType.December)
                 {
                     cfgList.Add("DEC");
                 }
-                else if (tccd.MonthType == MonthType.All)
+                else if (tccd.MonthType == MonthType.Any)
                 {
                     cfgList.Add("EVERY");
                 }
@@ -249,7 +248,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             /*day*/
             if (tccd.TriggerConditionType == TriggerConditionType.Time)
             {
-                if (tccd.DayType == DayType.All)
+                if (tccd.DayType == DayType.Any)
                 {
                     cfgList.Add("EVERY");
                 }
@@ -276,7 +275,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             /*hour*/
             if (tccd.TriggerConditionType == TriggerConditionType.Time)
             {
-                if (tccd.HourType == HourType.All)
+                if (tccd.HourType == HourType.Any)
                 {
                     cfgList.Add("EVERY");
                 }
@@ -299,7 +298,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             /*min*/
             if (tccd.TriggerConditionType == TriggerConditionType.Time)
             {
-                if (tccd.MinuteType == MinuteType.All)
+                if (tccd.MinuteType == MinuteType.Any)
                 {
                     cfgList.Add("EVERY");
                 }
@@ -366,11 +365,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             cfgList.Add((nIndexsub + 1).ToString());
 
             /*type*/
-            if (cd.CompareType == CompareType.CompareConstant)
+            if (cd.CompareType == CompareType.Compare)
             {
                 cfgList.Add("DATACOMP");
             }
-            else if (cd.CompareType == CompareType.CompareDevice)
+            else if (cd.CompareType == CompareType.Compare)
             {
                 cfgList.Add("DATACHANGE");
             }
@@ -430,11 +429,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             cfgList.Add((nIndexsub + 1).ToString());
 
             /*type*/
-            if (cod.ConditionData.CompareType == CompareType.CompareConstant)
+            if (cod.ConditionData.CompareType == CompareType.Compare)
             {
                 cfgList.Add("DATACOMP");
             }
-            else if (cod.ConditionData.CompareType == CompareType.CompareDevice)
+            else if (cod.ConditionData.CompareType == CompareType.Compare)
             {
                 cfgList.Add("DATACHANGE");
             }
@@ -500,7 +499,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
         {
             List<String> cfgList = new List<String>();
 
-            if (cd.CompareType == CompareType.CompareConstant)
+            if (cd.CompareType == CompareType.Compare)
             {
                 cfgList.Add(DataManager.GetDeviceDataNoText(settype, nIndex, cd.IDeviceDataIndex));
             }
@@ -510,7 +509,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             }
 
             /*op*/
-            if (cd.CompareType == CompareType.CompareConstant)
+            if (cd.CompareType == CompareType.Compare)
             {
                 if (cd.CompareConditionType == CompareConditionType.Equal)
                 {
@@ -520,7 +519,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 {
                     cfgList.Add("NOTEQUAL");
                 }
-                else if (cd.CompareConditionType == CompareConditionType.GreaterThanEqual)
+                else if (cd.CompareConditionType == CompareConditionType.GreaterThanOrEqual)
                 {
                     cfgList.Add("GREATERTHANEQUAL");
                 }
@@ -528,7 +527,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 {
                     cfgList.Add("GREATERTHAN");
                 }
-                else if (cd.CompareConditionType == CompareConditionType.LessThanEqual)
+                else if (cd.CompareConditionType == CompareConditionType.LessThanOrEqual)
                 {
                     cfgList.Add("LESSTHANEQUAL");
                 }
@@ -549,9 +548,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             }
 
             /*cmptype*/
-            if (cd.CompareType == CompareType.CompareConstant)
+            if (cd.CompareType == CompareType.Compare)
             {
-                if (cd.CompareTargetType == CompareTargetType.DataDevice)
+                if (cd.CompareTargetType == CompareTargetType.DeviceData)
                 {
                     cfgList.Add("DATA");
                 }
@@ -572,9 +571,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             }
 
             /*val_devaddr*/
-            if (cd.CompareType == CompareType.CompareConstant)
+            if (cd.CompareType == CompareType.Compare)
             {
-                if (cd.CompareTargetType == CompareTargetType.DataDevice)
+                if (cd.CompareTargetType == CompareTargetType.DeviceData)
                 {
                     cfgList.Add(DataManager.GetDeviceDataNoText(settype, nIndex, cd.IDeviceDataTargetIndex));
                 }
@@ -589,7 +588,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             }
 
             /*val_const*/
-            if (cd.CompareType == CompareType.CompareConstant)
+            if (cd.CompareType == CompareType.Compare)
             {
                 if (cd.CompareTargetType == CompareTargetType.Constant)
                 {
@@ -681,7 +680,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 {
                     cfgList.Add("NOTEQUAL");
                 }
-                else if (eccd.CompareConditionType == CompareConditionType.GreaterThanEqual)
+                else if (eccd.CompareConditionType == CompareConditionType.GreaterThanOrEqual)
                 {
                     cfgList.Add("GREATERTHANEQUAL");
                 }
@@ -689,7 +688,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 {
                     cfgList.Add("GREATERTHAN");
                 }
-                else if (eccd.CompareConditionType == CompareConditionType.LessThanEqual)
+                else if (eccd.CompareConditionType == CompareConditionType.LessThanOrEqual)
                 {
                     cfgList.Add("LESSTHANEQUAL");
                 }
@@ -797,12 +796,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             cfgList.Add(string.Format("{0}-{1}", nIndexsub + 1, nIndexsub2 + 1));
 
             /*type*/
-            if (cd.CompareType == CompareType.CompareConstant)
+            if (cd.CompareType == CompareType.Compare)
             {
                 cfgList.Add("DATACOMP");
                 bData = true;
             }
-            else if (cd.CompareType == CompareType.CompareDevice)
+            else if (cd.CompareType == CompareType.Compare)
             {
                 cfgList.Add("DATACHANGE");
             }
@@ -814,7 +813,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             }
 
             /*dev_dev_addr*/
-            if (cd.CompareType == CompareType.CompareConstant)
+            if (cd.CompareType == CompareType.Compare)
             {
                 cfgList.Add(DataManager.GetDeviceDataNoText(SettingType.Event, nIndex, cd.IDeviceDataIndex));
             }
@@ -834,7 +833,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 {
                     cfgList.Add("NOTEQUAL");
                 }
-                else if (cd.CompareConditionType == CompareConditionType.GreaterThanEqual)
+                else if (cd.CompareConditionType == CompareConditionType.GreaterThanOrEqual)
                 {
                     cfgList.Add("GREATERTHANEQUAL");
                 }
@@ -842,7 +841,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 {
                     cfgList.Add("GREATERTHAN");
                 }
-                else if (cd.CompareConditionType == CompareConditionType.LessThanEqual)
+                else if (cd.CompareConditionType == CompareConditionType.LessThanOrEqual)
                 {
                     cfgList.Add("LESSTHANEQUAL");
                 }
@@ -865,7 +864,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             /*val_type*/
             if (bData)
             {
-                if (cd.CompareTargetType == CompareTargetType.DataDevice)
+                if (cd.CompareTargetType == CompareTargetType.DeviceData)
                 {
                     cfgList.Add("DATA");
                 }
@@ -886,7 +885,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             }
 
             /*val_devaddr*/
-            if (bData && cd.CompareTargetType == CompareTargetType.DataDevice)
+            if (bData && cd.CompareTargetType == CompareTargetType.DeviceData)
             {
                 cfgList.Add(DataManager.GetDeviceDataNoText(SettingType.Event, nIndex, cd.IDeviceDataTargetIndex));
             }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Exception;
 
 namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 {
@@ -92,7 +91,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 string text = GetCsvText(csvTextMap, HEAD_NAME_NO);
                 CsvImportItemInfo importItemInfo = new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, text, HEAD_NAME_NO);
                 check = CheckNumberValue(text, importItemInfo, 1, 64, out index);
-                if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                 index = index - 1;
                 if ((isExEventMode) && index > 0)
                 {
@@ -122,138 +121,138 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                         case HEAD_NAME_NAME:
                             check = CheckTextValue(text2, item, 1, 32);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.StrAccessCpuName = text2;
                             break;
 
                         case HEAD_NAME_OTHETYPE:
                             AccessCpuType accessCpuType;
                             check = CheckEnumValue(text2, item, GetAccessCpuTypeMap(), out accessCpuType);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.AccessCpuType = accessCpuType;
                             break;
                         
                         case HEAD_NAME_NT1MOD1:
                             OwnUnitType ownUnitType;
                             check = CheckEnumValue(text2, item, GetOwnUnitTypeMap(), out ownUnitType);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.OwnUnitType = ownUnitType;
                             break;
 
                         case HEAD_NAME_NT1MOD1IO:
                             uint ioNumber;
                             check = CheckIoNumberValue(text2, item, 0, 4064, out ioNumber);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.UiOwnUnitIo = ioNumber;
                             break;
 
                         case HEAD_NAME_NT1MOD1STNO:
                             int ownUnitStationNo;
                             check = CheckNumberValue(text2, item, 1, 64, out ownUnitStationNo);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.IOwnUnitStationNo = ownUnitStationNo;
                             break;
 
                         case HEAD_NAME_NT1MOD2:
                             OtherUnitType otherUnitType;
                             check = CheckEnumValue(text2, item, GetOtherUnitTypeMap(), out otherUnitType);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.OtherUnitType = otherUnitType;
                             break;
 
                         case HEAD_NAME_NT1MOD2ADRS:
                             IpAddressData ipAddress;
                             check = CheckIpAddressValue(text2, item, IPAddressCheckType.IPAddress, true, out ipAddress);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.OtherUnitIpAddress = ipAddress;
                             break;
 
                         case HEAD_NAME_NT1MOD2NETNO:
                             int networkNo;
                             check = CheckNumberValue(text2, item, 1, 239, out networkNo);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.IOtherUnitNetworkNo = networkNo;
                             break;
 
                         case HEAD_NAME_NT1MOD2STNO:
                             int stationNo;
                             check = CheckNumberValue(text2, item, 0, 120, out stationNo);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.IOtherUnitStationNo = stationNo;
                             break;
 
                         case HEAD_NAME_NT1USECO:
                             bool relay;
                             check = CheckBoolValue(text2, item, out relay);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.BRelay = relay;
                             break;
 
                         case HEAD_NAME_NT2MOD1:
                             DifferentNetworkUnitType dnwType;
                             check = CheckEnumValue(text2, item, GetDifferentNetworkUnitTypeMap(), out dnwType);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.DifferentNetworkUnitType = dnwType;
                             break;
 
                         case HEAD_NAME_NT2MOD1IO:
                             uint ioNumber2;
                             check = CheckIoNumberValue(text2, item, 0, 4064, out ioNumber2);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.UiDifferentNetworkUnitIo = ioNumber2;
                             break;
 
                         case HEAD_NAME_NT2MOD1NETNO:
                             int diffNetworkNo;
                             check = CheckNumberValue(text2, item, 1, 239, out diffNetworkNo);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.IDifferentNetworkUnitNetworkNo = diffNetworkNo;
                             break;
 
                         case HEAD_NAME_NT2MOD1STNO:
                             int diffStationNo;
                             check = CheckNumberValue(text2, item, 0, 120, out diffStationNo);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.IDifferentNetworkUnitStationNo = diffStationNo;
                             break;
 
                         case HEAD_NAME_MLTCPU:
                             MultiCpuType multiCpuType;
                             check = CheckEnumValue(text2, item, GetMultiCpuTypeMap(), out multiCpuType);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.MultiCpuType = multiCpuType;
                             break;
 
                         case HEAD_NAME_CMPGLABL:
                             bool isLabel;
                             check = CheckBoolValue(text2, item, out isLabel);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.AccessCpuLabelRelationData.BLabel = isLabel;
                             break;
 
                         case HEAD_NAME_CMPGLABLPATH:
                             check = CheckTextValue(text2, item, 1, 200);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.AccessCpuLabelRelationData.StrLabelGd2ProjectPath = text2;
                             break;
 
                         case HEAD_NAME_CMPDCMNT:
                             bool isComment;
                             check = CheckBoolValue(text2, item, out isComment);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.AccessCpuLabelRelationData.BComment = isComment;
                             break;
 
                         case HEAD_NAME_CMPDCMNTIMPTYPE:
                             CommentProjectType imptype;
                             check = CheckEnumValue(text2, item, GetCommentProjectTypeMap(), out imptype);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.AccessCpuLabelRelationData.CommentProjectType = imptype;
                             break;
 
                         case HEAD_NAME_CMPDCMNTPATH:
                             check = CheckTextValue(text2, item, 1, 200);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.AccessCpuLabelRelationData.StrCommentGd1ProjectPath = text2;
                             accessCpuData.AccessCpuLabelRelationData.StrCommentGd2ProjectPath = text2;
                             break;
@@ -266,11 +265,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                 if (accessCpuDataArray[index].AccessCpuLabelRelationData.BComment)
                 {
-                    if (accessCpuDataArray[index].AccessCpuLabelRelationData.CommentProjectType == CommentProjectType.GD2)
+                    if (accessCpuDataArray[index].AccessCpuLabelRelationData.CommentProjectType == CommentProjectType.Gd2)
                     {
                         accessCpuDataArray[index].AccessCpuLabelRelationData.StrCommentGd2ProjectPath = "";
                     }
-                    else if (accessCpuDataArray[index].AccessCpuLabelRelationData.CommentProjectType == CommentProjectType.GD1)
+                    else if (accessCpuDataArray[index].AccessCpuLabelRelationData.CommentProjectType == CommentProjectType.Gd1)
                     {
                         accessCpuDataArray[index].AccessCpuLabelRelationData.StrCommentGd1ProjectPath = "";
                     }
@@ -302,17 +301,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             string[][] csvFileData;
             check = OpenCsvFile(csvFilePath, out csvFileData);
-            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
 
             CsvFileInfo csvFileInfo;
             check = GetCsvFileData(Path.GetFileName(csvFilePath), csvFileData, out csvFileInfo);
-            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
 
             check = ImportFtpData(csvFileInfo, ftpCommonData);
-            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
 
             check = ImportFtpArrayFtp(csvFileInfo, ARRAY_NAME_FTP, ftpDataArray);
-            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
 
             projectFileData.SettingData.SystemSettingData.FtpDataArray = ftpDataArray;
             projectFileData.SettingData.SystemSettingData.FtpCommonData = ftpCommonData;
@@ -354,21 +353,21 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     case HEAD_NAME_OPTRESEND:
                         bool resend;
                         check = CheckBoolValue(text, item, out resend);
-                        if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                        if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                         ftpCommonData.BResend = resend;
                         break;
 
                     case HEAD_NAME_OPTRESENDBUFNUM:
                         int resendBuffer;
                         check = CheckNumberValue(text, item, 100, 99999, out resendBuffer);
-                        if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                        if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                         ftpCommonData.IResendBuffer = resendBuffer;
                         break;
 
                     case HEAD_NAME_OPTNOTICOMP:
                         bool complete;
                         check = CheckBoolValue(text, item, out complete);
-                        if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                        if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                         ftpCommonData.BComplete = complete;
                         break;
 
@@ -425,7 +424,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 string text = GetCsvText(csvTextMap, HEAD_NAME_NO);
                 CsvImportItemInfo importItemInfo = new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, text, HEAD_NAME_NO);
                 check = CheckNumberValue(text, importItemInfo, 1, 16, out index);
-                if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                 index = index - 1;
                 if (ftpNoList.Contains(index))
                 {
@@ -451,32 +450,32 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                         case HEAD_NAME_SRVNAME:
                             check = CheckTextValue(text2, item, 1, 64);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             ftpData.StrFtpServerName = text2;
                             break;
 
                         case HEAD_NAME_USRNAME:
                             check = CheckTextValue(text2, item, 1, 32);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             ftpData.StrLoginUserName = text2;
                             break;
 
                         case HEAD_NAME_PSWD:
                             check = CheckTextValue(text2, item, 8, 16);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             ftpData.StrLoginPassword = text2;
                             break;
 
                         case HEAD_NAME_DIRPASS:
                             check = CheckDirectory(text2, item);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             ftpData.StrDirectry = text2;
                             break;
 
                         case HEAD_NAME_TRNMODE:
                             FtpModeType ftpModeType;
                             check = CheckEnumValue(text2, item, GetFtpModeTypeMap(), out ftpModeType);
-                            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             ftpData.FtpModeType = ftpModeType;
                             break;
 
@@ -511,20 +510,20 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             string[][] csvFileData;
             check = OpenCsvFile(csvFilePath, out csvFileData);
-            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
 
             CsvFileInfo csvFileInfo;
             check = GetCsvFileData(Path.GetFileName(csvFilePath), csvFileData, out csvFileInfo);
-            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
 
             check = ImportAccountData(csvFileInfo, accountData);
-            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
 
             check = ImportAccountArrayAccount(csvFileInfo, ARRAY_NAME_ACCOUNT, accountData);
-            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
 
             check = CheckAccountConsistency(csvFileInfo, accountData);
-            if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+            if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
 
             projectFileData.SettingData.SystemSettingData.AccountData = accountData;
 
@@ -561,7 +560,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     case HEAD_NAME_AUTH:
                         bool auth;
                         check = CheckBoolValue(text, item, out auth);
-                        if (check.ReturnCode != HSDLCommunicationReturnCode.COMPLETE_NORMAL) { return check; }
+                        if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                         accountData.BAuthentication = auth;
                         break;
 

@@ -247,7 +247,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 				SaveFileNameData saveFileNameData = new SaveFileNameData();
 				if (GetCsvText(csvTextMap, "SAVNAMETYPE") == "DETAILED")
 				{
-					saveFileNameData.SaveFileNameType = SaveFileNameType.Detailed;
+					saveFileNameData.SaveFileNameType = SaveFileNameType.Detail;
 				}
 				else
 				{

@@ -1,6 +1,5 @@
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using System.Collections.Generic;
-using GalleRex.QD81DL96.HSDLUtil.Utility;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 {
@@ -23,10 +22,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             _Value[0] = "SYNCTYPE";
             switch((int)_TimeData.SynchronousType)
             {
-                case (int)SynchronousType.SYNCHRONOUS_TYPE_PLC:
+                case (int)SynchronousType.Cpu:
                     _Value[1] = "PLC";
                     break;
-                case (int)SynchronousType.SYNCHRONOUS_TYPE_SNTP:
+                case (int)SynchronousType.Sntp:
                     _Value[1] = "SNTP";
                     break;
                 default:
@@ -37,11 +36,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             }
             _Array.Add(_Value);
 
-            if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP)
+            if (_TimeData.SynchronousType == SynchronousType.Sntp)
             {
                 _Value = new string[2];
                 _Value[0] = "SNTPADRS";
-                if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP)
+                if (_TimeData.SynchronousType == SynchronousType.Sntp)
                 {
                     string _Work = TrimIpAddress(_TimeData.SntpAddress.StrIpAddress);
                     _Value[1] = _Work;
@@ -54,7 +53,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                 _Value = new string[2];
                 _Value[0] = "SNTPTIMEZONE";
-                if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP)
+                if (_TimeData.SynchronousType == SynchronousType.Sntp)
                 {
                     int _Hour = (int)_TimeData.TimeZoneType / 60;
                     int _Minute = (int)_TimeData.TimeZoneType % 60;
@@ -69,7 +68,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                 _Value = new string[2];
                 _Value[0] = "SNTPDST";
-                if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP)
+                if (_TimeData.SynchronousType == SynchronousType.Sntp)
                 {
                     if (_TimeData.BSummerTime==true)
                     {
@@ -91,10 +90,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     _Value = new string[2];
                     _Value[0] = "SNTPS_MONTH";
                     MonthType _Month;
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
                         _TimeData.BSummerTime == true)
                     {
-                        if (_TimeData.SummerTimeType == SummerTimeType.SUMMER_TIME_TYPE_WEEK)
+                        if (_TimeData.SummerTimeType == SummerTimeType.Week)
                         {
                             _Month = _TimeData.WeekSpecifyDataArray[0].MonthType;
                         }
@@ -105,40 +104,40 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                         switch ((int)_Month)
                         {
-                            case (int)MonthType.JAN:
+                            case (int)MonthType.January:
                                 _Value[1] = "JAN";
                                 break;
-                            case (int)MonthType.FEB:
+                            case (int)MonthType.February:
                                 _Value[1] = "FEB";
                                 break;
-                            case (int)MonthType.MAR:
+                            case (int)MonthType.March:
                                 _Value[1] = "MAR";
                                 break;
-                            case (int)MonthType.APR:
+                            case (int)MonthType.April:
                                 _Value[1] = "APR";
                                 break;
-                            case (int)MonthType.MAY:
+                            case (int)MonthType.May:
                                 _Value[1] = "MAY";
                                 break;
-                            case (int)MonthType.JUN:
+                            case (int)MonthType.June:
                                 _Value[1] = "JUN";
                                 break;
-                            case (int)MonthType.JUL:
+                            case (int)MonthType.July:
                                 _Value[1] = "JUL";
                                 break;
-                            case (int)MonthType.AUG:
+                            case (int)MonthType.August:
                                 _Value[1] = "AUG";
                                 break;
-                            case (int)MonthType.SEP:
+                            case (int)MonthType.September:
                                 _Value[1] = "SEP";
                                 break;
-                            case (int)MonthType.OCT:
+                            case (int)MonthType.October:
                                 _Value[1] = "OCT";
                                 break;
-                            case (int)MonthType.NOV:
+                            case (int)MonthType.November:
                                 _Value[1] = "NOV";
                                 break;
-                            case (int)MonthType.DEC:
+                            case (int)MonthType.December:
                                 _Value[1] = "DEC";
                                 break;
                             default:
@@ -156,15 +155,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     _Value = new string[2];
                     _Value[0] = "SNTPS_TYPE";
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
                         _TimeData.BSummerTime == true)
                     {
                         switch ((int)_TimeData.SummerTimeType)
                         {
-                            case (int)SummerTimeType.SUMMER_TIME_TYPE_WEEK:
+                            case (int)SummerTimeType.Week:
                                 _Value[1] = "WEEK";
                                 break;
-                            case (int)SummerTimeType.SUMMER_TIME_TYPE_DATE:
+                            case (int)SummerTimeType.Date:
                                 _Value[1] = "DATE";
                                 break;
                             default:
@@ -181,29 +180,29 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					_Array.Add(_Value);
 
 
-                    if (_TimeData.SummerTimeType == SummerTimeType.SUMMER_TIME_TYPE_WEEK)
+                    if (_TimeData.SummerTimeType == SummerTimeType.Week)
                     {
                         _Value = new string[2];
                         _Value[0] = "SNTPS_WEEKNUM";
-                        if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
+                        if (_TimeData.SynchronousType == SynchronousType.Sntp &&
                             _TimeData.BSummerTime == true &&
-                            _TimeData.SummerTimeType == SummerTimeType.SUMMER_TIME_TYPE_WEEK)
+                            _TimeData.SummerTimeType == SummerTimeType.Week)
                         {
                             switch ((int)_TimeData.WeekSpecifyDataArray[0].WeekType)
                             {
-                                case (int)WeekType.WEEK_FIRST:
+                                case (int)WeekType.First:
                                     _Value[1] = "1";
                                     break;
-                                case (int)WeekType.WEEK_SECOND:
+                                case (int)WeekType.Second:
                                     _Value[1] = "2";
                                     break;
-                                case (int)WeekType.WEEK_THIRD:
+                                case (int)WeekType.Third:
                                     _Value[1] = "3";
                                     break;
-                                case (int)WeekType.WEEK_FOURTH:
+                                case (int)WeekType.Fourth:
                                     _Value[1] = "4";
                                     break;
-                                case (int)WeekType.WEEK_LAST:
+                                case (int)WeekType.Last:
                                     _Value[1] = "LAST";
                                     break;
                                 default:
@@ -221,31 +220,31 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                         _Value = new string[2];
                         _Value[0] = "SNTPS_DAYWEEK";
-                        if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
+                        if (_TimeData.SynchronousType == SynchronousType.Sntp &&
                             _TimeData.BSummerTime == true &&
-                            _TimeData.SummerTimeType == SummerTimeType.SUMMER_TIME_TYPE_WEEK)
+                            _TimeData.SummerTimeType == SummerTimeType.Week)
                         {
                             switch ((int)_TimeData.WeekSpecifyDataArray[0].WeekdayType)
                             {
-                                case (int)WeekdayType.WEEKDAY_SUN:
+                                case (int)WeekdayType.Sunday:
                                     _Value[1] = "SUN";
                                     break;
-                                case (int)WeekdayType.WEEKDAY_MON:
+                                case (int)WeekdayType.Monday:
                                     _Value[1] = "MON";
                                     break;
-                                case (int)WeekdayType.WEEKDAY_TUE:
+                                case (int)WeekdayType.Tuesday:
                                     _Value[1] = "TUE";
                                     break;
-                                case (int)WeekdayType.WEEKDAY_WED:
+                                case (int)WeekdayType.Wednesday:
                                     _Value[1] = "WED";
                                     break;
-                                case (int)WeekdayType.WEEKDAY_THU:
+                                case (int)WeekdayType.Thursday:
                                     _Value[1] = "THU";
                                     break;
-                                case (int)WeekdayType.WEEKDAY_FRI:
+                                case (int)WeekdayType.Friday:
                                     _Value[1] = "FRI";
                                     break;
-                                case (int)WeekdayType.WEEKDAY_SAT:
+                                case (int)WeekdayType.Saturday:
                                     _Value[1] = "SAT";
                                     break;
                                 default:
@@ -262,23 +261,23 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 						_Array.Add(_Value);
                     }
 
-                    if (_TimeData.SummerTimeType == SummerTimeType.SUMMER_TIME_TYPE_DATE)
+                    if (_TimeData.SummerTimeType == SummerTimeType.Date)
                     {
                         _Value = new string[2];
                         _Value[0] = "SNTPS_DAY";
-                        if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
+                        if (_TimeData.SynchronousType == SynchronousType.Sntp &&
                             _TimeData.BSummerTime == true &&
-                            _TimeData.SummerTimeType == SummerTimeType.SUMMER_TIME_TYPE_DATE)
+                            _TimeData.SummerTimeType == SummerTimeType.Date)
                         {
                             int _Day = (int)_TimeData.DateSpecifyDataArray[0].DayType;
                             int _TimeMonth = (int)_TimeData.DateSpecifyDataArray[0].MonthType;
-                            if (_TimeMonth == (int)MonthType.FEB)
+                            if (_TimeMonth == (int)MonthType.February)
                             {
                                 if (_Day >= 1 && _Day <= 28)
                                 {
                                     _Value[1] = _Day.ToString();
                                 }
-                                else if (_TimeData.DateSpecifyDataArray[0].DayType == DayType.DAY_LAST)
+                                else if (_TimeData.DateSpecifyDataArray[0].DayType == DayType.Last)
                                 {
                                     _Value[1] = "LAST";
                                 }
@@ -289,16 +288,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                                     _Value[1] = "";
                                 }
                             }
-                            else if (_TimeMonth == (int)MonthType.APR
-                                 || _TimeMonth == (int)MonthType.JUN
-                                 || _TimeMonth == (int)MonthType.SEP
-                                 || _TimeMonth == (int)MonthType.NOV)
+                            else if (_TimeMonth == (int)MonthType.April
+                                 || _TimeMonth == (int)MonthType.June
+                                 || _TimeMonth == (int)MonthType.September
+                                 || _TimeMonth == (int)MonthType.November)
                             {
                                 if (_Day >= 1 && _Day <= 30)
                                 {
                                     _Value[1] = _Day.ToString();
                                 }
-                                else if (_TimeData.DateSpecifyDataArray[0].DayType == DayType.DAY_LAST)
+                                else if (_TimeData.DateSpecifyDataArray[0].DayType == DayType.Last)
                                 {
                                     _Value[1] = "LAST";
                                 }
@@ -315,7 +314,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                                 {
                                     _Value[1] = _Day.ToString();
                                 }
-                                else if (_TimeData.DateSpecifyDataArray[0].DayType == DayType.DAY_LAST)
+                                else if (_TimeData.DateSpecifyDataArray[0].DayType == DayType.Last)
                                 {
                                     _Value[1] = "LAST";
                                 }
@@ -336,11 +335,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
 					_Value = new string[2];
 					_Value[0] = "SNTPS_HOUR";
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
                         _TimeData.BSummerTime == true)
                     {
                         TimeType _Time = (TimeType)0;
-                        if (_TimeData.SummerTimeType == SummerTimeType.SUMMER_TIME_TYPE_DATE)
+                        if (_TimeData.SummerTimeType == SummerTimeType.Date)
                         {
                             _Time = _TimeData.DateSpecifyDataArray[0].TimeType;
                         }
@@ -368,10 +367,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     _Value = new string[2];
                     _Value[0] = "SNTPE_MONTH";
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
                         _TimeData.BSummerTime == true)
                     {
-                        if (_TimeData.SummerTimeType == SummerTimeType.SUMMER_TIME_TYPE_WEEK)
+                        if (_TimeData.SummerTimeType == SummerTimeType.Week)
                         {
                             _Month = _TimeData.WeekSpecifyDataArray[1].MonthType;
                         }
@@ -382,40 +381,40 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                         switch ((int)_Month)
                         {
-                            case (int)MonthType.JAN:
+                            case (int)MonthType.January:
                                 _Value[1] = "JAN";
                                 break;
-                            case (int)MonthType.FEB:
+                            case (int)MonthType.February:
                                 _Value[1] = "FEB";
                                 break;
-                            case (int)MonthType.MAR:
+                            case (int)MonthType.March:
                                 _Value[1] = "MAR";
                                 break;
-                            case (int)MonthType.APR:
+                            case (int)MonthType.April:
                                 _Value[1] = "APR";
                                 break;
-                            case (int)MonthType.MAY:
+                            case (int)MonthType.May:
                                 _Value[1] = "MAY";
                                 break;
-                            case (int)MonthType.JUN:
+                            case (int)MonthType.June:
                                 _Value[1] = "JUN";
                                 break;
-                            case (int)MonthType.JUL:
+                            case (int)MonthType.July:
                                 _Value[1] = "JUL";
                                 break;
-                            case (int)MonthType.AUG:
+                            case (int)MonthType.August:
                                 _Value[1] = "AUG";
                                 break;
-                            case (int)MonthType.SEP:
+                            case (int)MonthType.September:
                                 _Value[1] = "SEP";
                                 break;
-                            case (int)MonthType.OCT:
+                            case (int)MonthType.October:
                                 _Value[1] = "OCT";
                                 break;
-                            case (int)MonthType.NOV:
+                            case (int)MonthType.November:
                                 _Value[1] = "NOV";
                                 break;
-                            case (int)MonthType.DEC:
+                            case (int)MonthType.December:
                                 _Value[1] = "DEC";
                                 break;
                             default:
@@ -433,15 +432,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     _Value = new string[2];
                     _Value[0] = "SNTPE_TYPE";
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
                         _TimeData.BSummerTime == true)
                     {
                         switch ((int)_TimeData.SummerTimeType)
                         {
-                            case (int)SummerTimeType.SUMMER_TIME_TYPE_WEEK:
+                            case (int)SummerTimeType.Week:
                                 _Value[1] = "WEEK";
                                 break;
-                            case (int)SummerTimeType.SUMMER_TIME_TYPE_DATE:
+                            case (int)SummerTimeType.Date:
                                 _Value[1] = "DATE";
                                 break;
                             default:
@@ -457,29 +456,29 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     }
 					_Array.Add(_Value);
 
-                    if (_TimeData.SummerTimeType == SummerTimeType.SUMMER_TIME_TYPE_WEEK)
+                    if (_TimeData.SummerTimeType == SummerTimeType.Week)
                     {
                         _Value = new string[2];
                         _Value[0] = "SNTPE_WEEKNUM";
-                        if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
+                        if (_TimeData.SynchronousType == SynchronousType.Sntp &&
                             _TimeData.BSummerTime == true &&
-                            _TimeData.SummerTimeType == SummerTimeType.SUMMER_TIME_TYPE_WEEK)
+                            _TimeData.SummerTimeType == SummerTimeType.Week)
                         {
                             switch ((int)_TimeData.WeekSpecifyDataArray[1].WeekType)
                             {
-                                case (int)WeekType.WEEK_FIRST:
+                                case (int)WeekType.First:
                                     _Value[1] = "1";
                                     break;
-                                case (int)WeekType.WEEK_SECOND:
+                                case (int)WeekType.Second:
                                     _Value[1] = "2";
                                     break;
-                                case (int)WeekType.WEEK_THIRD:
+                                case (int)WeekType.Third:
                                     _Value[1] = "3";
                                     break;
-                                case (int)WeekType.WEEK_FOURTH:
+                                case (int)WeekType.Fourth:
                                     _Value[1] = "4";
                                     break;
-                                case (int)WeekType.WEEK_LAST:
+                                case (int)WeekType.Last:
                                     _Value[1] = "LAST";
                                     break;
                                 default:
@@ -497,31 +496,31 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                         _Value = new string[2];
                         _Value[0] = "SNTPE_DAYWEEK";
-                        if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
+                        if (_TimeData.SynchronousType == SynchronousType.Sntp &&
                             _TimeData.BSummerTime == true &&
-                            _TimeData.SummerTimeType == SummerTimeType.SUMMER_TIME_TYPE_WEEK)
+                            _TimeData.SummerTimeType == SummerTimeType.Week)
                         {
                             switch ((int)_TimeData.WeekSpecifyDataArray[1].WeekdayType)
                             {
-                                case (int)WeekdayType.WEEKDAY_SUN:
+                                case (int)WeekdayType.Sunday:
                                     _Value[1] = "SUN";
                                     break;
-                                case (int)WeekdayType.WEEKDAY_MON:
+                                case (int)WeekdayType.Monday:
                                     _Value[1] = "MON";
                                     break;
-                                case (int)WeekdayType.WEEKDAY_TUE:
+                                case (int)WeekdayType.Tuesday:
                                     _Value[1] = "TUE";
                                     break;
-                                case (int)WeekdayType.WEEKDAY_WED:
+                                case (int)WeekdayType.Wednesday:
                                     _Value[1] = "WED";
                                     break;
-                                case (int)WeekdayType.WEEKDAY_THU:
+                                case (int)WeekdayType.Thursday:
                                     _Value[1] = "THU";
                                     break;
-                                case (int)WeekdayType.WEEKDAY_FRI:
+                                case (int)WeekdayType.Friday:
                                     _Value[1] = "FRI";
                                     break;
-                                case (int)WeekdayType.WEEKDAY_SAT:
+                                case (int)WeekdayType.Saturday:
                                     _Value[1] = "SAT";
                                     break;
                                 default:
@@ -538,23 +537,23 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 						_Array.Add(_Value);
                     }
 
-                    if (_TimeData.SummerTimeType == SummerTimeType.SUMMER_TIME_TYPE_DATE)
+                    if (_TimeData.SummerTimeType == SummerTimeType.Date)
                     {
                         _Value = new string[2];
                         _Value[0] = "SNTPE_DAY";
-                        if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
+                        if (_TimeData.SynchronousType == SynchronousType.Sntp &&
                             _TimeData.BSummerTime == true &&
-                            _TimeData.SummerTimeType == SummerTimeType.SUMMER_TIME_TYPE_DATE)
+                            _TimeData.SummerTimeType == SummerTimeType.Date)
                         {
                             int _Day = (int)_TimeData.DateSpecifyDataArray[1].DayType;
                             int _TimeMonth = (int)_TimeData.DateSpecifyDataArray[1].MonthType;
-                            if (_TimeMonth == (int)MonthType.FEB)
+                            if (_TimeMonth == (int)MonthType.February)
                             {
                                 if (_Day >= 1 && _Day <= 28)
                                 {
                                     _Value[1] = _Day.ToString();
                                 }
-                                else if (_TimeData.DateSpecifyDataArray[1].DayType == DayType.DAY_LAST)
+                                else if (_TimeData.DateSpecifyDataArray[1].DayType == DayType.Last)
                                 {
                                     _Value[1] = "LAST";
                                 }
@@ -565,16 +564,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                                     _Value[1] = "";
                                 }
                             }
-                            else if (_TimeMonth == (int)MonthType.APR
-                                 || _TimeMonth == (int)MonthType.JUN
-                                 || _TimeMonth == (int)MonthType.SEP
-                                 || _TimeMonth == (int)MonthType.NOV)
+                            else if (_TimeMonth == (int)MonthType.April
+                                 || _TimeMonth == (int)MonthType.June
+                                 || _TimeMonth == (int)MonthType.September
+                                 || _TimeMonth == (int)MonthType.November)
                             {
                                 if (_Day >= 1 && _Day <= 30)
                                 {
                                     _Value[1] = _Day.ToString();
                                 }
-                                else if (_TimeData.DateSpecifyDataArray[1].DayType == DayType.DAY_LAST)
+                                else if (_TimeData.DateSpecifyDataArray[1].DayType == DayType.Last)
                                 {
                                     _Value[1] = "LAST";
                                 }
@@ -591,7 +590,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                                 {
                                     _Value[1] = _Day.ToString();
                                 }
-                                else if (_TimeData.DateSpecifyDataArray[1].DayType == DayType.DAY_LAST)
+                                else if (_TimeData.DateSpecifyDataArray[1].DayType == DayType.Last)
                                 {
                                     _Value[1] = "LAST";
                                 }
@@ -612,11 +611,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
 					_Value = new string[2];
 					_Value[0] = "SNTPE_HOUR";
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
                         _TimeData.BSummerTime == true)
                     {
                         TimeType _Time = (TimeType)0;
-                        if (_TimeData.SummerTimeType == SummerTimeType.SUMMER_TIME_TYPE_DATE)
+                        if (_TimeData.SummerTimeType == SummerTimeType.Date)
                         {
                             _Time = _TimeData.DateSpecifyDataArray[1].TimeType;
                         }
@@ -645,14 +644,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                 _Value = new string[2];
                 _Value[0] = "SNTPTIMING";
-                if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP)
+                if (_TimeData.SynchronousType == SynchronousType.Sntp)
                 {
                     switch ((int)_TimeData.SynchronousTimingType)
                     {
-                        case (int)SynchronousTimingType.SYNC_TYPE_INTERVAL:
+                        case (int)SynchronousTimingType.Cycle:
                             _Value[1] = "CYCLE";
                             break;
-                        case (int)SynchronousTimingType.SNYC_TYPE_TIME:
+                        case (int)SynchronousTimingType.Time:
                             _Value[1] = "TIME";
                             break;
                         default:
@@ -668,12 +667,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 }
 				_Array.Add(_Value);
 
-                if (_TimeData.SynchronousTimingType == SynchronousTimingType.SYNC_TYPE_INTERVAL)
+                if (_TimeData.SynchronousTimingType == SynchronousTimingType.Cycle)
                 {
                     _Value = new string[2];
                     _Value[0] = "SNTPINTERVAL";
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
-                        _TimeData.SynchronousTimingType == SynchronousTimingType.SYNC_TYPE_INTERVAL)
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
+                        _TimeData.SynchronousTimingType == SynchronousTimingType.Cycle)
                     {
                         _Value[1] = _TimeData.IInterval.ToString();
                     }
@@ -684,17 +683,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					_Array.Add(_Value);
                 }
 
-                if (_TimeData.SynchronousTimingType == SynchronousTimingType.SNYC_TYPE_TIME)
+                if (_TimeData.SynchronousTimingType == SynchronousTimingType.Time)
                 {
                     _Value = new string[2];
                     _Value[0] = "SNTPTIME";
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
-                        _TimeData.SynchronousTimingType == SynchronousTimingType.SNYC_TYPE_TIME)
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
+                        _TimeData.SynchronousTimingType == SynchronousTimingType.Time)
                     {
                         int _Hour = (int)_TimeData.HourType;
                         int _Minute = (int)_TimeData.MinuteType;
-                        if (_TimeData.HourType == HourType.HOUR_NULL || (int)_TimeData.HourType == -1 ||
-                            _TimeData.MinuteType == MinuteType.MINUTE_NULL || (int)_TimeData.MinuteType == -1)
+                        if (_TimeData.HourType == HourType.None || (int)_TimeData.HourType == -1 ||
+                            _TimeData.MinuteType == MinuteType.None || (int)_TimeData.MinuteType == -1)
                         {
                             AssertInfo _Info = new AssertInfo("CsvFileExport", "CreateTime", "", "HourType or MinuteType error.");
                             DataManager.GetInstance().AddAssertInfo(_Info);
@@ -713,8 +712,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     _Value = new string[2];
                     _Value[0] = "SNTPDAYWEEK_SUN";
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
-                        _TimeData.SynchronousTimingType == SynchronousTimingType.SNYC_TYPE_TIME)
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
+                        _TimeData.SynchronousTimingType == SynchronousTimingType.Time)
                     {
                         if (_TimeData.BSunday == true)
                         {
@@ -733,8 +732,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     _Value = new string[2];
                     _Value[0] = "SNTPDAYWEEK_MON";
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
-                        _TimeData.SynchronousTimingType == SynchronousTimingType.SNYC_TYPE_TIME)
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
+                        _TimeData.SynchronousTimingType == SynchronousTimingType.Time)
                     {
                         if (_TimeData.BMonday == true)
                         {
@@ -753,8 +752,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     _Value = new string[2];
                     _Value[0] = "SNTPDAYWEEK_TUE";
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
-                        _TimeData.SynchronousTimingType == SynchronousTimingType.SNYC_TYPE_TIME)
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
+                        _TimeData.SynchronousTimingType == SynchronousTimingType.Time)
                     {
                         if (_TimeData.BTuesday == true)
                         {
@@ -773,8 +772,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     _Value = new string[2];
                     _Value[0] = "SNTPDAYWEEK_WED";
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
-                        _TimeData.SynchronousTimingType == SynchronousTimingType.SNYC_TYPE_TIME)
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
+                        _TimeData.SynchronousTimingType == SynchronousTimingType.Time)
                     {
                         if (_TimeData.BWednesday == true)
                         {
@@ -793,8 +792,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     _Value = new string[2];
                     _Value[0] = "SNTPDAYWEEK_THU";
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
-                        _TimeData.SynchronousTimingType == SynchronousTimingType.SNYC_TYPE_TIME)
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
+                        _TimeData.SynchronousTimingType == SynchronousTimingType.Time)
                     {
                         if (_TimeData.BThursday == true)
                         {
@@ -813,8 +812,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     _Value = new string[2];
                     _Value[0] = "SNTPDAYWEEK_FRI";
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
-                        _TimeData.SynchronousTimingType == SynchronousTimingType.SNYC_TYPE_TIME)
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
+                        _TimeData.SynchronousTimingType == SynchronousTimingType.Time)
                     {
                         if (_TimeData.BFriday == true)
                         {
@@ -833,8 +832,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     _Value = new string[2];
                     _Value[0] = "SNTPDAYWEEK_SAT";
-                    if (_TimeData.SynchronousType == SynchronousType.SYNCHRONOUS_TYPE_SNTP &&
-                        _TimeData.SynchronousTimingType == SynchronousTimingType.SNYC_TYPE_TIME)
+                    if (_TimeData.SynchronousType == SynchronousType.Sntp &&
+                        _TimeData.SynchronousTimingType == SynchronousTimingType.Time)
                     {
                         if (_TimeData.BSaturday == true)
                         {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using AppError = GalleRex.QD81DL96.HSDLUtil.Data.Common.AppError;
+using AppError = GalleRex.QD81DL96.HSDLUtil.AppError;
 using FtpData = GalleRex.QD81DL96.HSDLUtil.Data.Detail.FtpData;
 using CtrlError = GalleRex.QD81DL96.HSDLUtil.Ctrl.Common.CtrlError;
 using DataRequiredError = GalleRex.QD81DL96.HSDLUtil.Data.Error.DataRequiredError;
@@ -288,7 +288,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             this.txtLoginPasswordConfirm.StringValue = ftpData.StrLoginPassword;
 			this.txtDirectry.StringValue = ftpData.StrDirectry;
 			this.rdoPort.BoolValue = ftpData.FtpModeType == FtpModeType.Port;
-			this.rdoPasv.BoolValue = ftpData.FtpModeType == FtpModeType.Pasv;
+			this.rdoPasv.BoolValue = ftpData.FtpModeType == FtpModeType.Passive;
 
 
 			this.RedrawControls(null);
@@ -335,7 +335,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 }
                 if (this.rdoPasv.BoolValue)
                 {
-                    ftpData.FtpModeType = FtpModeType.Pasv;
+                    ftpData.FtpModeType = FtpModeType.Passive;
                 }
 				//FTP奀潔MainConnector怋祤
 				dataManager.SettingData.SystemSettingData.FtpDataArray[this._ftpIndex] = ftpData;
@@ -364,7 +364,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				//芞煦芛淬珧痄
 				if (this.isChanged)
 				{
-					AppError appError = new CtrlError(GuiIconIdType.Exclamation, CLASS_CODE, 0, Properties.Resources.DialogCancelConfirmMessage);
+					AppError appError = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Properties.Resources.DialogCancelConfirmMessage);
 					//泭儅兿龰"OK"腔迡嗣
 					if (appError.ShowMessageBox() != DialogResult.OK)
 					{

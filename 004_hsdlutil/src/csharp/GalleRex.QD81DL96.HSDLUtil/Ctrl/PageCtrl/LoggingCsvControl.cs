@@ -252,7 +252,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                 this.RedrawControls(this.chkTriggerOutput);
                 this.RedrawControls(this.txtDateFormat);
 
-                if (loggingTypeData.LoggingType == LoggingType.LOGGING_TYPE_DETAIL)
+                if (loggingTypeData.LoggingType == LoggingType.Trigger)
                 {
                     this.grpTrigger.Enabled = true;
                 }
@@ -314,7 +314,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     this.txtTriggerOccurrence.Enabled = true;
                     this.txtTriggerCancel.Enabled = true;
 
-                    if (loggingTypeData.LoggingType == LoggingType.LOGGING_TYPE_DETAIL)
+                    if (loggingTypeData.LoggingType == LoggingType.Trigger)
                     {
                         if (!(DataManager.IsTriggerConditionLevel(loggingSettingData)))
                         {

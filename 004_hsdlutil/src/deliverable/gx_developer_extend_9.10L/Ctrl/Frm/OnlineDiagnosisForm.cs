@@ -36,7 +36,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             if (rdoAccessTypeStop.Checked)
             {
                 //CF停止時の場合、操作確認メッセージを表示
-                Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Notice, 1019, 0,
+                Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Information, 1019, 0,
                                                     Properties.Resources.OnlineDiagnosisCFStopConfirmMessage);
                 if (DialogResult.Cancel == ctrlErrorStatus.ShowMessageBox(this, MessageBoxButtons.OKCancel))
                 {
@@ -74,7 +74,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         /// <param name="e"></param>
         private void btnExecuteCFFormat_Click(object sender, EventArgs e)
         {
-            Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Notice, 1019, 0,
+            Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Information, 1019, 0,
                                                 Properties.Resources.OnlineDiagnosisCFFormatConfirmMessage);
             if (DialogResult.OK != ctrlErrorStatus.ShowMessageBox(MessageBoxButtons.OKCancel))
             {
@@ -135,7 +135,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
             else
             {
-                Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Stop, 1019, 0,
+                Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Error, 1019, 0,
                                    String.Format(Properties.Resources.OnlineDiagnosisControlNoSelectMessage,
                                                 Properties.Resources.SettingTypeLoggingText));
                 ctrlErrorStatus.ShowMessageBox();
@@ -163,7 +163,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 if (status == 0)
                 {
-                    Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Infomation, 1019, 0,
+                    Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Information, 1019, 0,
                             String.Format(Properties.Resources.OnlineDiagnosisControlNoSettingMessage,
                                         Properties.Resources.SettingTypeLoggingText));
                     ctrlErrorStatus.ShowMessageBox();
@@ -226,7 +226,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
             else
             {
-                Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Stop, 1019, 0,
+                Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Error, 1019, 0,
                                    String.Format(Properties.Resources.OnlineDiagnosisControlNoSelectMessage,
                                                 Properties.Resources.SettingTypeEventText));
                 ctrlErrorStatus.ShowMessageBox();
@@ -256,7 +256,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 
                 if (status == 0)
                 {
-                    Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Infomation, 1019, 0,
+                    Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Information, 1019, 0,
                             String.Format(Properties.Resources.OnlineDiagnosisControlNoSettingMessage,
                                         Properties.Resources.SettingTypeEventText));
                     ctrlErrorStatus.ShowMessageBox();
@@ -310,7 +310,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
             else
             {
-                Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Stop, 1019, 0,
+                Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Error, 1019, 0,
                                    String.Format(Properties.Resources.OnlineDiagnosisControlNoSelectMessage,
                                                 Properties.Resources.SettingTypeReportText));
                 ctrlErrorStatus.ShowMessageBox();
@@ -340,7 +340,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 if (status == 0)
                 {
-                    Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Infomation, 1019, 0,
+                    Common.CtrlError ctrlErrorStatus = new Common.CtrlError(GuiIconIdType.Information, 1019, 0,
                         String.Format(Properties.Resources.OnlineDiagnosisControlNoSettingMessage,
                                     Properties.Resources.SettingTypeReportText));
                     ctrlErrorStatus.ShowMessageBox();

@@ -19,7 +19,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
         /// <param name="guiScreenId">GUI画面ID</param>
         /// <param name="guiUniqueCode">GUI固有コード</param>
         public LabelRelationImportDeviceDataInsertMaxError(ushort guiScreenId, ushort guiUniqueCode)
-            : base(GuiIconIdType.ERROR, guiScreenId, guiUniqueCode, Resources.LabelRelationImportDeviceDataInsertMaxErrorMessage)
+            : base(GuiIconIdType.Error, guiScreenId, guiUniqueCode, Resources.LabelRelationImportDeviceDataInsertMaxErrorMessage)
         {
         }
     }

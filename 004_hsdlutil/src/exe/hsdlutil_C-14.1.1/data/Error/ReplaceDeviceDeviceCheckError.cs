@@ -19,7 +19,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
         /// <param name="guiScreenId">GUI画面ID</param>
         /// <param name="guiUniqueCode">GUI固有コード</param>
         public ReplaceDeviceDeviceCheckError(ushort guiScreenId, ushort guiUniqueCode)
-            : base(GuiIconIdType.ERROR, guiScreenId, guiUniqueCode, null)
+            : base(GuiIconIdType.Error, guiScreenId, guiUniqueCode, null)
         {
             _errorTitle = string.Format(Resources.ReplaceDeviceDeviceCheckErrorMessage);
         }

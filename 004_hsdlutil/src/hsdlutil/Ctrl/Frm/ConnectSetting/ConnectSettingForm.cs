@@ -102,7 +102,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			ConnectSettingData connectSettingData = dataManager.AttachedData.ConnectSettingData;
 
 			// 接続方式
-			this.rdoIP.BoolValue = (connectSettingData.ConnectType == ConnectType.IP);
+			this.rdoIP.BoolValue = (connectSettingData.ConnectType == ConnectType.Ip);
 			this.rdoDirect.BoolValue = (connectSettingData.ConnectType == ConnectType.Direct);
 			if (connectSettingData.ConnectIpAddress.BEnabled == false)
 			{
@@ -147,7 +147,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					// 利用者名
 					connectSettingData.StrUserName = this.txtUserName.StringValue;
 					// 接続方式
-					if (this.rdoIP.BoolValue) { connectSettingData.ConnectType = ConnectType.IP; }
+					if (this.rdoIP.BoolValue) { connectSettingData.ConnectType = ConnectType.Ip; }
 					if (this.rdoDirect.BoolValue) { connectSettingData.ConnectType = ConnectType.Direct; }
 					connectSettingData.ConnectIpAddress.BEnabled = true;
 					connectSettingData.ConnectIpAddress.StrIpAddress = this.txtConnectIp.StringValue;
@@ -186,7 +186,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				{
 					// 破棄の確認メッセージボックスを表示し、その結果を返す
 					CtrlError confirm = new CtrlError(
-						GuiIconIdType.QUESTION,
+						GuiIconIdType.Question,
 						CLASS_CODE,
 						0,
 						Properties.Resources.DialogCancelConfirmMessage
@@ -387,7 +387,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			// 接続方式
 			if (this.rdoIP.Checked)
 			{
-				connectSettingData.ConnectType = ConnectType.IP;
+				connectSettingData.ConnectType = ConnectType.Ip;
 				connectSettingData.ConnectIpAddress.StrIpAddress = this.txtConnectIp.StringValue;
 			}
 			else
@@ -424,7 +424,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				{
 					UnitManageClientException umce = this.validateWorkerResult.unitManageClientException;
 					CtrlError validatetionError = new CtrlError(
-						GuiIconIdType.WARNING,
+						GuiIconIdType.Warning,
 						CLASS_CODE,
 						0,
 						string.Format("{0}\r\n{1}",
@@ -439,7 +439,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				if (this.validateWorkerResult.bModelNameCheckError)
 				{
 					CtrlError validateion = new CtrlError(
-						GuiIconIdType.WARNING,
+						GuiIconIdType.Warning,
 						CLASS_CODE,
 						0,
 						Properties.Resources.OnlineSupportModelErrorMessage
@@ -451,7 +451,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				if (this.validateWorkerResult.bVersionCheckError)
 				{
 					CtrlError validateion = new CtrlError(
-						GuiIconIdType.CATUTION,
+						GuiIconIdType.Warning,
 						CLASS_CODE,
 						0,
 						Properties.Resources.UnitSupportVersionErrorMessage
@@ -463,7 +463,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				if (this.chkCertify.Checked && this.validateWorkerResult.bUnnecessaryAuthentication)
 				{
 					CtrlError validateion = new CtrlError(
-							GuiIconIdType.CATUTION,
+							GuiIconIdType.Warning,
 							CLASS_CODE,
 							0,
 							Properties.Resources.UnnecessaryAuthenticationMessage
@@ -479,7 +479,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 				// 接続テスト成功
 				CtrlError validation = new CtrlError(
-					GuiIconIdType.CATUTION,
+					GuiIconIdType.Warning,
 					CLASS_CODE,
 					0,
 					Properties.Resources.ConnectValidateOkMessage
@@ -492,46 +492,46 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 		{
 			switch (unitManageClientError)
 			{
-				case UnitManageClientError.Timeout:
+				case UnitManageClientError.TIMEOUT:
 					return Properties.Resources.UmceTimeoutMessage;
 
-				case UnitManageClientError.IoError:
+				case UnitManageClientError.IO_ERROR:
 					return Properties.Resources.UmceIoErrorMessage;
 
-				case UnitManageClientError.InvalidUser:
+				case UnitManageClientError.INVALID_USER:
 					return Properties.Resources.UmceInvalidUserMessage;
 
-				case UnitManageClientError.InvalidPassword:
+				case UnitManageClientError.INVALID_PASSWORD:
 					return Properties.Resources.UmceInvalidPasswordMessage;
 
-				case UnitManageClientError.ConnectOver:
+				case UnitManageClientError.CONNECT_OVER:
 					return Properties.Resources.UmceConnectOverMessage;
 
-				case UnitManageClientError.UnitNotFound:
+				case UnitManageClientError.UNIT_NOT_FOUND:
 					return Properties.Resources.UmceUnitNotFoundMessage;
 
-				case UnitManageClientError.ManyUnitFound:
+				case UnitManageClientError.MANY_UNIT_FOUND:
 					return Properties.Resources.UmceManyUnitFoundMessage;
 
-				case UnitManageClientError.ConnectAlready:
+				case UnitManageClientError.CONNECT_ALREADY:
 					return Properties.Resources.UmceConnectAlreadyMessage;
 
-				case UnitManageClientError.ConnectRefused:
+				case UnitManageClientError.CONNECT_REFUSED:
 					return Properties.Resources.UmceConnectRefusedMessage;
 
-				case UnitManageClientError.ConnectUnitError:
+				case UnitManageClientError.CONNECT_UNIT_ERROR:
 					return Properties.Resources.UmceConnectUnitErrorMessage;
 
-				case UnitManageClientError.Disconnected:
+				case UnitManageClientError.DISCONNECTED:
 					return Properties.Resources.UmceDisconnectedMessage;
 
-				case UnitManageClientError.AbortedByPeer:
+				case UnitManageClientError.ABORTED_BY_PEER:
 					return Properties.Resources.UmceAbortedByPeerMessage;
 
-				case UnitManageClientError.InvalidRequest:
+				case UnitManageClientError.INVALID_REQUEST:
 					return Properties.Resources.UmceInvalidRequestMessage;
 
-				case UnitManageClientError.InvalidResponse:
+				case UnitManageClientError.INVALID_RESPONSE:
 					return Properties.Resources.UmceInvalidResponseMessage;
 
 				default:
@@ -553,11 +553,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			UnitManageClient unitManageClient;
 			switch (unitConnectType)
 			{
-				case UnitConnectType.SingleIp:
+				case UnitConnectType.IP_ADDRESS:
 					unitManageClient = new UnitManageClient(unitConnectType, ipAdress);
 					break;
 
-				case UnitConnectType.Multicast:
+				case UnitConnectType.ETHER_DIRECT:
 					unitManageClient = new UnitManageClient(unitConnectType);
 					unitManageClient.LookupTimeout = 400;
 					break;
@@ -595,7 +595,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						}
 						catch (UnitManageClientException e1)
 						{
-							if (e1.ErrorCode == UnitManageClientError.InvalidUser)
+							if (e1.ErrorCode == UnitManageClientError.INVALID_USER)
 							{
 								PermissionError = false;
 								// ユーザー指定

@@ -1,13 +1,10 @@
 using System;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Opr;
-using GalleRex.QD81DL96.HSDLUtil.ExceptionSummary;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using System.Collections.Generic;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
-using GalleRex.QD81DL96.HSDLUtil.Util.Common;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 {

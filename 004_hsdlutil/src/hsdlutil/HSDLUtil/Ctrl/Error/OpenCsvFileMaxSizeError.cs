@@ -19,7 +19,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Error
         /// <param name="guiScreenId">画面ID</param>
         /// <param name="guiUniqueCode">固有コード</param>
         public OpenCsvFileMaxSizeError(UInt16 guiScreenId, UInt16 guiUniqueCode)
-            : base(GuiIconIdType.ICON_ERROR, guiScreenId, guiUniqueCode, Properties.Resources.OpenCsvFileMaxSizeErrorMessage)
+            : base(GuiIconIdType.Error, guiScreenId, guiUniqueCode, Properties.Resources.OpenCsvFileMaxSizeErrorMessage)
         {
         }
     }

@@ -19,7 +19,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
         /// <param name="guiScreenId">画面ID</param>
         /// <param name="guiUniqueCode">固有コード</param>
         public RecipeFileMaxSizeError(UInt16 guiScreenId, UInt16 guiUniqueCode)
-            : base(GalleRex.QD81DL96.HSDLUtil.GuiIconIdType.ICON_ERROR, guiScreenId, guiUniqueCode, Properties.Resources.RecipeFileMaxSizeErrorMessage)
+            : base(GalleRex.QD81DL96.HSDLUtil.GuiIconIdType.Error, guiScreenId, guiUniqueCode, Properties.Resources.RecipeFileMaxSizeErrorMessage)
         {
         }
     }

@@ -21,7 +21,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
         /// <param name="guiScreenId">画面ID</param>
         /// <param name="guiUniqueCode">固有コード</param>
         public LabelRelationUserAuthenticationGd2Error(UInt16 guiScreenId, UInt16 guiUniqueCode)
-            : base(GalleRex.QD81DL96.HSDLUtil.GuiIconIdType.ICON_ERROR, guiScreenId, guiUniqueCode, GalleRex.QD81DL96.HSDLUtil.Properties.Resources.LabelRelationUserAuthenticationGd2ErrorMessage)
+            : base(GalleRex.QD81DL96.HSDLUtil.GuiIconIdType.Error, guiScreenId, guiUniqueCode, GalleRex.QD81DL96.HSDLUtil.Properties.Resources.LabelRelationUserAuthenticationGd2ErrorMessage)
         {
         }
     }

@@ -246,11 +246,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             {
                                 int val = 0;
                                 String s = (String)grdDeviceReplace[row, 3];
-                                if ((PointType)grdDeviceReplace[row, 4] == PointType.Decimal)
+                                if ((PointType)grdDeviceReplace[row, 4] == PointType.Dec)
                                 {
                                     val = Convert.ToInt32(s, 10);
                                 }
-                                else if ((PointType)grdDeviceReplace[row, 4] == PointType.Hexadecimal)
+                                else if ((PointType)grdDeviceReplace[row, 4] == PointType.Hex)
                                 {
                                     val = Convert.ToInt32(s, 16);
                                 }
@@ -395,8 +395,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         // 拡張イベント条件
 						for (int i = 0; i < 1; i++)
 						{
-							replaceCount += DataManager.ReplaceDeviceData(SettingType.ExtendEvent, i, deviceReplaceInfo);
-							replaceCount += DataManager.ReplaceExEventDeviceData(SettingType.ExtendEvent, i, deviceReplaceInfo);
+							replaceCount += DataManager.ReplaceDeviceData(SettingType.ExEvent, i, deviceReplaceInfo);
+							replaceCount += DataManager.ReplaceExEventDeviceData(SettingType.ExEvent, i, deviceReplaceInfo);
                         }
                     }
                     else
@@ -453,7 +453,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     completeMessageFormat = Resources.ReplaceDeviceDataSettingCompleteMessageFormat;
                 }
                 string completeMessage = String.Format(completeMessageFormat, replaceCount);
-                confirmError = new CtrlError(GuiIconIdType.Info, CLASS_CODE, 0,
+                confirmError = new CtrlError(GuiIconIdType.Information, CLASS_CODE, 0,
                     completeMessage);
                 confirmError.ShowMessageBox();
 
@@ -767,7 +767,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             // 拡張イベントデバイス
             for (int i = 0; i < 1; i++)
             {
-                DeviceData[] deviceDatas = DataManager.GetDeviceDataArray(SettingType.ExtendEvent, i);
+                DeviceData[] deviceDatas = DataManager.GetDeviceDataArray(SettingType.ExEvent, i);
                 if (deviceDatas != null)
                 {
                     for (int j = 0; j < deviceDatas.Length; j++)
@@ -1208,7 +1208,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     continue;
                 }
 
-                DeviceData[] srcArray = DataManager.GetDeviceDataArray(SettingType.ExtendEvent, i);
+                DeviceData[] srcArray = DataManager.GetDeviceDataArray(SettingType.ExEvent, i);
                 DeviceData[] buffArray = new DeviceData[srcArray.Length];
                 Array.Copy(srcArray, buffArray, srcArray.Length);
 
@@ -1268,7 +1268,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 {
                     DeviceData[] srcArray = listExEvent[i];
 
-                    DataManager.SetDeviceDataArray(SettingType.ExtendEvent, i, srcArray);
+                    DataManager.SetDeviceDataArray(SettingType.ExEvent, i, srcArray);
                 }
             }
 

@@ -1,5 +1,4 @@
 using GalleRex.QD81DL96.HSDLUtil.Ctrl;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.General;
 using GalleRex.QD81DL96.HSDLUtil.Data;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
@@ -78,7 +77,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             if (isRequiredCheck == true && checkResult.IsError == true)
             {
-                checkResult.ShowMessageBox(EventCompleteControl.CLASS_CODE);
+                checkResult.ShowMessageBox(EventCompleteControl.CLASS_CODE, 0);
                 isCanceled = true;
                 return;
             }
@@ -106,7 +105,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             }
             catch (AppException e)
             {
-                e.ShowMessageBox(EventCompleteControl.CLASS_CODE);
+                e.ShowMessageBox(EventCompleteControl.CLASS_CODE, 0);
                 isCanceled = true;
             }
         }
@@ -150,7 +149,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             checkResult = new AppCheckResult(errorList);
             if (checkResult.IsError == true)
             {
-                checkResult.ShowMessageBox(EventCompleteControl.CLASS_CODE);
+                checkResult.ShowMessageBox(EventCompleteControl.CLASS_CODE, 0);
                 return false;
             }
 

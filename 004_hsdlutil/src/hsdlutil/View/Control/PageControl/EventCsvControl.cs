@@ -1,6 +1,5 @@
 using GalleRex.QD81DL96.HSDLUtil.Ctrl;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.General;
 using GalleRex.QD81DL96.HSDLUtil.Data;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
@@ -115,7 +114,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             }
             catch (AppException e)
             {
-                e.ShowMessageBox(EventCsvControl.CLASS_CODE);
+                e.ShowMessageBox(EventCsvControl.CLASS_CODE, 0);
                 isCanceled = true;
             }
         }
@@ -145,7 +144,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             var checkResult = new AppCheckResult(errorList);
             if (checkResult.IsError == true)
             {
-                checkResult.ShowMessageBox(EventCsvControl.CLASS_CODE);
+                checkResult.ShowMessageBox(EventCsvControl.CLASS_CODE, 0);
                 return false;
             }
             return true;
@@ -169,7 +168,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     eventCsvData.StrDateFormat);
                 if (checkResult.IsError == true)
                 {
-                    checkResult.ShowMessageBox(EventCsvControl.CLASS_CODE);
+                    checkResult.ShowMessageBox(EventCsvControl.CLASS_CODE, 0);
                     return false;
                 }
             }

@@ -8,15 +8,14 @@ using System.Threading;
 #region MELSOFT
 using Common = GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using Detail = GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using AppUtil = GalleRex.QD81DL96.HSDLUtil.Data.Util.AppUtil;
+using AppUtil = GalleRex.QD81DL96.HSDLUtil.AppUtil;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.HsDataLoggerUnit;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm.Util;
-using GalleRex.QD81DL96.HSDLUtil.Pack;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
-using HSDLAppUtil = GalleRex.QD81DL96.HSDLUtil.Data.Util.AppUtil;
+using HSDLAppUtil = GalleRex.QD81DL96.HSDLUtil.AppUtil;
 #endregion
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
@@ -89,7 +88,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         /// 結果表示用
         /// </summary>
         private DialogResult tmpDialogResult = DialogResult.OK;
-        private CtrlError tmpCtrlError = new CtrlError(GuiIconIdType.Info,
+        private CtrlError tmpCtrlError = new CtrlError(GuiIconIdType.Information,
             CLASS_CODE, 0, "");
 
         /// <summary>
@@ -118,11 +117,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             ConnectSettingData panelSetting = dataMan.AttachedData.ConnectSettingData;
             switch (panelSetting.UnitConnectType)
             {
-                case UnitConnectType.IpAddress:
+                case UnitConnectType.IP_ADDRESS:
                     this.unitManageClient = new UnitManageClient(
                         panelSetting.UnitConnectType, panelSetting.IpAddress);
                     break;
-                case UnitConnectType.UsbConsole:
+                case UnitConnectType.ETHER_DIRECT:
                     this.unitManageClient = new UnitManageClient(
                         panelSetting.UnitConnectType);
                         this.unitManageClient.LookupTimeout = 400;
@@ -255,7 +254,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             {
                 //エラー処理
                 CtrlError tmpCtrlError;
-                if (exceptionObject.ErrorCode == UnitManageClientError.Disktdisable)
+                if (exceptionObject.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
                 {
                     tmpCtrlError = new CtrlError(
                     GuiIconIdType.Error, CLASS_CODE, (ushort)0,
@@ -277,7 +276,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             else if (isCanceled)
             {
                 //キャンセル処理
-                CtrlError TmpCtrlError = new CtrlError(GuiIconIdType.Info,
+                CtrlError TmpCtrlError = new CtrlError(GuiIconIdType.Information,
                     CLASS_CODE, (ushort)0, Resources.OnlineCancelMessage);
                 owpForm.TmpCtrlError = TmpCtrlError;
                 owpForm.ShowMessageBoxFlg = true;
@@ -308,7 +307,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         WaitCursolFlg = false;
                         //エラー処理
                         CtrlError tmpCtrlError;
-                        if (ex.ErrorCode == UnitManageClientError.Disktdisable)
+                        if (ex.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
                         {
                             tmpCtrlError = new CtrlError(
                             GuiIconIdType.Error, CLASS_CODE, (ushort)0,
@@ -407,7 +406,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     catch (UnitManageClientException ex)
                     {
                         CtrlError tmpCtrlError;
-                        if (ex.ErrorCode == UnitManageClientError.Disktdisable)
+                        if (ex.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
                         {
                             tmpCtrlError = new CtrlError(
                             GuiIconIdType.Error, CLASS_CODE, (ushort)0,
@@ -818,57 +817,57 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         {
             switch (unitManageClientError)
             {
-                case UnitManageClientError.General:
+                case UnitManageClientError.GENERAL_ERROR:
                     return Resources.UmceGeneralErrorMessage;
-                case UnitManageClientError.Timeout:
+                case UnitManageClientError.TIMEOUT:
                     return Resources.UmceTimeoutMessage;
-                case UnitManageClientError.Io:
+                case UnitManageClientError.IO_ERROR:
                     return Resources.UmceIoErrorMessage;
-                case UnitManageClientError.InvalidUser:
+                case UnitManageClientError.INVALID_USER:
                     return Resources.UmceInvalidUserMessage;
-                case UnitManageClientError.InvalidPassword:
+                case UnitManageClientError.INVALID_PASSWORD:
                     return Resources.UmceInvalidPasswordMessage;
-                case UnitManageClientError.TooManyClients:
+                case UnitManageClientError.CONNECT_OVER:
                     return Resources.UmceConnectOverMessage;
-                case UnitManageClientError.UnitNotFound:
+                case UnitManageClientError.UNIT_NOT_FOUND:
                     return Resources.UmceUnitNotFoundMessage;
-                case UnitManageClientError.UnitManyFound:
+                case UnitManageClientError.MANY_UNIT_FOUND:
                     return Resources.UmceManyUnitFoundMessage;
-                case UnitManageClientError.AlreadyConnected:
+                case UnitManageClientError.CONNECT_ALREADY:
                     return Resources.UmceConnectAlreadyMessage;
-                case UnitManageClientError.Refused:
+                case UnitManageClientError.CONNECT_REFUSED:
                     return Resources.UmceConnectRefusedMessage;
-                case UnitManageClientError.UnitInternalError:
+                case UnitManageClientError.CONNECT_UNIT_ERROR:
                     return Resources.UmceConnectUnitErrorMessage;
-                case UnitManageClientError.Disconnect:
+                case UnitManageClientError.DISCONNECTED:
                     return Resources.UmceDisconnectedMessage;
-                case UnitManageClientError.PeerAborting:
+                case UnitManageClientError.ABORTED_BY_PEER:
                     return Resources.UmceAbortedByPeerMessage;
-                case UnitManageClientError.BadData:
+                case UnitManageClientError.INVALID_REQUEST:
                     return Resources.UmceInvalidRequestMessage;
-                case UnitManageClientError.BadProto:
+                case UnitManageClientError.INVALID_RESPONSE:
                     return Resources.UmceInvalidResponseMessage;
-                case UnitManageClientError.Nomemory:
+                case UnitManageClientError.UNIT_NO_MEMORY:
                     return Resources.UmceUnitNoMemoryMessage;
-                case UnitManageClientError.IoNotfound:
+                case UnitManageClientError.UNIT_FILE_NOT_FOUND:
                     return Resources.UmceUnitFileNotFoundMessage;
-                case UnitManageClientError.PathTooLong:
+                case UnitManageClientError.UNIT_PATH_TOO_LONG:
                     return Resources.UmceUnitPathTooLongMessage;
-                case UnitManageClientError.PathBad:
+                case UnitManageClientError.UNIT_BAD_PATHNAME:
                     return Resources.UmceUnitBadPathnameMessage;
-                case UnitManageClientError.NotDirectory:
+                case UnitManageClientError.UNIT_IS_NOT_DIR:
                     return Resources.UmceUnitIsNotDirMessage;
-                case UnitManageClientError.NotOpened:
+                case UnitManageClientError.UNIT_FILE_NOT_OPENED:
                     return Resources.UmceUnitFileNotOpenedMessage;
-                case UnitManageClientError.Access:
+                case UnitManageClientError.UNIT_FILE_ACCESS_DENIED:
                     return Resources.UmceUnitFileAcccessDeniedMessage;
-                case UnitManageClientError.Fexist:
+                case UnitManageClientError.UNIT_FILE_EXIST:
                     return Resources.UmceUnitDirExistMessage;
-                case UnitManageClientError.Fileio:
+                case UnitManageClientError.UNIT_FILE_IO_ERROR:
                     return Resources.UmceUnitFileIoErrorMessage;
-                case UnitManageClientError.Disktfull:
+                case UnitManageClientError.UNIT_DISK_FULL:
                     return Resources.UmceUnitDiskFullMessage;
-                case UnitManageClientError.Disktdisable:
+                case UnitManageClientError.UNIT_DISK_DISABLE:
                     return Resources.UmceUnitDiskDisableMessage;
                 default:
                     return Resources.UmceUnknownErrorMessage;
@@ -901,7 +900,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     }
                     catch (UnitManageClientException ex)
                     {
-                        if (ex.ErrorCode == UnitManageClientError.InvalidUser)
+                        if (ex.ErrorCode == UnitManageClientError.INVALID_USER)
                         {
                             // 認証が必要
                             bUnnecessaryAuthentication = false;
@@ -969,8 +968,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             if (result.bError)
             {
                 UnitManageClientException errorException = result.unitManageClientException;
-                if (errorException.ErrorCode == UnitManageClientError.InvalidUser
-                    || errorException.ErrorCode == UnitManageClientError.InvalidPassword)
+                if (errorException.ErrorCode == UnitManageClientError.INVALID_USER
+                    || errorException.ErrorCode == UnitManageClientError.INVALID_PASSWORD)
                 {
                     //認証ユーザー名・パスワードエラー
                     this.waitCursolFlg = false;
@@ -984,7 +983,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     //その他のエラー
                     WaitCursolFlg = false;
                     CtrlError tmpCtrlError;
-                    if (errorException.ErrorCode == UnitManageClientError.Disktdisable)
+                    if (errorException.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
                     {
                         tmpCtrlError = new CtrlError(
                         GuiIconIdType.Error, CLASS_CODE, (ushort)0,
@@ -1047,7 +1046,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             if (dataMan.AttachedData.ConnectSettingData.BCertify && result.bUnnecessaryAuthentication)
             {
                 waitCursolFlg = false;
-                CtrlError tmpCtrlError = new CtrlError(GuiIconIdType.Info,
+                CtrlError tmpCtrlError = new CtrlError(GuiIconIdType.Information,
                     CLASS_CODE, (ushort)0, Resources.UnnecessaryAuthenticationMessage);
                 tmpCtrlError.ShowMessageBox(this);
                 waitCursolFlg = true;
@@ -1062,7 +1061,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             WaitCursolFlg = false;
             //unitManageClient接続成功処理
             CtrlError infoMsg =
-                new CtrlError(GuiIconIdType.YesNo,
+                new CtrlError(GuiIconIdType.Question,
                 (UInt16)CLASS_CODE, 0,
                 Properties.Resources.OnlineWriteConfirmMessage);
             DialogResult dlgResult = infoMsg.ShowMessageBox(this,
@@ -1201,7 +1200,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 WaitCursolFlg = false;
                 UnitManageClientException ex = result.unitManageClientException;
                 CtrlError tmpCtrlError;
-                if (ex.ErrorCode == UnitManageClientError.Disktdisable)
+                if (ex.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
                 {
                     tmpCtrlError = new CtrlError(
                     GuiIconIdType.Error, CLASS_CODE, (ushort)0,

@@ -27,11 +27,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             LoggingLineData llinedata = sd.LoggingLineData;
 
             // ロギングタイプがライントリガーの場合のみ必要
-            if (ltypedata.LoggingType == LoggingType.LINE_TRIGGER)
+            if (ltypedata.LoggingType == LoggingType.Trigger)
             {
                 strData = new String[2];
                 strData[0] = "LLNTYPE";
-                if (ltypedata.LoggingType == LoggingType.LINE_TRIGGER)
+                if (ltypedata.LoggingType == LoggingType.Trigger)
                 {
                     if (llinedata.BAfterCancel)
                         // トリガー取消後
@@ -48,7 +48,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                 strData = new String[2];
                 strData[0] = "LLNBEFOR";
-                if (ltypedata.LoggingType == LoggingType.LINE_TRIGGER)
+                if (ltypedata.LoggingType == LoggingType.Trigger)
                 {
                     strData[1] = llinedata.IBeforeTrigger.ToString();
                 }
@@ -60,7 +60,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                 strData = new String[2];
                 strData[0] = "LLNAFTER";
-                if (ltypedata.LoggingType == LoggingType.LINE_TRIGGER)
+                if (ltypedata.LoggingType == LoggingType.Trigger)
                 {
                     strData[1] = llinedata.IAfterTirgger.ToString();
                 }
@@ -72,7 +72,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                 strData = new String[2];
                 strData[0] = "LLNTOTAL";
-                if (ltypedata.LoggingType == LoggingType.LINE_TRIGGER)
+                if (ltypedata.LoggingType == LoggingType.Trigger)
                 {
                     strData[1] = llinedata.IBufferSize.ToString();
                 }
@@ -173,11 +173,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 }
 
                 // ロギングタイプがライントリガーの時のみ必要
-                if (ltypedata.LoggingType == LoggingType.LINE_TRIGGER)
+                if (ltypedata.LoggingType == LoggingType.Trigger)
                 {
                     strData = new String[2];
                     strData[0] = "CSVTRIG";
-                    if (ltypedata.LoggingType == LoggingType.LINE_TRIGGER && ltypedata.FileTypeData.BCsv)
+                    if (ltypedata.LoggingType == LoggingType.Trigger && ltypedata.FileTypeData.BCsv)
                     {
                         if (lcsvdata.BTriggerOutput)
                         {
@@ -198,7 +198,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     {
                         strData = new String[2];
                         strData[0] = "CSVTRIGDATSTR";
-                        if (ltypedata.LoggingType == LoggingType.LINE_TRIGGER && ltypedata.FileTypeData.BCsv &&
+                        if (ltypedata.LoggingType == LoggingType.Trigger && ltypedata.FileTypeData.BCsv &&
                             lcsvdata.BTriggerOutput)
                         {
                             strData[1] = lcsvdata.StrTriggerTitle;
@@ -212,7 +212,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                         strData = new String[2];
                         strData[0] = "CSVTRIGRISE";
-                        if (ltypedata.LoggingType == LoggingType.LINE_TRIGGER && ltypedata.FileTypeData.BCsv &&
+                        if (ltypedata.LoggingType == LoggingType.Trigger && ltypedata.FileTypeData.BCsv &&
                             lcsvdata.BTriggerOutput)
                         {
                             strData[1] = lcsvdata.StrTriggerOccurrence;
@@ -226,7 +226,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                         strData = new String[2];
                         strData[0] = "CSVTRIGFALL";
-                        if (ltypedata.LoggingType == LoggingType.LINE_TRIGGER && ltypedata.FileTypeData.BCsv &&
+                        if (ltypedata.LoggingType == LoggingType.Trigger && ltypedata.FileTypeData.BCsv &&
                             lcsvdata.BTriggerOutput)
                         {
                             strData[1] = lcsvdata.StrTriggerCancel;
@@ -331,11 +331,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     
                     if (ltypedata.FileTypeData.BBinary && lbindata.BDateOutput)
                     {
-                        if (lbindata.UnitType == UnitType.SECOND)
+                        if (lbindata.UnitType == UnitType.Second)
                         {
                             strData[1] = "SEC";
                         }
-                        else if (lbindata.UnitType == UnitType.NANOSECOND)
+                        else if (lbindata.UnitType == UnitType.NanoSecond)
                         {
                             strData[1] = "NANOSEC";
                         }
@@ -373,11 +373,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 list.Add(strData);
 
                 // ロギングタイプがライントリガーの場合のみ必要
-                if (ltypedata.LoggingType == LoggingType.LINE_TRIGGER)
+                if (ltypedata.LoggingType == LoggingType.Trigger)
                 {
                     strData = new String[2];
                     strData[0] = "BINTRIG";
-                    if (ltypedata.LoggingType == LoggingType.LINE_TRIGGER && ltypedata.FileTypeData.BBinary)
+                    if (ltypedata.LoggingType == LoggingType.Trigger && ltypedata.FileTypeData.BBinary)
                     {
                         if (lbindata.BTriggerOutput)
                         {
@@ -433,7 +433,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 nCount++;
             }
             // ロギングタイプがライントリガーの場合は必要
-            if (sd.LoggingTypeData.LoggingType == LoggingType.LINE_TRIGGER && lsavedata.BFileChangeTriggerLogging)
+            if (sd.LoggingTypeData.LoggingType == LoggingType.Trigger && lsavedata.BFileChangeTriggerLogging)
             {
                 nCount++;
             }
@@ -455,7 +455,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 strData[1] = "CONDITION";
             }
             // ロギングタイプがライントリガーの場合は必要
-            else if (sd.LoggingTypeData.LoggingType == LoggingType.LINE_TRIGGER && lsavedata.BFileChangeTriggerLogging)
+            else if (sd.LoggingTypeData.LoggingType == LoggingType.Trigger && lsavedata.BFileChangeTriggerLogging)
             {
                 strData[1] = "TRIGGER";
             }
@@ -510,7 +510,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 list.Add(strData);
 
                 // ロギングタイプがライントリガーの場合のみ必要
-                if (sd.LoggingTypeData.LoggingType == LoggingType.LINE_TRIGGER)
+                if (sd.LoggingTypeData.LoggingType == LoggingType.Trigger)
                 {
                     strData = new String[2];
                     strData[0] = "SAVSWICTMNTYPETRIG";
@@ -581,7 +581,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             }
 
             // ログデータ保存先ファイル名
-            list.AddRange(this.Create_SaveFile(nIndex, sd.LoggingSaveData.SaveFileNameData, SettingType.LOG));
+            list.AddRange(this.Create_SaveFile(nIndex, sd.LoggingSaveData.SaveFileNameData, SettingType.Logging));
 
             strData = new String[2];
             strData[0] = "SAVFNUM";
@@ -591,11 +591,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             strData = new String[2];
             strData[0] = "SAVFNUMTYPE";
 
-            if (lsavedata.FileExcessType == FileExcessType.OVER_WRITE)
+            if (lsavedata.FileExcessType == FileExcessType.Overwrite)
             {
                 strData[1] = "OVERWRITE";
             }
-            else if (lsavedata.FileExcessType == FileExcessType.STOP)
+            else if (lsavedata.FileExcessType == FileExcessType.Stop)
             {
                 strData[1] = "STOP";
             }
@@ -608,7 +608,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             list.Add(strData);
             
             // 転送先が変更になる可能性があるのでログデータファイルの後に配置
-            list.AddRange(this.CreateLog_Transfer(nIndex, sd.LoggingTransferData, SettingType.LOG));
+            list.AddRange(this.CreateLog_Transfer(nIndex, sd.LoggingTransferData, SettingType.Logging));
 
             return list;
         }
@@ -630,21 +630,21 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
             strData = new String[2];
             strData[0] = "SAVNAMETYPE";
-            if (fn.SaveFileNameType == SaveFileNameType.SIMPLE)
+            if (fn.SaveFileNameType == SaveFileNameType.Simple)
             {
                 strData[1] = "SIMPLE";
             }
-            else if (fn.SaveFileNameType == SaveFileNameType.DETAILED)
+            else if (fn.SaveFileNameType == SaveFileNameType.Detail)
             {
                 strData[1] = "DETAILED";
             }
             list.Add(strData);
 
-            if (fn.SaveFileNameType == SaveFileNameType.SIMPLE)
+            if (fn.SaveFileNameType == SaveFileNameType.Simple)
             {
                 strData = new String[2];
                 strData[0] = "SAVNAMESIMPNAME";
-                if (fn.SaveFileNameType == SaveFileNameType.SIMPLE)
+                if (fn.SaveFileNameType == SaveFileNameType.Simple)
                 {
                     if (fn.BAddName == true)
                     {
@@ -664,7 +664,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                 strData = new String[2];
                 strData[0] = "SAVNAMESIMPDATE";
-                if (fn.SaveFileNameType == SaveFileNameType.SIMPLE)
+                if (fn.SaveFileNameType == SaveFileNameType.Simple)
                 {
                     if (fn.BAddDate == true)
                     {
@@ -684,7 +684,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                 strData = new String[2];
                 strData[0] = "SAVNAMESIMPTIME";
-                if (fn.SaveFileNameType == SaveFileNameType.SIMPLE)
+                if (fn.SaveFileNameType == SaveFileNameType.Simple)
                 {
                     if (fn.BAddTime == true)
                     {
@@ -702,11 +702,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 list.Add(strData);
             }
 
-            if (fn.SaveFileNameType == SaveFileNameType.DETAILED)
+            if (fn.SaveFileNameType == SaveFileNameType.Detail)
             {
                 strData = new String[2];
                 strData[0] = "SAVNAMEDETLFRMT";
-                if (fn.SaveFileNameType == SaveFileNameType.DETAILED)
+                if (fn.SaveFileNameType == SaveFileNameType.Detail)
                 {
                     strData[1] = fn.StrSaveFileNameFormat;
                 }
@@ -719,7 +719,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                 strData = new String[2];
                 strData[0] = "SAVNAMEDETLDATA1";
-                if (fn.SaveFileNameType == SaveFileNameType.DETAILED)
+                if (fn.SaveFileNameType == SaveFileNameType.Detail)
                 {
                     if (fn.SaveFileNameDetailDataArray[0].BAttached == true)
                     {
@@ -740,7 +740,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                 strData = new String[2];
                 strData[0] = "SAVNAMEDETLDATA2";
-                if (fn.SaveFileNameType == SaveFileNameType.DETAILED)
+                if (fn.SaveFileNameType == SaveFileNameType.Detail)
                 {
                     if (fn.SaveFileNameDetailDataArray[1].BAttached == true)
                     {
@@ -761,13 +761,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             }
             
             // 自動作成を行わない設定以外の場合は必要
-            if ((type == SettingType.LOG) || (type == SettingType.EVENT) || (type == SettingType.STAT_SIGNAL))
+            if ((type == SettingType.Logging) || (type == SettingType.Event) || (type == SettingType.STAT_SIGNAL))
             {
                 if (DataManager.GetSaveFileNameDateTypeEnabled(fn))
                 {
                     strData = new String[2];
                     strData[0] = "SAVNAMETIMETYPE";
-                    if (fn.SaveFileNameDateType == SaveFileNameDateType.FILE_CREATE_TIME)
+                    if (fn.SaveFileNameDateType == SaveFileNameDateType.FileCreate)
                     {
                         strData[1] = "FILECREATE";
                     }
@@ -947,11 +947,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 strData[0] = "SAVMAILTYPE";
                 if (tra.BMailSend)
                 {
-                    if (tra.MailContentData.MailContentType == MailContentType.SIMPLE)
+                    if (tra.MailContentData.MailContentType == MailContentType.Simple)
                     {
                         strData[1] = "SIMPLE";
                     }
-                    else if (tra.MailContentData.MailContentType == MailContentType.DETAILED)
+                    else if (tra.MailContentData.MailContentType == MailContentType.Detail)
                     {
                         strData[1] = "DETAILED";
                     }
@@ -963,11 +963,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 list.Add(strData);
 
                 // メール内容詳細のみ必要
-                if (tra.MailContentData.MailContentType == MailContentType.DETAILED)
+                if (tra.MailContentData.MailContentType == MailContentType.Detail)
                 {
                     strData = new String[2];
                     strData[0] = "SAVMAILSUB";
-                    if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.DETAILED)
+                    if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detail)
                     {
                         strData[1] = tra.MailContentData.StrTitle;
                     }
@@ -980,7 +980,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     strData = new String[2];
                     strData[0] = "SAVMAILBODY";
-                    if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.DETAILED)
+                    if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detail)
                     {
                         strData[1] = tra.MailContentData.StrBody;
                     }
@@ -992,7 +992,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     strData = new String[2];
                     strData[0] = "SAVMAILTAGUSE";
-                    if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.DETAILED)
+                    if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detail)
                     {
                         if (tra.MailContentData.BTag)
                         {
@@ -1015,7 +1015,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     {
                         strData = new String[2];
                         strData[0] = "SAVMAILDATA1";
-                        if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.DETAILED)
+                        if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detail)
                         {
                             if (tra.MailContentData.MailContentDetailDataArray[0].BAttached == true)
                             {
@@ -1035,7 +1035,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                         strData = new String[2];
                         strData[0] = "SAVMAILDATA2";
-                        if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.DETAILED)
+                        if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detail)
                         {
                             if (tra.MailContentData.MailContentDetailDataArray[1].BAttached == true)
                             {

@@ -313,8 +313,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     if (result.IsError)
                     {
                         result.ShowMessageBox(
-                            MessageType.EventConditionSetting,
-                            MessageId.Reserve);
+                            CLASS_CODE,
+                            0);
                         return;
                     }
                 }
@@ -464,8 +464,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             if (result.IsError)
                             {
                                 result.ShowMessageBox(
-                                    MessageType.EventConditionSetting,
-                                    MessageId.Reserve);
+                                    CLASS_CODE,
+                                    0);
                                 return;
                             }
                         }
@@ -586,8 +586,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if (result.IsError)
                 {
                     result.ShowMessageBox(
-                        MessageType.EventConditionSetting,
-                        MessageId.Reserve);
+                        CLASS_CODE,
+                        0);
                     return;
                 }
             }
@@ -646,14 +646,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             if (count == 0)
             {
                 CtrlError error = new DeleteDataNoneError(
-                    MessageType.EventConditionSetting, MessageId.Reserve);
+                    CLASS_CODE, 0);
                 error.ShowMessageBox();
                 return;
             }
 
             // 確認
             CtrlError messageBox = new CtrlError(GuiIconIdType.Warning,
-                MessageType.EventConditionSetting, MessageId.Reserve,
+                CLASS_CODE, 0,
                 Resources.DeleteConfirmMessage);
             DialogResult dRet = messageBox.ShowMessageBox();
             if (dRet != DialogResult.OK)
@@ -967,7 +967,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             switch (_settingType)
             {
                 // イベント設定
-                case SettingType.EventSetting:
+                case SettingType.Event:
                     {
                         eventConditionData =
                             dataMgr.SettingData.EventSettingDataArray[_settingIndex].

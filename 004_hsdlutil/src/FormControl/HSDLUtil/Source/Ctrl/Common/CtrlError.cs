@@ -14,6 +14,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
 
         #endregion
 
+        /// <summary>
+        /// 個別のダイアログで出すエラーの画面ID・固有コードです。
+        /// </summary>
+        public const ushort CTRL_SPECIAL_DLG_ERROR_CODE = 0xFFFF;
+        public const ushort CTRL_SPECIAL_DLG_SUB_ERROR_CODE = 0xFFFF;
+
         #region コンストラクタ
 
         /// <summary>

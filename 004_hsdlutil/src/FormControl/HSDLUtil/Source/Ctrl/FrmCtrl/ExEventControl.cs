@@ -474,7 +474,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                     if (this.leaveFormType == LeaveFormType.SelectTree)
                     {
                         error = new CtrlError(
-                            GuiIconIdType.Message
+                            GuiIconIdType.Information
                             , CLASS_CODE, 0x0000
                             , Resources.SettingCancelConfirmMessage
                             );
@@ -483,7 +483,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                     else
                     {
                         error = new CtrlError(
-                            GuiIconIdType.Message
+                            GuiIconIdType.Information
                             , CLASS_CODE, 0x0000
                             , Resources.DialogCancelConfirmMessage
                             );

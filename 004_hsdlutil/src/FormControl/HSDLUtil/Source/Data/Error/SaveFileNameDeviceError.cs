@@ -33,7 +33,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
         {
             switch (settingType)
             {
-                case SettingType.Log:
+                case SettingType.Logging:
                     this._errorTitle =
                         Resources.DeviceContinuousCheckSaveFileNameDeviceDeviceLoggingErrorMessage;
                     break;

@@ -319,7 +319,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                         else
                         {
                             string childSettingName = "";
-                            if (source.CombinationType == CombinationType.All)
+                            if (source.CombinationType == CombinationType.And)
                             {
                                 //全てにあてはめる場合
                                 childSettingName = Resources.CompareText_ConditionData;
@@ -330,8 +330,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                                 childSettingName = Resources.CompareText_ConditionType;
                             }
 
-                            fileChangeConditionErrorList = CompareTrigerConditionCompareDataArray(source.ConditionCompareDataArray, ComplexType.Compound, 
-                                target.ConditionCompareDataArray, ComplexType.Compound, conditionParentSettingName, Resources.CompareText_ConditionType, childSettingName);
+                            fileChangeConditionErrorList = CompareTrigerConditionCompareDataArray(source.ConditionCompareDataArray, ComplexType.Compare, 
+                                target.ConditionCompareDataArray, ComplexType.Compare, conditionParentSettingName, Resources.CompareText_ConditionType, childSettingName);
 
                             errorItemList.AddRange(fileChangeConditionErrorList);
                         }
@@ -501,7 +501,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 				errorItemList.Add(new CompareErrorItem(eventIntervalParentSettingName));
 			}
 
-			if (source.EventIntervalType == EventIntervalType.High && target.EventIntervalType == EventIntervalType.High)
+			if (source.EventIntervalType == EventIntervalType.HighSpeed && target.EventIntervalType == EventIntervalType.HighSpeed)
 			{
 				//記録間隔単位区分比較
 				if (source.EventUnitType != target.EventUnitType)
@@ -510,7 +510,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 						+ Resources.CompareText_EventUnit));
 				}
 
-				if (source.EventUnitType == EventUnitType.Millisecond && target.EventUnitType == EventUnitType.Millisecond)
+				if (source.EventUnitType == EventUnitType.MilliSecond && target.EventUnitType == EventUnitType.MilliSecond)
 				{
 					if (source.IMilliSecond != target.IMilliSecond)
 					{
@@ -527,7 +527,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 				}
 
 			}
-			if (source.EventIntervalType == EventIntervalType.Low && target.EventIntervalType == EventIntervalType.Low)
+			if (source.EventIntervalType == EventIntervalType.Normal && target.EventIntervalType == EventIntervalType.Normal)
 			{
 				//記録間隔一般単位区分比較
 				if (source.EventGeneralUnitType != target.EventGeneralUnitType)
@@ -656,7 +656,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 
 								if (source[index].ComplexType == target[index].ComplexType)
 								{
-									if (source[index].ComplexType == ComplexType.Compound)
+									if (source[index].ComplexType == ComplexType.Compare)
 									{
 										//結合方法比較
 										if (source[index].CombinationType != target[index].CombinationType)
@@ -690,7 +690,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 									switch (source[index].ComplexType)
 									{
 										//結合の場合
-										case ComplexType.Compound:
+										case ComplexType.Compare:
 											addItemList = CompareEventConditionCompareDataArray(source[index].ConditionCompareDataArray, target[index].ConditionCompareDataArray,
 												eventConditionParameterSettingName + Resources.PartString + Resources.CompareText_EventComplex);
 											errorItemList.AddRange(addItemList);
@@ -851,8 +851,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 				switch (source.CompareConditionType)
 				{
 					//条件によって
-					case CompareConditionType.Match:
-					case CompareConditionType.Mismatch:
+					case CompareConditionType.Equal:
+					case CompareConditionType.NotEqual:
 						//ビット観測値比較
 						if (source.BitObservedValueType != target.BitObservedValueType)
 						{
@@ -870,8 +870,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 
 				switch (source.CompareConditionType)
 				{
-					case CompareConditionType.Match:
-					case CompareConditionType.Mismatch:
+					case CompareConditionType.Equal:
+					case CompareConditionType.NotEqual:
 
 						//観測値比較(文字列)
                         if (source.StrObservedValue != target.StrObservedValue)

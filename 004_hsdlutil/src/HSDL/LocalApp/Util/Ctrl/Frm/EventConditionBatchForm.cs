@@ -59,27 +59,27 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             // データ型コンボボックス初期設定
             SortedList<Int32, String> dataTypeMap = new SortedList<Int32, String>();
 
-            dataTypeMap.Add((Int32)DataType.NONE, String.Empty);
-            dataTypeMap.Add((Int32)DataType.BIT, Resources.DataTypeBitText);
-            dataTypeMap.Add((Int32)DataType.INT, Resources.DataTypeIntText);
-            dataTypeMap.Add((Int32)DataType.DINT, Resources.DataTypeDIntText);
-            dataTypeMap.Add((Int32)DataType.WORD, Resources.DataTypeWordText);
-            dataTypeMap.Add((Int32)DataType.DWORD, Resources.DataTypeDWordText);
-            dataTypeMap.Add((Int32)DataType.REAL, Resources.DataTypeRealText);
-            dataTypeMap.Add((Int32)DataType.DREAL, Resources.DataTypeDRealText);
-            dataTypeMap.Add((Int32)DataType.BCD16, Resources.DataTypeBcd16Text);
-            dataTypeMap.Add((Int32)DataType.BCD32, Resources.DataTypeBcd32Text);
-            dataTypeMap.Add((Int32)DataType.STRING, Resources.DataTypeStringText);
-            dataTypeMap.Add((Int32)DataType.BINARY, Resources.DataTypeBinaryText);
+            dataTypeMap.Add((Int32)DataType.None, String.Empty);
+            dataTypeMap.Add((Int32)DataType.Bit, Resources.DataTypeBitText);
+            dataTypeMap.Add((Int32)DataType.Int, Resources.DataTypeIntText);
+            dataTypeMap.Add((Int32)DataType.DInt, Resources.DataTypeDIntText);
+            dataTypeMap.Add((Int32)DataType.Word, Resources.DataTypeWordText);
+            dataTypeMap.Add((Int32)DataType.DWord, Resources.DataTypeDWordText);
+            dataTypeMap.Add((Int32)DataType.Real, Resources.DataTypeRealText);
+            dataTypeMap.Add((Int32)DataType.DReal, Resources.DataTypeDRealText);
+            dataTypeMap.Add((Int32)DataType.Bcd16, Resources.DataTypeBcd16Text);
+            dataTypeMap.Add((Int32)DataType.Bcd32, Resources.DataTypeBcd32Text);
+            dataTypeMap.Add((Int32)DataType.String, Resources.DataTypeStringText);
+            dataTypeMap.Add((Int32)DataType.Binary, Resources.DataTypeBinaryText);
 
             cmbDataType.DataMap = dataTypeMap;
-            cmbDataType.IntValue = (Int32)DataType.NONE;
+            cmbDataType.IntValue = (Int32)DataType.None;
             // ビット値コンボボックス初期設定
             SortedList<Int32, String> bitValueMap = new SortedList<Int32, String>();
 
             bitValueMap.Add((Int32)BitValueType.None, Resources.BitValueTypeNoneText);
-            bitValueMap.Add((Int32)BitValueType.Bit1, Resources.BitValueTypeOnText);
-            bitValueMap.Add((Int32)BitValueType.Bit0, Resources.BitValueTypeOffText);
+            bitValueMap.Add((Int32)BitValueType.On, Resources.BitValueTypeOnText);
+            bitValueMap.Add((Int32)BitValueType.Off, Resources.BitValueTypeOffText);
 
             cmbObservedBitValueType.DataMap = bitValueMap;
             cmbObservedBitValueType.IntValue = (Int32)BitValueType.None;
@@ -768,8 +768,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 // -- txtSize
                 switch (dataType)
                 {
-                    case (DataType.BINARY):
-                    case (DataType.STRING):
+                    case (DataType.Binary):
+                    case (DataType.String):
                         this.txtSize.Enabled = true;
                         break;
                     default:
@@ -780,14 +780,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 // --ctrlScaleTransform
                 switch (dataType)
                 {
-                    case (DataType.INT):
-                    case (DataType.DINT):
-                    case (DataType.WORD):
-                    case (DataType.DWORD):
-                    case (DataType.REAL):
-                    case (DataType.DREAL):
-                    case (DataType.BCD16):
-                    case (DataType.BCD32):
+                    case (DataType.Int):
+                    case (DataType.DInt):
+                    case (DataType.Word):
+                    case (DataType.DWord):
+                    case (DataType.Real):
+                    case (DataType.DReal):
+                    case (DataType.Bcd16):
+                    case (DataType.Bcd32):
                         this.ctrlScaleTransform.ControlEnabled = true;
                         break;
                     default:
@@ -799,7 +799,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 FileTypeData fileTypeData = DataManager.GetFileTypeData(this._settingType, this._settingIndex);
 
                 if (CtrlUtil.GetOutputFormType(dataType) != OutputFormType.None &&
-                    ((dataType != DataType.BIT && dataType != DataType.NONE) || fileTypeData.BCsv))
+                    ((dataType != DataType.Bit && dataType != DataType.None) || fileTypeData.BCsv))
                 {
                     this.txtOutputType.Text = DataManager.GetOutputTypeData(dataType,
                                                                             this.outputTypeData,
@@ -823,14 +823,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                                                             fileTypeData);
                 }
                 // ビット以外のデータ型を保持
-                if ((Int32)this.cmbDataType.IntValue != (Int32)DataType.NONE && (Int32)this.cmbDataType.IntValue != (Int32)DataType.BIT)
+                if ((Int32)this.cmbDataType.IntValue != (Int32)DataType.None && (Int32)this.cmbDataType.IntValue != (Int32)DataType.Bit)
                 {
                     this.wordDataTypeBk = (DataType)((SByte)this.cmbDataType.IntValue);
                 }
                 // データ型に応じて条件成立部を制御
                 switch ((DataType)((SByte)this.cmbDataType.IntValue))
                 {
-                    case (DataType.BIT):
+                    case (DataType.Bit):
                         this.rdoCompareConditionTypeEqual.Enabled = true;
                         this.rdoCompareConditionTypeNotEqual.Enabled = true;
                         this.rdoCompareConditionTypeGreaterThanOrEqual.Enabled = false;
@@ -847,7 +847,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         this.CheckBoolValueCompareConditionType(this.rdoCompareConditionTypeEqual);
                         break;
 
-                    case (DataType.STRING):
+                    case (DataType.String):
                         this.rdoCompareConditionTypeEqual.Enabled = true;
                         this.rdoCompareConditionTypeNotEqual.Enabled = true;
                         this.rdoCompareConditionTypeGreaterThanOrEqual.Enabled = false;
@@ -864,7 +864,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         this.CheckBoolValueCompareConditionType(this.rdoCompareConditionTypeEqual);
                         break;
 
-                    case (DataType.BINARY):
+                    case (DataType.Binary):
                         this.rdoCompareConditionTypeEqual.Enabled = false;
                         this.rdoCompareConditionTypeNotEqual.Enabled = false;
                         this.rdoCompareConditionTypeGreaterThanOrEqual.Enabled = false;
@@ -972,7 +972,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             if (sender == this.txtDeviceStart)
             {
                 DeviceType deviceType = DataManager.GetDeviceType(this.txtDeviceStart.Text);
-                if (deviceType != DeviceType.NONE)
+                if (deviceType != DeviceType.None)
                 {
                     DataType currentDataType = ((DataType)((SByte)this.cmbDataType.IntValue));
 
@@ -986,7 +986,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     {
                         // ビットデバイスの場合はビット型
                         this.deviceTypeBk = deviceType;
-                        currentDataType = DataType.BIT;
+                        currentDataType = DataType.Bit;
                     }
                     // データ型コンボボックスの再設定はデバイスによって必ず変更あり
                     SortedList<Int32, String> dataTypeMap = DataManager.GetDataTypeMap(this.txtDeviceStart.Text);
@@ -1377,7 +1377,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
         private OutputTypeData outputTypeData = new OutputTypeData();
 
-        private DataType wordDataTypeBk = DataType.INT;
+        private DataType wordDataTypeBk = DataType.Int;
         #endregion
     }
 }

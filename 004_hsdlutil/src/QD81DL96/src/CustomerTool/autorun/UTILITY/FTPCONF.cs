@@ -42,7 +42,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
         public override ResponseParameter execute(string[] commandLine, DataManager dataManager, int iReportIndex, CommandParameter parameter)
         {
             ResponseParameter retResultParameter = new ResponseParameter();
-            retResultParameter.Status = LibraryResultCode.Success;
+            retResultParameter.Status = (int)STATUS.SUCCESS;
 
             long maxTemplateSize = parameter.maxTemplateSize;
             for (int i = 0; i < dataManager.SettingData.ReportSettingDataArray.Length; i++)
@@ -90,7 +90,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
                 }
                 catch (Exception)
                 {
-                    retResultParameter.Status = LibraryResultCode.CreateExcelFileSizeOver;
+                    retResultParameter.Status = (int)STATUS.FAILED;
 
                     retResultParameter.parameter = new String[1][];
                     retResultParameter.parameter[0] = new String[3];
@@ -112,7 +112,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
             retResultParameter.parameter[0][1] = templateFilePath;
             retResultParameter.parameter[0][2] = "" + maxTemplateSize;
 
-            retResultParameter.Status = LibraryResultCode.Success;
+            retResultParameter.Status = (int)STATUS.SUCCESS;
             return retResultParameter;
         }
     }

@@ -79,7 +79,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 		public SettingValidate(UnitConnectType unitConnectType, IPAddress ipAdress, bool bCertify, string UserName, string Password)
 		{
 			_unitConnectType = unitConnectType;
-			if (_unitConnectType == UnitConnectType.Ethernet)
+			if (_unitConnectType == UnitConnectType.IP_ADDRESS)
 			{
 				_ipAdress = ipAdress;
 			}
@@ -99,12 +99,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 		{
 			UInt32 ulData;
 			UnitManageClient unitClient;
-			if (_unitConnectType == UnitConnectType.Ethernet)
+			if (_unitConnectType == UnitConnectType.IP_ADDRESS)
 			{
 				unitClient = new UnitManageClient(_unitConnectType, _ipAdress);
 				//IPアドレス指定でコネクションを作る場合
 			}
-			else if (_unitConnectType == UnitConnectType.Local)
+			else if (_unitConnectType == UnitConnectType.ETHER_DIRECT)
 			{
 				unitClient = new UnitManageClient(_unitConnectType);
 				//ローカルでコネクションを作る場合
@@ -159,12 +159,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 		{
 			UInt32 ulData;
 			UnitManageClient unitClient;
-			if (_unitConnectType == UnitConnectType.Ethernet)
+			if (_unitConnectType == UnitConnectType.IP_ADDRESS)
 			{
 				unitClient = new UnitManageClient(_unitConnectType, _ipAdress);
 				//IPアドレス指定でコネクションを作る場合
 			}
-			else if (_unitConnectType == UnitConnectType.Local)
+			else if (_unitConnectType == UnitConnectType.ETHER_DIRECT)
 			{
 				unitClient = new UnitManageClient(_unitConnectType);
 				//ローカルでコネクションを作る場合
@@ -355,23 +355,23 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 				Int16 s_MultiCpu = 0;
 				switch (accessCpuData.MultiCpuType)
 				{
-					case MultiCpuType.Cpu1:
+					case MultiCpuType.First:
 						s_MultiCpu = 0;
 						break;
 
-					case MultiCpuType.Cpu2:
+					case MultiCpuType.Second:
 						s_MultiCpu = 1;
 						break;
 
-					case MultiCpuType.Cpu3:
+					case MultiCpuType.Third:
 					s_MultiCpu= 2;
 						break;
 
-					case MultiCpuType.Cpu4:
+					case MultiCpuType.Fourth:
 					s_MultiCpu = 3;
 						break;
 
-					case MultiCpuType.GloalOrReserved:
+					case MultiCpuType.NoSpecify:
 						s_MultiCpu = 4;
 						break;
 				}
@@ -401,12 +401,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 			byte[] retData = AccessgCpuSettingValidateDataCreate(accessCpuData);
 
 			UnitManageClient unitClient;
-			if (_unitConnectType == UnitConnectType.Ethernet)
+			if (_unitConnectType == UnitConnectType.IP_ADDRESS)
 			{
 				unitClient = new UnitManageClient(_unitConnectType, _ipAdress);
 				//IPアドレス指定でコネクションを作る場合
 			}
-			else if (_unitConnectType == UnitConnectType.Local)
+			else if (_unitConnectType == UnitConnectType.ETHER_DIRECT)
 			{
 				unitClient = new UnitManageClient(_unitConnectType);
 				//ローカルでコネクションを作る場合
@@ -518,7 +518,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 				Int16 s_FtpModeType = 0;
 				switch (ftpData.FtpModeType)
 				{
-					case FtpModeType.Active:
+					case FtpModeType.Port:
 						s_FtpModeType = 0;
 						break;
 					case FtpModeType.Passive:
@@ -551,12 +551,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 			byte[] retData = FtpSettingValidateDataCreate(ftpData);
 
 			UnitManageClient unitClient;
-			if (_unitConnectType == UnitConnectType.Ethernet)
+			if (_unitConnectType == UnitConnectType.IP_ADDRESS)
 			{
 				unitClient = new UnitManageClient(_unitConnectType, _ipAdress);
 				//IPアドレス指定でコネクションを作る場合
 			}
-			else if (_unitConnectType == UnitConnectType.Local)
+			else if (_unitConnectType == UnitConnectType.ETHER_DIRECT)
 			{
 				unitClient = new UnitManageClient(_unitConnectType);
 				//ローカルでコネクションを作る場合
@@ -641,7 +641,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 				fileWriter.Write(s_strSmtpServerName);
 
 				uint s_iSmtpPortType = 0;
-				if (mailData.ISmtpPortType == SmtpPortType.Well_known)
+				if (mailData.ISmtpPortType == SmtpPortType.Normal)
 				{
 					s_iSmtpPortType = 25;
 				}
@@ -678,7 +678,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 				fileWriter.Write(s_strPopServerName);
 
 				uint s_IPopPortType = 0;
-				if (mailData.IPopPortType == PopPortType.Well_known)
+				if (mailData.IPopPortType == PopPortType.Normal)
 				{
 					s_IPopPortType = 110;
 				}
@@ -726,12 +726,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 			byte[] retData = MailSettingValidateDataCreate(mailData, index);
 
 			UnitManageClient unitClient;
-			if (_unitConnectType == UnitConnectType.Ethernet)
+			if (_unitConnectType == UnitConnectType.IP_ADDRESS)
 			{
 				unitClient = new UnitManageClient(_unitConnectType, _ipAdress);
 				//IPアドレス指定でコネクションを作る場合
 			}
-			else if (_unitConnectType == UnitConnectType.Local)
+			else if (_unitConnectType == UnitConnectType.ETHER_DIRECT)
 			{
 				unitClient = new UnitManageClient(_unitConnectType);
 				//ローカルでコネクションを作る場合
@@ -811,12 +811,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 			}
 
 			UnitManageClient unitClient;
-			if (this._unitConnectType == UnitConnectType.Ethernet)
+			if (this._unitConnectType == UnitConnectType.IP_ADDRESS)
 			{
 				unitClient = new UnitManageClient(this._unitConnectType, this._ipAdress);
 				//IPアドレス指定でコネクションを作る場合
 			}
-			else if (this._unitConnectType == UnitConnectType.Local)
+			else if (this._unitConnectType == UnitConnectType.ETHER_DIRECT)
 			{
 				unitClient = new UnitManageClient(this._unitConnectType);
 				//ローカルでコネクションを作る場合

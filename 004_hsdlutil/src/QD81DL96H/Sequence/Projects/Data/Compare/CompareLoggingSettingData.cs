@@ -36,7 +36,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
         /// <param name="target">ロギング設定データ(比較先)</param>
         /// <param name="_loggingNum">ロギング設定名</param>
         public CompareLoggingSettingData(LoggingSettingData source, LoggingSettingData target, string _loggingNum)
-            : base(source.DeviceDataArray, source.LoggingTypeData.FileTypeData, target.DeviceDataArray, target.LoggingTypeData.FileTypeData, SettingType.LOGGING) {
+            : base(source.DeviceDataArray, source.LoggingTypeData.FileTypeData, target.DeviceDataArray, target.LoggingTypeData.FileTypeData, SettingType.Logging) {
             sourceLoggingSettingData = source;
             targetLoggingSettingData = target;
 
@@ -76,7 +76,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
             subResult = CompareLoggingDeviceData(sourceLoggingSettingData.LoggingDeviceData, targetLoggingSettingData.LoggingDeviceData, parantSettingName);
             result.AddRange(subResult);
 
-            if (sourceLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.TRIGGER && targetLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.TRIGGER) {
+            if (sourceLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger && targetLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger) {
                 subResult = CompareLoggingTriggerData(sourceLoggingSettingData.LoggingTriggerData, targetLoggingSettingData.LoggingTriggerData, parantSettingName);
                 result.AddRange(subResult);
             }
@@ -87,7 +87,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
                 result.AddRange(subResult);
             }
 
-            if (sourceLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.TRIGGER && targetLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.TRIGGER) {
+            if (sourceLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger && targetLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger) {
                 subResult = CompareLoggingLineData(sourceLoggingSettingData.LoggingLineData, targetLoggingSettingData.LoggingLineData, parantSettingName);
                 result.AddRange(subResult);
             }
@@ -133,7 +133,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
                 result.Add(new CompareErrorItem(settingTypeName));
             }
 
-            if (source.LoggingIntervalType == LoggingIntervalType.HIGH && target.LoggingIntervalType == LoggingIntervalType.HIGH) {
+            if (source.LoggingIntervalType == LoggingIntervalType.HighSpeed && target.LoggingIntervalType == LoggingIntervalType.HighSpeed) {
                 if (source.LoggingUnitType != target.LoggingUnitType) {
                     result.Add(new CompareErrorItem(settingTypeName + Resources.PartString + Resources.CompareText_LoggingIntervalHigh + Resources.PartString + Resources.CompareText_LoggingUnit));
                 }
@@ -159,7 +159,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
                         }
                     }
 
-                    if (source.LoggingGeneralUnitType == LoggingGeneralUnitType.TIME_INTERVAL_SPECIFICATION && target.LoggingGeneralUnitType == LoggingGeneralUnitType.TIME_INTERVAL_SPECIFICATION) {
+                    if (source.LoggingGeneralUnitType == LoggingGeneralUnitType.Interval && target.LoggingGeneralUnitType == LoggingGeneralUnitType.Interval) {
                         if (source.IIntervalTime != target.IIntervalTime || source.IntervalTimeUnitType != target.IntervalTimeUnitType) {
                             result.Add(new CompareErrorItem(settingTypeName + Resources.PartString + Resources.CompareText_LoggingIntervalLow + Resources.PartString + Resources.CompareText_SamplingInterval + Resources.PartString + Resources.CompareText_TimeIntervalSpecification));
                         }
@@ -226,11 +226,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
         private List<CompareErrorItem> CompareLoggingFilterData(LoggingFilterData source, LoggingFilterData target, string parentSettingName) {
             string settingTypeName = null;
             string filterTypeName = null;
-            if (sourceLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.CONSTANT && targetLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.CONSTANT) {
+            if (sourceLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.Always && targetLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.Always) {
                 settingTypeName = parentSettingName + Resources.PartString + Resources.CompareText_LoggingFilterData;
                 filterTypeName = Resources.CompareText_LoggingFilterData;
             }
-            if (sourceLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.TRIGGER && targetLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.TRIGGER) {
+            if (sourceLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger && targetLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger) {
                 settingTypeName = parentSettingName + Resources.PartString + Resources.CompareText_LoggingTriggerFilterData;
                 filterTypeName = Resources.CompareText_LoggingTriggerFilterData;
             }
@@ -243,7 +243,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
             } else {
                 if (source.BFilter && target.BFilter) {
                     if (source.ExeType != target.ExeType) {
-                        if (sourceLoggingSettingData.LoggingTypeData.LoggingType != LoggingType.TRIGGER) {
+                        if (sourceLoggingSettingData.LoggingTypeData.LoggingType != LoggingType.Trigger) {
                             result.Add(new CompareErrorItem(settingTypeName + Resources.PartString + Resources.CompareText_LoggingFilterExeType));
                         } else {
                             result.Add(new CompareErrorItem(settingTypeName + Resources.PartString + Resources.CompareText_LoggingFilterExeTypeTrigger));
@@ -315,7 +315,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
                             result.Add(new CompareErrorItem(parentSettingType + Resources.PartString + Resources.CompareText_TriggerCount + Resources.PartString + Resources.CompareText_CountCondition + Resources.PartString + Resources.CompareText_CountType));
                         }
 
-                        if (source.CountType == CountType.COUNT && target.CountType == CountType.COUNT) {
+                        if (source.CountType == CountType.CountOver && target.CountType == CountType.CountOver) {
                             if (source.CountConditionType != target.CountConditionType) {
                                 result.Add(new CompareErrorItem(parentSettingType + Resources.PartString + Resources.CompareText_TriggerCount + Resources.PartString + Resources.CompareText_CountCondition + Resources.PartString + Resources.CompareText_LoggingCountConditionType));
                             }
@@ -428,7 +428,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
                 }
             }
 
-            if (sourceLoggingType == LoggingType.TRIGGER && targetLoggingType == LoggingType.TRIGGER) {
+            if (sourceLoggingType == LoggingType.Trigger && targetLoggingType == LoggingType.Trigger) {
 
                 if (source.BTriggerOutput != target.BTriggerOutput) {
                     result.Add(new CompareErrorItem(settingTypeName + Resources.PartString + Resources.CompareText_TriggerOutputLine + Resources.PartString + Resources.CompareText_BTriggerOutput));
@@ -511,7 +511,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
                 result.Add(new CompareErrorItem(settingTypeName + Resources.PartString + Resources.CompareText_LoggingSaveDataFileChangeSetting + Resources.PartString + Resources.CompareText_LoggingSaveFileChangeType + Resources.PartString + Resources.CompareText_LoggingSaveFileChangeTypeCondition));
             }
             // 保存ファイル変更(トリガ時記録)
-            if (sourceSetting.LoggingTypeData.LoggingType == LoggingType.TRIGGER && targetSetting.LoggingTypeData.LoggingType == LoggingType.TRIGGER) {
+            if (sourceSetting.LoggingTypeData.LoggingType == LoggingType.Trigger && targetSetting.LoggingTypeData.LoggingType == LoggingType.Trigger) {
                 if (source.BFileChangeTriggerLogging != target.BFileChangeTriggerLogging) {
                     result.Add(new CompareErrorItem(settingTypeName + Resources.PartString + Resources.CompareText_LoggingSaveDataFileChangeSetting + Resources.PartString + Resources.CompareText_LoggingSaveFileChangeType + Resources.PartString + Resources.CompareText_LoggingSaveFileChangeTypeTriggerLogging));
                 }
@@ -609,7 +609,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
                 result.Add(new CompareErrorItem(settingTypeName + Resources.PartString + Resources.CompareText_LoggingBinaryIndexOutput + Resources.PartString + Resources.CompareText_BLoggingBinaryIndexOutput));
             }
 
-            if (sourceLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.TRIGGER && targetLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.TRIGGER) {
+            if (sourceLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger && targetLoggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger) {
                 if (source.BTriggerOutput != target.BTriggerOutput) {
                     result.Add(new CompareErrorItem(settingTypeName + Resources.PartString + Resources.CompareText_LoggingBinaryTriggerOutput + Resources.PartString + Resources.CompareText_BLoggingBinaryTriggerOutput));
                 }

@@ -459,19 +459,19 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl {
 			// 「メール送信」ON かつ 「本文埋め込み」ON
 			if (mailData.BMailSend && mailData.BTag) {
 				// 「件名」の文面フォーマットチェック
-				var result = DataManager.CheckMailContentTagFormat(mailData.StrMailTitle, MailType.Eventing, Resources.EventMailControlTxtMailTitleItemName);
+				var result = DataManager.CheckMailContentTagFormat(mailData.StrMailTitle, MailType.EventMail, Resources.EventMailControlTxtMailTitleItemName);
 				if (result.IsError) {
 					return result;
 				}
 
 				// 「ヘッダ」の文面フォーマットチェック
-				result = DataManager.CheckMailContentTagFormat(mailData.StrMailHeader, MailType.Eventing, Resources.EventMailControlTxtMailHeaderItemName);
+				result = DataManager.CheckMailContentTagFormat(mailData.StrMailHeader, MailType.EventMail, Resources.EventMailControlTxtMailHeaderItemName);
 				if (result.IsError) {
 					return result;
 				}
 
 				// 「フッタ」の文面フォーマットチェック
-				result = DataManager.CheckMailContentTagFormat(mailData.StrMailFooter, MailType.Eventing, Resources.EventMailControlTxtMailFooterItemName);
+				result = DataManager.CheckMailContentTagFormat(mailData.StrMailFooter, MailType.EventMail, Resources.EventMailControlTxtMailFooterItemName);
 				if (result.IsError) {
 					return result;
 				}
@@ -483,7 +483,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl {
 				mailContentList.Add(mailData.StrMailFooter);
 
 				// 「件名」「ヘッダ」「フッタ」の<DATAx>の最大設定数チェック
-				result = DataManager.CheckMailContentTagCount(mailContentList, MailType.Eventing);
+				result = DataManager.CheckMailContentTagCount(mailContentList, MailType.EventMail);
 				if (result.IsError) {
 					// 「件名」「ヘッダ」「フッタ」の<DATAx>の合計が上限を超えました。本文埋め込み機能を OFF にして下さい。
 					AppError error = new MailContentTagCountCheckError(new DataManagerErrorCode(CLASS_CODE, 0));
@@ -501,18 +501,18 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl {
 
 				// <DATAx>が付加されているのに、要素が設定されていないチェック
 				for (int i = 0; i < constantArray.Length; i++) {
-					if (mailData.MailContentDetailDataArray[i].BAttached && !DataManager.IsContainsListData(mailContentList, MailType.Eventing, constantArray[i])) {
+					if (mailData.MailContentDetailDataArray[i].BAttached && !DataManager.IsContainsListData(mailContentList, MailType.EventMail, constantArray[i])) {
 						// 本文埋込みデータ形式エラー(文面)
-						AppError error = new MailContentDetailDataFormatCheckTextError(new DataManagerErrorCode(CLASS_CODE, 0), MailType.Eventing, constantArray[i]);
+						AppError error = new MailContentDetailDataFormatCheckTextError(new DataManagerErrorCode(CLASS_CODE, 0), MailType.EventMail, constantArray[i]);
 						return new AppCheckResult(error);
 					}
 				}
 
 				// <DATAx>が付加されていないのに、要素が設定されているチェック
 				for (int i = 0; i < constantArray.Length; i++) {
-					if (!mailData.MailContentDetailDataArray[i].BAttached && DataManager.IsContainsListData(mailContentList, MailType.Eventing, constantArray[i])) {
+					if (!mailData.MailContentDetailDataArray[i].BAttached && DataManager.IsContainsListData(mailContentList, MailType.EventMail, constantArray[i])) {
 						// 本文埋込みデータ形式エラー(データ)
-						AppError error = new MailContentDetailDataFormatCheckDataError(new DataManagerErrorCode(CLASS_CODE, 0),  MailType.Eventing, constantArray[i]);
+						AppError error = new MailContentDetailDataFormatCheckDataError(new DataManagerErrorCode(CLASS_CODE, 0),  MailType.EventMail, constantArray[i]);
 						return new AppCheckResult(error);
 					}
 				}
@@ -866,7 +866,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl {
 				// ダイアログのプロパティを設定します。
 				dialog.SettingType = this._settingControl.SettingType;
 				dialog.SettingIndex = this._settingControl.SettingIndex;
-				dialog.MailType = MailType.Eventing;
+				dialog.MailType = MailType.EventMail;
 				dialog.ShowDialog();
 			}
 		}

@@ -231,7 +231,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 					string message = string.Format(Properties.Resources.LoggingLineDataBufferSizeConfirmMessageFormat,
 						triggerBuffer);
 					
-					if (new CtrlError(GuiIconIdType.Confirm, CLASS_CODE,
+					if (new CtrlError(GuiIconIdType.Question, CLASS_CODE,
 						0, message).ShowMessageBox() != DialogResult.OK)
 					{
 						return false;
@@ -268,7 +268,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                         this.rdoTrigger.Select();
 
                         CtrlError ctrlError = new CtrlError(
-                            GuiIconIdType.ErrorWarning,
+                            GuiIconIdType.Error,
                             CLASS_CODE,
                             0,
                             Properties.Resources.LoggingLineTriggerConditionLevelErrorMessage);

@@ -11,18 +11,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
     /// </summary>
     partial class ImportProject
     {
-        /// <summary>
-        /// ロードしたプロジェクト設定データ
-        /// </summary>
-        private SettingData source;
-        /// <summary>
-        /// 編集中のプロジェクト設定データ
-        /// </summary>
-        private SettingData destination;
-        /// <summary>
-        /// Messageboxの親
-        /// </summary>
-        private System.Windows.Forms.IWin32Window owner;
+        // source, destination, owner: declared in hsdlutil/ExportImport/Import/ImportProject.cs
 
         /// <summary>
         /// 編集中のレポート設定情報に含まれる参照先のインデックス番号の振りなおし
@@ -72,9 +61,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
                         // アクセスCPUが見つからない旨メッセージ
                         CtrlError error = new CtrlError(
-                            GuiIconIdType.C_HSDI_STOP,
-                            (ushort)ApplocationErrorCode.E_RETURN_ERROR,
-                            (ushort)CommonErrorCode.E_DETAIL_INVALID,
+                            GuiIconIdType.Error,
+                            (ushort)CLASS_CODE,
+                            (ushort)0,
                             messageText);
                         error.ShowMessageBox(owner);
 
@@ -123,9 +112,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
                             // FTP転送設定が見つからない旨メッセージ
                             CtrlError error = new CtrlError(
-                                GuiIconIdType.C_HSDI_STOP,
-                                (ushort)ApplocationErrorCode.E_RETURN_ERROR,
-                                (ushort)CommonErrorCode.E_DETAIL_INVALID,
+                                GuiIconIdType.Error,
+                                (ushort)CLASS_CODE,
+                                (ushort)0,
                                 messageText);
                             error.ShowMessageBox(owner);
 
@@ -165,9 +154,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
                             // FTP転送設定が見つからない旨メッセージ
                             CtrlError error = new CtrlError(
-                                GuiIconIdType.C_HSDI_STOP,
-                                (ushort)ApplocationErrorCode.E_RETURN_ERROR,
-                                (ushort)CommonErrorCode.E_DETAIL_INVALID,
+                                GuiIconIdType.Error,
+                                (ushort)CLASS_CODE,
+                                (ushort)0,
                                 messageText);
                             error.ShowMessageBox(owner);
 
@@ -207,9 +196,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
                             // FTP転送設定が見つからない旨メッセージ
                             CtrlError error = new CtrlError(
-                                GuiIconIdType.C_HSDI_STOP,
-                                (ushort)ApplocationErrorCode.E_RETURN_ERROR,
-                                (ushort)CommonErrorCode.E_DETAIL_INVALID,
+                                GuiIconIdType.Error,
+                                (ushort)CLASS_CODE,
+                                (ushort)0,
                                 messageText);
                             error.ShowMessageBox(owner);
 
@@ -262,9 +251,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
                                 // メール送信先が見つからない旨メッセージ
                                 CtrlError error = new CtrlError(
-                                    GuiIconIdType.C_HSDI_STOP,
-                                    (ushort)ApplocationErrorCode.E_RETURN_ERROR,
-                                    (ushort)CommonErrorCode.E_DETAIL_INVALID,
+                                    GuiIconIdType.Error,
+                                    (ushort)CLASS_CODE,
+                                    (ushort)0,
                                     messageText);
                                 error.ShowMessageBox(owner);
 
@@ -310,9 +299,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
                                 // メール送信先が見つからない旨メッセージ
                                 CtrlError error = new CtrlError(
-                                    GuiIconIdType.C_HSDI_STOP,
-                                    (ushort)ApplocationErrorCode.E_RETURN_ERROR,
-                                    (ushort)CommonErrorCode.E_DETAIL_INVALID,
+                                    GuiIconIdType.Error,
+                                    (ushort)CLASS_CODE,
+                                    (ushort)0,
                                     messageText);
                                 error.ShowMessageBox(owner);
 
@@ -358,9 +347,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
                                 // メール送信先が見つからない旨メッセージ
                                 CtrlError error = new CtrlError(
-                                    GuiIconIdType.C_HSDI_STOP,
-                                    (ushort)ApplocationErrorCode.E_RETURN_ERROR,
-                                    (ushort)CommonErrorCode.E_DETAIL_INVALID,
+                                    GuiIconIdType.Error,
+                                    (ushort)CLASS_CODE,
+                                    (ushort)0,
                                     messageText);
                                 error.ShowMessageBox(owner);
 
@@ -382,7 +371,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                     {
                         ReportLayoutData layoutData = destinationSetting.ReportLayoutDataArray[i];
                         // 登録されていない箇所、ロガー以外の場合は繰り返し
-                        if (layoutData == null || layoutData.ReportSettingType != ReportSettingType.LOGGING)
+                        if (layoutData == null || layoutData.ReportSettingType != ReportSettingType.Logging)
                         {
                             continue;
                         }
@@ -418,9 +407,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
                             // ロギング設定が見つからない旨メッセージ
                             CtrlError error = new CtrlError(
-                                GuiIconIdType.C_HSDI_STOP,
-                                (ushort)ApplocationErrorCode.E_RETURN_ERROR,
-                                (ushort)CommonErrorCode.E_DETAIL_INVALID,
+                                GuiIconIdType.Error,
+                                (ushort)CLASS_CODE,
+                                (ushort)0,
                                 messageText);
                             error.ShowMessageBox(owner);
 
@@ -438,7 +427,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                     {
                         TriggerConditionCompareData source = triggerData.SimpleConditionData;
                         // トリガ条件がロガー指定の場合
-                        if (source.TriggerConditionType == TriggerConditionType.LOGGING)
+                        if (source.TriggerConditionType == TriggerConditionType.Logging)
                         {
                             int sourceIndex_logging = source.ILoggingSettingDataIndex;
 
@@ -469,9 +458,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
                                 // ロギング設定が見つからない旨メッセージ
                                 CtrlError error = new CtrlError(
-                                    GuiIconIdType.C_HSDI_STOP,
-                                    (ushort)ApplocationErrorCode.E_RETURN_ERROR,
-                                    (ushort)CommonErrorCode.E_DETAIL_INVALID,
+                                    GuiIconIdType.Error,
+                                    (ushort)CLASS_CODE,
+                                    (ushort)0,
                                     messageText);
                                 error.ShowMessageBox(owner);
 
@@ -484,8 +473,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         }
                     }
                     // 複合条件の場合
-                    else if (triggerData.ComplexType == ComplexType.COMPLEX_CONDITION
-                        && triggerData.CombinationType == CombinationType.AND)
+                    else if (triggerData.ComplexType == ComplexType.Compare
+                        && triggerData.CombinationType == CombinationType.And)
                     {
                         for (int i = 0; i < triggerData.ConditionCompareDataArray.Length; i++)
                         {
@@ -493,7 +482,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                             if (source != null)
                             {
                                 // トリガ条件がロガー指定の場合
-                                if (source.TriggerConditionType == TriggerConditionType.LOGGING)
+                                if (source.TriggerConditionType == TriggerConditionType.Logging)
                                 {
                                     int sourceIndex_logging = source.ILoggingSettingDataIndex;
 
@@ -526,9 +515,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
                                         // ロギング設定が見つからない旨メッセージ
                                         CtrlError error = new CtrlError(
-                                            GuiIconIdType.C_HSDI_STOP,
-                                            (ushort)ApplocationErrorCode.E_RETURN_ERROR,
-                                            (ushort)CommonErrorCode.E_DETAIL_INVALID,
+                                            GuiIconIdType.Error,
+                                            (ushort)CLASS_CODE,
+                                            (ushort)0,
                                             messageText);
                                         error.ShowMessageBox(owner);
 
@@ -665,7 +654,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             // データ型がビットの場合 出力指定がFALSE/TRUEの場合
             if (deviceData != null
                 && destinationLoggingSetting.LoggingTypeData.FileTypeData.BCsv
-                && deviceData.DataType == DataType.BIT
+                && deviceData.DataType == DataType.Bit
                 && deviceData.OutputTypeData.BitOutputType == BitOutputType.ON_OFF)
             {
                 // ON文字列についてCheckStringList・CheckUdpdateStringListの必要があれば対応
@@ -702,7 +691,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             // データ型がビットの場合 出力指定がFALSE/TRUEの場合
             if (deviceData != null
                 && destinationEventSetting.FileTypeData.BCsv
-                && deviceData.DataType == DataType.BIT
+                && deviceData.DataType == DataType.Bit
                 && deviceData.OutputTypeData.BitOutputType == BitOutputType.ON_OFF)
             {
                 // ON文字列についてCheckStringList・CheckUdpdateStringListの必要があれば対応
@@ -739,7 +728,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             // データ型がビットの場合 出力指定がFALSE/TRUEの場合
             if (deviceData != null
                 && destinationLoggingSetting.LoggingTypeData.FileTypeData.BCsv
-                && deviceData.DataType == DataType.BIT
+                && deviceData.DataType == DataType.Bit
                 && deviceData.OutputTypeData.BitOutputType == BitOutputType.ON_OFF)
             {
                 // OFF文字列についてCheckStringList・CheckUdpdateStringListの必要があれば対応
@@ -776,7 +765,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             // データ型がビットの場合 出力指定がFALSE/TRUEの場合
             if (deviceData != null
                 && destinationEventSetting.FileTypeData.BCsv
-                && deviceData.DataType == DataType.BIT
+                && deviceData.DataType == DataType.Bit
                 && deviceData.OutputTypeData.BitOutputType == BitOutputType.ON_OFF)
             {
                 // OFF文字列についてCheckStringList・CheckUdpdateStringListの必要があれば対応

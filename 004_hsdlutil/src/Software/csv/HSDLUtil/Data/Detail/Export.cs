@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using GalleRex.QD81DL96.HSDLUtil.Data.ASCIIClass;
 
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
@@ -34,7 +33,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 				if (ecdArray[i] != null) {
 					if (!ecdArray[i].BComplex) {
 						//単一条件
-						string[] array = ExportCfg_SingleEvtCond(nIndex, i, 0, SettingType.EventCondition, ecdArray[i].SimpleConditionData, CsvExportConditionType.Single);
+						string[] array = ExportCfg_SingleEvtCond(nIndex, i, 0, SettingType.Event, ecdArray[i].SimpleConditionData, CsvExportConditionType.Single);
 						list.Add(array);
 					} else if (ecdArray[i].ComplexType == ComplexType.Compare) {
 						//AND/OR条件
@@ -52,7 +51,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 									AssertInfo ainfo = new AssertInfo("CsvFileExport", "ExportCfg_EventCondTable", "", "CombinationType error.");
 									DataManager.GetInstance().AddAssertInfo(ainfo);
 								}
-								string[] array = ExportCfg_SingleEvtCond(nIndex, i, j, SettingType.EventCondition, ecdArray[i].ConditionCompareDataArray[j], type);
+								string[] array = ExportCfg_SingleEvtCond(nIndex, i, j, SettingType.Event, ecdArray[i].ConditionCompareDataArray[j], type);
 								list.Add(array);
 							}
 						}
@@ -63,7 +62,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 						int jLength2 = ecdArray[i].ConditionCountDataArray.Length;
 						for (int j = 0; j < jLength2; j++) {
 							if (ecdArray[i].ConditionCountDataArray[j] != null) {
-								string[] array = ExportCfg_SingleEvtCondCount(nIndex, i, j, SettingType.EventCondition, ecdArray[i].ConditionCountDataArray[j]);
+								string[] array = ExportCfg_SingleEvtCondCount(nIndex, i, j, SettingType.Event, ecdArray[i].ConditionCountDataArray[j]);
 								list.Add(array);
 							}
 						}
@@ -74,7 +73,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 						int jLength2 = ecdArray[i].ConditionOrderDataArray.Length;
 						for (int j = 0; j < jLength2; j++) {
 							if (ecdArray[i].ConditionOrderDataArray[j] != null) {
-								string[] array = ExportCfg_SingleEvtCondOrder(nIndex, i, j, SettingType.EventCondition, ecdArray[i].ConditionOrderDataArray[j]);
+								string[] array = ExportCfg_SingleEvtCondOrder(nIndex, i, j, SettingType.Event, ecdArray[i].ConditionOrderDataArray[j]);
 								list.Add(array);
 							}
 						}
@@ -107,13 +106,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 					array.Add((i + 1).ToString());
 					array.Add(rlArray[i].StrComment);
 					switch (rlArray[i].ReportSettingType) {
-					case ReportSettingType.Datalog:
+					case ReportSettingType.Logging:
 						array.Add("DATALOG");
 						break;
-					case ReportSettingType.CurrentData:
+					case ReportSettingType.PresentData:
 						array.Add("CURRENT");
 						break;
-					case ReportSettingType.Creation:
+					case ReportSettingType.CreateTime:
 						array.Add("CREATION");
 						break;
 					default:
@@ -124,21 +123,21 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 						break;
 					}
 					array.Add(rlArray[i].StrCellRange);
-					if (rlArray[i].ReportSettingType == ReportSettingType.Datalog) {
-						if (rlArray[i].LoggingLayoutData.OutputDirectionType == OutputDirectionType.Vercital) {
+					if (rlArray[i].ReportSettingType == ReportSettingType.Logging) {
+						if (rlArray[i].LoggingLayoutData.OutputDirectionType == OutputDirectionType.Portrait) {
 							array.Add(rlArray[i].ICellRangeRowCount.ToString());
-						} else if (rlArray[i].LoggingLayoutData.OutputDirectionType == OutputDirectionType.Horizonal) {
+						} else if (rlArray[i].LoggingLayoutData.OutputDirectionType == OutputDirectionType.Landscape) {
 							array.Add(rlArray[i].ICellRangeColCount.ToString());
 						}
 					} else {
 						array.Add("");
 					}
-					if (rlArray[i].ReportSettingType == ReportSettingType.Datalog) {
+					if (rlArray[i].ReportSettingType == ReportSettingType.Logging) {
 						array.Add((rlArray[i].LoggingLayoutData.ILoggingNum + 1).ToString());
 					} else {
 						array.Add("");
 					}
-					if (rlArray[i].ReportSettingType == ReportSettingType.Datalog) {
+					if (rlArray[i].ReportSettingType == ReportSettingType.Logging) {
 						switch (rlArray[i].LoggingLayoutData.OutputSourceFileType) {
 						case OutputSourceFileType.Saved:
 							array.Add("SAVED");
@@ -159,18 +158,18 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 					} else {
 						array.Add("");
 					}
-					if (rlArray[i].ReportSettingType == ReportSettingType.Datalog || rlArray[i].ReportSettingType == ReportSettingType.CurrentData) {
+					if (rlArray[i].ReportSettingType == ReportSettingType.Logging || rlArray[i].ReportSettingType == ReportSettingType.PresentData) {
 						OutputDirectionType dtype;
-						if (rlArray[i].ReportSettingType == ReportSettingType.Datalog) {
+						if (rlArray[i].ReportSettingType == ReportSettingType.Logging) {
 							dtype = rlArray[i].LoggingLayoutData.OutputDirectionType;
 						} else {
 							dtype = rlArray[i].PresentDataLayoutData.OutputDirectionType;
 						}
 						switch (dtype) {
-						case OutputDirectionType.Vercital:
+						case OutputDirectionType.Portrait:
 							array.Add("VERTICAL");
 							break;
-						case OutputDirectionType.Horizonal:
+						case OutputDirectionType.Landscape:
 							array.Add("HORIZONTAL");
 							break;
 						default:
@@ -183,7 +182,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 					} else {
 						array.Add("");
 					}
-					if (rlArray[i].ReportSettingType == ReportSettingType.Datalog) {
+					if (rlArray[i].ReportSettingType == ReportSettingType.Logging) {
 						switch (rlArray[i].LoggingLayoutData.LoggingDirectionType) {
 						case LoggingDirectionType.Chrono:
 							array.Add("CHRONO");
@@ -201,7 +200,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 					} else {
 						array.Add("");
 					}
-					if (rlArray[i].ReportSettingType == ReportSettingType.Datalog) {
+					if (rlArray[i].ReportSettingType == ReportSettingType.Logging) {
 						string strDevList = "";
 						int count = rlArray[i].LoggingLayoutData.OutputDeviceDataList.Count;
 						for (int j = 0; j < count; j++) {
@@ -221,7 +220,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 					} else {
 						array.Add("");
 					}
-					if (rlArray[i].ReportSettingType == ReportSettingType.Datalog) {
+					if (rlArray[i].ReportSettingType == ReportSettingType.Logging) {
 						if (rlArray[i].LoggingLayoutData.BOutputTitle) {
 							array.Add("YES");
 						} else {
@@ -230,12 +229,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 					} else {
 						array.Add("");
 					}
-					if (rlArray[i].ReportSettingType == ReportSettingType.CurrentData) {
+					if (rlArray[i].ReportSettingType == ReportSettingType.PresentData) {
 						array.Add(rlArray[i].PresentDataLayoutData.IOutputCount.ToString());
 					} else {
 						array.Add("");
 					}
-					if (rlArray[i].ReportSettingType == ReportSettingType.CurrentData) {
+					if (rlArray[i].ReportSettingType == ReportSettingType.PresentData) {
 						array.Add(DataManager.GetDeviceDataNoText(DataManager.READDEVTYPE_CURRENTDATA, nIndex, rlArray[i].PresentDataLayoutData.IDeviceDataIndex));
 					} else {
 						array.Add("");
@@ -298,9 +297,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 					array = new string[2];
 					array[0] = "TRGCOMPTIMESTYPE";
 					if (ltd.BComplex && ltd.ComplexType == ComplexType.Count) {
-						if (ltd.CountType == CountType.Terminal) {
+						if (ltd.CountType == CountType.EndCondition) {
 							array[1] = "TERMINAL";
-						} else if (ltd.CountType == CountType.Exceed) {
+						} else if (ltd.CountType == CountType.CountOver) {
 							array[1] = "EXCEED";
 						} else {
 							//本来はエラー値
@@ -313,27 +312,27 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 					}
 					list.Add(array);
 
-					if (ltd.CountType == CountType.Terminal) {
+					if (ltd.CountType == CountType.EndCondition) {
 						array = new string[2];
 						array[0] = "TRGCOMPTIMESNUMOPE";
-						if (ltd.BComplex && ltd.ComplexType == ComplexType.Count && ltd.CountType == CountType.Terminal) {
+						if (ltd.BComplex && ltd.ComplexType == ComplexType.Count && ltd.CountType == CountType.EndCondition) {
 							switch (ltd.CountConditionType) {
-							case CompareConditionType.EqualCondition:
+							case CompareConditionType.Equal:
 								array[1] = "EQUAL";
 								break;
-							case CompareConditionType.NotEqualCondition:
+							case CompareConditionType.NotEqual:
 								array[1] = "NOTEQUAL";
 								break;
-							case CompareConditionType.GreaterThanOrEqualCondition:
+							case CompareConditionType.GreaterThanOrEqual:
 								array[1] = "GREATERTHANEQUAL";
 								break;
-							case CompareConditionType.GreaterThanCondition:
+							case CompareConditionType.GreaterThan:
 								array[1] = "GREATERTHAN";
 								break;
-							case CompareConditionType.LessThanOrEqualCondition:
+							case CompareConditionType.LessThanOrEqual:
 								array[1] = "LESSTHANEQUAL";
 								break;
-							case CompareConditionType.LessThanCondition:
+							case CompareConditionType.LessThan:
 								array[1] = "LESSTHAN";
 								break;
 							default:
@@ -454,9 +453,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 					array = new string[2];
 					array[0] = "TRGCOMPTIMESTYPE";
 					if (rtd.BComplex && rtd.ComplexType == ComplexType.Count) {
-						if (rtd.CountType == CountType.Terminal) {
+						if (rtd.CountType == CountType.EndCondition) {
 							array[1] = "TERMINAL";
-						} else if (rtd.CountType == CountType.Exceed) {
+						} else if (rtd.CountType == CountType.CountOver) {
 							array[1] = "EXCEED";
 						} else {
 							//本来はエラー値
@@ -469,27 +468,27 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 					}
 					list.Add(array);
 
-					if (rtd.CountType == CountType.Terminal) {
+					if (rtd.CountType == CountType.EndCondition) {
 						array = new string[2];
 						array[0] = "TRGCOMPTIMESNUMOPE";
-						if (rtd.BComplex && rtd.ComplexType == ComplexType.Count && rtd.CountType == CountType.Terminal) {
+						if (rtd.BComplex && rtd.ComplexType == ComplexType.Count && rtd.CountType == CountType.EndCondition) {
 							switch (rtd.CountConditionType) {
-							case CompareConditionType.EqualCondition:
+							case CompareConditionType.Equal:
 								array[1] = "EQUAL";
 								break;
-							case CompareConditionType.NotEqualCondition:
+							case CompareConditionType.NotEqual:
 								array[1] = "NOTEQUAL";
 								break;
-							case CompareConditionType.GreaterThanOrEqualCondition:
+							case CompareConditionType.GreaterThanOrEqual:
 								array[1] = "GREATERTHANEQUAL";
 								break;
-							case CompareConditionType.GreaterThanCondition:
+							case CompareConditionType.GreaterThan:
 								array[1] = "GREATERTHAN";
 								break;
-							case CompareConditionType.LessThanOrEqualCondition:
+							case CompareConditionType.LessThanOrEqual:
 								array[1] = "LESSTHANEQUAL";
 								break;
-							case CompareConditionType.LessThanCondition:
+							case CompareConditionType.LessThan:
 								array[1] = "LESSTHAN";
 								break;
 							default:
@@ -654,7 +653,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 
 			if (!ltd.BComplex) {
 				//単一条件
-				string[] array = ExportCfg_SingleTrigCond(nIndex, 0, SettingType.LoggingTrigger, ltd.SimpleConditionData, CsvExportConditionType.Single);
+				string[] array = ExportCfg_SingleTrigCond(nIndex, 0, SettingType.Logging, ltd.SimpleConditionData, CsvExportConditionType.Single);
 				list.Add(array);
 			} else if (ltd.ComplexType == ComplexType.Compare) {
 				//AND/OR条件
@@ -672,7 +671,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 							AssertInfo ainfo = new AssertInfo("CsvFileExport", "ExportCfg_LoggingTrigCondTable", "", "CombinationType error.");
 							DataManager.GetInstance().AddAssertInfo(ainfo);
 						}
-						string[] array = ExportCfg_SingleTrigCond(nIndex, i, SettingType.LoggingTrigger, ltd.ConditionCompareDataArray[i], type);
+						string[] array = ExportCfg_SingleTrigCond(nIndex, i, SettingType.Logging, ltd.ConditionCompareDataArray[i], type);
 						list.Add(array);
 					}
 				}
@@ -683,7 +682,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 				int iLength2 = ltd.ConditionCountDataArray.Length;
 				for (int i = 0; i < iLength2; i++) {
 					if (ltd.ConditionCountDataArray[i] != null) {
-						string[] array = ExportCfg_SingleTrigCondCount(nIndex, i, SettingType.LoggingTrigger, ltd.ConditionCountDataArray[i]);
+						string[] array = ExportCfg_SingleTrigCondCount(nIndex, i, SettingType.Logging, ltd.ConditionCountDataArray[i]);
 						list.Add(array);
 					}
 				}
@@ -694,7 +693,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 				int iLength2 = ltd.ConditionOrderDataArray.Length;
 				for (int i = 0; i < iLength2; i++) {
 					if (ltd.ConditionOrderDataArray[i] != null) {
-						string[] array = ExportCfg_SingleTrigCondOrder(nIndex, i, SettingType.LoggingTrigger, ltd.ConditionOrderDataArray[i]);
+						string[] array = ExportCfg_SingleTrigCondOrder(nIndex, i, SettingType.Logging, ltd.ConditionOrderDataArray[i]);
 						list.Add(array);
 					}
 				}

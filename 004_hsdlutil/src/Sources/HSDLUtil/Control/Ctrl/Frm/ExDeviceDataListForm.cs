@@ -256,8 +256,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     if (info.ExEventDataType == ExEventDataType.Monitoring
                         || info.ExEventDataType == ExEventDataType.MonitoringRead
                         || info.ExEventDataType == ExEventDataType.MonitoringConditionRead
-                        || info.ExEventDataType == ExEventDataType.MonitoringCurrentValue
-                        || info.ExEventDataType == ExEventDataType.SaveFileName)
+                        || info.ExEventDataType == ExEventDataType.CurrentValueData
+                        || info.ExEventDataType == ExEventDataType.FileNameData)
                     {
                         grdDeviceDataList.SetValue(row, (int)GridColType.DevcieStart, info.DeviceStartText);
                         grdDeviceDataList.SetValue(row, (int)GridColType.DevcieEnd, info.DeviceEndText);
@@ -271,8 +271,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     // データ型に表示文字列を設定する
                     if (info.ExEventDataType == ExEventDataType.MonitoringRead
                         || info.ExEventDataType == ExEventDataType.MonitoringConditionRead
-                        || info.ExEventDataType == ExEventDataType.MonitoringCurrentValue
-                        || info.ExEventDataType == ExEventDataType.SaveFileName)
+                        || info.ExEventDataType == ExEventDataType.CurrentValueData
+                        || info.ExEventDataType == ExEventDataType.FileNameData)
                     {
                         grdDeviceDataList.SetValue(row, (int)GridColType.DataType, info.DataTypeText);
                     }
@@ -282,8 +282,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     }
 
                     // サイズに表示文字列を設定する
-                    if (info.ExEventDataType == ExEventDataType.MonitoringCurrentValue
-                        || info.ExEventDataType == ExEventDataType.SaveFileName)
+                    if (info.ExEventDataType == ExEventDataType.CurrentValueData
+                        || info.ExEventDataType == ExEventDataType.FileNameData)
                     {
                         if (info.DataType == DataType.任意)
                         {
@@ -300,7 +300,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     }
 
                     // スケーリングに表示文字列を設定する
-                    if (info.ExEventDataType == ExEventDataType.SaveFileName)
+                    if (info.ExEventDataType == ExEventDataType.FileNameData)
                     {
                         if (info.DataType != DataType.任意)
                         {
@@ -317,8 +317,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     }
 
                     // 出力形式に表示文字列を設定する
-                    if (info.ExEventDataType == ExEventDataType.MonitoringCurrentValue
-                        || info.ExEventDataType == ExEventDataType.SaveFileName)
+                    if (info.ExEventDataType == ExEventDataType.CurrentValueData
+                        || info.ExEventDataType == ExEventDataType.FileNameData)
                     {
                         if (info.DataType != DataType.任意)
                         {
@@ -339,8 +339,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         || info.ExEventDataType == ExEventDataType.FileCondition
                         || info.ExEventDataType == ExEventDataType.MonitoringRead
                         || info.ExEventDataType == ExEventDataType.MonitoringConditionRead
-                        || info.ExEventDataType == ExEventDataType.MonitoringCurrentValue
-                        || info.ExEventDataType == ExEventDataType.SaveFileName)
+                        || info.ExEventDataType == ExEventDataType.CurrentValueData
+                        || info.ExEventDataType == ExEventDataType.FileNameData)
                     {
                         grdDeviceDataList.SetValue(row, (int)GridColType.Use, info.UseText);
                     }
@@ -397,15 +397,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 }
                 {
                     ExDeviceInfo deviceInfo = DataManager.GetExDeviceInfo(conditionData.MonitoringData1.DeviceData.StrDeviceStart
-                      , ExEventDeviceType.条件設定);
+                      , ExEventDeviceType.Monitoring);
                     deviceInfoList.Add(deviceInfo);
-                    exEventConditionInfoList.Add(new ExEventConditionInfo((short)conditionIndex, ExEventMonitoringConditionType.Monitoring1));
+                    exEventConditionInfoList.Add(new ExEventConditionInfo((short)conditionIndex, ExEventMonitoringConditionType.Condition1));
                 }
                 {
                     ExDeviceInfo deviceInfo = DataManager.GetExDeviceInfo(conditionData.MonitoringData2.DeviceData.StrDeviceStart
-                      , ExEventDeviceType.条件設定);
+                      , ExEventDeviceType.Monitoring);
                     deviceInfoList.Add(deviceInfo);
-                    exEventConditionInfoList.Add(new ExEventConditionInfo((short)conditionIndex, ExEventMonitoringConditionType.Monitoring2));
+                    exEventConditionInfoList.Add(new ExEventConditionInfo((short)conditionIndex, ExEventMonitoringConditionType.Condition2));
                 }
             }
 
@@ -468,7 +468,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     // デバイス（終了）
                     info.DeviceEndText = DataManager.GetExDeviceEnd(deviceData.StrDeviceStart
                       , DataManager.GetDeviceDataPoints(deviceData.DataType, 1)
-                      , ExEventDeviceType.条件設定);
+                      , ExEventDeviceType.Monitoring);
                     // データ型
                     info.DataTypeText = DataManager.GetDataTypeText(deviceData.DataType);
                     // 使用箇所
@@ -505,7 +505,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     {
                         exEventDataType = ExEventDataType.Monitoring;
                         deviceStartText = batchDataList[index].ExDeviceInfo.DeviceHead;
-                        deviceEndText = DataManager.GetExDeviceEnd(deviceStartText, batchDataList[index].Count, ExEventDeviceType.条件設定);
+                        deviceEndText = DataManager.GetExDeviceEnd(deviceStartText, batchDataList[index].Count, ExEventDeviceType.Monitoring);
                         break;
                     }
                 }
@@ -558,13 +558,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     // データ型
                     info.DataType = deviceData.DataType;
                     // イベントデータタイプ
-                    info.ExEventDataType = ExEventDataType.MonitoringCurrentValue;
+                    info.ExEventDataType = ExEventDataType.CurrentValueData;
                     // デバイス（開始）
                     info.DeviceStartText = deviceData.StrDeviceStart;
                     // デバイス（終了）
                     info.DeviceEndText = DataManager.GetExDeviceEnd(deviceData.StrDeviceStart
                       , DataManager.GetDeviceDataPoints(deviceData.DataType, deviceData.ISize)
-                      , ExEventDeviceType.演算値);
+                      , ExEventDeviceType.CurrentValue);
                     // データ型
                     info.DataTypeText = DataManager.GetDataTypeText(deviceData.DataType);
                     // サイズ
@@ -644,13 +644,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     // データ型
                     info.DataType = deviceData.DataType;
                     // イベントデータタイプ
-                    info.ExEventDataType = ExEventDataType.SaveFileName;
+                    info.ExEventDataType = ExEventDataType.FileNameData;
                     // デバイス（開始）
                     info.DeviceStartText = deviceData.StrDeviceStart;
                     // デバイス（終了）
                     info.DeviceEndText = DataManager.GetExDeviceEnd(deviceData.StrDeviceStart
                       , DataManager.GetDeviceDataPoints(deviceData.DataType, deviceData.ISize)
-                      , ExEventDeviceType.保存ファイル名);
+                      , ExEventDeviceType.FileName);
                     // データ型
                     info.DataTypeText = DataManager.GetDataTypeText(deviceData.DataType);
                     // サイズ
@@ -708,16 +708,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             StringBuilder buf = new StringBuilder();
             switch (dataType)
             {
-                case DataType.I2:
-                case DataType.I4:
-                case DataType.R8:
-                case DataType.R4:
+                case DataType.Int:
+                case DataType.DInt:
+                case DataType.DReal:
+                case DataType.Real:
                     {
                         if (outputTypeData.NumberCsvOutputType == NumberCsvOutputType.小数)
                         {
                             buf.Append(string.Format(Resources.OutputTypeDecimalFormat, outputTypeData.IDigit));
                         }
-                        else if (outputTypeData.NumberCsvOutputType == NumberCsvOutputType.インデックス)
+                        else if (outputTypeData.NumberCsvOutputType == NumberCsvOutputType.Index)
                         {
                             buf.Append(string.Format(Resources.OutputTypeIndexFormat, outputTypeData.IDigit));
                         }
@@ -763,12 +763,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 // 条件設定１のコンポーネントを取得する
                 ExDeviceInfo exMonitoringDeviceInfo1 = DataManager.GetExDeviceInfo(exEventConditionData.MonitoringData1.DeviceData.StrDeviceStart
-                    , ExEventDeviceType.条件設定);
+                    , ExEventDeviceType.Monitoring);
                 exDeviceInfoList.Add(exMonitoringDeviceInfo1);
 
                 // 条件設定２のコンポーネントを取得する
                 ExDeviceInfo exMonitoringDeviceInfo2 = DataManager.GetExDeviceInfo(exEventConditionData.MonitoringData2.DeviceData.StrDeviceStart
-                    , ExEventDeviceType.条件設定);
+                    , ExEventDeviceType.Monitoring);
                 exDeviceInfoList.Add(exMonitoringDeviceInfo2);
             }
 
@@ -788,8 +788,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 // 重複なしデバイスコンポーネントリストに追加する
                 resultExDeviceInfoList.Add(exDeviceInfo);
 
-                if (exDeviceInfo.DeviceType == DeviceType.ワードデバイス ||
-                  (exDeviceInfo.DeviceType == DeviceType.ビットデバイス && exDeviceInfo.IsBitExpression))
+                if (exDeviceInfo.DeviceType == DeviceType.Word ||
+                  (exDeviceInfo.DeviceType == DeviceType.Bit && exDeviceInfo.IsBitExpression))
                 {
                     pointsWord++;
                 }

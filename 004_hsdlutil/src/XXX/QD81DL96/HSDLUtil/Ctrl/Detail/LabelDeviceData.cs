@@ -1,6 +1,5 @@
 using System;
 
-using GalleRex.QD81DL96.HSDLUtil.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail
@@ -60,7 +59,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail
             _structDataType = LabelRelationStructDataType.TOP;
             _iNodeDepth = 0;
             _strDeviceStart = "";
-            _dataType = DataType.BIT;
+            _dataType = DataType.Bit;
             _strDataTypeName = "";
             _iSize = 1;
         }

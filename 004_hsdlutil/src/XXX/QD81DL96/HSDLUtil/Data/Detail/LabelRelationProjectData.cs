@@ -1,6 +1,5 @@
 using System;
 
-using GalleRex.QD81DL96.HSDLUtil.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
@@ -39,7 +38,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
         /// </summary>
         public LabelRelationProjectData()
         {
-            _projectType = CommentProjectType.NEW_PROJECT;
+            _projectType = CommentProjectType.None;
             _strProjectName = "";
             _strProjectSavePath = "";
             _iAccessCpuIndex = 0;

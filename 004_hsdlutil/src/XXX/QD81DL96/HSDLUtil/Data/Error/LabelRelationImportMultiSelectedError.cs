@@ -15,7 +15,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
         /// <param name="guiScreenId">エラーの発生画面ID</param>
         /// <param name="guiUniqueCode">画面ユニークなエラー識別番号</param>
         public LabelRelationImportMultiSelectedError(ushort guiScreenId, ushort guiUniqueCode)
-            : base(GuiIconIdType.EXCLAMATION_MARK, guiScreenId, guiUniqueCode, Properties.Resources.LabelRelationImportMultiSelectedErrorMessage)
+            : base(GuiIconIdType.Warning, guiScreenId, guiUniqueCode, Properties.Resources.LabelRelationImportMultiSelectedErrorMessage)
         {
         }
     }

@@ -18,7 +18,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
         /// <param name="guiUniqueCode">画面ユニークなエラー識別番号</param>
         /// <param name="itemName">アイテム名</param>
         public ReplaceDeviceCheckError(ushort guiScreenId, ushort guiUniqueCode, string itemName)
-        : base(GuiIconIdType.EXCLAMATION_MARK, guiScreenId, guiUniqueCode, null)
+        : base(GuiIconIdType.Warning, guiScreenId, guiUniqueCode, null)
         {
             this._errorTitle = String.Format(GalleRex.QD81DL96.HSDLUtil.Properties.Resources.ReplaceDeviceCheckErrorMessageFormat, itemName);
         }

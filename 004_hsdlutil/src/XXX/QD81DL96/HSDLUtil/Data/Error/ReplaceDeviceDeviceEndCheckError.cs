@@ -17,7 +17,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
         /// <param name="guiScreenId">エラーの発生画面ID</param>
         /// <param name="guiUniqueCode">画面ユニークなエラー識別番号</param>
         public ReplaceDeviceDeviceEndCheckError(ushort guiScreenId, ushort guiUniqueCode)
-        : base(GuiIconIdType.EXCLAMATION_MARK, guiScreenId, guiUniqueCode, null)
+        : base(GuiIconIdType.Warning, guiScreenId, guiUniqueCode, null)
         {
             this._errorTitle = String.Format(GalleRex.QD81DL96.HSDLUtil.Properties.Resources.ReplaceDeviceDeviceEndCheckErrorMessage);
         }

@@ -98,8 +98,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             LoggingFilterData loggingFilterData = dataManager.SettingData.LoggingSettingDataArray[settingIndex].LoggingFilterData;
             this.chkFilter.BoolValue = loggingFilterData.BFilter;
-            this.rdoExeTypeExe.BoolValue = loggingFilterData.ExeType == ExeType.EXE;
-            this.rdoExeTypeNotExe.BoolValue = loggingFilterData.ExeType == ExeType.NOT_EXE;
+            this.rdoExeTypeExe.BoolValue = loggingFilterData.ExeType == ExeType.Exe;
+            this.rdoExeTypeNotExe.BoolValue = loggingFilterData.ExeType == ExeType.NotExe;
             this.cmbCombination.IntValue = (int)loggingFilterData.FilterCombinationType;
 
             RedrawGrid();
@@ -133,11 +133,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 loggingFilterData.BFilter = this.chkFilter.BoolValue;
                 if (this.rdoExeTypeExe.BoolValue)
                 {
-                    loggingFilterData.ExeType = ExeType.EXE;
+                    loggingFilterData.ExeType = ExeType.Exe;
                 }
                 if (this.rdoExeTypeNotExe.BoolValue)
                 {
-                    loggingFilterData.ExeType = ExeType.NOT_EXE;
+                    loggingFilterData.ExeType = ExeType.NotExe;
                 }
                 loggingFilterData.FilterCombinationType = (FilterCombinationType)(sbyte)cmbCombination.IntValue;
 
@@ -169,7 +169,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if (isChanged)
                 {
                     CtrlError ctrlError;
-                    ctrlError = new CtrlError(GuiIconIdType.WARNING_MESSAGE, CLASS_CODE, 0, Resources.DialogCancelConfirmMessage);
+                    ctrlError = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Resources.DialogCancelConfirmMessage);
                     if (ctrlError.ShowMessageBox() != DialogResult.OK)
                     {
                         e.Cancel = true;
@@ -220,7 +220,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             if (count == 0 && this.chkFilter.Checked)
             {
                 //処理を続行するか確認
-                CtrlError ctrlError  = new CtrlError(GuiIconIdType.WARNING_MESSAGE, CLASS_CODE, 0, Resources.FilterDetailDataRequiredConfirmTriggerMessage);
+                CtrlError ctrlError  = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Resources.FilterDetailDataRequiredConfirmTriggerMessage);
 
                 DialogResult dialogResult = ctrlError.ShowMessageBox(MessageBoxButtons.OKCancel);
 
@@ -304,12 +304,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 if (this.rdoExeTypeExe.BoolValue)
                 {
-                    loggingFilterData.ExeType = ExeType.EXE;
+                    loggingFilterData.ExeType = ExeType.Exe;
                 }
 
                 if (this.rdoExeTypeNotExe.BoolValue)
                 {
-                    loggingFilterData.ExeType = ExeType.NOT_EXE;
+                    loggingFilterData.ExeType = ExeType.NotExe;
                 }
 
                 dataManager.SettingData.LoggingSettingDataArray[settingIndex].LoggingFilterData = loggingFilterData;
@@ -477,7 +477,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
 
             CtrlError ctrlError = new CtrlError(
-                GuiIconIdType.WARNING_MESSAGE, CLASS_CODE, 0, Resources.DeleteConfirmMessage);
+                GuiIconIdType.Warning, CLASS_CODE, 0, Resources.DeleteConfirmMessage);
 
             DialogResult result = ctrlError.ShowMessageBox();
             if (result != DialogResult.OK)

@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
-using GalleRex.QD81DL96.HSDLUtil.Data.Attribute;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Data.Export;
-using GalleRex.QD81DL96.HSDLUtil.MasterFrame;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
 using System.Windows.Forms.VisualStyles;
 using System.Security;
 using System.Runtime.CompilerServices;
-using GalleRex.QD81DL96.HSDLUtil.Data.Type;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 {
@@ -37,7 +33,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             // 高速周期サンプリング状態データを持つ高速周期サンプリング設定データを参照する中速周期サンプリング単位の中速周期報告書の確認
             if (true
                 && dest.ReportIntervalData.CollectionIntervalType
-                    == CollectionIntervalType.medium
+                    == CollectionIntervalType.Normal
             )
             {
                 for (var i = 0; i < dest.DeviceDataArray.Length; i++)
@@ -47,8 +43,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         && deviceData != null
                         && deviceData.IAccessCpuIndex !=0
                         && this.IsUseDeviceDataExceptPresentData(
-                            dest: dest,
-                            indexOfDataArray: i
+                            dest,
+                            i
                         )
                     )
                     {
@@ -60,15 +56,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         );
                         var useLocationDeviceDataInformation =
                             this.GetUseLocationOfDeviceData(
-                                repData: dest,
-                                indexOfDataArray: i,
-                                isPresentData: false
+                                dest,
+                                i,
+                                false
                             );
                         var targetLoc = string.Format(
                             format: "{0}{1}{2}",
                             arg0: useLocationDeviceDataInformation.StrLocation,
                             arg1: Resources.ImportText_Loc_Part_Text,
-                            arg2: this.GetAddQuoteStringOfSetting(Resources.CompareText_IAccessCpuIndex)
+                            arg2: GetAddQuoteStringOfSetting(Resources.CompareText_IAccessCpuIndex)
                         );
                         var indOfSrc = this.batch.GetDestinationIndexToSourceIndexForReport(indexOfDestination);
                         var orgRepName = this.source.ReportSettingDataArray[indOfSrc].StrReportName;
@@ -85,10 +81,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         );
                         // エラーメッセージ表示
                         var ctrlError = new CtrlError(
-                            icon: GuiIconIdType.error,
-                            winApiCode: 0x300,
-                            gmoCode: 0,
-                            wContent: text
+                            GuiIconIdType.Error,
+                            0x300,
+                            0,
+                            text
                         );
                         ctrlError.ShowMessageBox(owner: this.owner);
                         // エラー発行
@@ -102,7 +98,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             if (true
                 && ret
                 && dest.ReportIntervalData.CollectionIntervalType
-                    == CollectionIntervalType.medium
+                    == CollectionIntervalType.Normal
                 && dest.ReportTriggerData.BSynchronous
             )
             {
@@ -113,8 +109,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         && deviceData != null
                         && deviceData.IAccessCpuIndex != 0
                         && this.IsUsePresentData(
-                            dest: dest,
-                            indexOfDataArray: i
+                            dest,
+                            i
                         )
                     )
                     {
@@ -126,15 +122,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         );
                         var useLocationDeviceDataInformation =
                             this.GetUseLocationOfDeviceData(
-                                repData: dest,
-                                indexOfDataArray: i,
-                                isPresentData: true
+                                dest,
+                                i,
+                                true
                             );
                         var targetLoc = string.Format(
                             format: "{0}{1}{2}",
                             arg0: useLocationDeviceDataInformation.StrLocation,
                             arg1: Resources.ImportText_Loc_Part_Text,
-                            arg2: this.GetAddQuoteStringOfSetting(Resources.CompareText_IAccessCpuIndex)
+                            arg2: GetAddQuoteStringOfSetting(Resources.CompareText_IAccessCpuIndex)
                         );
                         var indOfSrc = this.batch.GetDestinationIndexToSourceIndexForReport(indexOfDestination);
                         var orgRepName = this.source.ReportSettingDataArray[indOfSrc].StrReportName;
@@ -151,10 +147,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         );
                         // エラーメッセージ表示
                         var ctrlError = new CtrlError(
-                            icon: GuiIconIdType.error,
-                            winApiCode: 0x300,
-                            gmoCode: 0,
-                            wContent: text
+                            GuiIconIdType.Error,
+                            0x300,
+                            0,
+                            text
                         );
                         ctrlError.ShowMessageBox(owner: this.owner);
                         // エラー発行
@@ -168,27 +164,27 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             if (ret)
             {
                 var checkCodepade = this.CheckStringAndUpdateOfCodepade(
-                    oldString: dest.StrReportName
+                    dest.StrReportName
                 );
                 if (!checkCodepade)
                 {
                     // メッセージの作成
                     var settingLocationMessageLines = new List<string>();
-                    settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
-                    settingLocationMessageLines.Add(this.GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
-                    settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_StrReportName));
+                    settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
+                    settingLocationMessageLines.Add(GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
+                    settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrReportName));
                     var text = string.Format(
                         format: Resources.ImportText_ImportFailed_DifferLangMessage,
-                        arg0: this.GetSettingLocationText(
-                            lines: settingLocationMessageLines
+                        arg0: GetSettingLocationText(
+                            settingLocationMessageLines
                         )
                     );
                     // エラーメッセージ表示
                     var ctrlError = new CtrlError(
-                        icon: GuiIconIdType.error,
-                        winApiCode: 0x300,
-                        gmoCode: 0,
-                        wContent: text
+                        GuiIconIdType.Error,
+                        0x300,
+                        0,
+                        text
                     );
                     ctrlError.ShowMessageBox(owner: this.owner);
                     // エラー発行
@@ -206,48 +202,48 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                     {
                         var useForSaveFileNam = this.IsDeviceDataUsedAtSavedFileNameAddData
                         (
-                            repData: dest,
-                            indexOfDataArray: i
+                            dest,
+                            i
                         );
                         var useMailTextOrMailSubject = this.IsDeviceDataUsedAtMailTextOrSubjectAddData
                         (
-                            repData: dest,
-                            indexOfDataArray: i
+                            dest,
+                            i
                         );
                         if(useForSaveFileNam == -1 && useMailTextOrMailSubject == -1)
                         { 
                             var checkCodepade = this.CheckStringAndUpdateOfCodepadeForDevicedata(
-                                repData: dest,
-                                indexOfDataArray: i
+                                dest,
+                                i
                             );
                             if (checkCodepade !=
-                                StringCheckForDevicedataResultType.NoError)
+                                StringCheckForDevicedataResultType.NONE)
                             {
                                 // メッセージの作成
                                 var text = string.Empty;
                                 var useLocationDeviceDataInformation =
                                     this.GetUseLocationOfDeviceData(
-                                        repData: dest,
-                                        indexOfDataArray: i,
-                                        isPresentData: true
+                                        dest,
+                                        i,
+                                        true
                                     );
                                 var settingLocationMessageLines = new List<string>();
-                                settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
-                                settingLocationMessageLines.Add(this.GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
+                                settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
+                                settingLocationMessageLines.Add(GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
                                 settingLocationMessageLines.Add(useLocationDeviceDataInformation.StrLocation);
-                                settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_StrDataName));
+                                settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrDataName));
                                 text = string.Format(
                                     format: Resources.ImportText_ImportFailed_DifferLangMessage,
-                                    arg0: this.GetSettingLocationText(
-                                        lines: settingLocationMessageLines
+                                    arg0: GetSettingLocationText(
+                                        settingLocationMessageLines
                                     )
                                 );
                                 // エラーメッセージ表示
                                 var ctrlError = new CtrlError(
-                                    icon: GuiIconIdType.error,
-                                    winApiCode: 0x300,
-                                    gmoCode: 0,
-                                    wContent: text
+                                    GuiIconIdType.Error,
+                                    0x300,
+                                    0,
+                                    text
                                 );
                                 ctrlError.ShowMessageBox(owner: this.owner);
                                 // エラー発行
@@ -266,35 +262,35 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         {
                             // 保存ファイル名でのみ使われている場合
                             var checkCodepade = this.CheckStringAndUpdateOfCodepadeForDevicedataName(
-                                repData: dest,
-                                indexOfDataArray: i
+                                dest,
+                                i
                             );
                             if (!checkCodepade)
                             {
                                 // メッセージの作成
                                 var useLocationDeviceDataInformation =
                                     this.GetUseLocationOfDeviceData(
-                                        repData: dest,
-                                        indexOfDataArray: i,
-                                        isPresentData: true
+                                        dest,
+                                        i,
+                                        true
                                     );
                                 var settingLocationMessageLines = new List<string>();
-                                settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
-                                settingLocationMessageLines.Add(this.GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
+                                settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
+                                settingLocationMessageLines.Add(GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
                                 settingLocationMessageLines.Add(useLocationDeviceDataInformation.StrLocation);
-                                settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_StrDataName));
+                                settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrDataName));
                                 var text = string.Format(
                                     format: Resources.ImportText_ImportFailed_DifferLangMessage,
-                                    arg0: this.GetSettingLocationText(
-                                        lines: settingLocationMessageLines
+                                    arg0: GetSettingLocationText(
+                                        settingLocationMessageLines
                                     )
                                 );
                                 // エラーメッセージ表示
                                 var ctrlError = new CtrlError(
-                                    icon: GuiIconIdType.error,
-                                    winApiCode: 0x300,
-                                    gmoCode: 0,
-                                    wContent: text
+                                    GuiIconIdType.Error,
+                                    0x300,
+                                    0,
+                                    text
                                 );
                                 ctrlError.ShowMessageBox(owner: this.owner);
                                 // エラー発行
@@ -314,72 +310,72 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         {
                             // メール本文または件名でのみ使われている場合
                             var detailLocationLines = new List<string>();
-                            detailLocationLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
-                            detailLocationLines.Add(this.GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
+                            detailLocationLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
+                            detailLocationLines.Add(GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
                             var checkCodepadeForData = this.CheckStringAndUpdateOfCodepadeForDevicedataName(
-                                repData: dest,
-                                indexOfDataArray: i
+                                dest,
+                                i
                             );
                             if (!checkCodepadeForData)
                             {
                                 // エラー発行
                                 var useLocationDeviceDataInformation =
                                     this.GetUseLocationOfDeviceData(
-                                        repData: dest,
-                                        indexOfDataArray: i,
-                                        isPresentData: true
+                                        dest,
+                                        i,
+                                        true
                                     );
                                 detailLocationLines.Add(useLocationDeviceDataInformation.StrLocation);
-                                detailLocationLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_StrDataName));
+                                detailLocationLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrDataName));
                                 var text = string.Format(
                                     format: Resources.ImportText_ImportFailed_DifferLangMessage,
-                                    arg0: this.GetSettingLocationText(
-                                        lines: detailLocationLines
+                                    arg0: GetSettingLocationText(
+                                        detailLocationLines
                                     )
                                 );
                                 // エラーメッセージ表示
                                 var ctrlError = new CtrlError(
-                                    icon: GuiIconIdType.error,
-                                    winApiCode: 0x300,
-                                    gmoCode: 0,
-                                    wContent: text
+                                    GuiIconIdType.Error,
+                                    0x300,
+                                    0,
+                                    text
                                 );
                                 ctrlError.ShowMessageBox(owner: this.owner);
                                 // エラー発行
                                 ret = false;
                             }
-                            if (ret && deviceData.DataType == DataType.bitType
+                            if (ret && deviceData.DataType == DataType.Bit
                                 && deviceData.OutputTypeData.BitOutputType == BitOutputType.transition)
                             {
                                 var checkCodepadeOn = this.CheckStringAndUpdateOfCodepade(
-                                    oldString: deviceData.OutputTypeData.StrOn
+                                    deviceData.OutputTypeData.StrOn
                                 );
                                 if (!checkCodepadeOn)
                                 {
                                     // エラー発行
                                     var useLocationDeviceDataInformation =
                                         this.GetUseLocationOfDeviceData(
-                                            repData: dest,
-                                            indexOfDataArray: i,
-                                            isPresentData: true
+                                            dest,
+                                            i,
+                                            true
                                         );
                                     detailLocationLines.Add(useLocationDeviceDataInformation.StrLocation);
-                                    detailLocationLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_OutputTypeData));
-                                    detailLocationLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_BitOutput));
-                                    detailLocationLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_BitOutputSpecfiy));
-                                    detailLocationLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_BitOutputTypeOn));
+                                    detailLocationLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_OutputTypeData));
+                                    detailLocationLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BitOutput));
+                                    detailLocationLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BitOutputSpecfiy));
+                                    detailLocationLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BitOutputTypeOn));
                                     var text = string.Format(
                                         format: Resources.ImportText_ImportFailed_DifferLangMessage,
-                                        arg0: this.GetSettingLocationText(
-                                            lines: detailLocationLines
+                                        arg0: GetSettingLocationText(
+                                            detailLocationLines
                                         )
                                     );
                                     // エラーメッセージ表示
                                     var ctrlError = new CtrlError(
-                                        icon: GuiIconIdType.error,
-                                        winApiCode: 0x300,
-                                        gmoCode: 0,
-                                        wContent: text
+                                        GuiIconIdType.Error,
+                                        0x300,
+                                        0,
+                                        text
                                     );
                                     ctrlError.ShowMessageBox(owner: this.owner);
                                     // エラー発行
@@ -388,34 +384,34 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                 if (ret)
                                 {
                                     var checkCodepadeOff = this.CheckStringAndUpdateOfCodepade(
-                                        oldString: deviceData.OutputTypeData.StrOff
+                                        deviceData.OutputTypeData.StrOff
                                     );
                                     if (!checkCodepadeOff)
                                     {
                                         // エラー発行
                                         var useLocationDeviceDataInformation =
                                             this.GetUseLocationOfDeviceData(
-                                                repData: dest,
-                                                indexOfDataArray: i,
-                                                isPresentData: true
+                                                dest,
+                                                i,
+                                                true
                                             );
                                         detailLocationLines.Add(useLocationDeviceDataInformation.StrLocation);
-                                        detailLocationLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_OutputTypeData));
-                                        detailLocationLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_BitOutput));
-                                        detailLocationLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_BitOutputSpecfiy));
-                                        detailLocationLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_BitOutputTypeOn));
+                                        detailLocationLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_OutputTypeData));
+                                        detailLocationLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BitOutput));
+                                        detailLocationLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BitOutputSpecfiy));
+                                        detailLocationLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BitOutputTypeOn));
                                         var text = string.Format(
                                             format: Resources.ImportText_ImportFailed_DifferLangMessage,
-                                            arg0: this.GetSettingLocationText(
-                                                lines: detailLocationLines
+                                            arg0: GetSettingLocationText(
+                                                detailLocationLines
                                             )
                                         );
                                         // エラーメッセージ表示
                                         var ctrlError = new CtrlError(
-                                            icon: GuiIconIdType.error,
-                                            winApiCode: 0x300,
-                                            gmoCode: 0,
-                                            wContent: text
+                                            GuiIconIdType.Error,
+                                            0x300,
+                                            0,
+                                            text
                                         );
                                         ctrlError.ShowMessageBox(owner: this.owner);
                                         // エラー発行
@@ -457,30 +453,30 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                     if (repLayData != null)
                     {
                         var checkCodepade = this.CheckStringAndUpdateOfCodepade(
-                            oldString: repLayData.StrComment
+                            repLayData.StrComment
                         );
                         if (!checkCodepade)
                         {
                             // メッセージの作成
                             var settingLocationMessageLines = new List<string>();
-                            settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
-                            settingLocationMessageLines.Add(this.GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
-                            settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportLayout));
-                            settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportLayoutSetting));
-                            settingLocationMessageLines.Add(this.GetAccessCpuLocText(i, repLayData.StrComment));
-                            settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_StrReportLayoutName));
+                            settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
+                            settingLocationMessageLines.Add(GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
+                            settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportLayout));
+                            settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportLayoutSetting));
+                            settingLocationMessageLines.Add(GetAccessCpuLocText(i, repLayData.StrComment));
+                            settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrReportLayoutName));
                             var text = string.Format(
                                 format: Resources.ImportText_ImportFailed_DifferLangMessage,
-                                arg0: this.GetSettingLocationText(
-                                    lines: settingLocationMessageLines
+                                arg0: GetSettingLocationText(
+                                    settingLocationMessageLines
                                 )
                             );
                             // エラーメッセージ表示
                             var ctrlError = new CtrlError(
-                                icon: GuiIconIdType.error,
-                                winApiCode: 0x300,
-                                gmoCode: 0,
-                                wContent: text
+                                GuiIconIdType.Error,
+                                0x300,
+                                0,
+                                text
                             );
                             ctrlError.ShowMessageBox(owner: this.owner);
                             // エラー発行
@@ -491,30 +487,30 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         if (ret)
                         {
                             var checkCodepadeSheet = this.CheckStringAndUpdateOfCodepade(
-                                oldString: repLayData.StrSheetName
+                                repLayData.StrSheetName
                             );
                             if (!checkCodepadeSheet)
                             {
                                 // メッセージの作成
                                 var settingLocationMessageLines = new List<string>();
-                                settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
-                                settingLocationMessageLines.Add(this.GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
-                                settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportLayout));
-                                settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportLayoutSetting));
-                                settingLocationMessageLines.Add(this.GetAccessCpuLocText(i, repLayData.StrComment));
-                                settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_StrReportIntervalDataSheetName));
+                                settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
+                                settingLocationMessageLines.Add(GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
+                                settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportLayout));
+                                settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportLayoutSetting));
+                                settingLocationMessageLines.Add(GetAccessCpuLocText(i, repLayData.StrComment));
+                                settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrReportIntervalDataSheetName));
                                 var text = string.Format(
                                     format: Resources.ImportText_ImportFailed_DifferLangMessage,
-                                    arg0: this.GetSettingLocationText(
-                                        lines: settingLocationMessageLines
+                                    arg0: GetSettingLocationText(
+                                        settingLocationMessageLines
                                     )
                                 );
                                 // エラーメッセージ表示
                                 var ctrlError = new CtrlError(
-                                    icon: GuiIconIdType.error,
-                                    winApiCode: 0x300,
-                                    gmoCode: 0,
-                                    wContent: text
+                                    GuiIconIdType.Error,
+                                    0x300,
+                                    0,
+                                    text
                                 );
                                 ctrlError.ShowMessageBox(owner: this.owner);
                                 // エラー発行
@@ -526,30 +522,30 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         if (ret)
                         {
                             var checkCodepadeCell = this.CheckStringAndUpdateOfCodepade(
-                                oldString: repLayData.StrCellRange
+                                repLayData.StrCellRange
                             );
                             if (!checkCodepadeCell)
                             {
                                 // メッセージの作成
                                 var settingLocationMessageLines = new List<string>();
-                                settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
-                                settingLocationMessageLines.Add(this.GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
-                                settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportLayout));
-                                settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportLayoutSetting));
-                                settingLocationMessageLines.Add(this.GetAccessCpuLocText(i, repLayData.StrComment));
-                                settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_StrReportIntervalDataCellRange));
+                                settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
+                                settingLocationMessageLines.Add(GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
+                                settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportLayout));
+                                settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportLayoutSetting));
+                                settingLocationMessageLines.Add(GetAccessCpuLocText(i, repLayData.StrComment));
+                                settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_StrReportIntervalDataCellRange));
                                 var text = string.Format(
                                     format: Resources.ImportText_ImportFailed_DifferLangMessage,
-                                    arg0: this.GetSettingLocationText(
-                                        lines: settingLocationMessageLines
+                                    arg0: GetSettingLocationText(
+                                        settingLocationMessageLines
                                     )
                                 );
                                 // エラーメッセージ表示
                                 var ctrlError = new CtrlError(
-                                    icon: GuiIconIdType.error,
-                                    winApiCode: 0x300,
-                                    gmoCode: 0,
-                                    wContent: text
+                                    GuiIconIdType.Error,
+                                    0x300,
+                                    0,
+                                    text
                                 );
                                 ctrlError.ShowMessageBox(owner: this.owner);
                                 // エラー発行
@@ -570,34 +566,34 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             )
             {
                 var checkCodepade = this.CheckStringAndUpdateOfCodepade(
-                    oldString: dest.ReportTransferData.MailContentData.StrTitle
+                    dest.ReportTransferData.MailContentData.StrTitle
                 );
                 if (!checkCodepade)
                 {
                     // メッセージの作成
                     var settingLocationMessageLines = new List<string>();
-                    settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
-                    settingLocationMessageLines.Add(this.GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
-                    settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportSaveData));
-                    settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportSaveFile));
-                    settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportTransferData));
-                    settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_MailSend));
-                    settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_BReportMailSend));
-                    settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_EmailContentSetting));
-                    settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_Detailed));
-                    settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_Subject));
+                    settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
+                    settingLocationMessageLines.Add(GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
+                    settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportSaveData));
+                    settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportSaveFile));
+                    settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportTransferData));
+                    settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_MailSend));
+                    settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BReportMailSend));
+                    settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_EmailContentSetting));
+                    settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_Detailed));
+                    settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_Subject));
                     var text = string.Format(
                         format: Resources.ImportText_ImportFailed_DifferLangMessage,
-                        arg0: this.GetSettingLocationText(
-                            lines: settingLocationMessageLines
+                        arg0: GetSettingLocationText(
+                            settingLocationMessageLines
                         )
                     );
                     // エラーメッセージ表示
                     var ctrlError = new CtrlError(
-                        icon: GuiIconIdType.error,
-                        winApiCode: 0x300,
-                        gmoCode: 0,
-                        wContent: text
+                        GuiIconIdType.Error,
+                        0x300,
+                        0,
+                        text
                     );
                     ctrlError.ShowMessageBox(owner: this.owner);
                     // エラー発行
@@ -607,34 +603,34 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                 if (ret)
                 {
                     var checkCodepadeBody = this.CheckStringAndUpdateOfCodepade(
-                        oldString: dest.ReportTransferData.MailContentData.StrBody
+                        dest.ReportTransferData.MailContentData.StrBody
                     );
                     if (!checkCodepadeBody)
                     {
                         // メッセージの作成
                         var settingLocationMessageLines = new List<string>();
-                        settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
-                        settingLocationMessageLines.Add(this.GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
-                        settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportSaveData));
-                        settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportSaveFile));
-                        settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_ReportTransferData));
-                        settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_MailSend));
-                        settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_BReportMailSend));
-                        settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_EmailContentSetting));
-                        settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_Detailed));
-                        settingLocationMessageLines.Add(this.GetAddQuoteStringOfSetting(Resources.CompareText_Text));
+                        settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportSettingData));
+                        settingLocationMessageLines.Add(GetAccessCpuLocText(indexOfDestination, dest.StrReportName));
+                        settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportSaveData));
+                        settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportSaveFile));
+                        settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_ReportTransferData));
+                        settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_MailSend));
+                        settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_BReportMailSend));
+                        settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_EmailContentSetting));
+                        settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_Detailed));
+                        settingLocationMessageLines.Add(GetAddQuoteStringOfSetting(Resources.CompareText_Text));
                         var text = string.Format(
                             format: Resources.ImportText_ImportFailed_DifferLangMessage,
-                            arg0: this.GetSettingLocationText(
-                                lines: settingLocationMessageLines
+                            arg0: GetSettingLocationText(
+                                settingLocationMessageLines
                             )
                         );
                         // エラーメッセージ表示
                         var ctrlError = new CtrlError(
-                            icon: GuiIconIdType.error,
-                            winApiCode: 0x300,
-                            gmoCode: 0,
-                            wContent: text
+                            GuiIconIdType.Error,
+                            0x300,
+                            0,
+                            text
                         );
                         ctrlError.ShowMessageBox(owner: this.owner);
                         // エラー発行
@@ -668,10 +664,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                 // エラーメッセージ表示
                 var text = Resources.ImportText_ImportFailed_TriggerBufferOverMessage;
                 var ctrlError = new CtrlError(
-                    icon: GuiIconIdType.error,
-                    winApiCode: 0x300,
-                    gmoCode: 0,
-                    wContent: text
+                    GuiIconIdType.Error,
+                    0x300,
+                    0,
+                    text
                 );
                 ctrlError.ShowMessageBox(owner: this.owner);
                 // エラー発行
@@ -764,10 +760,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                     else
                                     {
                                         AssertInfo assertInfo = new AssertInfo(
-                                            SourceID: ToString(),
-                                            sourceMethodName: "CheckLoggingSettingForAll",
-                                            preConditions: "Saved file name overlap",
-                                            assertMessage: "The saved file name overlaps though both of the target imports are done. ");
+                                            ToString(),
+                                            "CheckLoggingSettingForAll",
+                                            "Saved file name overlap",
+                                            "The saved file name overlaps though both of the target imports are done. ");
                                         HSDLUtil.Data.Common.DataManager.GetInstance().AddAssertInfo(assertInfo);
                                     }
                                     // エラーメッセージ表示
@@ -777,10 +773,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                         arg1: logLoc2
                                     );
                                     var ctrlError = new CtrlError(
-                                        icon: GuiIconIdType.error,
-                                        winApiCode: 0x300,
-                                        gmoCode: 0,
-                                        wContent: text
+                                        GuiIconIdType.Error,
+                                        0x300,
+                                        0,
+                                        text
                                     );
                                     ctrlError.ShowMessageBox(owner: this.owner);
                                     // エラー発行
@@ -824,10 +820,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                     arg0: point
                                 );
                                 var ctrlError = new CtrlError(
-                                    icon: GuiIconIdType.error,
-                                    winApiCode: 0x300,
-                                    gmoCode: 0,
-                                    wContent: text
+                                    GuiIconIdType.Error,
+                                    0x300,
+                                    0,
+                                    text
                                 );
                                 ctrlError.ShowMessageBox(owner: this.owner);
                                 // エラー発行

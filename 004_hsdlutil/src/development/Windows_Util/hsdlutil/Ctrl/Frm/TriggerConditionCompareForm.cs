@@ -135,26 +135,26 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 
 			// 月指定
 			SortedList<sbyte, string> monthSpecifyMap = new SortedList<sbyte, string>();
-			monthSpecifyMap.Add((sbyte)MonthType.MonthNone, Resources.MonthTypeNoneText);
-			monthSpecifyMap.Add((sbyte)MonthType.MonthJanuary, Resources.MonthTypeJanuaryText);
-			monthSpecifyMap.Add((sbyte)MonthType.MonthFebruary, Resources.MonthTypeFebruaryText);
-			monthSpecifyMap.Add((sbyte)MonthType.MonthMarch, Resources.MonthTypeMarchText);
-			monthSpecifyMap.Add((sbyte)MonthType.MonthApril, Resources.MonthTypeAprilText);
-			monthSpecifyMap.Add((sbyte)MonthType.MonthMay, Resources.MonthTypeMayText);
-			monthSpecifyMap.Add((sbyte)MonthType.MonthJune, Resources.MonthTypeJuneText);
-			monthSpecifyMap.Add((sbyte)MonthType.MonthJuly, Resources.MonthTypeJulyText);
-			monthSpecifyMap.Add((sbyte)MonthType.MonthAugust, Resources.MonthTypeAugustText);
-			monthSpecifyMap.Add((sbyte)MonthType.MonthSeptember, Resources.MonthTypeSeptemberText);
-			monthSpecifyMap.Add((sbyte)MonthType.MonthOctober, Resources.MonthTypeOctoberText);
-			monthSpecifyMap.Add((sbyte)MonthType.MonthNovember, Resources.MonthTypeNovemberText);
-			monthSpecifyMap.Add((sbyte)MonthType.MonthDecember, Resources.MonthTypeDecemberText);
-			monthSpecifyMap.Add((sbyte)MonthType.MonthAny, Resources.MonthTypeAnyText);
+			monthSpecifyMap.Add((sbyte)MonthType.None, Resources.MonthTypeNoneText);
+			monthSpecifyMap.Add((sbyte)MonthType.January, Resources.MonthTypeJanuaryText);
+			monthSpecifyMap.Add((sbyte)MonthType.February, Resources.MonthTypeFebruaryText);
+			monthSpecifyMap.Add((sbyte)MonthType.March, Resources.MonthTypeMarchText);
+			monthSpecifyMap.Add((sbyte)MonthType.April, Resources.MonthTypeAprilText);
+			monthSpecifyMap.Add((sbyte)MonthType.May, Resources.MonthTypeMayText);
+			monthSpecifyMap.Add((sbyte)MonthType.June, Resources.MonthTypeJuneText);
+			monthSpecifyMap.Add((sbyte)MonthType.July, Resources.MonthTypeJulyText);
+			monthSpecifyMap.Add((sbyte)MonthType.August, Resources.MonthTypeAugustText);
+			monthSpecifyMap.Add((sbyte)MonthType.September, Resources.MonthTypeSeptemberText);
+			monthSpecifyMap.Add((sbyte)MonthType.October, Resources.MonthTypeOctoberText);
+			monthSpecifyMap.Add((sbyte)MonthType.November, Resources.MonthTypeNovemberText);
+			monthSpecifyMap.Add((sbyte)MonthType.December, Resources.MonthTypeDecemberText);
+			monthSpecifyMap.Add((sbyte)MonthType.Any, Resources.MonthTypeAnyText);
 			grdTimeSpecify.Cols[0].DataType = typeof(SByte);
 			grdTimeSpecify.Cols[0].DataMap = monthSpecifyMap;
 
 			// 日指定
 			SortedList<sbyte, string> daySpecifyMap = new SortedList<sbyte, string>();
-			daySpecifyMap.Add((sbyte)DayType.DayNone, Resources.DayTypeNoneText);
+			daySpecifyMap.Add((sbyte)DayType.None, Resources.DayTypeNoneText);
 			daySpecifyMap.Add((sbyte)DayType.Day01, Resources.DayTypeDay01Text);
 			daySpecifyMap.Add((sbyte)DayType.Day02, Resources.DayTypeDay02Text);
 			daySpecifyMap.Add((sbyte)DayType.Day03, Resources.DayTypeDay03Text);
@@ -193,7 +193,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 
 			// 時指定
 			SortedList<sbyte, string> hourSpecifyMap = new SortedList<sbyte, string>();
-			hourSpecifyMap.Add((sbyte)HourType.HourNone, Resources.HourTypeNoneText);
+			hourSpecifyMap.Add((sbyte)HourType.None, Resources.HourTypeNoneText);
 			hourSpecifyMap.Add((sbyte)HourType.Hour00, Resources.HourTypeHour00Text);
 			hourSpecifyMap.Add((sbyte)HourType.Hour01, Resources.HourTypeHour01Text);
 			hourSpecifyMap.Add((sbyte)HourType.Hour02, Resources.HourTypeHour02Text);
@@ -224,7 +224,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 
 			// 分指定
 			SortedList<sbyte, string> minuteSpecifyMap = new SortedList<sbyte, string>();
-			minuteSpecifyMap.Add((sbyte)MinuteType.MinuteNone, Resources.MinuteTypeNoneText);
+			minuteSpecifyMap.Add((sbyte)MinuteType.None, Resources.MinuteTypeNoneText);
 			minuteSpecifyMap.Add((sbyte)MinuteType.Minute00, Resources.MinuteTypeMinute00Text);
 			minuteSpecifyMap.Add((sbyte)MinuteType.Minute01, Resources.MinuteTypeMinute01Text);
 			minuteSpecifyMap.Add((sbyte)MinuteType.Minute02, Resources.MinuteTypeMinute02Text);
@@ -291,7 +291,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 
 			// 秒指定
 			SortedList<sbyte, string> secondSpecifyMap = new SortedList<sbyte, string>();
-			secondSpecifyMap.Add((sbyte)SecondType.SecondNone, Resources.SecondTypeNoneText);
+			secondSpecifyMap.Add((sbyte)SecondType.None, Resources.SecondTypeNoneText);
 			secondSpecifyMap.Add((sbyte)SecondType.Second00, Resources.SecondTypeSecond00Text);
 			secondSpecifyMap.Add((sbyte)SecondType.Second01, Resources.SecondTypeSecond01Text);
 			secondSpecifyMap.Add((sbyte)SecondType.Second02, Resources.SecondTypeSecond02Text);
@@ -404,9 +404,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 
 			// 比較方式
 			this.rdoCompareTypeCompare.BoolValue = (triggerConditionCompareData.ConditionData.CompareType
-					== CompareType.Cmp ? true : false);
+					== CompareType.Compare ? true : false);
 			this.rdoCompareTypeValueChanged.BoolValue = (triggerConditionCompareData.ConditionData.CompareType
-					== CompareType.Valchg ? true : false);
+					== CompareType.ValueChanged ? true : false);
 
 			// デバイスデータタブ
 			this.grdDeviceData.SetValue(DEVICE_GRID_ROW, 0, triggerConditionCompareData.ConditionData.IDeviceDataIndex);
@@ -490,10 +490,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 
 				// 比較方式
 				if (rdoCompareTypeCompare.BoolValue) {
-					triggerConditionCompareData.ConditionData.CompareType = CompareType.Cmp;
+					triggerConditionCompareData.ConditionData.CompareType = CompareType.Compare;
 				}
 				if (rdoCompareTypeValueChanged.BoolValue) {
-					triggerConditionCompareData.ConditionData.CompareType = CompareType.Valchg;
+					triggerConditionCompareData.ConditionData.CompareType = CompareType.ValueChanged;
 				}
 
 				// デバイスデータタブ
@@ -660,35 +660,35 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 			if (grdTimeSpecify.Enabled) {
 				// 時刻指定の月はnoneを許さない
 				if (grdTimeSpecify[TIME_GRID_ROW, 0] == null
-						|| (MonthType)grdTimeSpecify[TIME_GRID_ROW, 0] == MonthType.MonthNone) {
+						|| (MonthType)grdTimeSpecify[TIME_GRID_ROW, 0] == MonthType.None) {
 					string propName = string.Format("{0}[{1}]", grdTimeSpecify.ItemName, Resources.TimeSpecifyGridColMonthTypeText);
 					errorList.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, propName));
 				}
 
 				// 時刻指定の日はnoneを許さない
 				if (grdTimeSpecify[TIME_GRID_ROW, 1] == null
-						|| (DayType)grdTimeSpecify[TIME_GRID_ROW, 1] == DayType.DayNone) {
+						|| (DayType)grdTimeSpecify[TIME_GRID_ROW, 1] == DayType.None) {
 					string propName = string.Format("{0}[{1}]", grdTimeSpecify.ItemName, Resources.TimeSpecifyGridColDayTypeText);
 					errorList.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, propName));
 				}
 
 				// 時刻指定の時はnoneを許さない
 				if (grdTimeSpecify[TIME_GRID_ROW, 2] == null
-						|| (HourType)grdTimeSpecify[TIME_GRID_ROW, 2] == HourType.HourNone) {
+						|| (HourType)grdTimeSpecify[TIME_GRID_ROW, 2] == HourType.None) {
 					string propName = string.Format("{0}[{1}]", grdTimeSpecify.ItemName, Resources.TimeSpecifyGridColHourTypeText);
 					errorList.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, propName));
 				}
 
 				// 時刻指定の分はnoneを許さない
 				if (grdTimeSpecify[TIME_GRID_ROW, 3] == null
-						|| (MinuteType)grdTimeSpecify[TIME_GRID_ROW, 3] == MinuteType.MinuteNone) {
+						|| (MinuteType)grdTimeSpecify[TIME_GRID_ROW, 3] == MinuteType.None) {
 					string propName = string.Format("{0}[{1}]", grdTimeSpecify.ItemName, Resources.TimeSpecifyGridColMinuteTypeText);
 					errorList.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, propName));
 				}
 
 				// 時刻指定の秒はnoneを許さない
 				if (grdTimeSpecify[TIME_GRID_ROW, 4] == null
-						|| (SecondType)grdTimeSpecify[TIME_GRID_ROW, 4] == SecondType.SecondNone) {
+						|| (SecondType)grdTimeSpecify[TIME_GRID_ROW, 4] == SecondType.None) {
 					string propName = string.Format("{0}[{1}]", grdTimeSpecify.ItemName, Resources.TimeSpecifyGridColSecondTypeText);
 					errorList.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, propName));
 				}
@@ -697,7 +697,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 			// データ収集の場合
 			if (cmbLogging.Enabled) {
 				if (cmbLogging.IntValue == -1) {
-					errorList.Add(new CtrlError(GuiIconIdType.Alert, CLASS_CODE, 0, Resources.DataLoggingNameDataRequiredErrorMessage));
+					errorList.Add(new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Resources.DataLoggingNameDataRequiredErrorMessage));
 				}
 			}
 
@@ -748,7 +748,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					}
 
 					CtrlError error = new CtrlError(
-						GuiIconIdType.Alert,
+						GuiIconIdType.Warning,
 						CLASS_CODE,
 						0,
 						dataName);
@@ -835,7 +835,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 				}
 
 				// 報告設定でデバイスデータが連続の場合、比較対象の「デバイスデータ」は無効とする。
-				if (_settingType == SettingType.ReportSetting
+				if (_settingType == SettingType.Report
 						&& DataManager.GetDeviceDataContinuous(_settingType, _settingIndex) == true) {
 					SortedList<sbyte, string> dataMap = (SortedList<sbyte, string>)grdDeviceData.Cols[3].DataMap;
 					dataMap.Remove((sbyte)(CompareTargetType.DeviceData));
@@ -843,7 +843,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 				}
 
 				// 報告設定以外または条件保存時はデータ収集コントロールを非表示にする
-				if (_settingType != SettingType.ReportSetting || _isSaveCondition == true) {
+				if (_settingType != SettingType.Report || _isSaveCondition == true) {
 					this.Size = new Size(this.Size.Width, this.Size.Height + -85);
 					rdoTriggerConditionTypeLogging.Visible = false;
 					lblTriggerConditionTypeLogging.Visible = false;
@@ -957,7 +957,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					if (cntData == 0) {
 						// データ収集設定情報がない場合はエラー
 						CtrlError error = new CtrlError(
-							GuiIconIdType.Alert,
+							GuiIconIdType.Warning,
 							CLASS_CODE,
 							0,
 							Resources.TriggerConditionTypeLoggingNoSettingMessage);
@@ -1036,7 +1036,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					continue;
 				}
 
-				loggingList.Add(index, DataManager.GetSettingDataTitle(SettingType.LoggingSetting, index));
+				loggingList.Add(index, DataManager.GetSettingDataTitle(SettingType.Logging, index));
 			}
 
 			cmbLogging.DataMap = loggingList;
@@ -1116,7 +1116,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					// 「＋新規デバイスデータを追加」
 					if ((int)grdDeviceData[DEVICE_GRID_ROW, 0] == int.MaxValue) {
 						// この機能が無効の場合はエラー
-						if (_settingType != SettingType.ReportSetting
+						if (_settingType != SettingType.Report
 								&& DataManager.GetDeviceDataContinuous(_settingType, _settingIndex) == true) {
 							CtrlError error = new ConditionDeviceError(CLASS_CODE, 0, _settingType);
 							error.ShowMessageBox();
@@ -1137,7 +1137,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					DeviceConditionInfo deviceConditionInfo = new DeviceConditionInfo();
 					if (_isSaveCondition) {
 						deviceConditionInfo.DeviceConditionType = DeviceConditionType.Save;
-						deviceConditionInfo.ComplexType = ComplexType.CmpPc;
+						deviceConditionInfo.ComplexType = ComplexType.Compare;
 
 						deviceConditionInfo.IEventConditionIndex = -1;
 						deviceConditionInfo.IConditionIndex = this._conditionIndex;
@@ -1151,7 +1151,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 						} else {
 							// デバイストリガの複合条件
 							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Device;
-							deviceConditionInfo.ComplexType = ComplexType.CmpPc;
+							deviceConditionInfo.ComplexType = ComplexType.Compare;
 
 						}
 
@@ -1185,7 +1185,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					// 「＋新規デバイスデータを追加」
 					if ((int)grdDeviceData[DEVICE_GRID_ROW, 4] == int.MaxValue) {
 						// この機能が無効の場合はエラー
-						if (_settingType != SettingType.ReportSetting
+						if (_settingType != SettingType.Report
 								&& DataManager.GetDeviceDataContinuous(_settingType, _settingIndex) == true) {
 							CtrlError error = new ConditionDeviceError(CLASS_CODE, 0, _settingType);
 							error.ShowMessageBox();
@@ -1206,7 +1206,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					DeviceConditionInfo deviceConditionInfo = new DeviceConditionInfo();
 					if (_isSaveCondition) {
 						deviceConditionInfo.DeviceConditionType = DeviceConditionType.Save;
-						deviceConditionInfo.ComplexType = ComplexType.CmpPc;
+						deviceConditionInfo.ComplexType = ComplexType.Compare;
 
 						deviceConditionInfo.IEventConditionIndex = -1;
 						deviceConditionInfo.IConditionIndex = this._conditionIndex;
@@ -1220,7 +1220,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 						} else {
 							// デバイストリガの複合条件
 							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Device;
-							deviceConditionInfo.ComplexType = ComplexType.CmpPc;
+							deviceConditionInfo.ComplexType = ComplexType.Compare;
 
 						}
 
@@ -1254,7 +1254,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					// 「＋新規デバイスデータを追加」
 					if ((int)grdValueChanged[VALUECHANGED_GRID_ROW, 0] == int.MaxValue) {
 						// この機能が無効の場合はエラー
-						if (_settingType != SettingType.ReportSetting
+						if (_settingType != SettingType.Report
 								&& DataManager.GetDeviceDataContinuous(_settingType, _settingIndex) == true) {
 							CtrlError error = new ConditionDeviceError(CLASS_CODE, 0, _settingType);
 							error.ShowMessageBox();
@@ -1276,7 +1276,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 
 					if (_isSaveCondition) {
 						deviceConditionInfo.DeviceConditionType = DeviceConditionType.Save;
-						deviceConditionInfo.ComplexType = ComplexType.CmpPc;
+						deviceConditionInfo.ComplexType = ComplexType.Compare;
 
 						deviceConditionInfo.IEventConditionIndex = -1;
 						deviceConditionInfo.IConditionIndex = this._conditionIndex;
@@ -1290,7 +1290,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 						} else {
 							// デバイストリガの複合条件
 							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Device;
-							deviceConditionInfo.ComplexType = ComplexType.CmpPc;
+							deviceConditionInfo.ComplexType = ComplexType.Compare;
 
 						}
 
@@ -1320,18 +1320,18 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 			if (!_isSaveCondition) {
 				switch (_settingType) {
 				// 記録設定データ
-				case SettingType.LoggingSetting:
+				case SettingType.Logging:
 					LoggingTriggerData loggingTriggerData = dataManager.SettingData.LoggingSettingDataArray[_settingIndex].LoggingTriggerData;
-					if (_conditionIndex != -1 && loggingTriggerData.ComplexType == ComplexType.CmpPc) {
+					if (_conditionIndex != -1 && loggingTriggerData.ComplexType == ComplexType.Compare) {
 						return loggingTriggerData.CombinationType;
 					}
 
 					break;
 
 				// 報告設定データ
-				case SettingType.ReportSetting:
+				case SettingType.Report:
 					ReportTriggerData reportTriggerData = dataManager.SettingData.ReportSettingDataArray[_settingIndex].ReportTriggerData;
-					if (_conditionIndex != -1 && reportTriggerData.ComplexType == ComplexType.CmpPc) {
+					if (_conditionIndex != -1 && reportTriggerData.ComplexType == ComplexType.Compare) {
 						return reportTriggerData.CombinationType;
 					}
 
@@ -1341,13 +1341,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 			} else {
 				switch (_settingType) {
 				// 記録設定データ
-				case SettingType.LoggingSetting:
+				case SettingType.Logging:
 					LoggingSaveData loggingSaveData = dataManager.SettingData.LoggingSettingDataArray[_settingIndex].LoggingSaveData;
 					// 条件未保存、単一条件保存を除く
 					return loggingSaveData.CombinationType;
 
 				// 保存条件設定データ
-				case SettingType.EventSetting:
+				case SettingType.Event:
 					EventSaveData eventSaveData = dataManager.SettingData.EventSettingDataArray[_settingIndex].EventSaveData;
 					// 条件未保存、単一条件保存を除く
 					return eventSaveData.CombinationType;
@@ -1360,7 +1360,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 				}
 			}
 
-			return CombinationType.Single;
+			return CombinationType.None;
 		}
 
 		/// <summary>
@@ -1376,22 +1376,22 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 			if (!this._isSaveCondition) {
 				switch (_settingType) {
 				// 記録設定データ
-				case SettingType.LoggingSetting:
+				case SettingType.Logging:
 					LoggingTriggerData loggingTriggerData = dataManager.SettingData.LoggingSettingDataArray[_settingIndex].LoggingTriggerData;
 					if (_conditionIndex == -1) {
 						triggerConditionCompareData = loggingTriggerData.SimpleConditionData;
-					} else if (loggingTriggerData.ComplexType == ComplexType.CmpPc) {
+					} else if (loggingTriggerData.ComplexType == ComplexType.Compare) {
 						triggerConditionCompareData = loggingTriggerData.ConditionCompareDataArray[_conditionIndex];
 					}
 
 					break;
 
 				// 報告設定データ
-				case SettingType.ReportSetting:
+				case SettingType.Report:
 					ReportTriggerData reportTriggerData = dataManager.SettingData.ReportSettingDataArray[_settingIndex].ReportTriggerData;
 					if (_conditionIndex == -1) {
 						triggerConditionCompareData = reportTriggerData.SimpleConditionData;
-					} else if (reportTriggerData.ComplexType == ComplexType.CmpPc) {
+					} else if (reportTriggerData.ComplexType == ComplexType.Compare) {
 						triggerConditionCompareData = reportTriggerData.ConditionCompareDataArray[_conditionIndex];
 					}
 
@@ -1403,14 +1403,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 				// 条件保存の場合
 				switch (_settingType) {
 				// 記録設定データ
-				case SettingType.LoggingSetting:
+				case SettingType.Logging:
 					LoggingSaveData loggingSaveData = dataManager.SettingData.LoggingSettingDataArray[_settingIndex].LoggingSaveData;
 					triggerConditionCompareData = loggingSaveData.ConditionCompareDataArray[_conditionIndex];
 
 					break;
 
 				// 保存条件設定データ
-				case SettingType.EventSetting:
+				case SettingType.Event:
 					EventSaveData eventSaveData = dataManager.SettingData.EventSettingDataArray[_settingIndex].EventSaveData;
 					triggerConditionCompareData = eventSaveData.ConditionCompareDataArray[_conditionIndex];
 
@@ -1460,11 +1460,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 				switch (settingType) {
 
 				// 記録設定データ
-				case SettingType.LoggingSetting:
+				case SettingType.Logging:
 					LoggingTriggerData loggingTriggerData = dataManager.SettingData.LoggingSettingDataArray[_settingIndex].LoggingTriggerData;
 					if (_conditionIndex == -1) {
 						loggingTriggerData.SimpleConditionData = triggerConditionCompareData;
-					} else if (loggingTriggerData.ComplexType == ComplexType.CmpPc) {
+					} else if (loggingTriggerData.ComplexType == ComplexType.Compare) {
 						loggingTriggerData.ConditionCompareDataArray[conditionIndex] = triggerConditionCompareData;
 					} else {
 						return;
@@ -1475,11 +1475,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					break;
 
 				// 報告設定データ
-				case SettingType.ReportSetting:
+				case SettingType.Report:
 					ReportTriggerData reportTriggerData = dataManager.SettingData.ReportSettingDataArray[settingIndex].ReportTriggerData;
 					if (_conditionIndex == -1) {
 						reportTriggerData.SimpleConditionData = triggerConditionCompareData;
-					} else if (reportTriggerData.ComplexType == ComplexType.CmpPc) {
+					} else if (reportTriggerData.ComplexType == ComplexType.Compare) {
 						reportTriggerData.ConditionCompareDataArray[conditionIndex] = triggerConditionCompareData;
 					} else {
 						return;
@@ -1490,7 +1490,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					break;
 
 				// 保存条件設定データ
-				case SettingType.EventSetting:
+				case SettingType.Event:
 
 					break;
 
@@ -1504,14 +1504,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 				// 条件保存の場合
 				switch (_settingType) {
 				// 記録設定データ
-				case SettingType.LoggingSetting:
+				case SettingType.Logging:
 					LoggingSaveData loggingSaveData = dataManager.SettingData.LoggingSettingDataArray[_settingIndex].LoggingSaveData;
 					loggingSaveData.ConditionCompareDataArray[_conditionIndex] = triggerConditionCompareData;
 
 					break;
 
 				// 保存条件設定データ
-				case SettingType.EventSetting:
+				case SettingType.Event:
 					EventSaveData eventSaveData = dataManager.SettingData.EventSettingDataArray[_settingIndex].EventSaveData;
 					eventSaveData.ConditionCompareDataArray[_conditionIndex] = triggerConditionCompareData;
 

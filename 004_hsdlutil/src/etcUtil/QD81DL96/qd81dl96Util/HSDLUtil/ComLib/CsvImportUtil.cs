@@ -4,12 +4,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
-using GalleRex.QD81DL96.HSDLProtocol;
 
-using GalleRex.QD81DL96.HSDLUtil.ComLib.Error;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Validator;
 using GalleRex.QD81DL96.HSDLUtil.Data;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;

@@ -146,14 +146,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             // 接続種別でクラス分け
             switch (data.UnitConnectType)
             {
-                case UnitConnectType.TCPIP:
+                case UnitConnectType.IP_ADDRESS:
                     {
                         // ユニットマネージャクライアント
                         this.unitManageClient = new UnitManageClient(data.UnitConnectType, data.IpAddress);
                         break;
                     }
 
-                case UnitConnectType.Serial:
+                case UnitConnectType.ETHER_DIRECT:
                     {
                         // ユニットマネージャクライアント
                         this.unitManageClient = new UnitManageClient(data.UnitConnectType);
@@ -386,7 +386,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if (appCheckResult.IsError)
                 {
                     CtrlError ctrlError = new CtrlError(
-                        GuiIconIdType.Warn,
+                        GuiIconIdType.Warning,
                         CLASS_CODE,
                         0,
                         Properties.Resources.OnlineSupportModelErrorMessage);
@@ -402,7 +402,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if (unitVersion < PING_VERSION)
                 {
                     CtrlError ctrlError = new CtrlError(
-                        GuiIconIdType.Info,
+                        GuiIconIdType.Information,
                         CLASS_CODE,
                         0,
                         Properties.Resources.OnlineDiagnosisPingTestExeUnSupportMessage);
@@ -427,7 +427,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             catch (UnitManageClientException ume)
             {
                 CtrlError ctrlError = new CtrlError(
-                    GuiIconIdType.Warn,
+                    GuiIconIdType.Warning,
                     CLASS_CODE,
                     0,
                     string.Format(
@@ -524,123 +524,123 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             switch (unitManageClientError)
             {
-                case UnitManageClientError.GeneralError:
+                case UnitManageClientError.GENERAL_ERROR:
                     txt = Properties.Resources.UmceGeneralErrorMessage;
                     break;
 
-                case UnitManageClientError.Timeout:
+                case UnitManageClientError.TIMEOUT:
                     txt = Properties.Resources.UmceTimeoutMessage;
                     break;
 
-                case UnitManageClientError.IoError:
+                case UnitManageClientError.IO_ERROR:
                     txt = Properties.Resources.UmceIoErrorMessage;
                     break;
 
-                case UnitManageClientError.InvalidUser:
+                case UnitManageClientError.INVALID_USER:
                     txt = Properties.Resources.UmceInvalidUserMessage;
                     break;
 
-                case UnitManageClientError.InvalidPassword:
+                case UnitManageClientError.INVALID_PASSWORD:
                     txt = Properties.Resources.UmceInvalidPasswordMessage;
                     break;
 
-                case UnitManageClientError.ConnectOver:
+                case UnitManageClientError.CONNECT_OVER:
                     txt = Properties.Resources.UmceConnectOverMessage;
                     break;
 
-                case UnitManageClientError.UnitNotFound:
+                case UnitManageClientError.UNIT_NOT_FOUND:
                     txt = Properties.Resources.UmceUnitNotFoundMessage;
                     break;
 
-                case UnitManageClientError.ManyUnitFound:
+                case UnitManageClientError.MANY_UNIT_FOUND:
                     txt = Properties.Resources.UmceManyUnitFoundMessage;
                     break;
 
-                case UnitManageClientError.ConnectAlready:
+                case UnitManageClientError.CONNECT_ALREADY:
                     txt = Properties.Resources.UmceConnectAlreadyMessage;
                     break;
 
-                case UnitManageClientError.ConnectRefused:
+                case UnitManageClientError.CONNECT_REFUSED:
                     txt = Properties.Resources.UmceConnectRefusedMessage;
                     break;
 
-                case UnitManageClientError.ConnectUnitError:
+                case UnitManageClientError.CONNECT_UNIT_ERROR:
                     txt = Properties.Resources.UmceConnectUnitErrorMessage;
                     break;
 
-                case UnitManageClientError.Disconnected:
+                case UnitManageClientError.DISCONNECTED:
                     txt = Properties.Resources.UmceDisconnectedMessage;
                     break;
 
-                case UnitManageClientError.InvalidRequest:
+                case UnitManageClientError.INVALID_REQUEST:
                     txt = Properties.Resources.UmceInvalidRequestMessage;
                     break;
 
-                case UnitManageClientError.InvalidResponse:
+                case UnitManageClientError.INVALID_RESPONSE:
                     txt = Properties.Resources.UmceInvalidResponseMessage;
                     break;
 
-                case UnitManageClientError.UnitNoMemory:
+                case UnitManageClientError.UNIT_NO_MEMORY:
                     txt = Properties.Resources.UmceUnitNoMemoryMessage;
                     break;
 
-                case UnitManageClientError.UnitFileNotOpened:
+                case UnitManageClientError.UNIT_FILE_NOT_OPENED:
                     txt = Properties.Resources.UmceUnitFileNotOpenedMessage;
                     break;
 
-                case UnitManageClientError.UnitFileAccessDenied:
+                case UnitManageClientError.UNIT_FILE_ACCESS_DENIED:
                     txt = Properties.Resources.UmceUnitFileAcccessDeniedMessage;
                     break;
 
-                case UnitManageClientError.UnitFileIoError:
+                case UnitManageClientError.UNIT_FILE_IO_ERROR:
                     txt = Properties.Resources.UmceUnitFileIoErrorMessage;
                     break;
 
-                case UnitManageClientError.UnitDiskDisabled:
+                case UnitManageClientError.UNIT_DISK_DISABLE:
                     txt = Properties.Resources.UmceUnitDiskDisableMessage;
                     break;
 
-                case UnitManageClientError.AbortedByPeer:
+                case UnitManageClientError.ABORTED_BY_PEER:
                     txt = Properties.Resources.UmceAbortedByPeerMessage;
                     break;
 
-                case UnitManageClientError.HostPathTooLong:
+                case UnitManageClientError.HOST_PATH_TOO_LONG:
                     txt = Properties.Resources.UmceHostPathTooLongMessage;
                     break;
 
-                case UnitManageClientError.HostBadPathname:
+                case UnitManageClientError.HOST_BAD_PATHNAME:
                     txt = Properties.Resources.UmceHostBadPathnameMessage;
                     break;
 
-                case UnitManageClientError.HostFileReadonly:
+                case UnitManageClientError.HOST_READONLY_FILE:
                     txt = Properties.Resources.UmceReadonlyFileMessage;
                     break;
 
-                case UnitManageClientError.HostFileAccessDenied:
+                case UnitManageClientError.HOST_FILE_ACCESS_DENIED:
                     txt = Properties.Resources.UmceHostFileAccessDeniedMessage;
                     break;
 
-                case UnitManageClientError.HostFileIoError:
+                case UnitManageClientError.HOST_FILE_IO_ERROR:
                     txt = Properties.Resources.UmceHostFileIoErrorMessage;
                     break;
 
-                case UnitManageClientError.HostDiskFull:
+                case UnitManageClientError.HOST_DISK_FULL:
                     txt = Properties.Resources.UmceHostDiskFullMessage;
                     break;
 
-                case UnitManageClientError.UnitIsNotFile:
+                case UnitManageClientError.UNIT_IS_NOT_FILE:
                     txt = Properties.Resources.UmceUnitIsNotFileMessage;
                     break;
 
-                case UnitManageClientError.UnitFileNotFound:
+                case UnitManageClientError.UNIT_FILE_NOT_FOUND:
                     txt = Properties.Resources.UmceUnitFileNotFoundMessage;
                     break;
 
-                case UnitManageClientError.UnitPathTooLong:
+                case UnitManageClientError.UNIT_PATH_TOO_LONG:
                     txt = Properties.Resources.UmceUnitPathTooLongMessage;
                     break;
 
-                case UnitManageClientError.UnitBadPathname:
+                case UnitManageClientError.UNIT_BAD_PATHNAME:
                     txt = Properties.Resources.UmceUnitBadPathnameMessage;
                     break;
 

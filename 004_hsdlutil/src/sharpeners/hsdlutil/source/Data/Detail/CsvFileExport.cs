@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using GalleRex.QD81DL96.HSDLUtil.Data.Detail.ExSetting;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
@@ -92,19 +91,19 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     {
                         switch (accessCpuDataArray[i].OwnUnitType)
                         {
-                            case OwnUnitType.CCIEC:
+                            case OwnUnitType.CclinkIe:
                                 data.Add("CCIEC");
                                 break;
 
-                            case OwnUnitType.CCIEF:
+                            case OwnUnitType.CclinkField:
                                 data.Add("CCIEF");
                                 break;
 
-                            case OwnUnitType.NETH:
+                            case OwnUnitType.Melsecnet:
                                 data.Add("NETH");
                                 break;
 
-                            case OwnUnitType.CCLink:
+                            case OwnUnitType.Cclink:
                                 data.Add("CCLINK");
                                 break;
 
@@ -137,7 +136,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     // 選択するCPUの搭載ユニットの入出力番号（16進数表記）
                     if (accessCpuDataArray[i].AccessCpuType == AccessCpuType.Other &&
-                        (accessCpuDataArray[i].OwnUnitType == OwnUnitType.CCLink || accessCpuDataArray[i].OwnUnitType == OwnUnitType.Serial))
+                        (accessCpuDataArray[i].OwnUnitType == OwnUnitType.Cclink || accessCpuDataArray[i].OwnUnitType == OwnUnitType.Serial))
                     {
                         data.Add(accessCpuDataArray[i].UiOwnUnitIo.ToString("X"));
                     }
@@ -200,9 +199,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     // 選択するCPUのネットワーク番号
                     if (accessCpuDataArray[i].AccessCpuType == AccessCpuType.Other &&
-                        (accessCpuDataArray[i].OwnUnitType == OwnUnitType.CCIEC ||
-                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.CCIEF ||
-                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.NETH ||
+                        (accessCpuDataArray[i].OwnUnitType == OwnUnitType.CclinkIe ||
+                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.CclinkField ||
+                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.Melsecnet ||
                         accessCpuDataArray[i].OwnUnitType == OwnUnitType.Ethernet))
                     {
                         data.Add(accessCpuDataArray[i].IOtherUnitNetworkNo.ToString());
@@ -220,9 +219,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     // 選択するCPUのステーション番号
                     if (accessCpuDataArray[i].AccessCpuType == AccessCpuType.Other &&
-                        (accessCpuDataArray[i].OwnUnitType == OwnUnitType.CCIEC ||
-                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.CCIEF ||
-                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.NETH ||
+                        (accessCpuDataArray[i].OwnUnitType == OwnUnitType.CclinkIe ||
+                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.CclinkField ||
+                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.Melsecnet ||
                         accessCpuDataArray[i].OwnUnitType == OwnUnitType.Ethernet))
                     {
                         int ivalue = 0;
@@ -260,7 +259,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                         }
                     }
                     else if (accessCpuDataArray[i].AccessCpuType == AccessCpuType.Other &&
-                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.CCLink)
+                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.Cclink)
                     {
                         int ivalue = 0;
 
@@ -322,19 +321,19 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     {
                         switch (accessCpuDataArray[i].DifferentNetworkUnitType)
                         {
-                            case DifferentNetworkUnitType.CCIEC:
+                            case DifferentNetworkUnitType.CclinkIe:
                                 data.Add("CCIEC");
                                 break;
 
-                            case DifferentNetworkUnitType.CCIEF:
+                            case DifferentNetworkUnitType.CclinkField:
                                 data.Add("CCIEF");
                                 break;
 
-                            case DifferentNetworkUnitType.NETH:
+                            case DifferentNetworkUnitType.Melsecnet:
                                 data.Add("NETH");
                                 break;
 
-                            case DifferentNetworkUnitType.CCLink:
+                            case DifferentNetworkUnitType.Cclink:
                                 data.Add("CCLINK");
                                 break;
 
@@ -363,7 +362,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     // ネットワーク（異なるユニット/間接アクセス先）の搭載ユニットの入出力番号（16進数表記）
                     if (accessCpuDataArray[i].AccessCpuType == AccessCpuType.Other && accessCpuDataArray[i].BRelay == true &&
-                        (accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.CCLink ||
+                        (accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.Cclink ||
                         accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.Serial))
                     {
                         data.Add(accessCpuDataArray[i].UiDifferentNetworkUnitIo.ToString("X"));
@@ -375,9 +374,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     // ネットワーク（異なるユニット/間接アクセス先）の搭載ユニットのネットワーク番号
                     if (accessCpuDataArray[i].AccessCpuType == AccessCpuType.Other && accessCpuDataArray[i].BRelay == true &&
-                        (accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.CCIEC ||
-                        accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.CCIEF ||
-                        accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.NETH ||
+                        (accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.CclinkIe ||
+                        accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.CclinkField ||
+                        accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.Melsecnet ||
                         accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.Ethernet))
                     {
                         data.Add(accessCpuDataArray[i].IDifferentNetworkUnitNetworkNo.ToString());
@@ -389,9 +388,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     // ネットワーク（異なるユニット/間接アクセス先）の搭載ユニットのステーション番号
                     if (accessCpuDataArray[i].AccessCpuType == AccessCpuType.Other && accessCpuDataArray[i].BRelay == true &&
-                        (accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.CCIEC ||
-                        accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.CCIEF ||
-                        accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.NETH ||
+                        (accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.CclinkIe ||
+                        accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.CclinkField ||
+                        accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.Melsecnet ||
                         accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.Ethernet))
                     {
                         int ivalue = 0;
@@ -410,7 +409,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                         }
                     }
                     else if (accessCpuDataArray[i].AccessCpuType == AccessCpuType.Other && accessCpuDataArray[i].BRelay == true &&
-                        accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.CCLink)
+                        accessCpuDataArray[i].DifferentNetworkUnitType == DifferentNetworkUnitType.Cclink)
                     {
                         int ivalue = 0;
 
@@ -453,7 +452,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     // 対象CPU番号
                     switch (accessCpuDataArray[i].MultiCpuType)
                     {
-                        case MultiCpuType.NotSpecified:
+                        case MultiCpuType.NoSpecify:
                             data.Add("NOTSPECIFY");
                             break;
 
@@ -469,7 +468,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                             data.Add("3rd");
                             break;
 
-                        case MultiCpuType.Forth:
+                        case MultiCpuType.Fourth:
                             data.Add("4th");
                             break;
 
@@ -635,7 +634,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                             data.Add("PORT");
                             break;
 
-                        case FtpModeType.Pasv:
+                        case FtpModeType.Passive:
                             data.Add("PASV");
                             break;
 
@@ -752,11 +751,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             value[0] = "SENDSMTPPORT";
             switch (mailData.ISmtpPortType)
             {
-                case SmtpPortType.SendPort25:
+                case SmtpPortType.Normal:
                     value[1] = 25.ToString();
                     break;
 
-                case SmtpPortType.SendPort587:
+                case SmtpPortType.Submission:
                     value[1] = 587.ToString();
                     break;
 
@@ -795,11 +794,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 {
                     switch (mailData.AuthenticationType)
                     {
-                        case AuthenticationType.Smtp:
+                        case AuthenticationType.SmtpAuth:
                             value[1] = "SMTP";
                             break;
 
-                        case AuthenticationType.Pop:
+                        case AuthenticationType.PopBeforSmtp:
                             value[1] = "POP";
                             break;
 
@@ -831,7 +830,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 }
                 lisValue.Add(value);
 
-                if (mailData.AuthenticationType == AuthenticationType.Pop)
+                if (mailData.AuthenticationType == AuthenticationType.PopBeforSmtp)
                 {
                     value = new string[2];
                     value[0] = "SENDPOPSRV";
@@ -851,7 +850,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     {
                         switch (mailData.IPopPortType)
                         {
-                            case PopPortType.PopPort:
+                            case PopPortType.Normal:
                                 value[1] = 110.ToString();
                                 break;
 

@@ -10,7 +10,6 @@ using GalleRex.QD81DL96.HSDLUtil.ComLib;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using GalleRex.QD81DL96.HSDLUtil.Utility;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtilBase;
 
@@ -155,8 +154,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
             catch (UnitManageClientException uMCeXp)
             {
-                if (uMCeXp.ErrorCode == UnitManageClientError.InvalidUser ||
-                    uMCeXp.ErrorCode == UnitManageClientError.InvalidPassword)
+                if (uMCeXp.ErrorCode == UnitManageClientError.INVALID_USER ||
+                    uMCeXp.ErrorCode == UnitManageClientError.INVALID_PASSWORD)
                 {
                     this.bShowConnectSettingFormAgain = true;
 
@@ -168,7 +167,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 {
                     CtrlError publicMessage;
 
-                    if (uMCeXp.ErrorCode == UnitManageClientError.UnitDiskDisable)
+                    if (uMCeXp.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
                     {
                         publicMessage = new CtrlError(
                             GuiIconIdType.Error,
@@ -274,7 +273,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     }
                     catch (UnitManageClientException uMCFSSeXp)
                     {
-                        if (uMCFSSeXp.ErrorCode == UnitManageClientError.InvalidUser)
+                        if (uMCFSSeXp.ErrorCode == UnitManageClientError.INVALID_USER)
                         {
                             // ユーザー名・パスワードの利用が必要とされた
 
@@ -494,14 +493,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     }
                     catch (UnitManageClientException uceXp)
                     {
-                        if (uceXp.ErrorCode == UnitManageClientError.UnitFileNotFound ||
-                            uceXp.ErrorCode == UnitManageClientError.UnitPathTooLong ||
-                            uceXp.ErrorCode == UnitManageClientError.UnitBadPathname ||
-                            uceXp.ErrorCode == UnitManageClientError.UnitNotFound ||
-                            uceXp.ErrorCode == UnitManageClientError.UnitFileNotOpened ||
-                            uceXp.ErrorCode == UnitManageClientError.UnitFileAcccessDenied ||
-                            uceXp.ErrorCode == UnitManageClientError.UnitFileIoError ||
-                            uceXp.ErrorCode == UnitManageClientError.UnitDiskFull
+                        if (uceXp.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_FOUND ||
+                            uceXp.ErrorCode == UnitManageClientError.UNIT_PATH_TOO_LONG ||
+                            uceXp.ErrorCode == UnitManageClientError.UNIT_BAD_PATHNAME ||
+                            uceXp.ErrorCode == UnitManageClientError.UNIT_NOT_FOUND ||
+                            uceXp.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_OPENED ||
+                            uceXp.ErrorCode == UnitManageClientError.UNIT_FILE_ACCESS_DENIED ||
+                            uceXp.ErrorCode == UnitManageClientError.UNIT_FILE_IO_ERROR ||
+                            uceXp.ErrorCode == UnitManageClientError.UNIT_DISK_FULL
                             )
                         {
                             CtrlError publicError = new CtrlError(
@@ -515,7 +514,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             publicError.ShowMessageBox();
                             return;
                         }
-                        else if (uceXp.ErrorCode == UnitManageClientError.UnitDiskDisable)
+                        else if (uceXp.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
                         {
                             CtrlError publicError = new CtrlError(
                                     GuiIconIdType.Error,
@@ -2484,7 +2483,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
             catch (UnitManageClientException uceXp)
             {
-                if (uceXp.ErrorCode == UnitManageClientError.UnitIsNotDir)
+                if (uceXp.ErrorCode == UnitManageClientError.UNIT_IS_NOT_DIR)
                 {
                     CtrlError publicError = new CtrlError(
                     GuiIconIdType.Error,
@@ -2495,14 +2494,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     publicError.ShowMessageBox();
                 }
 
-                else if (uceXp.ErrorCode == UnitManageClientError.UnitFileNotFound ||
-                    uceXp.ErrorCode == UnitManageClientError.UnitPathTooLong ||
-                    uceXp.ErrorCode == UnitManageClientError.UnitBadPathname ||
-                    uceXp.ErrorCode == UnitManageClientError.UnitNotFound ||
-                    uceXp.ErrorCode == UnitManageClientError.UnitFileNotOpened ||
-                    uceXp.ErrorCode == UnitManageClientError.UnitFileAcccessDenied ||
-                    uceXp.ErrorCode == UnitManageClientError.UnitFileIoError ||
-                    uceXp.ErrorCode == UnitManageClientError.UnitDiskFull)
+                else if (uceXp.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_FOUND ||
+                    uceXp.ErrorCode == UnitManageClientError.UNIT_PATH_TOO_LONG ||
+                    uceXp.ErrorCode == UnitManageClientError.UNIT_BAD_PATHNAME ||
+                    uceXp.ErrorCode == UnitManageClientError.UNIT_NOT_FOUND ||
+                    uceXp.ErrorCode == UnitManageClientError.UNIT_FILE_NOT_OPENED ||
+                    uceXp.ErrorCode == UnitManageClientError.UNIT_FILE_ACCESS_DENIED ||
+                    uceXp.ErrorCode == UnitManageClientError.UNIT_FILE_IO_ERROR ||
+                    uceXp.ErrorCode == UnitManageClientError.UNIT_DISK_FULL)
                 {
                     CtrlError publicError = new CtrlError(
                       GuiIconIdType.Error,
@@ -2516,7 +2515,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     publicError.ShowMessageBox();
                 }
 
-                else if (uceXp.ErrorCode == UnitManageClientError.UnitDiskDisable)
+                else if (uceXp.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
                 {
                     CtrlError publicError = new CtrlError(
                     GuiIconIdType.Error,
@@ -2550,54 +2549,54 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         {
             switch (unitManageClientError)
             {
-                case UnitManageClientError.GeneralError:
+                case UnitManageClientError.GENERAL_ERROR:
                     return Properties.Resources.UmceGeneralErrorMessage;
-                case UnitManageClientError.Timeout:
+                case UnitManageClientError.TIMEOUT:
                     return Properties.Resources.UmceTimeoutMessage;
-                case UnitManageClientError.IoError:
+                case UnitManageClientError.IO_ERROR:
                     return Properties.Resources.UmceIoErrorMessage;
-                case UnitManageClientError.InvalidUser:
+                case UnitManageClientError.INVALID_USER:
                     return Properties.Resources.UmceInvalidUserMessage;
-                case UnitManageClientError.InvalidPassword:
+                case UnitManageClientError.INVALID_PASSWORD:
                     return Properties.Resources.UmceInvalidPasswordMessage;
-                case UnitManageClientError.ConnectOver:
+                case UnitManageClientError.CONNECT_OVER:
                     return Properties.Resources.UmceConnectOverMessage;
-                case UnitManageClientError.UnitNotFound:
+                case UnitManageClientError.UNIT_NOT_FOUND:
                     return Properties.Resources.UmceUnitNotFoundMessage;
-                case UnitManageClientError.ManyUnitFound:
+                case UnitManageClientError.MANY_UNIT_FOUND:
                     return Properties.Resources.UmceManyUnitFoundMessage;
-                case UnitManageClientError.ConnectAlready:
+                case UnitManageClientError.CONNECT_ALREADY:
                     return Properties.Resources.UmceConnectAlreadyMessage;
-                case UnitManageClientError.ConnectRefused:
+                case UnitManageClientError.CONNECT_REFUSED:
                     return Properties.Resources.UmceConnectRefusedMessage;
-                case UnitManageClientError.ConnectUnitError:
+                case UnitManageClientError.CONNECT_UNIT_ERROR:
                     return Properties.Resources.UmceConnectUnitErrorMessage;
-                case UnitManageClientError.Disconnected:
+                case UnitManageClientError.DISCONNECTED:
                     return Properties.Resources.UmceDisconnectedMessage;
-                case UnitManageClientError.AbortedByPeer:
+                case UnitManageClientError.ABORTED_BY_PEER:
                     return Properties.Resources.UmceAbortedByPeerMessage;
-                case UnitManageClientError.InvalidRequest:
+                case UnitManageClientError.INVALID_REQUEST:
                     return Properties.Resources.UmceInvalidRequestMessage;
-                case UnitManageClientError.InvalidResponse:
+                case UnitManageClientError.INVALID_RESPONSE:
                     return Properties.Resources.UmceInvalidResponseMessage;
 
-                case UnitManageClientError.UnitNoMemory:
+                case UnitManageClientError.UNIT_NO_MEMORY:
                     return Properties.Resources.UmceUnitNoMemoryMessage;
-                case UnitManageClientError.UnitFileNotFound:
+                case UnitManageClientError.UNIT_FILE_NOT_FOUND:
                     return Properties.Resources.UmceUnitFileNotFoundMessage;
-                case UnitManageClientError.UnitPathTooLong:
+                case UnitManageClientError.UNIT_PATH_TOO_LONG:
                     return Properties.Resources.UmceUnitPathTooLongMessage;
-                case UnitManageClientError.UnitBadPathname:
+                case UnitManageClientError.UNIT_BAD_PATHNAME:
                     return Properties.Resources.UmceUnitBadPathnameMessage;
-                case UnitManageClientError.UnitIsNotDir:
+                case UnitManageClientError.UNIT_IS_NOT_DIR:
                     return Properties.Resources.UmceUnitIsNotDirMessage;
-                case UnitManageClientError.UnitFileNotOpened:
+                case UnitManageClientError.UNIT_FILE_NOT_OPENED:
                     return Properties.Resources.UmceUnitFileNotOpenedMessage;
-                case UnitManageClientError.UnitFileAcccessDenied:
+                case UnitManageClientError.UNIT_FILE_ACCESS_DENIED:
                     return Properties.Resources.UmceUnitFileAcccessDeniedMessage;
-                case UnitManageClientError.UnitFileIoError:
+                case UnitManageClientError.UNIT_FILE_IO_ERROR:
                     return Properties.Resources.UmceUnitFileIoErrorMessage;
-                case UnitManageClientError.UnitDiskDisable:
+                case UnitManageClientError.UNIT_DISK_DISABLE:
                     return Properties.Resources.UmceUnitDiskDisableMessage;
             }
 
@@ -2992,13 +2991,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         {
             switch (csd.UnitConnectType)
             {
-                case UnitConnectType.CableTcpIp:
+                case UnitConnectType.IP_ADDRESS:
                     unitManageClient = new UnitManageClient(
                         csd.UnitConnectType,
                         csd.IpAddress
                     );
                     break;
-                case UnitConnectType.Usb:
+                case UnitConnectType.ETHER_DIRECT:
                     unitManageClient = new UnitManageClient(
                         csd.UnitConnectType
                     );

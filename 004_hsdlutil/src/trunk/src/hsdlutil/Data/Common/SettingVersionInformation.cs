@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Label;
 using System.Drawing;
 using GalleRex.QD81DL96.HSDLUtilBase;
 using System.Text.RegularExpressions;
@@ -1519,7 +1518,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             // 自動日付が1行で生成される[ファイルID予備1]項目がチェックされている場合
             SaveFileNameType saveFileNameType = settingData.LoggingSettingDataArray[index].LoggingSaveData.SaveFileNameData.SaveFileNameType;
-            if (saveFileNameType == SaveFileNameType.MaxAutomaticAdditionDirector)
+            if (saveFileNameType == SaveFileNameType.Simple)
             {
                 bResult = this.settingData.LoggingSettingDataArray[index].LoggingSaveData.SaveFileNameData.BAddDate;
             }
@@ -1534,7 +1533,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             // 自動日付が1行で生成される[ファイルID予備1]項目がチェックされている場合
             SaveFileNameType saveFileNameType = settingData.LoggingSettingDataArray[index].LoggingSaveData.SaveFileNameData.SaveFileNameType;
-            if (saveFileNameType == SaveFileNameType.MaxAutomaticAdditionDirector)
+            if (saveFileNameType == SaveFileNameType.Simple)
             {
                 bResult = this.settingData.LoggingSettingDataArray[index].LoggingSaveData.SaveFileNameData.BAddTime;
             }
@@ -1548,7 +1547,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             bool bResult = false;
 
             // 自動日付が1行で生成されない[ファイルID予備1]項目がチェックされている場合
-            bResult = (settingData.LoggingSettingDataArray[index].LoggingSaveData.SaveFileNameData.SaveFileNameType == SaveFileNameType.Detailed);
+            bResult = (settingData.LoggingSettingDataArray[index].LoggingSaveData.SaveFileNameData.SaveFileNameType == SaveFileNameType.Detail);
 
             return bResult;
         }
@@ -1563,7 +1562,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             // [ファイル出力タイミング]でトリガー条件指定を行い、単純条件の上段をデータ条件に指定したもの
             if (loggingSaveData.BFileChangeCondition
                 && !loggingSaveData.BComplex
-                && loggingSaveData.SimpleConditionData.TriggerConditionType == TriggerConditionType.Data)
+                && loggingSaveData.SimpleConditionData.TriggerConditionType == TriggerConditionType.Device)
             {
                 bResult = true;
             }
@@ -1581,7 +1580,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             // 自動日付が1行で生成される[ファイルID予備1]項目がチェックされている場合
             SaveFileNameType saveFileNameType = settingData.EventSettingDataArray[index].EventSaveData.SaveFileNameData.SaveFileNameType;
-            if (saveFileNameType == SaveFileNameType.MaxAutomaticAdditionDirector)
+            if (saveFileNameType == SaveFileNameType.Simple)
             {
                 bResult = this.settingData.EventSettingDataArray[index].EventSaveData.SaveFileNameData.BAddDate;
             }
@@ -1596,7 +1595,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             // 自動日付が1行で生成される[ファイルID予備1]項目がチェックされている場合
             SaveFileNameType saveFileNameType = settingData.EventSettingDataArray[index].EventSaveData.SaveFileNameData.SaveFileNameType;
-            if (saveFileNameType == SaveFileNameType.MaxAutomaticAdditionDirector)
+            if (saveFileNameType == SaveFileNameType.Simple)
             {
                 bResult = this.settingData.EventSettingDataArray[index].EventSaveData.SaveFileNameData.BAddTime;
             }
@@ -1610,7 +1609,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             bool bResult = false;
 
             // 自動日付が1行で生成されない[ファイルID予備1]項目がチェックされている場合
-            bResult = (settingData.EventSettingDataArray[index].EventSaveData.SaveFileNameData.SaveFileNameType == SaveFileNameType.Detailed);
+            bResult = (settingData.EventSettingDataArray[index].EventSaveData.SaveFileNameData.SaveFileNameType == SaveFileNameType.Detail);
 
             return bResult;
         }
@@ -1625,7 +1624,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             // [ファイル出力タイミング]でトリガー条件指定を行い、単純条件の上段をデータ条件に指定したもの
             if (eventSaveData.BFileChangeCondition
                 && !eventSaveData.BComplex
-                && eventSaveData.SimpleConditionData.TriggerConditionType == TriggerConditionType.Data)
+                && eventSaveData.SimpleConditionData.TriggerConditionType == TriggerConditionType.Device)
             {
                 bResult = true;
             }
@@ -1643,7 +1642,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             // 自動日付が1行で生成される[ファイルID予備1]項目がチェックされている場合
             SaveFileNameType saveFileNameType = settingData.ReportSettingDataArray[index].ReportSaveData.SaveFileNameData.SaveFileNameType;
-            if (saveFileNameType == SaveFileNameType.MaxAutomaticAdditionDirector)
+            if (saveFileNameType == SaveFileNameType.Simple)
             {
                 bResult = this.settingData.ReportSettingDataArray[index].ReportSaveData.SaveFileNameData.BAddDate;
             }
@@ -1658,7 +1657,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             // 自動日付が1行で生成される[ファイルID予備1]項目がチェックされている場合
             SaveFileNameType saveFileNameType = settingData.ReportSettingDataArray[index].ReportSaveData.SaveFileNameData.SaveFileNameType;
-            if (saveFileNameType == SaveFileNameType.MaxAutomaticAdditionDirector)
+            if (saveFileNameType == SaveFileNameType.Simple)
             {
                 bResult = this.settingData.ReportSettingDataArray[index].ReportSaveData.SaveFileNameData.BAddTime;
             }
@@ -1672,7 +1671,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             bool bResult = false;
 
             // 自動日付が1行で生成されない[ファイルID予備1]項目がチェックされている場合
-            bResult = (settingData.ReportSettingDataArray[index].ReportSaveData.SaveFileNameData.SaveFileNameType == SaveFileNameType.Detailed);
+            bResult = (settingData.ReportSettingDataArray[index].ReportSaveData.SaveFileNameData.SaveFileNameType == SaveFileNameType.Detail);
 
             return bResult;
         }
@@ -1689,7 +1688,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             ReportLayoutData layout = report.ReportLayoutDataArray[layoutIndex];
 
             bool bResult = false;
-            if (report.ReportLayoutDataArray[layoutIndex].ReportSettingType == ReportSettingType.LoggingFileData)
+            if (report.ReportLayoutDataArray[layoutIndex].ReportSettingType == ReportSettingType.Logging)
             {
                 bResult = (layout.LoggingLayoutData.OutputSourceFileType == OutputSourceFileType.SavedByCPU);
             }
@@ -1709,7 +1708,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             ReportLayoutData layout = report.ReportLayoutDataArray[layoutIndex];
 
             bool bResult = false;
-            if (report.ReportLayoutDataArray[layoutIndex].ReportSettingType == ReportSettingType.LoggingFileData)
+            if (report.ReportLayoutDataArray[layoutIndex].ReportSettingType == ReportSettingType.Logging)
             {
                 bResult = (layout.LoggingLayoutData.OutputSourceFileType == OutputSourceFileType.LoggingFile);
             }
@@ -1730,7 +1729,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             // 単純条件の場合
             if (report.ReportTriggerData.BComplex == false)
             {
-                bResult = (report.ReportTriggerData.SimpleConditionData.TriggerConditionType == TriggerConditionType.TriggerCondition);
+                bResult = (report.ReportTriggerData.SimpleConditionData.TriggerConditionType == TriggerConditionType.Trigger);
             }
             // 同時成立条件の場合
             else if (report.ReportTriggerData.ComplexType == ComplexType.Compare
@@ -1740,7 +1739,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                 {
                     if (report.ReportTriggerData.ConditionCompareDataArray[i] != null)
                     {
-                        bResult = (report.ReportTriggerData.ConditionCompareDataArray[i].TriggerConditionType == TriggerConditionType.TriggerCondition);
+                        bResult = (report.ReportTriggerData.ConditionCompareDataArray[i].TriggerConditionType == TriggerConditionType.Trigger);
                         if (bResult)
                         {
                             break;
@@ -1918,7 +1917,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     iResult = 0;
                     break;
                 // サンプリング値「2バイト符号付き」の場合
-                case DataType.Short:
+                case DataType.Int:
                     iResult = 1;
                     break;
                 // サンプリング値「2バイト符号」の場合
@@ -1930,11 +1929,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     iResult = 2;
                     break;
                 // サンプリング値「4バイト符号」の場合
-                case DataType.Dword:
+                case DataType.DWord:
                     iResult = 1;
                     break;
                 // サンプリング値「単精度実数」の場合
-                case DataType.Float:
+                case DataType.Real:
                     iResult = 2;
                     break;
                 // サンプリング値「アドレス形式」の場合
@@ -1942,25 +1941,22 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     iResult = 2;
                     break;
                 // サンプリング値「8バイト実数」の場合
-                case DataType.Real:
+                case DataType.DReal:
                     iResult = 4;
                     break;
                 // サンプリング値「4バイトBCDコード」の場合
-                case DataType.Bcd:
+                case DataType.Bcd16:
                     iResult = 1;
                     break;
                 // サンプリング値「8バイトBCDコード」の場合
-                case DataType.Dbcd:
+                case DataType.Bcd32:
                     iResult = 2;
                     break;
                 // サンプリング値「文字列(2バイトコード)」文字列は1文字2バイト固定
-                case DataType.Unicode:
+                case DataType.String:
                     iResult = (int)System.Math.Ceiling((double)size / 2d);
                     break;
-                // サンプリング値「文字列(1バイトコード)」文字列は1文字1バイト固定
-                case DataType.Ucs:
-                    iResult = (int)System.Math.Ceiling((double)size / 2d);
-                    break;
+                // サンプリング値「文字列(1バイトコード)」文字列は1文字1バイト固定: DataType.String (above)
             }
             return iResult;
         }
@@ -2122,7 +2118,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             if (loggingTransferData.BMailSend)
             {
                 MailContentData mailContentData = loggingTransferData.MailContentData;
-                if (mailContentData.MailContentType == MailContentType.AttachedPreparation)
+                if (mailContentData.MailContentType == MailContentType.Detail)
                 {
                     bResult = true;
                 }
@@ -2140,7 +2136,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             bool bResult = false;
             LoggingSettingData loggingSettingData = settingData.LoggingSettingDataArray[index];
             LoggingIntervalData loggingIntervalData = loggingSettingData.LoggingIntervalData;
-            if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.General && loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.TimeInterval)
+            if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.Normal && loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Interval)
             {
                 bResult = true;
             }
@@ -2156,13 +2152,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         {
             bool bResult = false;
             LoggingSettingData loggingSettingData = settingData.LoggingSettingDataArray[index];
-            if (loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Design)
+            if (loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger)
             {
                 LoggingTriggerData loggingTriggerData = loggingSettingData.LoggingTriggerData;
                 // 単純条件の場合
                 if (loggingTriggerData.BComplex == false)
                 {
-                    if (loggingTriggerData.SimpleConditionData.TriggerConditionType == TriggerConditionType.TimeInterval)
+                    if (loggingTriggerData.SimpleConditionData.TriggerConditionType == TriggerConditionType.Interval)
                     {
                         bResult = true;
                     }
@@ -2174,7 +2170,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     {
                         if (loggingTriggerData.ConditionCompareDataArray[i] != null)
                         {
-                            if (loggingTriggerData.ConditionCompareDataArray[i].TriggerConditionType == TriggerConditionType.TimeInterval)
+                            if (loggingTriggerData.ConditionCompareDataArray[i].TriggerConditionType == TriggerConditionType.Interval)
                             {
                                 bResult = true;
                                 break;
@@ -2196,7 +2192,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             bool bResult = false;
             LoggingSettingData loggingSettingData = settingData.LoggingSettingDataArray[index];
             LoggingSaveData loggingSaveData = loggingSettingData.LoggingSaveData;
-            if (loggingSaveData.BFileChangeCondition && !loggingSaveData.BComplex && loggingSaveData.SimpleConditionData.TriggerConditionType == TriggerConditionType.TimeInterval)
+            if (loggingSaveData.BFileChangeCondition && !loggingSaveData.BComplex && loggingSaveData.SimpleConditionData.TriggerConditionType == TriggerConditionType.Interval)
             {
                 bResult = true;
             }
@@ -2232,7 +2228,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             for (int i = 0; i < loggingSettingData.DeviceDataArray.Length; i++)
             {
                 if ((loggingSettingData.DeviceDataArray[i] != null) && (loggingSettingData.DeviceDataArray[i].LabelRelationData != null)
-                    && (loggingSettingData.DeviceDataArray[i].LabelRelationData.LabelRelationType == LabelRelationType.Not))
+                    && (loggingSettingData.DeviceDataArray[i].LabelRelationData.LabelRelationType == LabelRelationType.None))
                 {
                     bResult = true;
                     break;
@@ -2250,7 +2246,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         {
             bool bResult = false;
             LoggingSettingData loggingSettingData = settingData.LoggingSettingDataArray[index];
-            if ((loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Design) && (loggingSettingData.LoggingLineData.IBeforeTrigger > 32767))
+            if ((loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger) && (loggingSettingData.LoggingLineData.IBeforeTrigger > 32767))
             {
                 bResult = true;
             }
@@ -2266,7 +2262,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         {
             bool bResult = false;
             LoggingSettingData loggingSettingData = settingData.LoggingSettingDataArray[index];
-            if ((loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Design) && (loggingSettingData.LoggingLineData.IAfterTirgger > 32767))
+            if ((loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger) && (loggingSettingData.LoggingLineData.IAfterTirgger > 32767))
             {
                 bResult = true;
             }
@@ -2327,7 +2323,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     if ((loggingSettingData.DeviceDataArray[i] != null) && (loggingSettingData.DeviceDataArray[i].DataType == DataType.Bit))
                     {
                         OutputTypeData outPutTypeData = loggingSettingData.DeviceDataArray[i].OutputTypeData;
-                        if (outPutTypeData.BitOutputType == BitOutputType.String)
+                        if (outPutTypeData.BitOutputType == BitOutputType.Specify)
                         {
                             string strOnText = outPutTypeData.StrOn;
                             bResult = UseVer3ExpandChar(strOnText);
@@ -2358,7 +2354,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     if ((loggingSettingData.DeviceDataArray[i] != null) && (loggingSettingData.DeviceDataArray[i].DataType == DataType.Bit))
                     {
                         OutputTypeData outPutTypeData = loggingSettingData.DeviceDataArray[i].OutputTypeData;
-                        if (outPutTypeData.BitOutputType == BitOutputType.String)
+                        if (outPutTypeData.BitOutputType == BitOutputType.Specify)
                         {
                             string strOffText = outPutTypeData.StrOff;
                             bResult = UseVer3ExpandChar(strOffText);
@@ -2416,7 +2412,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         {
             int count = 0;
             LoggingSettingData loggingSettingData = settingData.LoggingSettingDataArray[index];
-            if (loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Design)
+            if (loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger)
             {
                 LoggingTriggerData loggingTriggerData = loggingSettingData.LoggingTriggerData;
                 // 単純条件の場合
@@ -2439,7 +2435,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                             }
                             break;
                         // 回数条件の場合
-                        case ComplexType.Number:
+                        case ComplexType.Count:
                             for (int i = 0; i < loggingTriggerData.ConditionCountDataArray.Length; i++)
                             {
                                 if (loggingTriggerData.ConditionCountDataArray[i] != null)
@@ -2484,7 +2480,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         {
             bool bResult = false;
             LoggingSettingData loggingSettingData = settingData.LoggingSettingDataArray[index];
-            if (loggingSettingData.LoggingIntervalData.LoggingIntervalType == LoggingIntervalType.General)
+            if (loggingSettingData.LoggingIntervalData.LoggingIntervalType == LoggingIntervalType.Normal)
             {
                 int iNum = 0;
                 iNum = this.Logging_CountOfConditionNum(index);
@@ -2522,7 +2518,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             bool bResult = false;
             LoggingSettingData loggingSettingData = settingData.LoggingSettingDataArray[index];
             long lSum = 0;
-            if (loggingSettingData.LoggingIntervalData.LoggingIntervalType == LoggingIntervalType.General)
+            if (loggingSettingData.LoggingIntervalData.LoggingIntervalType == LoggingIntervalType.Normal)
             {
                 foreach (DeviceData devicedata in loggingSettingData.DeviceDataArray)
                 {
@@ -2555,7 +2551,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             if (eventTransferData.BMailSend)
             {
                 MailContentData mailContentData = eventTransferData.MailContentData;
-                if (mailContentData.MailContentType == MailContentType.AttachedPreparation)
+                if (mailContentData.MailContentType == MailContentType.Detail)
                 {
                     bResult = true;
                 }
@@ -2590,7 +2586,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             bool bResult = false;
             EventSettingData eventSettingData = settingData.EventSettingDataArray[index];
             EventIntervalData eventIntervalData = eventSettingData.EventIntervalData;
-            if (eventIntervalData.EventIntervalType == EventIntervalType.General && eventIntervalData.EventGeneralUnitType == EventGeneralUnitType.TimeInterval)
+            if (eventIntervalData.EventIntervalType == EventIntervalType.Normal && eventIntervalData.EventGeneralUnitType == EventGeneralUnitType.Interval)
             {
                 bResult = true;
             }
@@ -2607,7 +2603,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             bool bResult = false;
             EventSettingData eventSettingData = settingData.EventSettingDataArray[index];
             EventSaveData eventSaveData = eventSettingData.EventSaveData;
-            if (eventSaveData.BFileChangeCondition && !eventSaveData.BComplex && eventSaveData.SimpleConditionData.TriggerConditionType == TriggerConditionType.TimeInterval)
+            if (eventSaveData.BFileChangeCondition && !eventSaveData.BComplex && eventSaveData.SimpleConditionData.TriggerConditionType == TriggerConditionType.Interval)
             {
                 bResult = true;
             }
@@ -2643,7 +2639,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             for (int i = 0; i < eventSettingData.DeviceDataArray.Length; i++)
             {
                 if ((eventSettingData.DeviceDataArray[i] != null) && (eventSettingData.DeviceDataArray[i].LabelRelationData != null)
-                    && (eventSettingData.DeviceDataArray[i].LabelRelationData.LabelRelationType == LabelRelationType.Not))
+                    && (eventSettingData.DeviceDataArray[i].LabelRelationData.LabelRelationType == LabelRelationType.None))
                 {
                     bResult = true;
                     break;
@@ -2706,7 +2702,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     if ((eventSettingData.DeviceDataArray[i] != null) && (eventSettingData.DeviceDataArray[i].DataType == DataType.Bit))
                     {
                         OutputTypeData outPutTypeData = eventSettingData.DeviceDataArray[i].OutputTypeData;
-                        if (outPutTypeData.BitOutputType == BitOutputType.String)
+                        if (outPutTypeData.BitOutputType == BitOutputType.Specify)
                         {
                             string strOnText = outPutTypeData.StrOn;
                             bResult = UseVer3ExpandChar(strOnText);
@@ -2737,7 +2733,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     if ((eventSettingData.DeviceDataArray[i] != null) && (eventSettingData.DeviceDataArray[i].DataType == DataType.Bit))
                     {
                         OutputTypeData outPutTypeData = eventSettingData.DeviceDataArray[i].OutputTypeData;
-                        if (outPutTypeData.BitOutputType == BitOutputType.String)
+                        if (outPutTypeData.BitOutputType == BitOutputType.Specify)
                         {
                             string strOffText = outPutTypeData.StrOff;
                             bResult = UseVer3ExpandChar(strOffText);
@@ -2939,7 +2935,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             bool bResult = false;
             EventSettingData eventSettingData = settingData.EventSettingDataArray[index];
             long lSum = 0;
-            if (eventSettingData.EventIntervalData.EventIntervalType == EventIntervalType.General)
+            if (eventSettingData.EventIntervalData.EventIntervalType == EventIntervalType.Normal)
             {
                 foreach (DeviceData devicedata in eventSettingData.DeviceDataArray)
                 {
@@ -2972,7 +2968,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             if (reportTransferData.BMailSend)
             {
                 MailContentData mailContentData = reportTransferData.MailContentData;
-                if (mailContentData.MailContentType == MailContentType.AttachedPreparation)
+                if (mailContentData.MailContentType == MailContentType.Detail)
                 {
                     bResult = true;
                 }
@@ -2990,7 +2986,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             bool bResult = false;
             ReportSettingData reportSettingData = settingData.ReportSettingDataArray[index];
             ReportIntervalData reportIntervalData = reportSettingData.ReportIntervalData;
-            if (reportIntervalData.CollectionIntervalType == CollectionIntervalType.Simple && reportIntervalData.CollectionGeneralUnitType == CollectionGeneralUnitType.TimeInterval)
+            if (reportIntervalData.CollectionIntervalType == CollectionIntervalType.Normal && reportIntervalData.CollectionGeneralUnitType == CollectionGeneralUnitType.Interval)
             {
                 bResult = true;
             }
@@ -3010,7 +3006,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             // 単純条件の場合
             if (reportTriggerData.BComplex == false)
             {
-                if (reportTriggerData.SimpleConditionData.TriggerConditionType == TriggerConditionType.TimeInterval)
+                if (reportTriggerData.SimpleConditionData.TriggerConditionType == TriggerConditionType.Interval)
                 {
                     bResult = true;
                 }
@@ -3022,7 +3018,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                 {
                     if (reportTriggerData.ConditionCompareDataArray[i] != null)
                     {
-                        if (reportTriggerData.ConditionCompareDataArray[i].TriggerConditionType == TriggerConditionType.TimeInterval)
+                        if (reportTriggerData.ConditionCompareDataArray[i].TriggerConditionType == TriggerConditionType.Interval)
                         {
                             bResult = true;
                             break;
@@ -3045,7 +3041,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             for (int i = 0; i < reportSettingData.DeviceDataArray.Length; i++)
             {
                 if ((reportSettingData.DeviceDataArray[i] != null) && (reportSettingData.DeviceDataArray[i].LabelRelationData != null)
-                    && (reportSettingData.DeviceDataArray[i].LabelRelationData.LabelRelationType == LabelRelationType.Not))
+                    && (reportSettingData.DeviceDataArray[i].LabelRelationData.LabelRelationType == LabelRelationType.None))
                 {
                     bResult = true;
                     break;
@@ -3194,7 +3190,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                         }
                         break;
                     // 回数条件の場合
-                    case ComplexType.Number:
+                    case ComplexType.Count:
                         for (int i = 0; i < reportTriggerData.ConditionCountDataArray.Length; i++)
                         {
                             if (reportTriggerData.ConditionCountDataArray[i] != null)
@@ -3238,7 +3234,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         {
             bool bResult = false;
             ReportSettingData reportSettingData = settingData.ReportSettingDataArray[index];
-            if (reportSettingData.ReportIntervalData.CollectionIntervalType == CollectionIntervalType.Simple)
+            if (reportSettingData.ReportIntervalData.CollectionIntervalType == CollectionIntervalType.Normal)
             {
                 int iNum = 0;
                 iNum = this.Report_CountOfConditionNum(index);
@@ -3308,7 +3304,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         {
             bool bResult = false;
             ReportSettingData reportSettingData = settingData.ReportSettingDataArray[index];
-            if (reportSettingData.ReportIntervalData.CollectionIntervalType == CollectionIntervalType.Simple)
+            if (reportSettingData.ReportIntervalData.CollectionIntervalType == CollectionIntervalType.Normal)
             {
                 DeviceData[] deviceDatas = reportSettingData.DeviceDataArray;
                 int[] iDevDatas = Report_PresentDataDataNum(reportSettingData);
@@ -3400,7 +3396,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             {
                 countOfCheckedFileChangeCondition++;
             }
-            if ((loggingType == LoggingType.Design) && (saveData.BFileChangeTriggerLogging))
+            if ((loggingType == LoggingType.Trigger) && (saveData.BFileChangeTriggerLogging))
             {
                 countOfCheckedFileChangeCondition++;
             }
@@ -3572,9 +3568,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                 if (
                     accessCpuData.OwnUnitType == OwnUnitType.Direct ||
                     accessCpuData.OwnUnitType == OwnUnitType.Other || 
-                    accessCpuData.OwnUnitType == OwnUnitType.CCLink || 
-                    accessCpuData.OwnUnitType == OwnUnitType.MelNetHMode || 
-                    (accessCpuData.OwnUnitType == OwnUnitType.MelNet10Mode && accessCpuData.OtherUnitType == OtherUnitType.Other)
+                    accessCpuData.OwnUnitType == OwnUnitType.Cclink || 
+                    accessCpuData.OwnUnitType == OwnUnitType.Melsecnet || 
+                    (accessCpuData.OwnUnitType == OwnUnitType.Melsecnet && accessCpuData.OtherUnitType == OtherUnitType.Other)
                     )
                  {
                      //局番=0の場合
@@ -3636,8 +3632,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                 if (
                     accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Direct ||
                     accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Other ||
-                    accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.CCLink ||
-                    accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.MelNetHMode
+                    accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Cclink ||
+                    accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Melsecnet
                     )
                  {
                      //局番=0の場合

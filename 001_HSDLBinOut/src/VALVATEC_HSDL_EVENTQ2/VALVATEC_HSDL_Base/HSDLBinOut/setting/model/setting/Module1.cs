@@ -2,6 +2,7 @@ using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine;
 using GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer1;
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal unsafe partial class Module1
 {
@@ -19,7 +20,7 @@ internal unsafe partial class Module1
         if (src.BComplex == false)
         {
             // SimpleData出力
-            acn(&t->SimpleData, src.SimpleConditionData);
+            ConvertTriggerConditionCompareData(&t->SimpleData, src.SimpleConditionData);
         }
         else
         {
@@ -31,7 +32,7 @@ internal unsafe partial class Module1
                         _TRIGGERCONDITIONCOMPAREDATASTRUCT* p2 = (_TRIGGERCONDITIONCOMPAREDATASTRUCT*)((byte*)t + 11);
                         for (i = 0; i < 8; i++)
                         {
-                            acn(p2, src.ConditionCompareDataArray[i]);
+                            ConvertTriggerConditionCompareData(p2, src.ConditionCompareDataArray[i]);
                             p2++;
                         }
                     }
@@ -42,7 +43,7 @@ internal unsafe partial class Module1
                         _CONDITIONDATASTRUCT* p = (_CONDITIONDATASTRUCT*)((byte*)t + 483);
                         for (i = 0; i < 3; i++)
                         {
-                            acm(p, src.ConditionCountDataArray[i]);
+                            ConvertConditionData(p, src.ConditionCountDataArray[i]);
                             p++;
                         }
                     }
@@ -62,7 +63,7 @@ internal unsafe partial class Module1
                             else
                             {
                                 *p = 1;
-                                acm((_CONDITIONDATASTRUCT*)(p + 1), p2.ConditionData);
+                                ConvertConditionData((_CONDITIONDATASTRUCT*)(p + 1), p2.ConditionData);
                                 *(int*)(p + 22) = p2.ITimeout;
                             }
                             p += 26;
@@ -108,22 +109,22 @@ internal unsafe partial class Module1
 
         switch (src.FilterType)
         {
-            case FilterType.CONDITION:    // Condition
-                acm(&t->ConditionData, src.ConditionData);
+            case FilterType.Device:    // Condition
+                ConvertConditionData(&t->ConditionData, src.ConditionData);
                 break;
 
-            case FilterType.DATE:    // Date
+            case FilterType.Date:    // Date
                 // 2014/06/12  日付設定変更対応
                 t->Date.Start = (int)CSettingBinary.DATARANGEDATAtoULONG(src.DateRangeDataArray[0]);
                 t->Date.End = (int)CSettingBinary.DATARANGEDATAtoULONG(src.DateRangeDataArray[1]);
                 break;
 
-            case FilterType.TIME:    // Time
+            case FilterType.Time:    // Time
                 t->Time.Start = (int)CSettingBinary.TIMERANGEDATAtoULONG(src.TimeRangeDataArray[0]);
                 t->Time.End = (int)CSettingBinary.TIMERANGEDATAtoULONG(src.TimeRangeDataArray[1]);
                 break;
 
-            case FilterType.WEEK:    // Week
+            case FilterType.Week:    // Week
                 t->Week.BMonday = src.BMonday ? 1 : 0;
                 t->Week.BTuesday = src.BTuesday ? 1 : 0;
                 t->Week.BWednesday = src.BWednesday ? 1 : 0;
@@ -196,7 +197,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            t->ExeType = (sbyte)ExecutionType.DISABLED;
+            t->ExeType = (sbyte)ExeType.NotExe;
         }
 
         return t;
@@ -230,7 +231,7 @@ internal unsafe partial class Module1
             LoggingCsvData tempCsvData = new LoggingCsvData();
             xi((hg*)t->StrDateTitle, tempCsvData.StrDateTitle);
 
-            if (CSettingBinary._setttingType != SettingType.NORMAL)
+            if (CSettingBinary._setttingType != SettingType.Logging)
             {
                 AssertInfo add = new AssertInfo("LOGGINGCSVDATASTRUCT", "StrDateFormat output", "", "illegal setttingtype");
                 DataManager.GetInstance().AddAssertInfo(add);
@@ -239,13 +240,13 @@ internal unsafe partial class Module1
             {
                 LoggingIntervalData intervalData = CSettingBinary.loggingSettingData.LoggingIntervalData;
 
-                if (intervalData.LoggingIntervalType == LoggingIntervalType.INTERVAL)
+                if (intervalData.LoggingIntervalType == LoggingIntervalType.Normal)
                 {
-                    if (intervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.MICROSECOND)
+                    if (intervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Interval)
                     {
                         xi((hg*)t->StrDateFormat, "YYYY/MM/DD hh:mm:ss.s");
                     }
-                    else if (intervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.SECOND)
+                    else if (intervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Second)
                     {
                         xi((hg*)t->StrDateFormat, "YYYY/MM/DD hh:mm:ss");
                     }
@@ -259,7 +260,7 @@ internal unsafe partial class Module1
 
         }
 
-        if (CSettingBinary._setttingType != SettingType.NORMAL)
+        if (CSettingBinary._setttingType != SettingType.Logging)
         {
             AssertInfo add = new AssertInfo("LOGGINGCSVDATASTRUCT", "BTrigger output", "", "illegal setttingtype");
             DataManager.GetInstance().AddAssertInfo(add);
@@ -267,7 +268,7 @@ internal unsafe partial class Module1
         else
         {
             LoggingTypeData lData = CSettingBinary.loggingSettingData.LoggingTypeData;
-            if (lData.LoggingType == LoggingType.TRIGGER)
+            if (lData.LoggingType == LoggingType.Trigger)
             {
                 t->BTriggerOutput = src.BTriggerOutput ? 1 : 0;
                 xi((hg*)t->StrTriggerTitle, src.StrTriggerTitle);
@@ -281,7 +282,7 @@ internal unsafe partial class Module1
                     xi((hg*)t->StrTriggerCancel, " ");
                 }
             }
-            else if (lData.LoggingType == LoggingType.CONTENTINUOUS)
+            else if (lData.LoggingType == LoggingType.Always)
             {
                 t->BTriggerOutput = 0;
             }
@@ -300,7 +301,7 @@ internal unsafe partial class Module1
         t->UnitType = (sbyte)src.UnitType;
         t->BIndexOutput = src.BIndexOutput ? 1 : 0;
 
-        if (CSettingBinary._setttingType != SettingType.NORMAL)
+        if (CSettingBinary._setttingType != SettingType.Logging)
         {
             AssertInfo add = new AssertInfo("LOGGINGBINARYDATASTRUCT", "BTrigger output", "", "illegal setttingtype");
             DataManager.GetInstance().AddAssertInfo(add);
@@ -308,11 +309,11 @@ internal unsafe partial class Module1
         else
         {
             LoggingTypeData lData = CSettingBinary.loggingSettingData.LoggingTypeData;
-            if (lData.LoggingType == LoggingType.TRIGGER)
+            if (lData.LoggingType == LoggingType.Trigger)
             {
                 t->BTriggerOutput = src.BTriggerOutput ? 1 : 0;
             }
-            else if (lData.LoggingType == LoggingType.CONTENTINUOUS)
+            else if (lData.LoggingType == LoggingType.Always)
             {
                 t->BTriggerOutput = 0;
             }
@@ -348,7 +349,7 @@ internal unsafe partial class Module1
 
         t->ILineSize = src.ILineSize;
         t->IFileSize = src.IFileSize;
-        acn(&t->Condiotion, src.SimpleConditionData);
+        ConvertTriggerConditionCompareData(&t->Condiotion, src.SimpleConditionData);
         t->BNomeAdd = src.SaveFileNameData.BAddName ? 1 : 0;
         t->BDateAdd = 0;
         t->Reserved = 0;
@@ -389,7 +390,7 @@ internal unsafe partial class Module1
         _DEVICEDATASTRUCT* pDevice = (_DEVICEDATASTRUCT*)((byte*)t + 38);
         for (i = 0; i < 256; i++)
         {
-            ach(pDevice, src.DeviceDataArray[i]);
+            ConvertDeviceData(pDevice, src.DeviceDataArray[i]);
             pDevice++;
         }
         LoggingTypeData tempType = src.LoggingTypeData;
@@ -437,4 +438,5 @@ internal unsafe partial class Module1
 
         return t;
     }
+}
 }

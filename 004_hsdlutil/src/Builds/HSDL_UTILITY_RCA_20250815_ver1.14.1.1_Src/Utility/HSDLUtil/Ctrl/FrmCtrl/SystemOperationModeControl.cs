@@ -329,8 +329,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             {
                 return false;
             }
-            if ((source.ISmtpPortType == Data.Common.SmtpPortType.OTHER)
-                && (target.ISmtpPortType == Data.Common.SmtpPortType.OTHER)
+            if ((source.ISmtpPortType == Data.Common.SmtpPortType.Other)
+                && (target.ISmtpPortType == Data.Common.SmtpPortType.Other)
                 && (source.ISmtpPortOther != target.ISmtpPortOther))
             {
                 return false;
@@ -357,8 +357,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                 {
                     return false;
                 }
-                if ((source.AuthenticationType == Data.Common.AuthenticationType.POP) &&
-                    (target.AuthenticationType == Data.Common.AuthenticationType.POP))
+                if ((source.AuthenticationType == Data.Common.AuthenticationType.PopBeforSmtp) &&
+                    (target.AuthenticationType == Data.Common.AuthenticationType.PopBeforSmtp))
                 {
                     if (source.StrPopServerName != target.StrPopServerName)
                     {
@@ -368,8 +368,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                     {
                         return false;
                     }
-                    if ((source.IPopPortType == Data.Common.PopPortType.OTHER) &&
-                        (target.IPopPortType == Data.Common.PopPortType.OTHER) &&
+                    if ((source.IPopPortType == Data.Common.PopPortType.Other) &&
+                        (target.IPopPortType == Data.Common.PopPortType.Other) &&
                         (source.IPopPortOther != target.IPopPortOther))
                     {
                         return false;

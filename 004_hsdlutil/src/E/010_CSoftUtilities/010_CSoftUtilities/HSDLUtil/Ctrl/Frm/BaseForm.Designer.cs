@@ -4,10 +4,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
     {
         private const ushort CLASS_CODE = 769;
 
-        /// <summary>
-        /// 必要なデザイナ変数です。
-        /// </summary>
-        private System.ComponentModel.IContainer components;
+        // components and Dispose: in the other Designer piece (Diagram/HSDCtrl/Frm/BaseForm.Designer.cs)
 
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem menuProject;
@@ -110,18 +107,5 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         private bool isLockMenuSaveAsProject;
         private bool isLockMenuImportProjectFile;
         private bool isLockMenuImportCsvFile;
-
-        /// <summary>
-        /// 使用中のリソースをすべてクリーンアップします。
-        /// </summary>
-        /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -92,13 +92,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			// Kind of comparison
 			//
 			SortedList<sbyte, string> compareConditionType_DataMap = new SortedList<sbyte, string>();
-			compareConditionType_DataMap.Add((sbyte)CompareConditionType.NONE, Properties.Resources.CompareConditionTypeNoneText);
-			compareConditionType_DataMap.Add((sbyte)CompareConditionType.EQUAL, Properties.Resources.CompareConditionTypeEqualText);
-			compareConditionType_DataMap.Add((sbyte)CompareConditionType.NOT_EQUAL, Properties.Resources.CompareConditionTypeNotEqualText);
-			compareConditionType_DataMap.Add((sbyte)CompareConditionType.GREATER_THAN_OR_EQUAL, Properties.Resources.CompareConditionTypeGreaterThanOrEqualText);
-			compareConditionType_DataMap.Add((sbyte)CompareConditionType.GREATER_THAN, Properties.Resources.CompareConditionTypeGreaterThanText);
-			compareConditionType_DataMap.Add((sbyte)CompareConditionType.LESS_THAN_OR_EQUAL, Properties.Resources.CompareConditionTypeLessThanOrEqualText);
-			compareConditionType_DataMap.Add((sbyte)CompareConditionType.LESS_THAN, Properties.Resources.CompareConditionTypeLessThanText);
+			compareConditionType_DataMap.Add((sbyte)CompareConditionType.None, Properties.Resources.CompareConditionTypeNoneText);
+			compareConditionType_DataMap.Add((sbyte)CompareConditionType.Equal, Properties.Resources.CompareConditionTypeEqualText);
+			compareConditionType_DataMap.Add((sbyte)CompareConditionType.NotEqual, Properties.Resources.CompareConditionTypeNotEqualText);
+			compareConditionType_DataMap.Add((sbyte)CompareConditionType.GreaterThanOrEqual, Properties.Resources.CompareConditionTypeGreaterThanOrEqualText);
+			compareConditionType_DataMap.Add((sbyte)CompareConditionType.GreaterThan, Properties.Resources.CompareConditionTypeGreaterThanText);
+			compareConditionType_DataMap.Add((sbyte)CompareConditionType.LessThanOrEqual, Properties.Resources.CompareConditionTypeLessThanOrEqualText);
+			compareConditionType_DataMap.Add((sbyte)CompareConditionType.LessThan, Properties.Resources.CompareConditionTypeLessThanText);
 
 			this.grdDeviceData.Cols[2].DataType = typeof(sbyte);
 			this.grdDeviceData.Cols[2].DataMap = compareConditionType_DataMap;
@@ -107,9 +107,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			// Comparison target
 			//
 			SortedList<sbyte, string> compareTargetType_DataMap = new SortedList<sbyte, string>();
-			compareTargetType_DataMap.Add((sbyte)CompareTargetType.NONE, Properties.Resources.CompareTargetTypeNoneText);
-			compareTargetType_DataMap.Add((sbyte)CompareTargetType.DEVICE_DATA, Properties.Resources.CompareTargetTypeDeviceDataText);
-			compareTargetType_DataMap.Add((sbyte)CompareTargetType.CONSTANT, Properties.Resources.CompareTargetTypeConstantText);
+			compareTargetType_DataMap.Add((sbyte)CompareTargetType.None, Properties.Resources.CompareTargetTypeNoneText);
+			compareTargetType_DataMap.Add((sbyte)CompareTargetType.DeviceData, Properties.Resources.CompareTargetTypeDeviceDataText);
+			compareTargetType_DataMap.Add((sbyte)CompareTargetType.Constant, Properties.Resources.CompareTargetTypeConstantText);
 
 			this.grdDeviceData.Cols[3].DataType = typeof(sbyte);
 			this.grdDeviceData.Cols[3].DataMap = compareTargetType_DataMap;
@@ -118,9 +118,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			// Bit standard value
 			//
 			SortedList<sbyte, string> bitValueType_DataMap = new SortedList<sbyte, string>();
-			bitValueType_DataMap.Add((sbyte)BitValueType.NONE, Properties.Resources.BitValueTypeNoneText);
-			bitValueType_DataMap.Add((sbyte)BitValueType.ON, Properties.Resources.BitValueTypeOnText);
-			bitValueType_DataMap.Add((sbyte)BitValueType.OFF, Properties.Resources.BitValueTypeOffText);
+			bitValueType_DataMap.Add((sbyte)BitValueType.None, Properties.Resources.BitValueTypeNoneText);
+			bitValueType_DataMap.Add((sbyte)BitValueType.On, Properties.Resources.BitValueTypeOnText);
+			bitValueType_DataMap.Add((sbyte)BitValueType.Off, Properties.Resources.BitValueTypeOffText);
 
 			this.grdDeviceData.Cols[6].DataType = typeof(sbyte);
 			this.grdDeviceData.Cols[6].DataMap = bitValueType_DataMap;
@@ -134,20 +134,20 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			// Month
 			//
 			SortedList<sbyte, string> monthType_DataMap = new SortedList<sbyte, string>();
-			monthType_DataMap.Add((sbyte)MonthType.NONE, Properties.Resources.MonthTypeNoneText);
-			monthType_DataMap.Add((sbyte)MonthType.JANUARY, Properties.Resources.MonthTypeJanuaryText);
-			monthType_DataMap.Add((sbyte)MonthType.FEBRUARY, Properties.Resources.MonthTypeFebruaryText);
-			monthType_DataMap.Add((sbyte)MonthType.MARCH, Properties.Resources.MonthTypeMarchText);
-			monthType_DataMap.Add((sbyte)MonthType.APRIL, Properties.Resources.MonthTypeAprilText);
-			monthType_DataMap.Add((sbyte)MonthType.MAY, Properties.Resources.MonthTypeMayText);
-			monthType_DataMap.Add((sbyte)MonthType.JUNE, Properties.Resources.MonthTypeJuneText);
-			monthType_DataMap.Add((sbyte)MonthType.JULY, Properties.Resources.MonthTypeJulyText);
-			monthType_DataMap.Add((sbyte)MonthType.AUGUST, Properties.Resources.MonthTypeAugustText);
-			monthType_DataMap.Add((sbyte)MonthType.SEPTEMBER, Properties.Resources.MonthTypeSeptemberText);
-			monthType_DataMap.Add((sbyte)MonthType.OCTOBER, Properties.Resources.MonthTypeOctoberText);
-			monthType_DataMap.Add((sbyte)MonthType.NOVEMBER, Properties.Resources.MonthTypeNovemberText);
-			monthType_DataMap.Add((sbyte)MonthType.DECEMBER, Properties.Resources.MonthTypeDecemberText);
-			monthType_DataMap.Add((sbyte)MonthType.ANY, Properties.Resources.MonthTypeAnyText);
+			monthType_DataMap.Add((sbyte)MonthType.None, Properties.Resources.MonthTypeNoneText);
+			monthType_DataMap.Add((sbyte)MonthType.January, Properties.Resources.MonthTypeJanuaryText);
+			monthType_DataMap.Add((sbyte)MonthType.February, Properties.Resources.MonthTypeFebruaryText);
+			monthType_DataMap.Add((sbyte)MonthType.March, Properties.Resources.MonthTypeMarchText);
+			monthType_DataMap.Add((sbyte)MonthType.April, Properties.Resources.MonthTypeAprilText);
+			monthType_DataMap.Add((sbyte)MonthType.May, Properties.Resources.MonthTypeMayText);
+			monthType_DataMap.Add((sbyte)MonthType.June, Properties.Resources.MonthTypeJuneText);
+			monthType_DataMap.Add((sbyte)MonthType.July, Properties.Resources.MonthTypeJulyText);
+			monthType_DataMap.Add((sbyte)MonthType.August, Properties.Resources.MonthTypeAugustText);
+			monthType_DataMap.Add((sbyte)MonthType.September, Properties.Resources.MonthTypeSeptemberText);
+			monthType_DataMap.Add((sbyte)MonthType.October, Properties.Resources.MonthTypeOctoberText);
+			monthType_DataMap.Add((sbyte)MonthType.November, Properties.Resources.MonthTypeNovemberText);
+			monthType_DataMap.Add((sbyte)MonthType.December, Properties.Resources.MonthTypeDecemberText);
+			monthType_DataMap.Add((sbyte)MonthType.Any, Properties.Resources.MonthTypeAnyText);
 
 			this.grdDateSpecify.Cols[1].DataType = typeof(sbyte);
 			this.grdDateSpecify.Cols[1].DataMap = monthType_DataMap;
@@ -156,39 +156,39 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			// Day
 			//
 			SortedList<sbyte, string> dayType_DataMap = new SortedList<sbyte, string>();
-			dayType_DataMap.Add((sbyte)DayType.NONE, Properties.Resources.DayTypeNoneText);
-			dayType_DataMap.Add((sbyte)DayType.DAY_01, Properties.Resources.DayTypeDay01Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_02, Properties.Resources.DayTypeDay02Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_03, Properties.Resources.DayTypeDay03Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_04, Properties.Resources.DayTypeDay04Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_05, Properties.Resources.DayTypeDay05Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_06, Properties.Resources.DayTypeDay06Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_07, Properties.Resources.DayTypeDay07Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_08, Properties.Resources.DayTypeDay08Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_09, Properties.Resources.DayTypeDay09Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_10, Properties.Resources.DayTypeDay10Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_11, Properties.Resources.DayTypeDay11Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_12, Properties.Resources.DayTypeDay12Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_13, Properties.Resources.DayTypeDay13Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_14, Properties.Resources.DayTypeDay14Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_15, Properties.Resources.DayTypeDay15Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_16, Properties.Resources.DayTypeDay16Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_17, Properties.Resources.DayTypeDay17Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_18, Properties.Resources.DayTypeDay18Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_19, Properties.Resources.DayTypeDay19Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_20, Properties.Resources.DayTypeDay20Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_21, Properties.Resources.DayTypeDay21Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_22, Properties.Resources.DayTypeDay22Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_23, Properties.Resources.DayTypeDay23Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_24, Properties.Resources.DayTypeDay24Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_25, Properties.Resources.DayTypeDay25Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_26, Properties.Resources.DayTypeDay26Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_27, Properties.Resources.DayTypeDay27Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_28, Properties.Resources.DayTypeDay28Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_29, Properties.Resources.DayTypeDay29Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_30, Properties.Resources.DayTypeDay30Text);
-			dayType_DataMap.Add((sbyte)DayType.DAY_31, Properties.Resources.DayTypeDay31Text);
-			dayType_DataMap.Add((sbyte)DayType.LAST, Properties.Resources.DayTypeLastText);
+			dayType_DataMap.Add((sbyte)DayType.None, Properties.Resources.DayTypeNoneText);
+			dayType_DataMap.Add((sbyte)DayType.Day01, Properties.Resources.DayTypeDay01Text);
+			dayType_DataMap.Add((sbyte)DayType.Day02, Properties.Resources.DayTypeDay02Text);
+			dayType_DataMap.Add((sbyte)DayType.Day03, Properties.Resources.DayTypeDay03Text);
+			dayType_DataMap.Add((sbyte)DayType.Day04, Properties.Resources.DayTypeDay04Text);
+			dayType_DataMap.Add((sbyte)DayType.Day05, Properties.Resources.DayTypeDay05Text);
+			dayType_DataMap.Add((sbyte)DayType.Day06, Properties.Resources.DayTypeDay06Text);
+			dayType_DataMap.Add((sbyte)DayType.Day07, Properties.Resources.DayTypeDay07Text);
+			dayType_DataMap.Add((sbyte)DayType.Day08, Properties.Resources.DayTypeDay08Text);
+			dayType_DataMap.Add((sbyte)DayType.Day09, Properties.Resources.DayTypeDay09Text);
+			dayType_DataMap.Add((sbyte)DayType.Day10, Properties.Resources.DayTypeDay10Text);
+			dayType_DataMap.Add((sbyte)DayType.Day11, Properties.Resources.DayTypeDay11Text);
+			dayType_DataMap.Add((sbyte)DayType.Day12, Properties.Resources.DayTypeDay12Text);
+			dayType_DataMap.Add((sbyte)DayType.Day13, Properties.Resources.DayTypeDay13Text);
+			dayType_DataMap.Add((sbyte)DayType.Day14, Properties.Resources.DayTypeDay14Text);
+			dayType_DataMap.Add((sbyte)DayType.Day15, Properties.Resources.DayTypeDay15Text);
+			dayType_DataMap.Add((sbyte)DayType.Day16, Properties.Resources.DayTypeDay16Text);
+			dayType_DataMap.Add((sbyte)DayType.Day17, Properties.Resources.DayTypeDay17Text);
+			dayType_DataMap.Add((sbyte)DayType.Day18, Properties.Resources.DayTypeDay18Text);
+			dayType_DataMap.Add((sbyte)DayType.Day19, Properties.Resources.DayTypeDay19Text);
+			dayType_DataMap.Add((sbyte)DayType.Day20, Properties.Resources.DayTypeDay20Text);
+			dayType_DataMap.Add((sbyte)DayType.Day21, Properties.Resources.DayTypeDay21Text);
+			dayType_DataMap.Add((sbyte)DayType.Day22, Properties.Resources.DayTypeDay22Text);
+			dayType_DataMap.Add((sbyte)DayType.Day23, Properties.Resources.DayTypeDay23Text);
+			dayType_DataMap.Add((sbyte)DayType.Day24, Properties.Resources.DayTypeDay24Text);
+			dayType_DataMap.Add((sbyte)DayType.Day25, Properties.Resources.DayTypeDay25Text);
+			dayType_DataMap.Add((sbyte)DayType.Day26, Properties.Resources.DayTypeDay26Text);
+			dayType_DataMap.Add((sbyte)DayType.Day27, Properties.Resources.DayTypeDay27Text);
+			dayType_DataMap.Add((sbyte)DayType.Day28, Properties.Resources.DayTypeDay28Text);
+			dayType_DataMap.Add((sbyte)DayType.Day29, Properties.Resources.DayTypeDay29Text);
+			dayType_DataMap.Add((sbyte)DayType.Day30, Properties.Resources.DayTypeDay30Text);
+			dayType_DataMap.Add((sbyte)DayType.Day31, Properties.Resources.DayTypeDay31Text);
+			dayType_DataMap.Add((sbyte)DayType.Last, Properties.Resources.DayTypeLastText);
 
 			this.grdDateSpecify.Cols[2].DataType = typeof(sbyte);
 			this.grdDateSpecify.Cols[2].DataMap = dayType_DataMap;
@@ -197,32 +197,32 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			// Hour
 			//
 			SortedList<sbyte, string> hourType_DataMap = new SortedList<sbyte, string>();
-			hourType_DataMap.Add((sbyte)HourType.NONE, Properties.Resources.HourTypeNoneText);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_00, Properties.Resources.HourTypeHour00Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_01, Properties.Resources.HourTypeHour01Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_02, Properties.Resources.HourTypeHour02Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_03, Properties.Resources.HourTypeHour03Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_04, Properties.Resources.HourTypeHour04Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_05, Properties.Resources.HourTypeHour05Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_06, Properties.Resources.HourTypeHour06Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_07, Properties.Resources.HourTypeHour07Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_08, Properties.Resources.HourTypeHour08Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_09, Properties.Resources.HourTypeHour09Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_10, Properties.Resources.HourTypeHour10Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_11, Properties.Resources.HourTypeHour11Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_12, Properties.Resources.HourTypeHour12Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_13, Properties.Resources.HourTypeHour13Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_14, Properties.Resources.HourTypeHour14Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_15, Properties.Resources.HourTypeHour15Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_16, Properties.Resources.HourTypeHour16Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_17, Properties.Resources.HourTypeHour17Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_18, Properties.Resources.HourTypeHour18Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_19, Properties.Resources.HourTypeHour19Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_20, Properties.Resources.HourTypeHour20Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_21, Properties.Resources.HourTypeHour21Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_22, Properties.Resources.HourTypeHour22Text);
-			hourType_DataMap.Add((sbyte)HourType.HOUR_23, Properties.Resources.HourTypeHour23Text);
-			hourType_DataMap.Add((sbyte)HourType.ANY, Properties.Resources.HourTypeAnyText);
+			hourType_DataMap.Add((sbyte)HourType.None, Properties.Resources.HourTypeNoneText);
+			hourType_DataMap.Add((sbyte)HourType.Hour00, Properties.Resources.HourTypeHour00Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour01, Properties.Resources.HourTypeHour01Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour02, Properties.Resources.HourTypeHour02Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour03, Properties.Resources.HourTypeHour03Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour04, Properties.Resources.HourTypeHour04Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour05, Properties.Resources.HourTypeHour05Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour06, Properties.Resources.HourTypeHour06Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour07, Properties.Resources.HourTypeHour07Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour08, Properties.Resources.HourTypeHour08Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour09, Properties.Resources.HourTypeHour09Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour10, Properties.Resources.HourTypeHour10Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour11, Properties.Resources.HourTypeHour11Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour12, Properties.Resources.HourTypeHour12Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour13, Properties.Resources.HourTypeHour13Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour14, Properties.Resources.HourTypeHour14Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour15, Properties.Resources.HourTypeHour15Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour16, Properties.Resources.HourTypeHour16Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour17, Properties.Resources.HourTypeHour17Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour18, Properties.Resources.HourTypeHour18Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour19, Properties.Resources.HourTypeHour19Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour20, Properties.Resources.HourTypeHour20Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour21, Properties.Resources.HourTypeHour21Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour22, Properties.Resources.HourTypeHour22Text);
+			hourType_DataMap.Add((sbyte)HourType.Hour23, Properties.Resources.HourTypeHour23Text);
+			hourType_DataMap.Add((sbyte)HourType.Any, Properties.Resources.HourTypeAnyText);
 
 			this.grdTimeSpecify.Cols[1].DataType = typeof(sbyte);
 			this.grdTimeSpecify.Cols[1].DataMap = hourType_DataMap;
@@ -231,68 +231,68 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			// Minute
 			//
 			SortedList<sbyte, string> minuteType_DataMap = new SortedList<sbyte, string>();
-			minuteType_DataMap.Add((sbyte)MinuteType.NONE, Properties.Resources.MinuteTypeNoneText);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_00, Properties.Resources.MinuteTypeMinute00Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_01, Properties.Resources.MinuteTypeMinute01Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_02, Properties.Resources.MinuteTypeMinute02Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_03, Properties.Resources.MinuteTypeMinute03Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_04, Properties.Resources.MinuteTypeMinute04Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_05, Properties.Resources.MinuteTypeMinute05Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_06, Properties.Resources.MinuteTypeMinute06Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_07, Properties.Resources.MinuteTypeMinute07Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_08, Properties.Resources.MinuteTypeMinute08Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_09, Properties.Resources.MinuteTypeMinute09Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_10, Properties.Resources.MinuteTypeMinute10Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_11, Properties.Resources.MinuteTypeMinute11Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_12, Properties.Resources.MinuteTypeMinute12Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_13, Properties.Resources.MinuteTypeMinute13Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_14, Properties.Resources.MinuteTypeMinute14Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_15, Properties.Resources.MinuteTypeMinute15Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_16, Properties.Resources.MinuteTypeMinute16Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_17, Properties.Resources.MinuteTypeMinute17Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_18, Properties.Resources.MinuteTypeMinute18Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_19, Properties.Resources.MinuteTypeMinute19Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_20, Properties.Resources.MinuteTypeMinute20Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_21, Properties.Resources.MinuteTypeMinute21Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_22, Properties.Resources.MinuteTypeMinute22Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_23, Properties.Resources.MinuteTypeMinute23Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_24, Properties.Resources.MinuteTypeMinute24Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_25, Properties.Resources.MinuteTypeMinute25Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_26, Properties.Resources.MinuteTypeMinute26Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_27, Properties.Resources.MinuteTypeMinute27Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_28, Properties.Resources.MinuteTypeMinute28Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_29, Properties.Resources.MinuteTypeMinute29Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_30, Properties.Resources.MinuteTypeMinute30Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_31, Properties.Resources.MinuteTypeMinute31Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_32, Properties.Resources.MinuteTypeMinute32Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_33, Properties.Resources.MinuteTypeMinute33Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_34, Properties.Resources.MinuteTypeMinute34Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_35, Properties.Resources.MinuteTypeMinute35Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_36, Properties.Resources.MinuteTypeMinute36Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_37, Properties.Resources.MinuteTypeMinute37Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_38, Properties.Resources.MinuteTypeMinute38Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_39, Properties.Resources.MinuteTypeMinute39Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_40, Properties.Resources.MinuteTypeMinute40Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_41, Properties.Resources.MinuteTypeMinute41Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_42, Properties.Resources.MinuteTypeMinute42Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_43, Properties.Resources.MinuteTypeMinute43Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_44, Properties.Resources.MinuteTypeMinute44Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_45, Properties.Resources.MinuteTypeMinute45Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_46, Properties.Resources.MinuteTypeMinute46Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_47, Properties.Resources.MinuteTypeMinute47Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_48, Properties.Resources.MinuteTypeMinute48Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_49, Properties.Resources.MinuteTypeMinute49Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_50, Properties.Resources.MinuteTypeMinute50Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_51, Properties.Resources.MinuteTypeMinute51Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_52, Properties.Resources.MinuteTypeMinute52Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_53, Properties.Resources.MinuteTypeMinute53Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_54, Properties.Resources.MinuteTypeMinute54Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_55, Properties.Resources.MinuteTypeMinute55Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_56, Properties.Resources.MinuteTypeMinute56Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_57, Properties.Resources.MinuteTypeMinute57Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_58, Properties.Resources.MinuteTypeMinute58Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.MINUTE_59, Properties.Resources.MinuteTypeMinute59Text);
-			minuteType_DataMap.Add((sbyte)MinuteType.ANY, Properties.Resources.MinuteTypeAnyText);
+			minuteType_DataMap.Add((sbyte)MinuteType.None, Properties.Resources.MinuteTypeNoneText);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute00, Properties.Resources.MinuteTypeMinute00Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute01, Properties.Resources.MinuteTypeMinute01Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute02, Properties.Resources.MinuteTypeMinute02Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute03, Properties.Resources.MinuteTypeMinute03Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute04, Properties.Resources.MinuteTypeMinute04Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute05, Properties.Resources.MinuteTypeMinute05Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute06, Properties.Resources.MinuteTypeMinute06Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute07, Properties.Resources.MinuteTypeMinute07Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute08, Properties.Resources.MinuteTypeMinute08Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute09, Properties.Resources.MinuteTypeMinute09Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute10, Properties.Resources.MinuteTypeMinute10Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute11, Properties.Resources.MinuteTypeMinute11Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute12, Properties.Resources.MinuteTypeMinute12Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute13, Properties.Resources.MinuteTypeMinute13Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute14, Properties.Resources.MinuteTypeMinute14Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute15, Properties.Resources.MinuteTypeMinute15Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute16, Properties.Resources.MinuteTypeMinute16Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute17, Properties.Resources.MinuteTypeMinute17Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute18, Properties.Resources.MinuteTypeMinute18Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute19, Properties.Resources.MinuteTypeMinute19Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute20, Properties.Resources.MinuteTypeMinute20Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute21, Properties.Resources.MinuteTypeMinute21Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute22, Properties.Resources.MinuteTypeMinute22Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute23, Properties.Resources.MinuteTypeMinute23Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute24, Properties.Resources.MinuteTypeMinute24Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute25, Properties.Resources.MinuteTypeMinute25Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute26, Properties.Resources.MinuteTypeMinute26Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute27, Properties.Resources.MinuteTypeMinute27Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute28, Properties.Resources.MinuteTypeMinute28Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute29, Properties.Resources.MinuteTypeMinute29Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute30, Properties.Resources.MinuteTypeMinute30Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute31, Properties.Resources.MinuteTypeMinute31Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute32, Properties.Resources.MinuteTypeMinute32Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute33, Properties.Resources.MinuteTypeMinute33Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute34, Properties.Resources.MinuteTypeMinute34Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute35, Properties.Resources.MinuteTypeMinute35Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute36, Properties.Resources.MinuteTypeMinute36Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute37, Properties.Resources.MinuteTypeMinute37Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute38, Properties.Resources.MinuteTypeMinute38Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute39, Properties.Resources.MinuteTypeMinute39Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute40, Properties.Resources.MinuteTypeMinute40Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute41, Properties.Resources.MinuteTypeMinute41Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute42, Properties.Resources.MinuteTypeMinute42Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute43, Properties.Resources.MinuteTypeMinute43Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute44, Properties.Resources.MinuteTypeMinute44Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute45, Properties.Resources.MinuteTypeMinute45Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute46, Properties.Resources.MinuteTypeMinute46Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute47, Properties.Resources.MinuteTypeMinute47Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute48, Properties.Resources.MinuteTypeMinute48Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute49, Properties.Resources.MinuteTypeMinute49Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute50, Properties.Resources.MinuteTypeMinute50Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute51, Properties.Resources.MinuteTypeMinute51Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute52, Properties.Resources.MinuteTypeMinute52Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute53, Properties.Resources.MinuteTypeMinute53Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute54, Properties.Resources.MinuteTypeMinute54Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute55, Properties.Resources.MinuteTypeMinute55Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute56, Properties.Resources.MinuteTypeMinute56Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute57, Properties.Resources.MinuteTypeMinute57Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute58, Properties.Resources.MinuteTypeMinute58Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Minute59, Properties.Resources.MinuteTypeMinute59Text);
+			minuteType_DataMap.Add((sbyte)MinuteType.Any, Properties.Resources.MinuteTypeAnyText);
 
 			this.grdTimeSpecify.Cols[2].DataType = typeof(sbyte);
 			this.grdTimeSpecify.Cols[2].DataMap = minuteType_DataMap;
@@ -301,67 +301,67 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			// Second
 			//
 			SortedList<sbyte, string> secondType_DataMap = new SortedList<sbyte, string>();
-			secondType_DataMap.Add((sbyte)SecondType.NONE, Properties.Resources.SecondTypeNoneText);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_00, Properties.Resources.SecondTypeSecond00Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_01, Properties.Resources.SecondTypeSecond01Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_02, Properties.Resources.SecondTypeSecond02Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_03, Properties.Resources.SecondTypeSecond03Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_04, Properties.Resources.SecondTypeSecond04Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_05, Properties.Resources.SecondTypeSecond05Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_06, Properties.Resources.SecondTypeSecond06Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_07, Properties.Resources.SecondTypeSecond07Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_08, Properties.Resources.SecondTypeSecond08Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_09, Properties.Resources.SecondTypeSecond09Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_10, Properties.Resources.SecondTypeSecond10Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_11, Properties.Resources.SecondTypeSecond11Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_12, Properties.Resources.SecondTypeSecond12Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_13, Properties.Resources.SecondTypeSecond13Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_14, Properties.Resources.SecondTypeSecond14Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_15, Properties.Resources.SecondTypeSecond15Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_16, Properties.Resources.SecondTypeSecond16Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_17, Properties.Resources.SecondTypeSecond17Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_18, Properties.Resources.SecondTypeSecond18Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_19, Properties.Resources.SecondTypeSecond19Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_20, Properties.Resources.SecondTypeSecond20Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_21, Properties.Resources.SecondTypeSecond21Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_22, Properties.Resources.SecondTypeSecond22Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_23, Properties.Resources.SecondTypeSecond23Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_24, Properties.Resources.SecondTypeSecond24Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_25, Properties.Resources.SecondTypeSecond25Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_26, Properties.Resources.SecondTypeSecond26Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_27, Properties.Resources.SecondTypeSecond27Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_28, Properties.Resources.SecondTypeSecond28Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_29, Properties.Resources.SecondTypeSecond29Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_30, Properties.Resources.SecondTypeSecond30Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_31, Properties.Resources.SecondTypeSecond31Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_32, Properties.Resources.SecondTypeSecond32Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_33, Properties.Resources.SecondTypeSecond33Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_34, Properties.Resources.SecondTypeSecond34Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_35, Properties.Resources.SecondTypeSecond35Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_36, Properties.Resources.SecondTypeSecond36Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_37, Properties.Resources.SecondTypeSecond37Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_38, Properties.Resources.SecondTypeSecond38Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_39, Properties.Resources.SecondTypeSecond39Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_40, Properties.Resources.SecondTypeSecond40Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_41, Properties.Resources.SecondTypeSecond41Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_42, Properties.Resources.SecondTypeSecond42Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_43, Properties.Resources.SecondTypeSecond43Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_44, Properties.Resources.SecondTypeSecond44Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_45, Properties.Resources.SecondTypeSecond45Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_46, Properties.Resources.SecondTypeSecond46Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_47, Properties.Resources.SecondTypeSecond47Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_48, Properties.Resources.SecondTypeSecond48Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_49, Properties.Resources.SecondTypeSecond49Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_50, Properties.Resources.SecondTypeSecond50Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_51, Properties.Resources.SecondTypeSecond51Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_52, Properties.Resources.SecondTypeSecond52Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_53, Properties.Resources.SecondTypeSecond53Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_54, Properties.Resources.SecondTypeSecond54Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_55, Properties.Resources.SecondTypeSecond55Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_56, Properties.Resources.SecondTypeSecond56Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_57, Properties.Resources.SecondTypeSecond57Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_58, Properties.Resources.SecondTypeSecond58Text);
-			secondType_DataMap.Add((sbyte)SecondType.SECOND_59, Properties.Resources.SecondTypeSecond59Text);
+			secondType_DataMap.Add((sbyte)SecondType.None, Properties.Resources.SecondTypeNoneText);
+			secondType_DataMap.Add((sbyte)SecondType.Second00, Properties.Resources.SecondTypeSecond00Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second01, Properties.Resources.SecondTypeSecond01Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second02, Properties.Resources.SecondTypeSecond02Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second03, Properties.Resources.SecondTypeSecond03Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second04, Properties.Resources.SecondTypeSecond04Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second05, Properties.Resources.SecondTypeSecond05Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second06, Properties.Resources.SecondTypeSecond06Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second07, Properties.Resources.SecondTypeSecond07Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second08, Properties.Resources.SecondTypeSecond08Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second09, Properties.Resources.SecondTypeSecond09Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second10, Properties.Resources.SecondTypeSecond10Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second11, Properties.Resources.SecondTypeSecond11Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second12, Properties.Resources.SecondTypeSecond12Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second13, Properties.Resources.SecondTypeSecond13Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second14, Properties.Resources.SecondTypeSecond14Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second15, Properties.Resources.SecondTypeSecond15Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second16, Properties.Resources.SecondTypeSecond16Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second17, Properties.Resources.SecondTypeSecond17Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second18, Properties.Resources.SecondTypeSecond18Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second19, Properties.Resources.SecondTypeSecond19Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second20, Properties.Resources.SecondTypeSecond20Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second21, Properties.Resources.SecondTypeSecond21Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second22, Properties.Resources.SecondTypeSecond22Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second23, Properties.Resources.SecondTypeSecond23Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second24, Properties.Resources.SecondTypeSecond24Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second25, Properties.Resources.SecondTypeSecond25Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second26, Properties.Resources.SecondTypeSecond26Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second27, Properties.Resources.SecondTypeSecond27Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second28, Properties.Resources.SecondTypeSecond28Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second29, Properties.Resources.SecondTypeSecond29Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second30, Properties.Resources.SecondTypeSecond30Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second31, Properties.Resources.SecondTypeSecond31Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second32, Properties.Resources.SecondTypeSecond32Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second33, Properties.Resources.SecondTypeSecond33Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second34, Properties.Resources.SecondTypeSecond34Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second35, Properties.Resources.SecondTypeSecond35Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second36, Properties.Resources.SecondTypeSecond36Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second37, Properties.Resources.SecondTypeSecond37Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second38, Properties.Resources.SecondTypeSecond38Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second39, Properties.Resources.SecondTypeSecond39Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second40, Properties.Resources.SecondTypeSecond40Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second41, Properties.Resources.SecondTypeSecond41Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second42, Properties.Resources.SecondTypeSecond42Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second43, Properties.Resources.SecondTypeSecond43Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second44, Properties.Resources.SecondTypeSecond44Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second45, Properties.Resources.SecondTypeSecond45Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second46, Properties.Resources.SecondTypeSecond46Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second47, Properties.Resources.SecondTypeSecond47Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second48, Properties.Resources.SecondTypeSecond48Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second49, Properties.Resources.SecondTypeSecond49Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second50, Properties.Resources.SecondTypeSecond50Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second51, Properties.Resources.SecondTypeSecond51Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second52, Properties.Resources.SecondTypeSecond52Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second53, Properties.Resources.SecondTypeSecond53Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second54, Properties.Resources.SecondTypeSecond54Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second55, Properties.Resources.SecondTypeSecond55Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second56, Properties.Resources.SecondTypeSecond56Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second57, Properties.Resources.SecondTypeSecond57Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second58, Properties.Resources.SecondTypeSecond58Text);
+			secondType_DataMap.Add((sbyte)SecondType.Second59, Properties.Resources.SecondTypeSecond59Text);
 
 			this.grdTimeSpecify.Cols[3].DataType = typeof(sbyte);
 			this.grdTimeSpecify.Cols[3].DataMap = secondType_DataMap;
@@ -378,10 +378,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 			FilterDetailData fdd = this.GetFilterDetailData();
 
-			this.rdoFilterTypeDevice.BoolValue = (fdd.FilterType == FilterType.DEVICE_DATA);
-			this.rdoFilterTypeDate.BoolValue = (fdd.FilterType == FilterType.DATE);
-			this.rdoFilterTypeTime.BoolValue = (fdd.FilterType == FilterType.TIME);
-			this.rdoFilterTypeWeek.BoolValue = (fdd.FilterType == FilterType.WEEK);
+			this.rdoFilterTypeDevice.BoolValue = (fdd.FilterType == FilterType.Device);
+			this.rdoFilterTypeDate.BoolValue = (fdd.FilterType == FilterType.Date);
+			this.rdoFilterTypeTime.BoolValue = (fdd.FilterType == FilterType.Time);
+			this.rdoFilterTypeWeek.BoolValue = (fdd.FilterType == FilterType.Week);
 
 			this.grdDeviceData.SetValue(DEVICE_GRID_ROW, 0, fdd.ConditionData.IDeviceDataIndex);
 			this.grdDeviceData.SetValue(DEVICE_GRID_ROW, 2, fdd.ConditionData.CompareConditionType);
@@ -446,19 +446,19 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 				if (this.rdoFilterTypeDevice.BoolValue)
 				{
-					fdd.FilterType = FilterType.DEVICE_DATA;
+					fdd.FilterType = FilterType.Device;
 				}
 				if (this.rdoFilterTypeDate.BoolValue)
 				{
-					fdd.FilterType = FilterType.DATE;
+					fdd.FilterType = FilterType.Date;
 				}
 				if (this.rdoFilterTypeTime.BoolValue)
 				{
-					fdd.FilterType = FilterType.TIME;
+					fdd.FilterType = FilterType.Time;
 				}
 				if (this.rdoFilterTypeWeek.BoolValue)
 				{
-					fdd.FilterType = FilterType.WEEK;
+					fdd.FilterType = FilterType.Week;
 				}
 
 				fdd.ConditionData.IDeviceDataIndex = (int) this.grdDeviceData.GetValue(DEVICE_GRID_ROW, 0);
@@ -520,7 +520,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			{
 				if (this.isChanged)
 				{
-					CtrlError cr = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, Properties.Resources.DialogCancelConfirmMessage);
+					CtrlError cr = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Properties.Resources.DialogCancelConfirmMessage);
 
 					if (cr.ShowMessageBox() != DialogResult.OK)
 					{
@@ -552,7 +552,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					ael.Add(new Data.Error.DataRequiredComboBoxError(CLASS_CODE, 0, title));
 				}
 
-				if (this.grdDeviceData[DEVICE_GRID_ROW, 2] == null || (CompareConditionType) this.grdDeviceData[DEVICE_GRID_ROW, 2] == CompareConditionType.NONE)
+				if (this.grdDeviceData[DEVICE_GRID_ROW, 2] == null || (CompareConditionType) this.grdDeviceData[DEVICE_GRID_ROW, 2] == CompareConditionType.None)
 				{
 					string title = string.Format(
 						"{0}[{1}]",
@@ -563,7 +563,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					ael.Add(new Data.Error.DataRequiredComboBoxError(CLASS_CODE, 0, title));
 				}
 
-				if (this.grdDeviceData[DEVICE_GRID_ROW, 3] == null || (CompareTargetType) this.grdDeviceData[DEVICE_GRID_ROW, 3] == CompareTargetType.NONE)
+				if (this.grdDeviceData[DEVICE_GRID_ROW, 3] == null || (CompareTargetType) this.grdDeviceData[DEVICE_GRID_ROW, 3] == CompareTargetType.None)
 				{
 					string title = string.Format(
 						"{0}[{1}]",
@@ -593,7 +593,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 				if (this.grdDeviceData.Cols[6].Visible)
 				{
-					if (this.grdDeviceData[DEVICE_GRID_ROW, 6] == null || (BitValueType) this.grdDeviceData[DEVICE_GRID_ROW, 6] == BitValueType.NONE)
+					if (this.grdDeviceData[DEVICE_GRID_ROW, 6] == null || (BitValueType) this.grdDeviceData[DEVICE_GRID_ROW, 6] == BitValueType.None)
 					{
 						string title = string.Format(
 							"{0}[{1}]",
@@ -622,7 +622,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 			if (this.grdDateSpecify.Enabled)
 			{
-				if (this.grdDateSpecify[1, 1] == null || (MonthType) this.grdDateSpecify[1, 1] == MonthType.NONE)
+				if (this.grdDateSpecify[1, 1] == null || (MonthType) this.grdDateSpecify[1, 1] == MonthType.None)
 				{
 					string title = string.Format(
 						"{0}[{1}:{2}]",
@@ -634,7 +634,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					ael.Add(new Data.Error.DataRequiredComboBoxError(CLASS_CODE, 0, title));
 				}
 
-				if (this.grdDateSpecify[1, 2] == null || (DayType) this.grdDateSpecify[1, 2] == DayType.NONE)
+				if (this.grdDateSpecify[1, 2] == null || (DayType) this.grdDateSpecify[1, 2] == DayType.None)
 				{
 					string title = string.Format(
 						"{0}[{1}:{2}]",
@@ -646,7 +646,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					ael.Add(new Data.Error.DataRequiredComboBoxError(CLASS_CODE, 0, title));
 				}
 
-				if (this.grdDateSpecify[2, 1] == null || (MonthType) this.grdDateSpecify[2, 1] == MonthType.NONE)
+				if (this.grdDateSpecify[2, 1] == null || (MonthType) this.grdDateSpecify[2, 1] == MonthType.None)
 				{
 					string title = string.Format(
 						"{0}[{1}:{2}]",
@@ -658,7 +658,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					ael.Add(new Data.Error.DataRequiredComboBoxError(CLASS_CODE, 0, title));
 				}
 
-				if (this.grdDateSpecify[2, 2] == null || (DayType) this.grdDateSpecify[2, 2] == DayType.NONE)
+				if (this.grdDateSpecify[2, 2] == null || (DayType) this.grdDateSpecify[2, 2] == DayType.None)
 				{
 					string title = string.Format(
 						"{0}[{1}:{2}]",
@@ -673,7 +673,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 			if (this.grdTimeSpecify.Enabled)
 			{
-				if (this.grdTimeSpecify[1, 1] == null || (HourType) this.grdTimeSpecify[1, 1] == HourType.NONE)
+				if (this.grdTimeSpecify[1, 1] == null || (HourType) this.grdTimeSpecify[1, 1] == HourType.None)
 				{
 					string title = string.Format(
 						"{0}[{1}:{2}]",
@@ -685,7 +685,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					ael.Add(new Data.Error.DataRequiredComboBoxError(CLASS_CODE, 0, title));
 				}
 
-				if (this.grdTimeSpecify[1, 2] == null || (MinuteType) this.grdTimeSpecify[1, 2] == MinuteType.NONE)
+				if (this.grdTimeSpecify[1, 2] == null || (MinuteType) this.grdTimeSpecify[1, 2] == MinuteType.None)
 				{
 					string title = string.Format(
 						"{0}[{1}:{2}]",
@@ -697,7 +697,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					ael.Add(new Data.Error.DataRequiredComboBoxError(CLASS_CODE, 0, title));
 				}
 
-				if (this.grdTimeSpecify[1, 3] == null || (SecondType) this.grdTimeSpecify[1, 3] == SecondType.NONE)
+				if (this.grdTimeSpecify[1, 3] == null || (SecondType) this.grdTimeSpecify[1, 3] == SecondType.None)
 				{
 					string title = string.Format(
 						"{0}[{1}:{2}]",
@@ -709,7 +709,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					ael.Add(new Data.Error.DataRequiredComboBoxError(CLASS_CODE, 0, title));
 				}
 
-				if (this.grdTimeSpecify[2, 1] == null || (HourType) this.grdTimeSpecify[2, 1] == HourType.NONE)
+				if (this.grdTimeSpecify[2, 1] == null || (HourType) this.grdTimeSpecify[2, 1] == HourType.None)
 				{
 					string title = string.Format(
 						"{0}[{1}:{2}]",
@@ -721,7 +721,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					ael.Add(new Data.Error.DataRequiredComboBoxError(CLASS_CODE, 0, title));
 				}
 
-				if (this.grdTimeSpecify[2, 2] == null || (MinuteType) this.grdTimeSpecify[2, 2] == MinuteType.NONE)
+				if (this.grdTimeSpecify[2, 2] == null || (MinuteType) this.grdTimeSpecify[2, 2] == MinuteType.None)
 				{
 					string title = string.Format(
 						"{0}[{1}:{2}]",
@@ -733,7 +733,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					ael.Add(new Data.Error.DataRequiredComboBoxError(CLASS_CODE, 0, title));
 				}
 
-				if (this.grdTimeSpecify[2, 3] == null || (SecondType) this.grdTimeSpecify[2, 3] == SecondType.NONE)
+				if (this.grdTimeSpecify[2, 3] == null || (SecondType) this.grdTimeSpecify[2, 3] == SecondType.None)
 				{
 					string title = string.Format(
 						"{0}[{1}:{2}]",
@@ -765,7 +765,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			{
 				if (!(this.chkWeek1.Checked || this.chkWeek2.Checked || this.chkWeek3.Checked || this.chkWeek4.Checked || this.chkWeek5.Checked))
 				{
-					CtrlError cr = new CtrlError(GuiIconIdType.QUESTION, CLASS_CODE, 0, Properties.Resources.FilterDetailDataWeekConfirmMessage);
+					CtrlError cr = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, Properties.Resources.FilterDetailDataWeekConfirmMessage);
 					DialogResult dr = cr.ShowMessageBox(MessageBoxButtons.OKCancel);
 
 					if (dr == DialogResult.OK)
@@ -787,7 +787,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 			FilterDetailData fdd = this.GetFilterDetailData();
 
-			if (fdd.FilterType == FilterType.DEVICE_DATA)
+			if (fdd.FilterType == FilterType.Device)
 			{
 				ConditionData cd = fdd.ConditionData;
 				AppCheckResult cr = DataManager.CheckConditionData(cd, this._settingType, this._settingIndex);
@@ -799,7 +799,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				}
 			}
 
-			if (fdd.FilterType == FilterType.DATE)
+			if (fdd.FilterType == FilterType.Date)
 			{
 				List<AppError> ael = new List<AppError>();
 				AppCheckResult acr;
@@ -827,7 +827,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 								this.grdDateSpecify.GetDataDisplay(1, 2));
 						}
 
-						CtrlError cr = new CtrlError(GuiIconIdType.ERROR, CLASS_CODE, 0, msg);
+						CtrlError cr = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 						ael.Add(cr);
 					}
 				}
@@ -854,7 +854,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 								this.grdDateSpecify.GetDataDisplay(2, 2));
 						}
 
-						CtrlError cr = new CtrlError(GuiIconIdType.ERROR, CLASS_CODE, 0, msg);
+						CtrlError cr = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 						ael.Add(cr);
 					}
 				}
@@ -889,7 +889,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 		{
 			if (sender == null)
 			{
-				if (this._settingType == SettingType.LOGGING)
+				if (this._settingType == SettingType.Logging)
 				{
 					DataManager dm = DataManager.GetInstance();
 
@@ -904,7 +904,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				// Device Data.
 				// Exception:  DeviceData is continuous
 				//
-				if (this._settingType == SettingType.REPORT)
+				if (this._settingType == SettingType.Report)
 				{
 					if (DataManager.GetDeviceDataContinuous(this._settingType, this._settingIndex))
 					{
@@ -914,11 +914,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 				DataManager dm1 = DataManager.GetInstance();
 
-				if (this._settingType == SettingType.LOGGING)
+				if (this._settingType == SettingType.Logging)
 				{
-					if (dm1.SettingData.LoggingSettingDataArray[ this._settingIndex].LoggingTypeData.LoggingType == LoggingType.TRG_LOG)
+					if (dm1.SettingData.LoggingSettingDataArray[ this._settingIndex].LoggingTypeData.LoggingType == LoggingType.Trigger)
 					{
-						if (dm1.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingFilterData.ExeType == ExeType.EXE)
+						if (dm1.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingFilterData.ExeType == ExeType.Exe)
 						{
 							this.lblFilterTypeDevice.Text = Properties.Resources.FilterTypeDeviceLabelTriggerLoggingExeText;
 							this.lblFilterTypeDate.Text = Properties.Resources.FilterTypeDateLabelTriggerLoggingExeText;
@@ -937,7 +937,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 					} else
 					{
-						if (dm1.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingFilterData.ExeType == ExeType.EXE)
+						if (dm1.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingFilterData.ExeType == ExeType.Exe)
 						{
 							this.lblFilterTypeDevice.Text = Properties.Resources.FilterTypeDeviceLabelLoggingExeText;
 							this.lblFilterTypeDate.Text = Properties.Resources.FilterTypeDateLabelLoggingExeText;
@@ -954,9 +954,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 							this.lblWeek.Text = Properties.Resources.WeekLabelLoggingNotExeText;
 						}
 					}
-				} else if (this._settingType == SettingType.EVENT)
+				} else if (this._settingType == SettingType.Event)
 				{
-					if (dm1.SettingData.EventSettingDataArray[this._settingIndex].EventFilterData.ExeType == ExeType.EXE)
+					if (dm1.SettingData.EventSettingDataArray[this._settingIndex].EventFilterData.ExeType == ExeType.Exe)
 					{
 						this.lblFilterTypeDevice.Text = Properties.Resources.FilterTypeDeviceLabelEventExeText;
 						this.lblFilterTypeDate.Text = Properties.Resources.FilterTypeDateLabelEventExeText;
@@ -972,9 +972,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						this.lblWeekdayCondition.Text = Properties.Resources.WeekdayConditionLabelEventNotExeText;
 						this.lblWeek.Text = Properties.Resources.WeekLabelEventNotExeText;
 					}
-				} else if (this._settingType == SettingType.REPORT)
+				} else if (this._settingType == SettingType.Report)
 				{
-					if (dm1.SettingData.ReportSettingDataArray[this._settingIndex].ReportFilterData.ExeType == ExeType.EXE)
+					if (dm1.SettingData.ReportSettingDataArray[this._settingIndex].ReportFilterData.ExeType == ExeType.Exe)
 					{
 						this.lblFilterTypeDevice.Text = Properties.Resources.FilterTypeDeviceLabelReportExeText;
 						this.lblFilterTypeDate.Text = Properties.Resources.FilterTypeDateLabelReportExeText;
@@ -1111,7 +1111,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 		private void RedrawTargetValue()
 		{
-			if (this.grdDeviceData[DEVICE_GRID_ROW, 3] != null && (CompareTargetType) this.grdDeviceData[DEVICE_GRID_ROW, 3] == CompareTargetType.DEVICE_DATA)
+			if (this.grdDeviceData[DEVICE_GRID_ROW, 3] != null && (CompareTargetType) this.grdDeviceData[DEVICE_GRID_ROW, 3] == CompareTargetType.DeviceData)
 			{
 				this.grdDeviceData.Cols[4].Visible = true;
 				this.grdDeviceData.Cols[5].Visible = true;
@@ -1132,7 +1132,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						DeviceData[] aDd = DataManager.GetDeviceDataArray(this._settingType, this._settingIndex);
 
 						DeviceData dd = aDd[ddi];
-						if (DataManager.GetDeviceType(dd.StrDeviceStart) == DeviceType.BIT_DEVICE)
+						if (DataManager.GetDeviceType(dd.StrDeviceStart) == DeviceType.Bit)
 						{
 							isBitDeviceData = true;
 						}
@@ -1176,7 +1176,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 					if ((int) this.grdDeviceData[DEVICE_GRID_ROW, 0] == DEVICE_DATA_INDEX_ADD)
 					{
-						if (this._settingType != SettingType.REPORT && DataManager.GetDeviceDataContinuous(this._settingType, this._settingIndex))
+						if (this._settingType != SettingType.Report && DataManager.GetDeviceDataContinuous(this._settingType, this._settingIndex))
 						{
 							CtrlError cr = new Data.Error.ConditionDeviceError(CLASS_CODE, 0, this._settingType);
 							cr.ShowMessageBox();
@@ -1197,7 +1197,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 					DeviceConditionInfo dci = new DeviceConditionInfo();
 					dci.DeviceConditionType = DeviceConditionType.DEVICE_DATA_COND;
-					dci.ComplexType = ComplexType.NONE;
+					dci.ComplexType = ComplexType.None;
 					dci.IEventConditionIndex = -1;
 					dci.IConditionIndex = this._filterIndex;
 
@@ -1214,7 +1214,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				}
 			} else if (e.Col == 5)
 			{
-				if ((CompareTargetType) this.grdDeviceData[DEVICE_GRID_ROW, 3] != CompareTargetType.DEVICE_DATA)
+				if ((CompareTargetType) this.grdDeviceData[DEVICE_GRID_ROW, 3] != CompareTargetType.DeviceData)
 					{ return; }
 
 				if ((int)this.grdDeviceData[DEVICE_GRID_ROW, 4] == DEVICE_DATA_INDEX_NONE)
@@ -1226,7 +1226,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 					if ((int) this.grdDeviceData[DEVICE_GRID_ROW, 4] == DEVICE_DATA_INDEX_ADD)
 					{
-						if (this._settingType != SettingType.REPORT && DataManager.GetDeviceDataContinuous(this._settingType, this._settingIndex))
+						if (this._settingType != SettingType.Report && DataManager.GetDeviceDataContinuous(this._settingType, this._settingIndex))
 						{
 							CtrlError cr = new Data.Error.ConditionDeviceError(CLASS_CODE, 0, this._settingType);
 							cr.ShowMessageBox();
@@ -1247,7 +1247,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 					DeviceConditionInfo dci = new DeviceConditionInfo();
 					dci.DeviceConditionType = DeviceConditionType.DEVICE_DATA_COND;
-					dci.ComplexType = ComplexType.NONE;
+					dci.ComplexType = ComplexType.None;
 					dci.IEventConditionIndex = -1;
 					dci.IConditionIndex = this._filterIndex;
 
@@ -1275,15 +1275,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 			switch (this._settingType)
 			{
-				case SettingType.LOGGING:
+				case SettingType.Logging:
 					fdd = dm.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingFilterData.FilterDetailDataArray[this._filterIndex];
 					break;
 
-				case SettingType.EVENT:
+				case SettingType.Event:
 					fdd = dm.SettingData.EventSettingDataArray[this._settingIndex].EventFilterData.FilterDetailDataArray[this._filterIndex];
 					break;
 
-				case SettingType.REPORT:
+				case SettingType.Report:
 					fdd = dm.SettingData.ReportSettingDataArray[this._settingIndex].ReportFilterData.FilterDetailDataArray[this._filterIndex];
 					break;
 			}
@@ -1292,11 +1292,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			{
 				fdd = new FilterDetailData();
 
-				if (this._settingType == SettingType.REPORT)
+				if (this._settingType == SettingType.Report)
 				{
 					if (DataManager.GetDeviceDataContinuous(this._settingType, this._settingIndex))
 					{
-						fdd.FilterType = FilterType.DATE;	//	Do not use the Device Data setting filter type
+						fdd.FilterType = FilterType.Date;	//	Do not use the Device Data setting filter type
 					}
 				}
 
@@ -1315,15 +1315,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 			switch (this._settingType)
 			{
-				case SettingType.LOGGING:
+				case SettingType.Logging:
 					dm.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingFilterData.FilterDetailDataArray[this._filterIndex] = filterDetailData;
 					break;
 
-				case SettingType.EVENT:
+				case SettingType.Event:
 					dm.SettingData.EventSettingDataArray[this._settingIndex].EventFilterData.FilterDetailDataArray[this._filterIndex] = filterDetailData;
 					break;
 
-				case SettingType.REPORT:
+				case SettingType.Report:
 					dm.SettingData.ReportSettingDataArray[this._settingIndex].ReportFilterData.FilterDetailDataArray[this._filterIndex] = filterDetailData;
 					break;
 
@@ -1373,9 +1373,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 			if(c == 1) {
 				MonthType month = (MonthType)this.grdDateSpecify.GetValue(r, c);
-				if(this.grdDateSpecify.Enabled && month == MonthType.ANY) {
-					this.grdDateSpecify.SetValue(DATE_GRID_START_ROW, c, MonthType.ANY);
-					this.grdDateSpecify.SetValue(DATE_GRID_END_ROW, c, MonthType.ANY);
+				if(this.grdDateSpecify.Enabled && month == MonthType.Any) {
+					this.grdDateSpecify.SetValue(DATE_GRID_START_ROW, c, MonthType.Any);
+					this.grdDateSpecify.SetValue(DATE_GRID_END_ROW, c, MonthType.Any);
 				}
 			}
 		}
@@ -1388,20 +1388,20 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			if (c == 1)
 			{
 				HourType hour = (HourType)this.grdTimeSpecify.GetValue(r, c);
-				if (this.grdTimeSpecify.Enabled && hour == HourType.ANY)
+				if (this.grdTimeSpecify.Enabled && hour == HourType.Any)
 				{
-					this.grdTimeSpecify.SetValue(TIME_GRID_START_ROW, c, HourType.ANY);
-					this.grdTimeSpecify.SetValue(TIME_GRID_END_ROW, c, HourType.ANY);
+					this.grdTimeSpecify.SetValue(TIME_GRID_START_ROW, c, HourType.Any);
+					this.grdTimeSpecify.SetValue(TIME_GRID_END_ROW, c, HourType.Any);
 				}
 			}
 
 			if (c == 2)
 			{
 				MinuteType minute = (MinuteType)this.grdTimeSpecify.GetValue(r, c);
-				if (this.grdTimeSpecify.Enabled && minute == MinuteType.ANY)
+				if (this.grdTimeSpecify.Enabled && minute == MinuteType.Any)
 				{
-					this.grdTimeSpecify.SetValue(TIME_GRID_START_ROW, c, MinuteType.ANY);
-					this.grdTimeSpecify.SetValue(TIME_GRID_END_ROW, c, MinuteType.ANY);
+					this.grdTimeSpecify.SetValue(TIME_GRID_START_ROW, c, MinuteType.Any);
+					this.grdTimeSpecify.SetValue(TIME_GRID_END_ROW, c, MinuteType.Any);
 				}
 			}
 		}

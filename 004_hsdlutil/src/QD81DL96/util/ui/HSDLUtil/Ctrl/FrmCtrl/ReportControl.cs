@@ -164,7 +164,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                         page.ActiveControlBackupText();
                         return;
                     }
-                    manager.SettingData.ReportSettingDataArray[_settingIndex].ReportIntervalData.CollectionIntervalType = CollectionIntervalType.Ordinary;
+                    manager.SettingData.ReportSettingDataArray[_settingIndex].ReportIntervalData.CollectionIntervalType = CollectionIntervalType.Normal;
                     manager.SettingData.ReportSettingDataArray[_settingIndex].ReportIntervalData.ISecond = 1000;
                 }
 

@@ -114,11 +114,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			// txtLookuptime
 			// 
 			resources.ApplyResources(this.txtLookuptime, "txtLookuptime");
-			this.txtLookuptime.IntValue = ((uint)(2u));
+			this.txtLookuptime.IntValue = 2;
 			this.txtLookuptime.IsRequired = true;
 			this.txtLookuptime.ItemName = null;
-			this.txtLookuptime.Max = 99D;
-			this.txtLookuptime.Min = 1D;
+			this.txtLookuptime.Max = 99;
+			this.txtLookuptime.Min = 1;
 			this.txtLookuptime.Name = "txtLookuptime";
 			this.txtLookuptime.StringValue = "2";
 			// 

@@ -107,11 +107,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			}
 			catch (UnitLookupClientException e)
 			{
-				CtrlError err = new CtrlError(GuiIconIdType.ERROR, OnlineUnitSearch.CLASS_CODE, 0, string.Format("{0}\r\n{1}", UlceErrorCode2ErrorMessage(e.ErrorCode), Resources.FailToSerchUnitMessage));
+				CtrlError err = new CtrlError(GuiIconIdType.Error, OnlineUnitSearch.CLASS_CODE, 0, string.Format("{0}\r\n{1}", UlceErrorCode2ErrorMessage(e.ErrorCode), Resources.FailToSerchUnitMessage));
 				err.ShowMessageBox(this);
 
 				// IOエラーの場合ウィンドウを閉じる
-				if (e.ErrorCode == UnitLookupClientError.IOError)
+				if (e.ErrorCode == UnitLookupClientError.IO_ERROR)
 				{
 					this.Close();
 				}
@@ -153,7 +153,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 			if (this.unitLookupInfo == null || this.unitLookupInfo.Length <= 0)
 			{
-				CtrlError err = new CtrlError(GuiIconIdType.ICON_MESSAGE, OnlineUnitSearch.CLASS_CODE, 0, Resources.OnlineUnitSearchUnitNotFoundMessage);
+				CtrlError err = new CtrlError(GuiIconIdType.Information, OnlineUnitSearch.CLASS_CODE, 0, Resources.OnlineUnitSearchUnitNotFoundMessage);
 				err.ShowMessageBox();
 				this.unitLookupInfo = new UnitLookupInfo[0];
 				return;
@@ -161,7 +161,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 			if (this.unitLookupInfo.Length > 1024)
 			{
-				CtrlError err = new CtrlError(GuiIconIdType.ICON_MESSAGE, OnlineUnitSearch.CLASS_CODE, 0, Resources.OnlineUnitSearchUnitDisplyaFullMessage);
+				CtrlError err = new CtrlError(GuiIconIdType.Information, OnlineUnitSearch.CLASS_CODE, 0, Resources.OnlineUnitSearchUnitDisplyaFullMessage);
 				err.ShowMessageBox();
 			}
 
@@ -290,10 +290,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				}
 				catch (UnitLookupClientException exception)
 				{
-					CtrlError err = new CtrlError(GuiIconIdType.ERROR, OnlineUnitSearch.CLASS_CODE, 0, string.Format("{0}\r\n{1}", UlceErrorCode2ErrorMessage(exception.ErrorCode), Resources.FailToConfirmUnitMessage));
+					CtrlError err = new CtrlError(GuiIconIdType.Error, OnlineUnitSearch.CLASS_CODE, 0, string.Format("{0}\r\n{1}", UlceErrorCode2ErrorMessage(exception.ErrorCode), Resources.FailToConfirmUnitMessage));
 					err.ShowMessageBox(this);
 
-					if (exception.ErrorCode == UnitLookupClientError.IOError)
+					if (exception.ErrorCode == UnitLookupClientError.IO_ERROR)
 					{
 						// ウィンドウを閉じる
 						this.Close();
@@ -367,7 +367,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 						if (u32IPAddress == ui32Otheripaddress)
 						{
-							CtrlError err = new CtrlError(GuiIconIdType.ICON_MESSAGE, OnlineUnitSearch.CLASS_CODE, 0, Resources.OnlineUnitSearchIpAddressOverlapMessage);
+							CtrlError err = new CtrlError(GuiIconIdType.Information, OnlineUnitSearch.CLASS_CODE, 0, Resources.OnlineUnitSearchIpAddressOverlapMessage);
 							err.ShowMessageBox();
 							e.Cancel = true;
 							return;
@@ -596,19 +596,19 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			// "オンラインユニット検索ライブラリ（UlceIoStateCode.cs）のエラーをエラーメッセージ変換テーブル"
 			switch (unitLookupClientError)
 			{
-				case UnitLookupClientError.GeneralError:/* 1*/
+				case UnitLookupClientError.GENERAL_ERROR:/* 1*/
 					return Resources.UlceGeneralErrorMessage;
 
-				case UnitLookupClientError.UnknownError:/* 2*/
+				case UnitLookupClientError.UNKNOWN_ERROR:/* 2*/
 					return Resources.UlceUnknownErrorMessage;
 
-				case UnitLookupClientError.PortNotOpened:/*103*/
+				case UnitLookupClientError.PORT_NOT_OPENED:/*103*/
 					return Resources.UlcePortNotOpenedMessage;
 
-				case UnitLookupClientError.IOError:/*102*/
+				case UnitLookupClientError.IO_ERROR:/*102*/
 					return Resources.UlceIoErrorMessage;
 
-				case UnitLookupClientError.Timeout:/*101*/
+				case UnitLookupClientError.TIMEOUT:/*101*/
 					return Resources.UlceTimeoutErrorMessage;
 
 				default:

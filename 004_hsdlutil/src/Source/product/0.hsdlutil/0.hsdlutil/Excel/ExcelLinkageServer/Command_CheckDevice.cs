@@ -30,13 +30,13 @@
              int paramCount = 1;
              int paramArray = 2;
              responseParameter.parameter = new string[paramCount][];
-             responseParameter.Status = (int)ExitCode.SUCCESS;
+             responseParameter.Status = (int)STATUS.SUCCESS;
  
              //デバイスエラーチェック
              AppCheckResult appCheckResult = DataManager.CheckDevice(commandLine[1]);
              if (appCheckResult.IsError)
              {
-                 responseParameter.Status = (int)ExitCode.ERROR;
+                 responseParameter.Status = (int)STATUS.FAILED;
              }
              responseParameter.appCheckResult = appCheckResult;
              responseParameter.parameter[0] = new string[paramArray];
@@ -54,7 +54,7 @@
                  DataManagerCheckResult dataManagerCheckResult = DataManager.CheckDeviceHighSpeed(strText);
                  if (dataManagerCheckResult.IsError)
                  {
-                     responseParameter.Status = (int)ExitCode.ERROR;
+                     responseParameter.Status = (int)STATUS.FAILED;
                      responseParameter.appCheckResult = dataManagerCheckResult;
                      return responseParameter;
                  }

@@ -28,7 +28,7 @@
          {
              ResponseParameter responseParameter = new ResponseParameter();
              //正常ステータスをセット
-             responseParameter.Status = (int)ExitCode.SUCCESS;
+             responseParameter.Status = (int)STATUS.SUCCESS;
  
              //配置設定の名前数取得
              int length = dataManager.SettingData.ReportSettingDataArray[iReportIndex].ReportLayoutDataArray.Length;

@@ -50,7 +50,7 @@
          {
              ResponseParameter responseParameter = new ResponseParameter();
              //正常ステータスをセット
-             responseParameter.Status = (int)ExitCode.SUCCESS;
+             responseParameter.Status = (int)STATUS.SUCCESS;
  
              //サマリーファイル出力設定配置設定の名前数取得
              int length = dataManager.SettingData.LoggingSettingDataArray.Length;
@@ -117,7 +117,7 @@
          {
              ResponseParameter responseParameter = new ResponseParameter();
              //正常ステータスをセット
-             responseParameter.Status = (int)ExitCode.SUCCESS;
+             responseParameter.Status = (int)STATUS.SUCCESS;
  
              //サマリーファイル出力設定配置設定の名前数取得
              int length = dataManager.SettingData.EventSettingDataArray.Length;

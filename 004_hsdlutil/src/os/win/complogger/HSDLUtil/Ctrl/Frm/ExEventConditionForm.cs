@@ -17,7 +17,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
     /// <summary>
     /// 拡張イベント条件設定画面クラス
     /// </summary>
-    public partial class ExEventConditionForm : GalleRex.QD81DL96.HSDLUtil.Ctrl.Common.DialogForm
+    public partial class ExEventConditionForm : DialogForm
     {
         private enum GridColType {
             Number      = 0,
@@ -84,8 +84,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             deviceHead2TextBox.MaxLength      = 16;
             triggerValue2TextBox.MaxLength    = 6;
             comment2TextBox.MaxLength         = 32;
-            deviceHead1TextBox.ExEventDeviceType = ExEventDeviceType.Input;
-            deviceHead2TextBox.ExEventDeviceType = ExEventDeviceType.Input;
+            deviceHead1TextBox.ExEventDeviceType = ExEventDeviceType.Monitoring;
+            deviceHead2TextBox.ExEventDeviceType = ExEventDeviceType.Monitoring;
 
             // データ型
             SortedList<int, string> dataTypeMap = new SortedList<int, string>();
@@ -145,7 +145,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             gridDataTypeMap.Add((sbyte)DataType.DInt , Properties.Resources.DataTypeDIntText  );
             gridDataTypeMap.Add((sbyte)DataType.Word , Properties.Resources.DataTypeWordText  );
             gridDataTypeMap.Add((sbyte)DataType.DWord, Properties.Resources.DataTypeDWordText );
-            gridDataTypeMap.Add((sbyte)DataType.Str  , Properties.Resources.DataTypeStringText);
+            gridDataTypeMap.Add((sbyte)DataType.String  , Properties.Resources.DataTypeStringText);
             currentValueGrid.Cols[(int)GridColType.DataType].DataType = typeof(sbyte);
             currentValueGrid.Cols[(int)GridColType.DataType].DataMap = gridDataTypeMap;
             // データサイズ
@@ -165,7 +165,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             cellStyleDataTypeMap.Add((sbyte)DataType.DInt , Properties.Resources.DataTypeDIntText);
             cellStyleDataTypeMap.Add((sbyte)DataType.Word , Properties.Resources.DataTypeWordText);
             cellStyleDataTypeMap.Add((sbyte)DataType.DWord, Properties.Resources.DataTypeDWordText);
-            cellStyleDataTypeMap.Add((sbyte)DataType.Str  , Properties.Resources.DataTypeStringText);
+            cellStyleDataTypeMap.Add((sbyte)DataType.String  , Properties.Resources.DataTypeStringText);
             cellStyleDataTypeWord.DataType = typeof(sbyte);
             cellStyleDataTypeWord.DataMap = cellStyleDataTypeMap;
         }
@@ -225,7 +225,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 this.dataTypeBk1 = DataType.Int;
             }
             // デバイス１
-            RedrawDeviceData(ExEventConditionType.Condition1, monitoringData1.DeviceData);
+            RedrawDeviceData(ExEventConditionType.Monitoring1, monitoringData1.DeviceData);
             // 判定条件１
             condition1ComboBox.IntValue = (sbyte)monitoringData1.CompareConditionType;
             // ワード値１
@@ -243,7 +243,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 this.dataTypeBk2 = DataType.Int;
             }
             // デバイス２
-            RedrawDeviceData(ExEventConditionType.Condition2, monitoringData2.DeviceData);
+            RedrawDeviceData(ExEventConditionType.Monitoring2, monitoringData2.DeviceData);
             // 判定条件２
             condition2ComboBox.IntValue = (sbyte)monitoringData2.CompareConditionType;
             // ワード値２
@@ -295,7 +295,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     // メッセージコメント１
                     exEventConditionData.MonitoringData1.Comment = comment1TextBox.StringValue;
                     // デバイスデータ１
-                    exEventConditionData.MonitoringData1.DeviceData = GetDeviceData(ExEventConditionType.Condition1);
+                    exEventConditionData.MonitoringData1.DeviceData = GetDeviceData(ExEventConditionType.Monitoring1);
 
                     // 判定条件２
                     exEventConditionData.MonitoringData2.CompareConditionType
@@ -309,7 +309,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     // メッセージコメント２
                     exEventConditionData.MonitoringData2.Comment = comment2TextBox.StringValue;
                     // デバイスデータ２
-                    exEventConditionData.MonitoringData2.DeviceData = GetDeviceData(ExEventConditionType.Condition2);
+                    exEventConditionData.MonitoringData2.DeviceData = GetDeviceData(ExEventConditionType.Monitoring2);
 
                     // 現在値一覧データ
                     exEventConditionData.CurrentValueDataArray = this._exEventConditionData.CurrentValueDataArray;
@@ -639,11 +639,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     SortedList<int, string> map = DataManager.GetDataTypeMap(deviceText);
                     map.Remove((int)DataType.DInt);
                     map.Remove((int)DataType.DWord);
-                    map.Remove((int)DataType.FloatSingle);
-                    map.Remove((int)DataType.Double);
-                    map.Remove((int)DataType.LDouble);
+                    map.Remove((int)DataType.Real);
+                    map.Remove((int)DataType.DReal);
+                    map.Remove((int)DataType.DReal);
                     map.Remove((int)DataType.StrRecord);
-                    map.Remove((int)DataType.Str);
+                    map.Remove((int)DataType.String);
                     map.Remove((int)DataType.EStrRecord);
                     dataType1ComboBox.DataMap = map;
 
@@ -656,7 +656,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     RedrawControls(dataType1ComboBox);
                 }
                 int points = Data.Common.DataManager.GetDeviceDataPoints((DataType)(sbyte)dataType1ComboBox.IntValue, 1);
-                deviceLast1TextBox.Text = Data.Common.DataManager.GetExDeviceEnd(deviceHead1TextBox.StringValue, points, ExEventDeviceType.Input);
+                deviceLast1TextBox.Text = Data.Common.DataManager.GetExDeviceEnd(deviceHead1TextBox.StringValue, points, ExEventDeviceType.Monitoring);
             }
             if (sender == dataType1ComboBox) {
                 if (this.isLoaded) {
@@ -751,11 +751,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     SortedList<int, string> map = DataManager.GetDataTypeMap(deviceText);
                     map.Remove((int)DataType.DInt);
                     map.Remove((int)DataType.DWord);
-                    map.Remove((int)DataType.FloatSingle);
-                    map.Remove((int)DataType.Double);
-                    map.Remove((int)DataType.LDouble);
+                    map.Remove((int)DataType.Real);
+                    map.Remove((int)DataType.DReal);
+                    map.Remove((int)DataType.DReal);
                     map.Remove((int)DataType.StrRecord);
-                    map.Remove((int)DataType.Str);
+                    map.Remove((int)DataType.String);
                     map.Remove((int)DataType.EStrRecord);
                     dataType2ComboBox.DataMap = map;
                     if (map.ContainsKey((sbyte)dataType)) {
@@ -767,7 +767,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     RedrawControls(dataType2ComboBox);
                 }
                 int points = Data.Common.DataManager.GetDeviceDataPoints((DataType)(sbyte)dataType2ComboBox.IntValue, 1);
-                deviceLast2TextBox.Text = Data.Common.DataManager.GetExDeviceEnd(deviceHead2TextBox.StringValue, points, ExEventDeviceType.Input);
+                deviceLast2TextBox.Text = Data.Common.DataManager.GetExDeviceEnd(deviceHead2TextBox.StringValue, points, ExEventDeviceType.Monitoring);
             }
             if (sender == dataType2ComboBox) {
                 if (this.isLoaded) {
@@ -849,11 +849,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         {
             if (sender == deviceHead1TextBox || sender == dataType1ComboBox) {
                 int points = Data.Common.DataManager.GetDeviceDataPoints((DataType)(sbyte)dataType1ComboBox.IntValue, 1);
-                deviceLast1TextBox.Text = Data.Common.DataManager.GetExDeviceEnd(deviceHead1TextBox.StringValue, points, ExEventDeviceType.Input);
+                deviceLast1TextBox.Text = Data.Common.DataManager.GetExDeviceEnd(deviceHead1TextBox.StringValue, points, ExEventDeviceType.Monitoring);
             }
             if (sender == deviceHead2TextBox || sender == dataType2ComboBox) {
                 int points = Data.Common.DataManager.GetDeviceDataPoints((DataType)(sbyte)dataType2ComboBox.IntValue, 1);
-                deviceLast2TextBox.Text = Data.Common.DataManager.GetExDeviceEnd(deviceHead2TextBox.StringValue, points, ExEventDeviceType.Input);
+                deviceLast2TextBox.Text = Data.Common.DataManager.GetExDeviceEnd(deviceHead2TextBox.StringValue, points, ExEventDeviceType.Monitoring);
             }
         }
 
@@ -884,12 +884,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         /// <param name="deviceData"></param>
         private void RedrawDeviceData(ExEventConditionType exEventConditionType, DeviceData deviceData) {
             switch (exEventConditionType) {
-            case ExEventConditionType.Condition1:
+            case ExEventConditionType.Monitoring1:
                 deviceHead1TextBox.StringValue = deviceData.StrDeviceStart;
                 dataType1ComboBox.IntValue = (sbyte)deviceData.DataType;
                 RedrawLabels(deviceHead1TextBox);
                 break;
-            case ExEventConditionType.Condition2:
+            case ExEventConditionType.Monitoring2:
                 deviceHead2TextBox.StringValue = deviceData.StrDeviceStart;
                 dataType2ComboBox.IntValue = (sbyte)deviceData.DataType;
                 RedrawLabels(deviceHead1TextBox);
@@ -906,11 +906,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         private DeviceData GetDeviceData(ExEventConditionType exEventConditionType) {
             DeviceData ret = new DeviceData();
             switch (exEventConditionType) {
-            case ExEventConditionType.Condition1:
+            case ExEventConditionType.Monitoring1:
                 ret.StrDeviceStart = deviceHead1TextBox.StringValue;
                 ret.DataType = (DataType)(sbyte)dataType1ComboBox.IntValue;
                 break;
-            case ExEventConditionType.Condition2:
+            case ExEventConditionType.Monitoring2:
                 ret.StrDeviceStart = deviceHead2TextBox.StringValue;
                 ret.DataType = (DataType)(sbyte)dataType2ComboBox.IntValue;
                 break;
@@ -1202,7 +1202,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         }
                         currentValueGrid.SetValue(row, (int)GridColType.DataType    , (sbyte)deviceData.DataType);
                         switch (deviceData.DataType) {
-                        case DataType.Str:
+                        case DataType.String:
                             currentValueGrid.SetCellEnabled(row, (int)GridColType.Size, true);
                             currentValueGrid.SetValue(row, (int)GridColType.Size        , deviceData.ISize);
                             break;
@@ -1361,7 +1361,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             comboBoxMap.Add((sbyte)DataType.DInt, Properties.Resources.DataTypeDIntText);
                             comboBoxMap.Add((sbyte)DataType.Word, Properties.Resources.DataTypeWordText);
                             comboBoxMap.Add((sbyte)DataType.DWord, Properties.Resources.DataTypeDWordText);
-                            comboBoxMap.Add((sbyte)DataType.Str, Properties.Resources.DataTypeStringText);
+                            comboBoxMap.Add((sbyte)DataType.String, Properties.Resources.DataTypeStringText);
                             int mapIndex = comboBoxMap.IndexOfValue(pasteStr);
                             if (mapIndex == -1) {
                                 string errorText = string.Format(
@@ -1388,7 +1388,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         break;
                     case GridColType.Size:
                         switch (deviceData.DataType) {
-                        case DataType.Str:
+                        case DataType.String:
                             // データサイズ
                             {
                                 // ItemName
@@ -1631,7 +1631,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             dataTypeMap.Add((sbyte)DataType.DInt, Properties.Resources.DataTypeDIntText);
             dataTypeMap.Add((sbyte)DataType.Word, Properties.Resources.DataTypeWordText);
             dataTypeMap.Add((sbyte)DataType.DWord, Properties.Resources.DataTypeDWordText);
-            dataTypeMap.Add((sbyte)DataType.Str, Properties.Resources.DataTypeStringText);
+            dataTypeMap.Add((sbyte)DataType.String, Properties.Resources.DataTypeStringText);
 
             FlexGridSelectedInfo selectedInfo = this.currentValueGrid.GetSelectedCellInfo();
             List<int> selectedRows = selectedInfo.SelRowList;

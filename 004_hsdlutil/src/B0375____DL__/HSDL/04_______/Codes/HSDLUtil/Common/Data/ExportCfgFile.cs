@@ -29,7 +29,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 			{
 				csvData[1] = "HIGHSPEED";
 			}
-			else if (dt.EventIntervalType == EventIntervalType.General)
+			else if (dt.EventIntervalType == EventIntervalType.Normal)
 			{
 				csvData[1] = "GENERAL";
 			}
@@ -49,7 +49,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 				csvData[0] = "SMPHSPDTYPE";
 				if (dt.EventIntervalType == EventIntervalType.HighSpeed)
 				{
-					if (dt.EventUnitType == EventUnitType.EachScan)
+					if (dt.EventUnitType == EventUnitType.Scan)
 					{
 						csvData[1] = "EACHSCAN";
 					}
@@ -105,11 +105,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 				ret.Add(csvData);
 			}
 			#region spec change 13.12.12
-			if (dt.EventIntervalType == EventIntervalType.General)
+			if (dt.EventIntervalType == EventIntervalType.Normal)
 			{
 				csvData = new string[2];
 				csvData[0] = "SMPGNRLTYPE";
-				if (dt.EventIntervalType == EventIntervalType.General)
+				if (dt.EventIntervalType == EventIntervalType.Normal)
 				{
 					if (dt.EventGeneralUnitType == EventGeneralUnitType.Time)
 					{
@@ -137,7 +137,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 				{
 					csvData = new string[2];
 					csvData[0] = "SMPGNRLTIME";
-					if (dt.EventIntervalType == EventIntervalType.General && dt.EventGeneralUnitType == EventGeneralUnitType.Time)
+					if (dt.EventIntervalType == EventIntervalType.Normal && dt.EventGeneralUnitType == EventGeneralUnitType.Time)
 					{
 						if (dt.ISecond < 1000)
 						{
@@ -158,7 +158,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 				{
 					csvData = new string[2];
 					csvData[0] = "SMPGNRLONHRTIME";
-					if (dt.EventIntervalType == EventIntervalType.General && dt.EventGeneralUnitType == EventGeneralUnitType.OnHour)
+					if (dt.EventIntervalType == EventIntervalType.Normal && dt.EventGeneralUnitType == EventGeneralUnitType.OnHour)
 					{
 						csvData[1] = dt.IIntervalTime.ToString();
 					}
@@ -169,17 +169,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					ret.Add(csvData);
 					csvData = new string[2];
 					csvData[0] = "SMPGNRLONHRUNIT";
-					if (dt.EventIntervalType == EventIntervalType.General && dt.EventGeneralUnitType == EventGeneralUnitType.OnHour)
+					if (dt.EventIntervalType == EventIntervalType.Normal && dt.EventGeneralUnitType == EventGeneralUnitType.OnHour)
 					{
 						if (dt.IntervalTimeUnitType == TimeUnitType.Hour)
 						{
 							csvData[1] = "HOUR";
 						}
-						else if (dt.IntervalTimeUnitType == TimeUnitType.Min)
+						else if (dt.IntervalTimeUnitType == TimeUnitType.Minute)
 						{
 							csvData[1] = "MIN";
 						}
-						else if (dt.IntervalTimeUnitType == TimeUnitType.Sec)
+						else if (dt.IntervalTimeUnitType == TimeUnitType.Second)
 						{
 							csvData[1] = "SEC";
 						}
@@ -217,7 +217,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 			csvData = new string[1];
 			csvData[0] = "[DAT_START]";
 			ret.Add(csvData);
-			ret.AddRange(ExportCfg_DataTable(SettingType.EventSetting, nIndex, sd.DeviceDataArray, sd.FileTypeData));
+			ret.AddRange(ExportCfg_DataTable(SettingType.Event, nIndex, sd.DeviceDataArray, sd.FileTypeData));
 			csvData = new string[1];
 			csvData[0] = "[DAT_END]";
 			ret.Add(csvData);
@@ -282,11 +282,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 				csvData[0] = "PRDTYPE";
 				if (dt.BFilter)
 				{
-					if (dt.ExeType == ExeType.CarryOut)
+					if (dt.ExeType == ExeType.Exe)
 					{
 						csvData[1] = "CARRYOUT";
 					}
-					else if (dt.ExeType == ExeType.NotCarryOut)
+					else if (dt.ExeType == ExeType.NotExe)
 					{
 						csvData[1] = "NOTCARRYOUT";
 					}
@@ -308,11 +308,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 				csvData[0] = "PRDCOMB";
 				if (dt.BFilter)
 				{
-					if (dt.FilterCombinationType == FilterCombinationType.AND)
+					if (dt.FilterCombinationType == FilterCombinationType.And)
 					{
 						csvData[1] = "AND";
 					}
-					else if (dt.FilterCombinationType == FilterCombinationType.OR)
+					else if (dt.FilterCombinationType == FilterCombinationType.Or)
 					{
 						csvData[1] = "OR";
 					}
@@ -506,11 +506,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 				csvData[0] = "BINDATETYPE";
 				if (dt.BBinary)
 				{
-					if (bin.UnitType == UnitType.Sec)
+					if (bin.UnitType == UnitType.Second)
 					{
 						csvData[1] = "SEC";
 					}
-					else if (bin.UnitType == UnitType.NanoSec)
+					else if (bin.UnitType == UnitType.NanoSecond)
 					{
 						csvData[1] = "NANOSEC";
 					}
@@ -685,7 +685,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 				ret.Add(csvData);
 			}
 
-			ret.AddRange(Create_SaveFile(nIndex, sd.EventSaveData.SaveFileNameData, SettingType.EventSetting));
+			ret.AddRange(Create_SaveFile(nIndex, sd.EventSaveData.SaveFileNameData, SettingType.Event));
 
 			csvData = new string[2];
 			csvData[0] = "SAVFNUM";
@@ -693,7 +693,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 			ret.Add(csvData);
 			csvData = new string[2];
 			csvData[0] = "SAVFNUMTYPE";
-			if (sav.FileExcessType == FileExcessType.Overwite)
+			if (sav.FileExcessType == FileExcessType.Overwrite)
 			{
 				csvData[1] = "OVERWRITE";
 			}
@@ -710,7 +710,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 				csvData[1] = "";
 			}
 			ret.Add(csvData);
-			ret.AddRange(CreateEvt_Transfer(nIndex, sd.EventTransferData, SettingType.EventSetting)); //自動転送共通
+			ret.AddRange(CreateEvt_Transfer(nIndex, sd.EventTransferData, SettingType.Event)); //自動転送共通
 			return ret;
 		}
 
@@ -851,7 +851,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					{
 						if (mail.MailContentDetailDataArray[0].BAttached)
 						{
-							csvData[1] = DataManager.GetDeviceDataNoText(SettingType.EventSetting, nIndex, mail.MailContentDetailDataArray[0].IDeviceDataIndex);
+							csvData[1] = DataManager.GetDeviceDataNoText(SettingType.Event, nIndex, mail.MailContentDetailDataArray[0].IDeviceDataIndex);
 						}
 						else
 						{
@@ -869,7 +869,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					{
 						if (mail.MailContentDetailDataArray[1].BAttached)
 						{
-							csvData[1] = DataManager.GetDeviceDataNoText(SettingType.EventSetting, nIndex, mail.MailContentDetailDataArray[1].IDeviceDataIndex);
+							csvData[1] = DataManager.GetDeviceDataNoText(SettingType.Event, nIndex, mail.MailContentDetailDataArray[1].IDeviceDataIndex);
 						}
 						else
 						{
@@ -1040,7 +1040,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					{
 						csvData[1] = "SIMPLE";
 					}
-					else if (tra.MailContentData.MailContentType == MailContentType.Detailed)
+					else if (tra.MailContentData.MailContentType == MailContentType.Detail)
 					{
 						csvData[1] = "DETAILED";
 					}
@@ -1050,11 +1050,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					csvData[1] = ""; //未選択
 				}
 				ret.Add(csvData);
-				if (tra.MailContentData.MailContentType == MailContentType.Detailed)
+				if (tra.MailContentData.MailContentType == MailContentType.Detail)
 				{
 					csvData = new string[2];
 					csvData[0] = "SAVMAILSUB";
-					if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detailed)
+					if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detail)
 					{
 						csvData[1] = tra.MailContentData.StrTitle;
 					}
@@ -1065,7 +1065,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					ret.Add(csvData);
 					csvData = new string[2];
 					csvData[0] = "SAVMAILBODY";
-					if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detailed)
+					if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detail)
 					{
 						csvData[1] = tra.MailContentData.StrBody;
 					}
@@ -1076,7 +1076,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					ret.Add(csvData);
 					csvData = new string[2];
 					csvData[0] = "SAVMAILTAGUSE";
-					if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detailed)
+					if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detail)
 					{
 						if (tra.MailContentData.BTag)
 						{
@@ -1096,7 +1096,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					{
 						csvData = new string[2];
 						csvData[0] = "SAVMAILDATA1";
-						if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detailed)
+						if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detail)
 						{
 							if (tra.MailContentData.MailContentDetailDataArray[0].BAttached)
 							{
@@ -1114,7 +1114,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 						ret.Add(csvData);
 						csvData = new string[2];
 						csvData[0] = "SAVMAILDATA2";
-						if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detailed)
+						if (tra.BMailSend && tra.MailContentData.MailContentType == MailContentType.Detail)
 						{
 							if (tra.MailContentData.MailContentDetailDataArray[1].BAttached)
 							{

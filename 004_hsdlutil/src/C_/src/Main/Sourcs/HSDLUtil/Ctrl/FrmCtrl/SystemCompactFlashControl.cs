@@ -48,8 +48,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             // データの呼出し
             CompactFlashData compactFlashData = manager.SettingData.SystemSettingData.CompactFlashData;
             this.chkFreeSpace.BoolValue = compactFlashData.BFreeSpace;
-            this.rdoFreeSpaceTypePercent.BoolValue = compactFlashData.FreeSpaceType == FreeSpaceType.PERCENT;
-            this.rdoFreeSpaceTypeSize.BoolValue = compactFlashData.FreeSpaceType == FreeSpaceType.SIZE;
+            this.rdoFreeSpaceTypePercent.BoolValue = compactFlashData.FreeSpaceType == FreeSpaceType.Percent;
+            this.rdoFreeSpaceTypeSize.BoolValue = compactFlashData.FreeSpaceType == FreeSpaceType.Size;
             this.txtFreeSpaceTypePercent.IntValue = compactFlashData.IPercent;
             this.txtFreeSpaceTypeSize.IntValue = compactFlashData.ISize;
 
@@ -84,11 +84,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             compactFlashData.BFreeSpace = this.chkFreeSpace.BoolValue;
             if (this.rdoFreeSpaceTypePercent.BoolValue)
             {
-                compactFlashData.FreeSpaceType = FreeSpaceType.PERCENT;
+                compactFlashData.FreeSpaceType = FreeSpaceType.Percent;
             }
             if (this.rdoFreeSpaceTypeSize.BoolValue)
             {
-                compactFlashData.FreeSpaceType = FreeSpaceType.SIZE;
+                compactFlashData.FreeSpaceType = FreeSpaceType.Size;
             }
             compactFlashData.IPercent = this.txtFreeSpaceTypePercent.IntValue;
             compactFlashData.ISize = this.txtFreeSpaceTypeSize.IntValue;

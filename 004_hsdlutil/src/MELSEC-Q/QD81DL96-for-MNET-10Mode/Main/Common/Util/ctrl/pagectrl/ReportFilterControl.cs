@@ -472,7 +472,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             //------------
             // 高速同じ項のンチゐ
             ReportIntervalData reportIntervalData = dataManager.SettingData.ReportSettingDataArray[reportNo].ReportIntervalData;
-            if (reportIntervalData.CollectionIntervalType == CollectionIntervalType.High)
+            if (reportIntervalData.CollectionIntervalType == CollectionIntervalType.HighSpeed)
             {
                 // 高速項が同ず
                 checkResult = DataManager.CheckIntervalTypeHighSpeed(_settingControl.SettingType, _settingControl.SettingIndex);
@@ -483,17 +483,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                         if (error is IntervalTypeHighSpeedCheckAccessCpuError)
                         {
                             // アクセス対象がCPUです
-                            errorList.Add(new CtrlError(GuiIconIdType.ERROR, CLASS_CODE, 0x00000000, Resources.IntervalTypeHighSpeedCheckAccessCpuErrorMessage));
+                            errorList.Add(new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0x00000000, Resources.IntervalTypeHighSpeedCheckAccessCpuErrorMessage));
                         }
                         else if (error is IntervalTypeHighSpeedCheckDeviceError)
                         {
                             // 壱布設定可能な高速デバイスがありません
-                            errorList.Add(new CtrlError(GuiIconIdType.ERROR, CLASS_CODE, 0x00000000, Resources.IntervalTypeHighSpeedCheckDeviceErrorMessage));
+                            errorList.Add(new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0x00000000, Resources.IntervalTypeHighSpeedCheckDeviceErrorMessage));
                         }
                         else if (error is IntervalTypeHighSpeedCheckMaxPointsError)
                         {
                             // デバイスデータ点数が4点を超えています
-                            errorList.Add(new CtrlError(GuiIconIdType.ERROR, CLASS_CODE, 0x00000000, Resources.IntervalTypeHighSpeedCheckMaxPointsErrorMessage));
+                            errorList.Add(new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0x00000000, Resources.IntervalTypeHighSpeedCheckMaxPointsErrorMessage));
                         }
                         else
                         {
@@ -541,7 +541,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             }
             if (num == 0 && chkFilter.Checked)
             {
-                CtrlError err = new CtrlError(GuiIconIdType.CONFIRM, CLASS_CODE, 0x00000000, Resources.FilterDetailDataRequiredConfirmReportMessage);
+                CtrlError err = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0x00000000, Resources.FilterDetailDataRequiredConfirmReportMessage);
                 // 躁をなむ
                 DialogResult result = err.ShowMessageBox(MessageBoxButtons.OKCancel);
                 // OKでずチェクグスちさずぺ
@@ -843,7 +843,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                 err.ShowMessageBox();
                 return;
             }
-            CtrlError confirmErr = new CtrlError(GuiIconIdType.CONFIRM, CLASS_CODE, 0x00000000,
+            CtrlError confirmErr = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0x00000000,
                 Resources.DeleteConfirmMessage);
             // 躁をなむ
             DialogResult result = confirmErr.ShowMessageBox();

@@ -12,7 +12,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
     /// </summary>
     internal static partial class CsvImportUtil
     {
-        private const int CSV_COL_COUNT_MAX = 256; //入力したデータ数を取得するのに使う
 
         /// <summary>
         /// 抽出条件のCSVデータ変換
@@ -117,7 +116,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     columnText = GetCsvText(csvTextMap, CsvTextConstants.COMMON_COLUMN_TEXT_FILTER_NO);
                     csvImportItemInfo = new CsvImportItemInfo(csvFileInfo.CsvFileName, arrayName, columnText, CsvTextConstants.COMMON_COLUMN_TEXT_FILTER_NO);
                     csvImportResult = CheckNumberValue(columnText, csvImportItemInfo, ConstantDefine.FILTER_NO_MIN, ConstantDefine.FILTER_NO_MAX, out recordIndex);
-                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         return csvImportResult;
                     }
@@ -162,7 +161,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                     // CSVから取得した条件格納データ型が正しいかチェックする
                                     csvImportResult = CheckEnumValue(columnText, csvImportItemInfo, GetFilterTypeMap(), out filterType);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -175,7 +174,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                     // CSVから取得したデバイス番号が正しいかチェックする
                                     csvImportResult = CheckDeviceNumberValue(columnText, csvImportItemInfo, ConstantDefine.DATA_NO_MIN, CSV_COL_COUNT_MAX, out deviceNumberInfo);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -200,7 +199,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                     // CSVから取得した比較条件データが正しいかチェックする
                                     CompareConditionType compareConditionType;
                                     csvImportResult = CheckEnumValue(columnText, csvImportItemInfo, GetCompareConditionTypeMap(), out compareConditionType);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -212,7 +211,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                     // CSVから取得した属性取得区分が正しいかチェックする
                                     CompareTargetType compareTargetType;
                                     csvImportResult = CheckEnumValue(columnText, csvImportItemInfo, GetCompareTargetTypeMap(), out compareTargetType);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -223,7 +222,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_DATA2:                    //条件格納データ2（属性取得時）
 
                                     csvImportResult = CheckDeviceNumberValue(columnText, csvImportItemInfo, ConstantDefine.DATA_NO_MIN, CSV_COL_COUNT_MAX, out deviceNumberInfo);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -246,7 +245,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                     if (samplingDataType == DataType.Bit)
                                     {
                                         csvImportResult = CheckEnumValue(columnText, csvImportItemInfo, GetBitValueTypeMap(), out BitValueType bitValueType);
-                                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                         {
                                             return csvImportResult;
                                         }
@@ -255,7 +254,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                     else
                                     {
                                         csvImportResult = CheckTextValue(columnText, csvImportItemInfo, ConstantDefine.CONSTANTS_LENGTH_MIN, ConstantDefine.CONSTANTS_LENGTH_MAX);
-                                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                        if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                         {
                                             return csvImportResult;
                                         }
@@ -266,7 +265,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_DATES_MONTH:              //対象範囲開始月
                                     MonthType dateRangeStart_MonthType;
                                     csvImportResult = CheckEnumValue(columnText, csvImportItemInfo, GetMonthTypeMap(true), out dateRangeStart_MonthType);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -276,14 +275,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_DATES_DAY:                //対象範囲開始日
                                     csvImportResult = CheckNumberValue(columnText, csvImportItemInfo, ConstantDefine.DATE_DAY_MIN, ConstantDefine.DATE_DAY_MAX, out int intDateS_DAY);
-                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.OK)
                                     {
                                         columnText = String.Format("{0:D" + ConstantDefine.DATA_TEXT_INT_DAY_LENGTH + "}", intDateS_DAY);
                                     }
 
                                     DayType dateRangeStart_DayType;
                                     csvImportResult = CheckEnumValue(columnText, csvImportItemInfo, GetDayTypeMap(true, false), out dateRangeStart_DayType);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -294,7 +293,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_DATEE_MONTH:              //対象範囲終了月
                                     MonthType dateRangeEnd_MonthType;
                                     csvImportResult = CheckEnumValue(columnText, csvImportItemInfo, GetMonthTypeMap(true), out dateRangeEnd_MonthType);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -304,14 +303,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_DATEE_DAY:                //対象範囲終了日
                                     csvImportResult = CheckNumberValue(columnText, csvImportItemInfo, ConstantDefine.DATE_DAY_MIN, ConstantDefine.DATE_DAY_MAX, out int intDateE_DAY);
-                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.OK)
                                     {
                                         columnText = String.Format("{0:D" + ConstantDefine.DATA_TEXT_INT_DAY_LENGTH + "}", intDateE_DAY);
                                     }
 
                                     DayType dateRangeEnd_DayType;
                                     csvImportResult = CheckEnumValue(columnText, csvImportItemInfo, GetDayTypeMap(true, false), out dateRangeEnd_DayType);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -321,7 +320,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_TIMES_HOUR:               //対象範囲開始時刻(時)
                                     csvImportResult = CheckNumberValue(columnText, csvImportItemInfo, ConstantDefine.TIME_HOUR_MIN, ConstantDefine.TIME_HOUR_MAX, out int intTimeS_HOUR);
-                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.OK)
                                     {
                                         // 時刻はゼロパディングが必須。
                                         // ゼロパディングがないと、CheckEnumValue処理で同一データにならずエラーになるため、編集する。
@@ -330,7 +329,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                     HourType timeRangeStart_HourType;
                                     csvImportResult = CheckEnumValue(columnText, csvImportItemInfo, GetHourTypeMap(true), out timeRangeStart_HourType);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -340,7 +339,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_TIMES_MIN:                //対象範囲開始時刻(分)
                                     csvImportResult = CheckNumberValue(columnText, csvImportItemInfo, ConstantDefine.TIME_MINUTE_MIN, ConstantDefine.TIME_MINUTE_MAX, out int intTimeS_MINUTE);
-                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.OK)
                                     {
                                         // 時刻はゼロパディングが必須。
                                         // ゼロパディングがないと、CheckEnumValue処理で同一データにならずエラーになるため、編集する。
@@ -349,7 +348,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                     MinuteType timeRangeStart_MinuteType;
                                     csvImportResult = CheckEnumValue(columnText, csvImportItemInfo, GetMinuteTypeMap(true), out timeRangeStart_MinuteType);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -359,7 +358,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_TIMES_SEC:                //対象範囲開始時刻(秒)
                                     csvImportResult = CheckNumberValue(columnText, csvImportItemInfo, ConstantDefine.TIME_SECOND_MIN, ConstantDefine.TIME_SECOND_MAX, out int intTimeS_SECOND);
-                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.OK)
                                     {
                                         // 時刻はゼロパディングが必須。
                                         // ゼロパディングがないと、CheckEnumValue処理で同一データにならずエラーになるため、編集する。
@@ -369,7 +368,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                     SecondType timeRangeStart_SecondType;
                                     csvImportResult = CheckEnumValue(columnText, csvImportItemInfo, GetSecondTypeMap(), out timeRangeStart_SecondType);
 
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -379,7 +378,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_TIMEE_HOUR:               //対象範囲終了時刻(時)
                                     csvImportResult = CheckNumberValue(columnText, csvImportItemInfo, ConstantDefine.TIME_HOUR_MIN, ConstantDefine.TIME_HOUR_MAX, out int intTimeE_HOUR);
-                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.OK)
                                     {
                                         // 時刻はゼロパディングが必須。
                                         // ゼロパディングがないと、CheckEnumValue処理で同一データにならずエラーになるため、編集する。
@@ -388,7 +387,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                     HourType timeRangeEnd_HourType;
                                     csvImportResult = CheckEnumValue(columnText, csvImportItemInfo, GetHourTypeMap(true), out timeRangeEnd_HourType);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -398,7 +397,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_TIMEE_MIN:                //対象範囲終了時刻(分)
                                     csvImportResult = CheckNumberValue(columnText, csvImportItemInfo, ConstantDefine.TIME_MINUTE_MIN, ConstantDefine.TIME_MINUTE_MAX, out int intTimeE_MINUTE);
-                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.OK)
                                     {
                                         // 時刻はゼロパディングが必須。
                                         // ゼロパディングがないと、CheckEnumValue処理で同一データにならずエラーになるため、編集する。
@@ -407,7 +406,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                     MinuteType timeRangeEnd_MinuteType;
                                     csvImportResult = CheckEnumValue(columnText, csvImportItemInfo, GetMinuteTypeMap(true), out timeRangeEnd_MinuteType);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -417,7 +416,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_TIMEE_SEC:                //対象範囲終了時刻(秒)
                                     csvImportResult = CheckNumberValue(columnText, csvImportItemInfo, ConstantDefine.TIME_SECOND_MIN, ConstantDefine.TIME_SECOND_MAX, out int intTimeE_SECOND);
-                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode == HSDLCommunicationReturnCode.OK)
                                     {
                                         // 時刻はゼロパディングが必須。
                                         // ゼロパディングがないと、CheckEnumValue処理で同一データにならずエラーになるため、編集する。
@@ -426,7 +425,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                     SecondType timeRangeEnd_SecondType;
                                     csvImportResult = CheckEnumValue(columnText, csvImportItemInfo, GetSecondTypeMap(), out timeRangeEnd_SecondType);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -436,7 +435,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_WEEKSUN:                  //取得対象_日曜
                                     csvImportResult = CheckBoolValue(columnText, csvImportItemInfo, out bool BSunday);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -446,7 +445,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_WEEKMON:                  //取得対象_月曜
                                     csvImportResult = CheckBoolValue(columnText, csvImportItemInfo, out bool BMonday);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -456,7 +455,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_WEEKTUE:                  //取得対象_火曜
                                     csvImportResult = CheckBoolValue(columnText, csvImportItemInfo, out bool BTuesday);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -466,7 +465,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_WEEKWED:                  //取得対象_水曜
                                     csvImportResult = CheckBoolValue(columnText, csvImportItemInfo, out bool BWednesday);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -476,7 +475,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_WEEKTHU:                  //取得対象_木曜
                                     csvImportResult = CheckBoolValue(columnText, csvImportItemInfo, out bool BThursday);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -486,7 +485,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_WEEKFRI:                  //取得対象_金曜
                                     csvImportResult = CheckBoolValue(columnText, csvImportItemInfo, out bool BFriday);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -496,7 +495,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_WEEKSAT:                  //取得対象_土曜
                                     csvImportResult = CheckBoolValue(columnText, csvImportItemInfo, out bool BSaturday);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -506,7 +505,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_WEEKSPECIFY:              //取得対象_指定
                                     csvImportResult = CheckBoolValue(columnText, csvImportItemInfo, out bool BWeek);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -516,7 +515,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_WEEK1ST:                  //週間周期設定条件_1週目
                                     csvImportResult = CheckBoolValue(columnText, csvImportItemInfo, out bool BWeek1);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -526,7 +525,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_WEEK2ND:                  //週間周期設定条件_2週目
                                     csvImportResult = CheckBoolValue(columnText, csvImportItemInfo, out bool BWeek2);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -536,7 +535,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_WEEK3RD:                  //週間周期設定条件_3週目
                                     csvImportResult = CheckBoolValue(columnText, csvImportItemInfo, out bool BWeek3);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -546,7 +545,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_WEEK4TH:                  //週間周期設定条件_4週目
                                     csvImportResult = CheckBoolValue(columnText, csvImportItemInfo, out bool BWeek4);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }
@@ -556,7 +555,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                                 case CsvTextConstants.SAMPLING_COLUMN_TEXT_FILTER_WEEKLAST:                 //週間周期設定条件_最終週
                                     csvImportResult = CheckBoolValue(columnText, csvImportItemInfo, out bool BWeek5);
-                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.COMMUNICATION_SUCCESS_CODE)
+                                    if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                                     {
                                         return csvImportResult;
                                     }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using GalleRex.QD81DL96.HSDLUtil.Data.Data;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Excel
 {

@@ -109,7 +109,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     if (!System.IO.Directory.Exists(folderBrowserDialog1.SelectedPath))
                     {
                         CtrlError error = new CtrlError(
-                            GuiIconIdType.Alarm,
+                            GuiIconIdType.Warning,
                             (ushort)0x0301,
                             0,
                             string.Format(Resources.ExportFolderNotExistMessage));
@@ -123,7 +123,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     if (Files.Length != 0)
                     {
                         CtrlError error = new CtrlError(
-                            GuiIconIdType.Alarm,
+                            GuiIconIdType.Warning,
                             (ushort)0x0301,
                             0,
                             string.Format(Resources.ExportFolderFileExistMessage));
@@ -216,7 +216,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             if (ret == DialogResult.Cancel && rcpExecOpeForm.bShowConnectSettingFormAgain)
                             {
                                 CtrlError error = new CtrlError(
-                                GuiIconIdType.Alarm,
+                                GuiIconIdType.Warning,
                                 (ushort)0x0301,
                                 0,
                                 String.Format("{0}\r\n{1}\r\n{2}", Resources.UmceInvalidUserMessage, Resources.FailToStartRecipeExecOpeMessage, Resources.DoYouOpenConnectSettingFormAgainMessage));
@@ -346,7 +346,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if (!ret)
                 {
                     CtrlError error = new CtrlError(
-                        GuiIconIdType.Alarm,
+                        GuiIconIdType.Warning,
                         (ushort)0x0301,
                         0,
                         string.Format(Resources.CsvImportFolderNotFoundErrorMessage));
@@ -360,7 +360,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if ((uint)importResult.ReturnCode != 0u)
                 {                   
                     CtrlError error = new CtrlError(
-                        GuiIconIdType.Alarm,
+                        GuiIconIdType.Warning,
                         (ushort)0x0301,
                         0,
                         string.Format(Resources.CsvImportInvalidErrorMessage));
@@ -374,7 +374,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     if(DataManager.IsExEventModeSetting(csvProjectModel.SettingData))
                     {
                         CtrlError error = new CtrlError(
-                        GuiIconIdType.Alarm,
+                        GuiIconIdType.Warning,
                         (ushort)0x0301,
                         0,
                         string.Format(Resources.CsvImportExEventModeErrorMessage));

@@ -445,7 +445,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
                 if (exEventSettingData != null)
                 {
                     if (exEventSettingData.EventSettingData.EventSaveData.FileExcessType ==
-                        FileExcessType.FileNoCreate)
+                        FileExcessType.Stop)
                     {
                         return false;
                     }
@@ -477,7 +477,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             {
                 if (exEventSettingData != null)
                 {
-                    exEventSettingData.EventSettingData.EventSaveData.FileExcessType = FileExcessType.FileNoCreate;
+                    exEventSettingData.EventSettingData.EventSaveData.FileExcessType = FileExcessType.Stop;
                 }
             }
 

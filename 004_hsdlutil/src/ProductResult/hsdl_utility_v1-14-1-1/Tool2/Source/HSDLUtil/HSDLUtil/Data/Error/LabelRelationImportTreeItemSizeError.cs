@@ -29,7 +29,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Error
         /// <param name="guiScreenId">画面ID</param>
         /// <param name="guiUniqueCode">画面一意コード</param>
 		public LabelRelationImportTreeItemSizeError(ushort guiScreenId, ushort guiUniqueCode)
-			: base(GuiIconIdType.Alarm, guiScreenId, guiUniqueCode, Resources.LabelRelationImportTreeItemSizeErrorMessage)
+			: base(GuiIconIdType.Warning, guiScreenId, guiUniqueCode, Resources.LabelRelationImportTreeItemSizeErrorMessage)
         {
         }
 

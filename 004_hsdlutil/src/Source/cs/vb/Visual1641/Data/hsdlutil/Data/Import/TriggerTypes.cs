@@ -1,4 +1,3 @@
-using GalleRex.QD81DL96.HSDLUtil.Utils;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 {

@@ -4,12 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
-using GalleRex.QD81DL96.HSDLUtil.Data.Def;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Error;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
-using GalleRex.QD81DL96.HSDLUtil.Data.Xml.V2_00;
-using GalleRex.QD81DL96.HSDLUtil.Log;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 {

@@ -1,0 +1,20 @@
+using System;
+using GalleRex.QD81DL96.HSDLUtil;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
+using GalleRex.QD81DL96.HSDLUtil.Properties;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Error
+{
+    /// <summary>
+    /// オンライン対象のバージョン取得エラー
+    /// </summary>
+    public class OnlineVersionError : CtrlError
+    {
+        /// <param name="guiScreenId">画面ID</param>
+        /// <param name="guiUniqueCode">固有の値</param>
+        public OnlineVersionError(UInt16 guiScreenId, UInt16 guiUniqueCode)
+            : base(GuiIconIdType.Error, guiScreenId, guiUniqueCode, Resources.OnlineVersionErrorMessage)
+        {
+        }
+    }
+}

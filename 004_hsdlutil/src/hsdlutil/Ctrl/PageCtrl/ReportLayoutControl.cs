@@ -1,0 +1,65 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
+using GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer;
+
+namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
+{
+    /// <summary>
+    /// 帳票設定の「レイアウト」ページ：帳票テンプレート（Excel）のサイズを表示し、
+    /// 「レイアウト設定」で Excel 連携（ExcelLinkage.ConfigReport）を起動する
+    /// </summary>
+    public class ReportLayoutControl : PageControl
+    {
+        private const UInt16 CLASS_CODE = 1051;
+
+        private Label lblTemplate;
+        private Button btnLayout;
+
+        public ReportLayoutControl()
+        {
+            this.lblTemplate = new Label();
+            this.btnLayout = new Button();
+            this.SuspendLayout();
+            this.lblTemplate.Location = new Point(12, 12);
+            this.lblTemplate.Size = new Size(400, 20);
+            this.btnLayout.Text = "Layout...";
+            this.btnLayout.Location = new Point(12, 40);
+            this.btnLayout.AutoSize = true;
+            this.btnLayout.Click += new EventHandler(this.btnLayout_Click);
+            this.Controls.Add(this.lblTemplate);
+            this.Controls.Add(this.btnLayout);
+            this.Size = new Size(440, 320);
+            this.ResumeLayout(false);
+        }
+
+        public override void EnterPage()
+        {
+            base.EnterPage();
+            RedrawTemplate();
+            this._isChanged = false;
+        }
+
+        private void RedrawTemplate()
+        {
+            ReportSettingData setting = DataManager.GetInstance().SettingData.ReportSettingDataArray[this._settingControl.SettingIndex];
+            byte[] template = setting == null || setting.ReportExcelData == null ? null : setting.ReportExcelData.ExcelEditFile;
+            this.lblTemplate.Text = template == null ? "-" : string.Format("{0} KB", AppUtil.GetFileSizeKByte(template.Length));
+        }
+
+        private void btnLayout_Click(object sender, EventArgs e)
+        {
+            AppCheckResult result = new ExcelLinkage().ConfigReport(DataManager.GetInstance(), this._settingControl.SettingIndex);
+            if (result.IsError)
+            {
+                result.ShowMessageBox(CLASS_CODE, 0);
+                return;
+            }
+            this._isChanged = true;
+            RedrawTemplate();
+            AppManager.GetInstance().RedrawStatusBar();
+        }
+    }
+}

@@ -1,0 +1,109 @@
+#!/usr/bin/env python3
+"""Generates src/Properties/Resources.resx (and the properties of names read but not declared, in
+src/Properties/Resources.cs) from every Properties.Resources name that 004's code reads.
+Texts are plain English made from the names; format strings get the placeholders their callers fill;
+names that are registry keys, file names or paths get a working value (SPECIAL)."""
+import os, re, glob, html
+here = os.path.dirname(os.path.abspath(__file__))
+src = os.path.join(here, '..', 'src')
+SPECIAL = {
+    'MessageBoxCaption': 'HSDL Utility',
+    'RunApplicationCountLimitMutexPrefixName': 'GalleRex.QD81DL96.HSDLUtil.RunApplicationCountLimit',
+    'RunApplicationCountOverMessage': 'Cannot start more than {0} instances of the utility at the same time.',
+    'UserDataRegistry': 'Software\\GalleRex Corporation\\QD81DL96\\',
+    'UserDataRecentFileListRegistryKey': 'RecentFileList',
+    'UserDataRecentFileListRegistryKey_Value': 'File',
+    'ProjectFileDialogFilter': 'Project file (*.dlp)|*.dlp|All files (*.*)|*.*',
+    'ProjectFileDefaultExt': 'dlp',
+    'RecipeFileDialogFilter': 'Recipe file (*.csv)|*.csv|All files (*.*)|*.*',
+    'FileBrowserDownloadDialogFilter': 'All files (*.*)|*.*',
+    'FileBrowserDownloadDialogBinFilter': 'Binary file (*.bin)|*.bin|All files (*.*)|*.*',
+    'FileBrowserDownloadDialogCsvFilter': 'CSV file (*.csv)|*.csv|All files (*.*)|*.*',
+    'FileBrowserDownloadDialogXlsFilter': 'Excel file (*.xls)|*.xls|All files (*.*)|*.*',
+    'IsMenuMelfansWebVisible': 'true', 'IsMenuDrarevoWebVisible': 'true',
+    'XlsFileName': 'QD81DL96.xls',
+    'SettingDirectoryUnit': 'SYSTEM/', 'SettingDirectoryUnit_Master': 'SYSTEM/CFG/',
+    'SettingDirectoryUnit_Tmp': 'SYSTEM/CFGTMP/',
+    'SettingFilePathUnit': 'SYSTEM/CFGTMP/', 'SettingFilePathUnit_Unit': 'SYSTEM/CFG/',
+    'SettingFilePathUnit_FILELSTFILEname': 'FILES.LST',
+    'SettingFilePathUnit_ProjectFileName': 'QD81DL96.DLP', 'SettingFilePathUnit_ProjectFileNewName': 'PROJECT.DLP',
+    'SettingFileUnit_SYSTEMFILEname': 'SYSTEM.CFG', 'SettingFileUnit_LOGGINGDIRname': 'LOGGING/',
+    'SettingFileUnit_LOGGINGFILEname': 'LOG{0:00}.CFG', 'SettingFileUnit_EVENTDIRname': 'EVENT/',
+    'SettingFileUnit_EVENTFILEname': 'EVT{0:00}.CFG', 'SettingFileUnit_EXEVENTDIRname': 'EXEVENT/',
+    'SettingFileUnit_EXEVENTFILEname': 'EXEVT{0:00}.CFG', 'SettingFileUnit_REPORTDIRname': 'REPORT/',
+    'SettingFileUnit_REPORTFILEname': 'REP{0:00}.CFG', 'SettingFileUnit_EXCELDIRname': 'REPORT/',
+    'SettingFileUnit_EXCELFILEname': 'REP{0:00}.XLS',
+    'FileBrowseCfRootPath': '/CF/', 'FileBrowseRootPath': '/', 'FileBrowseRootErrorPath': '/ERROR/',
+    'FileBrowsePcRootPath': 'PC', 'FileBrowsePcRootErrorPath': 'PC/ERROR',
+    'OnlineDiagnosisErrorlogFilePath': '/CF/SYSTEM/ERRORLOG.BIN', 'OnlineDiagnosisErrorlogOldFilePath': '/CF/SYSTEM/ERRORLOG.OLD',
+    'OnlineDiagnosisLoggingFilePath': '/CF/LOGGING/', 'OnlineDiagnosisEventFilePath': '/CF/EVENT/',
+    'OnlineDiagnosisReportFilePath': '/CF/REPORT/',
+    'OnlineDiagnosisBinExtension': '.BIN', 'OnlineDiagnosisCsvExtension': '.CSV', 'OnlineDiagnosisXlsExtension': '.XLS',
+    'OnlineReadLoggingDirectoryName': 'LOGGING', 'RecipeExecOpeHistoryFilePath': '/CF/RECIPE/HISTORY.CSV',
+    'RcpExecOpeFormListViewFileNameColWidthMin': '120',
+    'BaseFormTitleFileFormat': '{0} - HSDL Utility', 'BaseFormTitleNewText': 'Untitled - HSDL Utility',
+    'VersionFormAssemblyVersionFormat': 'Version {0}.{1}.{2}', 'VersionFormMinorVersionFormat': 'Revision {0}',
+    'VersionFormMinorVersionClickOnceText': 'Installed with ClickOnce',
+}
+WORD = re.compile(r'[A-Z]+(?![a-z])|[A-Z]?[a-z]+|[0-9]+')
+def text_of(name, nargs):
+    if name in SPECIAL:
+        return SPECIAL[name]
+    body = name.split('_', 1)[1] if name.startswith(('CompareText_', 'ImportText_')) else name
+    words = WORD.findall(body.replace('_', ' '))
+    while len(words) > 1 and words[-1] in ('Text', 'Message', 'Format', 'Name', 'Item', 'Caption'):
+        words.pop()
+    t = ' '.join(w if w.isupper() else w.lower() for w in words)
+    t = t[:1].upper() + t[1:]
+    if name.endswith('Message'):
+        t += '.'
+    if nargs:
+        t += ' ' + ', '.join('{%d}' % i for i in range(nargs))
+    return t
+files = [f for f in glob.glob(os.path.join(src, '**', '*'), recursive=True) if f.lower().endswith('.cs')]
+code = {f: open(f, encoding='utf-8-sig', errors='replace').read() for f in files}
+ref = re.compile(r'(?:(?<=[^A-Za-z0-9_.])|(?<=Properties\.))Resources\.([A-Za-z_][A-Za-z0-9_]*)')
+defd, read, nargs = set(), set(), {}
+gen = os.path.join(src, 'Properties', 'Resources.cs')
+for f, t in code.items():
+    if f != gen and re.search(r'partial class Resources\b', t):
+        defd |= set(re.findall(r'internal static string ([A-Za-z_0-9]+)', t))
+def count_args(t, i):
+    depth, n = 0, 0
+    while i < len(t):
+        c = t[i]
+        if c == '"':
+            i += 1
+            while i < len(t) and t[i] != '"':
+                i += 2 if t[i] == '\\' else 1
+        elif c in '([{': depth += 1
+        elif c in ')]}':
+            if depth == 0: return n
+            depth -= 1
+        elif c == ',' and depth == 0: n += 1
+        i += 1
+    return n
+for f, t in code.items():
+    for m in ref.finditer(t):
+        name = m.group(1)
+        if name in ('ResourceManager', 'Culture', 'resourceCulture', 'resourceMan'): continue
+        read.add(name)
+        before = t[:m.start()]
+        before = re.sub(r'(global::GalleRex\.QD81DL96\.HSDLUtil\.|HSDLUtil\.)?Properties\.$', '', before).rstrip()
+        if re.search(r'Format\(\s*([A-Za-z.]*Culture[A-Za-z.]*\s*,\s*)?$', before):
+            nargs[name] = max(nargs.get(name, 0), count_args(t, m.end()))
+names = sorted(read | defd)
+out = ['<?xml version="1.0" encoding="utf-8"?>', '<root>',
+       '  <resheader name="resmimetype"><value>text/microsoft-resx</value></resheader>',
+       '  <resheader name="version"><value>2.0</value></resheader>',
+       '  <resheader name="reader"><value>System.Resources.ResXResourceReader, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></resheader>',
+       '  <resheader name="writer"><value>System.Resources.ResXResourceWriter, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></resheader>']
+for n in names:
+    out.append('  <data name="%s" xml:space="preserve"><value>%s</value></data>' % (n, html.escape(text_of(n, nargs.get(n, 0)), quote=False)))
+out.append('</root>')
+open(os.path.join(src, 'Properties', 'Resources.resx'), 'w', encoding='utf-8').write('\n'.join(out) + '\n')
+# properties for the names read but declared in no piece
+head = open(gen, encoding='utf-8').read().split('        // Names read by the code but declared in no other piece')[0]
+props = ''.join('        internal static string %s {\n            get {\n                return ResourceManager.GetString("%s", resourceCulture);\n            }\n        }\n        \n' % (n, n) for n in sorted(read - defd))
+open(gen, 'w', encoding='utf-8').write(head + '        // Names read by the code but declared in no other piece (generated by tools/make_resources.py)\n' + props + '    }\n}\n')
+print(len(names), 'names,', len(read - defd), 'undeclared,', len(nargs), 'format strings')
