@@ -766,6 +766,27 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         }
 
         /// <summary>
+        /// [内部処理用]アクセスCPUを持たないデバイス(レシピ等)で、指定デバイス番号から指定番号スライドした先のデバイス番号を取得する
+        /// </summary>
+        /// <param name="device">デバイス番号</param>
+        /// <param name="interval">指定番号スライド</param>
+        /// <returns>現在開始デバイスから指定デバイス数スライドした先のデバイス番号</returns>
+        public static string GetNextDevice(string device, int interval)
+        {
+            string stringValue;
+            DeviceInfo deviceInfo;
+
+            DataManagerCheckResult result = CheckDevice(device, interval + 1, PcSeriesType.None, out stringValue, out deviceInfo);
+
+            if (result.IsError)
+            {
+                return null;
+            }
+
+            return stringValue;
+        }
+
+        /// <summary>
         /// [内部処理用]デバイス番号情報からデバイス種類を取得する
         /// </summary>
         public static DeviceType GetDeviceType(string device)
