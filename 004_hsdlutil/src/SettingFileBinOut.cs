@@ -1776,7 +1776,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                 {
                     loggingSettingDataArray[i].ISameTimeForwardGroupNo = -1;
                     loggingSettingDataArray[i].LoggingIntervalData.CheckIntervalType =
-                        CheckIntervalType.GROUP_ALL;
+                        CheckIntervalType.Normal;
                 }
             }
 
@@ -1787,7 +1787,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                 {
                     eventSettingDataArray[i].ISameTimeForwardGroupNo = -1;
                     eventSettingDataArray[i].EventIntervalData.CheckIntervalType =
-                        CheckIntervalType.GROUP_ALL;
+                        CheckIntervalType.Normal;
                 }
             }
 
@@ -1798,7 +1798,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                 {
                     reportSettingDataArray[i].ISameTimeForwardGroupNo = -1;
                     reportSettingDataArray[i].ReportIntervalData.CheckIntervalType =
-                        CheckIntervalType.GROUP_ALL;
+                        CheckIntervalType.Normal;
                 }
             }
         }
@@ -1858,7 +1858,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             {
                 // ロギング設定
                 if (    (null != loggingSettingDataArray[i]) && 
-                        ( LoggingIntervalType.IN == loggingSettingDataArray[i].LoggingIntervalData.LoggingIntervalType )
+                        ( LoggingIntervalType.HighSpeed == loggingSettingDataArray[i].LoggingIntervalData.LoggingIntervalType )
                    )
                 {
                     loggingSettingDataArray[i].ISameTimeForwardGroupNo = -1;
@@ -1869,7 +1869,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             {
                 // イベント設定
                 if (    (null != eventSettingDataArray[i]) && 
-                        ( EventIntervalType.IN == eventSettingDataArray[i].EventIntervalData.EventIntervalType )
+                        ( EventIntervalType.HighSpeed == eventSettingDataArray[i].EventIntervalData.EventIntervalType )
                    )
                 {
                     eventSettingDataArray[i].ISameTimeForwardGroupNo = -1;
@@ -1880,7 +1880,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             {
                 // レポート設定
                 if (    (null != reportSettingDataArray[i]) && 
-                        ( CollectionIntervalType.IN == reportSettingDataArray[i].ReportIntervalData.CollectionIntervalType )
+                        ( CollectionIntervalType.HighSpeed == reportSettingDataArray[i].ReportIntervalData.CollectionIntervalType )
                    )
                 {
                     reportSettingDataArray[i].ISameTimeForwardGroupNo = -1;
@@ -1907,7 +1907,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             {
                 // ロギング設定
                 if (    (null != loggingSettingDataArray[i]) &&
-                        (LoggingIntervalType.IN != loggingSettingDataArray[i].LoggingIntervalData.LoggingIntervalType)
+                        (LoggingIntervalType.HighSpeed != loggingSettingDataArray[i].LoggingIntervalData.LoggingIntervalType)
                    )
                 {
                     // timeForwardGroupNoを設定
@@ -1920,7 +1920,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             {
                 // イベント設定
                 if (    (null != eventSettingDataArray[i]) &&
-                        (EventIntervalType.IN != eventSettingDataArray[i].EventIntervalData.EventIntervalType)
+                        (EventIntervalType.HighSpeed != eventSettingDataArray[i].EventIntervalData.EventIntervalType)
                    )
                 {
                     // timeForwardGroupNoを設定
@@ -1933,7 +1933,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             {
                 // レポート設定
                 if (    (null != reportSettingDataArray[i]) &&
-                        (CollectionIntervalType.IN != reportSettingDataArray[i].ReportIntervalData.CollectionIntervalType)
+                        (CollectionIntervalType.HighSpeed != reportSettingDataArray[i].ReportIntervalData.CollectionIntervalType)
                    )
                 {
                     // timeForwardGroupNoを設定
@@ -2069,7 +2069,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                         // 集計周期 = スキャン実行
                         if ((0 <= targetList[arraySettingIndex]) &&
                             (targetList[arraySettingIndex] < SIZEDEFINE.LOGGING_SETTING_SIZE) &&
-                            (LoggingIntervalType.ANY_TIMES
+                            (LoggingIntervalType.Normal
                             == dataManager.SettingData.LoggingSettingDataArray[targetList[arraySettingIndex]].LoggingIntervalData.LoggingIntervalType))
                         {
                             judge = true;
@@ -2078,7 +2078,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                         }
                         else if ((SIZEDEFINE.LOGGING_SETTING_SIZE <= targetList[arraySettingIndex]) &&
                             (targetList[arraySettingIndex] < (SIZEDEFINE.LOGGING_SETTING_SIZE + SIZEDEFINE.EVENT_SETTING_SIZE)) &&
-                            (EventIntervalType.ANY_TIMES
+                            (EventIntervalType.Normal
                             == dataManager.SettingData.EventSettingDataArray[targetList[arraySettingIndex] - SIZEDEFINE.LOGGING_SETTING_SIZE].EventIntervalData.EventIntervalType))
                         {
                             judge = true;
@@ -2087,7 +2087,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                         }
                         else if ((SIZEDEFINE.LOGGING_SETTING_SIZE + SIZEDEFINE.EVENT_SETTING_SIZE <= targetList[arraySettingIndex]) &&
                             (targetList[arraySettingIndex] < (SIZEDEFINE.LOGGING_SETTING_SIZE + SIZEDEFINE.EVENT_SETTING_SIZE + SIZEDEFINE.REPORT_SETTING_SIZE)) &&
-                            (CollectionIntervalType.ANY_TIMES
+                            (CollectionIntervalType.Normal
                             == dataManager.SettingData.ReportSettingDataArray[targetList[arraySettingIndex] - (SIZEDEFINE.LOGGING_SETTING_SIZE + SIZEDEFINE.EVENT_SETTING_SIZE)].ReportIntervalData.CollectionIntervalType))
                         {
                             judge = true;
@@ -2127,7 +2127,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             {
                 // ロギング設定
                 if (    (null != loggingSettingDataArray[i]) &&
-                        (LoggingIntervalType.IN == loggingSettingDataArray[i].LoggingIntervalData.LoggingIntervalType)
+                        (LoggingIntervalType.HighSpeed == loggingSettingDataArray[i].LoggingIntervalData.LoggingIntervalType)
                    )
                 {
                     loggingSettingDataArray[i].ISameTimeForwardGroupNo = -1;
@@ -2138,7 +2138,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             {
                 // イベント設定
                 if (    (null != eventSettingDataArray[i]) &&
-                        (EventIntervalType.IN == eventSettingDataArray[i].EventIntervalData.EventIntervalType)
+                        (EventIntervalType.HighSpeed == eventSettingDataArray[i].EventIntervalData.EventIntervalType)
                    )
                 {
                     eventSettingDataArray[i].ISameTimeForwardGroupNo = -1;
@@ -2149,7 +2149,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             {
                 // レポート設定
                 if (    (null != reportSettingDataArray[i]) &&
-                        (CollectionIntervalType.IN == reportSettingDataArray[i].ReportIntervalData.CollectionIntervalType)
+                        (CollectionIntervalType.HighSpeed == reportSettingDataArray[i].ReportIntervalData.CollectionIntervalType)
                    )
                 {
                     reportSettingDataArray[i].ISameTimeForwardGroupNo = -1;
@@ -2622,7 +2622,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                         // 集計周期 = スキャン実行
                         if ((0 <= targetList[arraySettingIndex]) &&
                             (targetList[arraySettingIndex] < SIZEDEFINE.LOGGING_SETTING_SIZE) &&
-                            (LoggingIntervalType.ANY_TIMES
+                            (LoggingIntervalType.Normal
                             == dataManager.SettingData.LoggingSettingDataArray[targetList[arraySettingIndex]].LoggingIntervalData.LoggingIntervalType))
                         {
                             judge = true;
@@ -2631,7 +2631,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                         }
                         else if ((SIZEDEFINE.LOGGING_SETTING_SIZE <= targetList[arraySettingIndex]) &&
                             (targetList[arraySettingIndex] < (SIZEDEFINE.LOGGING_SETTING_SIZE + SIZEDEFINE.EVENT_SETTING_SIZE)) &&
-                            (EventIntervalType.ANY_TIMES
+                            (EventIntervalType.Normal
                             == dataManager.SettingData.EventSettingDataArray[targetList[arraySettingIndex] - SIZEDEFINE.LOGGING_SETTING_SIZE].EventIntervalData.EventIntervalType))
                         {
                             judge = true;
@@ -2640,7 +2640,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                         }
                         else if ((SIZEDEFINE.LOGGING_SETTING_SIZE + SIZEDEFINE.EVENT_SETTING_SIZE <= targetList[arraySettingIndex]) &&
                             (targetList[arraySettingIndex] < (SIZEDEFINE.LOGGING_SETTING_SIZE + SIZEDEFINE.EVENT_SETTING_SIZE + SIZEDEFINE.REPORT_SETTING_SIZE)) &&
-                            (CollectionIntervalType.ANY_TIMES
+                            (CollectionIntervalType.Normal
                             == dataManager.SettingData.ReportSettingDataArray[targetList[arraySettingIndex] - (SIZEDEFINE.LOGGING_SETTING_SIZE + SIZEDEFINE.EVENT_SETTING_SIZE)].ReportIntervalData.CollectionIntervalType))
                         {
                             judge = true;
@@ -2663,20 +2663,20 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                                 // スキャン条件指定している場合、
                                 // 下記に持っているならば変更しちゃう
                                 dataManager.SettingData.LoggingSettingDataArray[targetList[innerShift]].LoggingIntervalData.CheckIntervalType =
-                                    CheckIntervalType.ANY_TIMES;
+                                    CheckIntervalType.Normal;
                             }
                             if ((SIZEDEFINE.LOGGING_SETTING_SIZE <= targetList[innerShift]) &&
                                (targetList[innerShift] < (SIZEDEFINE.LOGGING_SETTING_SIZE + SIZEDEFINE.EVENT_SETTING_SIZE)))
                             {
                                 dataManager.SettingData.EventSettingDataArray[targetList[innerShift] - SIZEDEFINE.LOGGING_SETTING_SIZE].EventIntervalData.CheckIntervalType =
-                                    CheckIntervalType.ANY_TIMES;
+                                    CheckIntervalType.Normal;
                             }
                             if ((SIZEDEFINE.LOGGING_SETTING_SIZE + SIZEDEFINE.EVENT_SETTING_SIZE
                                 <= targetList[innerShift]) &&
                                (targetList[innerShift] < (SIZEDEFINE.LOGGING_SETTING_SIZE + SIZEDEFINE.EVENT_SETTING_SIZE + SIZEDEFINE.REPORT_SETTING_SIZE)))
                             {
                                 dataManager.SettingData.ReportSettingDataArray[targetList[innerShift] - (SIZEDEFINE.LOGGING_SETTING_SIZE + SIZEDEFINE.EVENT_SETTING_SIZE)].ReportIntervalData.CheckIntervalType =
-                                    CheckIntervalType.ANY_TIMES;
+                                    CheckIntervalType.Normal;
                             }
                         }
                     }

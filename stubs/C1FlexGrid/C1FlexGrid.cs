@@ -164,8 +164,31 @@ namespace C1.Win.C1FlexGrid
 		public int MouseRow { get { return HitTest(mousePoint).Row; } }
 		public int MouseCol { get { return HitTest(mousePoint).Column; } }
 
-		/// <summary>The editor now shown, or null.</summary>
-		public Control Editor { get { return editor; } }
+		/// <summary>The editor now shown, or null. Set while editing (StartEdit), it takes the shown editor's place.</summary>
+		public Control Editor
+		{
+			get { return editor; }
+			set
+			{
+				Control old = editor;
+				if (old == null || value == null || value == old) return;
+				old.TextChanged -= Editor_TextChanged;
+				old.KeyDown -= Editor_KeyDown;
+				old.Leave -= Editor_Leave;
+				if (old is ComboBox) ((ComboBox)old).SelectedIndexChanged -= Editor_TextChanged;
+				old.Visible = false;
+				editor = value;
+				if (value.Parent != this) Controls.Add(value);
+				value.Bounds = old.Bounds;
+				if (!(old is ComboBox)) value.Text = old.Text;
+				value.TextChanged += Editor_TextChanged;
+				value.KeyDown += Editor_KeyDown;
+				value.Leave += Editor_Leave;
+				value.Visible = true;
+				value.BringToFront();
+				value.Focus();
+			}
+		}
 
 		/// <summary>Style definitions "Name{BackColor:..;ForeColor:..;TextAlign:..;}" separated by tabs.</summary>
 		public string StyleInfo

@@ -110,7 +110,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                                   iDataColIndex + 1);
                             break;
 
-                        case SettingType.Now:
+                        case SettingType.Report:
                             //現在值
                             strNo = string.Format(Resources.DeviceDataNowNoFormat,
                                                   iDataColIndex + 1);
@@ -151,14 +151,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     {
                         case DeviceDataType.Logging:
                         case DeviceDataType.Event:
-                        case DeviceDataType.NowCurrent:
+                        case DeviceDataType.Now:
 
                             iRowIndex = devDataInfo.IDeviceDataNo - 1 + grdDeviceDataList.Rows.Fixed;
                             break;
 
                         case DeviceDataType.Condition:
-                        case DeviceDataType.NowBreakdown:
-                        case DeviceDataType.CsvFileName:
+                        case DeviceDataType.SaveFileName:
 
                             iRowIndex = iNowIndex + grdDeviceDataList.Rows.Fixed + 256;
                             ++iNowIndex;
@@ -174,7 +173,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                         grdDeviceDataList.SetValue(iRowIndex, 1, devData.StrDataName);
                         grdDeviceDataList.SetValue(iRowIndex, 2, devData.StrDeviceStart);
-                        if (devData.DeviceDataType == DeviceDataType.NowCurrent)
+                        if (devData.DeviceDataType == DeviceDataType.Now)
                         {
                             int iDevCount = DataManager.GetDeviceDataDeviceCount(_settingType, _settingIndex, iDataIndex);
                             grdDeviceDataList.SetValue(iRowIndex, 3, DataManager.GetReportLayoutDeviceEnd(devData.StrDeviceStart, devData.DataType, devData.ISize, iDevCount, devData.IAccessCpuIndex));
@@ -189,11 +188,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         grdDeviceDataList.SetValue(iRowIndex, 7, DataManager.GetDeviceCountText(_settingType, _settingIndex, iDataIndex));
                         grdDeviceDataList.SetValue(iRowIndex, 8, DataManager.GetScaleTransformText(devData.DataType, devData.ScaleTransform));
 
-                        if (DeviceDataType.NowBreakdown == devData.DeviceDataType)
+                        if (DeviceDataType.Now == devData.DeviceDataType)
                         {
                             grdDeviceDataList.SetValue(iRowIndex, 9, DataManager.GetSaveFileNameOutputTypeData(devData.DataType, devData.OutputTypeData));
                         }
-                        else if (DeviceDataType.CsvFileName == devData.DeviceDataType)
+                        else if (DeviceDataType.SaveFileName == devData.DeviceDataType)
                         {
                             grdDeviceDataList.SetValue(iRowIndex, 9, DataManager.GetMailContentOutputTypeData(devData.DataType, devData.OutputTypeData));
                         }
@@ -221,7 +220,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         {
             if (null == sender)
             {
-                if (_settingType == SettingType.Now)
+                if (_settingType == SettingType.Report)
                 {
                     grdDeviceDataList.Cols[1].Width = 110;
                     grdDeviceDataList.Cols[2].Width = 55;

@@ -126,7 +126,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			dataMap.Add((sbyte)DataType.DReal, Resources.DataTypeDRealText);
 			dataMap.Add((sbyte)DataType.Bcd16, Resources.DataTypeBcd16Text);
 			dataMap.Add((sbyte)DataType.Bcd32, Resources.DataTypeBcd32Text);
-			dataMap.Add((sbyte)DataType.StringLength, Resources.DataTypeStringText);
+			dataMap.Add((sbyte)DataType.String, Resources.DataTypeStringText);
 			this.cmbDataType.DataMap = dataMap;
 
 			this.cmbDataType.IntValue = (sbyte)DataType.None;
@@ -617,7 +617,6 @@ private void RedrawControls(object sender)
 
         switch (dataType)
         {
-            case DataType.StringLength:
             case DataType.String:
                 this.txtSize.Enabled = true;
                 break;
@@ -695,7 +694,7 @@ private void RedrawControls(object sender)
 
                 this.CheckBoolValueCompareConditionType(this.rdoCompareConditionTypeEqual);
                 break;
-            case DataType.StringLength:
+            case DataType.String:
                 this.rdoCompareConditionTypeEqual.Enabled = true;
                 this.rdoCompareConditionTypeNotEqual.Enabled = true;
                 this.rdoCompareConditionTypeGreaterThanOrEqual.Enabled = false;
@@ -1027,7 +1026,7 @@ private EventConditionCompareData GetEventConditionCompareData()
     switch (this._settingType)
     {
         //イベントクライアント
-        case SettingType.EventClient:
+        case SettingType.Event:
             eventConditionCompareData = dataManager.SettingData.EventSettingDataArray[this._settingIndex].EventConditionDataArray[this._eventConditionIndex].ConditionCompareDataArray[this._conditionIndex];
             break;
     }
@@ -1050,7 +1049,7 @@ private void SetEventConditionCompareData(EventConditionCompareData eventConditi
     switch (this._settingType)
     {
         //イベントクライアント
-        case SettingType.EventClient:
+        case SettingType.Event:
             dataManager.SettingData.EventSettingDataArray[this._settingIndex].
                 EventConditionDataArray[this._eventConditionIndex].
                 ConditionCompareDataArray[this._conditionIndex] = eventConditionCompareData;

@@ -51,7 +51,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
             //Report設定行の種類がDeviceならばそれぞれのっDeviceDataArrayから消去する
             //-----------------
             if (dataManager.SettingData.ReportSettingDataArray[iReportIndex].ReportLayoutDataArray[iLayoutIndex].ReportSettingType
-                == ReportSettingType.Device)
+                == ReportSettingType.PresentData)
             {
                 int iDeviceDataIndex = dataManager.SettingData.ReportSettingDataArray[iReportIndex].ReportLayoutDataArray[iLayoutIndex].PresentDataLayoutData.IDeviceDataIndex;
 

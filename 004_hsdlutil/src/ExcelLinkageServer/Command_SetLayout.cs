@@ -139,12 +139,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
             //-----------------
             DeviceData targetDeviceData = new DeviceData();
             if (dataManager.SettingData.ReportSettingDataArray[iReportIndex].ReportLayoutDataArray[iLayoutIndex].ReportSettingType
-                == ReportSettingType.Device)
+                == ReportSettingType.PresentData)
             {
                 targetDeviceData.StrDataName = commandLine[15];
                 targetDeviceData.StrDeviceStart = commandLine[16];
                 targetDeviceData.IAccessCpuIndex = int.Parse(commandLine[17]);
-                targetDeviceData.DeviceDataType = DeviceDataType.Band;
+                targetDeviceData.DeviceDataType = DeviceDataType.Now;
                 targetDeviceData.DataType = (DataType)int.Parse(commandLine[18]);
                 targetDeviceData.ISize = int.Parse(commandLine[19]);
 
@@ -221,7 +221,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
             //Report設定行の種類がDeviceならば
             //-----------------
             if (dataManager.SettingData.ReportSettingDataArray[iReportIndex].ReportLayoutDataArray[iLayoutIndex].ReportSettingType
-                == ReportSettingType.Device)
+                == ReportSettingType.PresentData)
             {
                 //  高速モードでのデータチェック
                 if (dataManager.SettingData.ReportSettingDataArray[iReportIndex].ReportIntervalData.CollectionIntervalType == CollectionIntervalType.HighSpeed

@@ -73,6 +73,10 @@ namespace GalleRex.QD81DL96.HSDLUtil
 						System.Windows.Forms.MessageBoxIcon.Error);
 				return ;
 			}
+			catch (System.NotImplementedException)
+			{
+				// Mono has no MemoryFailPoint: no memory check there
+			}
 
 			try
 			{

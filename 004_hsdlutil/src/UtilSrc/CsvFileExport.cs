@@ -61,10 +61,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                                    case AuthorityType.Administrator:
                                        strData1.Add("ADMIN");
                                        break;
-                                   case AuthorityType.Mainte:
+                                   case AuthorityType.ReadWrite:
                                        strData1.Add("MAINTE");
                                        break;
-                                   case AuthorityType.Normal:
+                                   case AuthorityType.ReadOnly:
                                        strData1.Add("NORMAL");
                                        break;
                                    default :
@@ -73,7 +73,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                                        strData1.Add("");
                                        break;
                                }
-                               if (adDataArray[i].AuthorityType == AuthorityType.Mainte)
+                               if (adDataArray[i].AuthorityType == AuthorityType.ReadWrite)
                                {
                                    if (adDataArray[i].BLogging)
                                        strData1.Add("YES");
@@ -83,7 +83,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                                else
                                    strData1.Add("");
 
-                               if (adDataArray[i].AuthorityType == AuthorityType.Mainte)
+                               if (adDataArray[i].AuthorityType == AuthorityType.ReadWrite)
                                {
                                    if (adDataArray[i].BEvent)
                                        strData1.Add("YES");
@@ -93,7 +93,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                                else
                                    strData1.Add("");
 
-                               if (adDataArray[i].AuthorityType == AuthorityType.Mainte)
+                               if (adDataArray[i].AuthorityType == AuthorityType.ReadWrite)
                                {
                                    if (adDataArray[i].BReport)
                                        strData1.Add("YES");
@@ -103,7 +103,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                                else
                                    strData1.Add("");
 
-                               if (adDataArray[i].AuthorityType == AuthorityType.Mainte)
+                               if (adDataArray[i].AuthorityType == AuthorityType.ReadWrite)
                                {
                                    if (adDataArray[i].BRecipe)
                                        strData1.Add("YES");
@@ -115,7 +115,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                                if( AppBaseManager.GetInstance().IsExEventEnabled )
                                {
-                                   if (adDataArray[i].AuthorityType == AuthorityType.Mainte)
+                                   if (adDataArray[i].AuthorityType == AuthorityType.ReadWrite)
                                    {
                                        if (adDataArray[i].BExEvent)
                                            strData1.Add("YES");
@@ -206,10 +206,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                            {
                                switch (autoLoggingData.StopType)
                                {
-                                   case StopType.Consecutively:
+                                   case StopType.AllStop:
                                        strData[1] = "ALL";
                                        break;
-                                   case StopType.ResetAndAny:
+                                   case StopType.AnyStop:
                                        strData[1] = "ANY";
                                        break;
                                    default:
@@ -296,10 +296,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                switch (target.SystemSettingData.ScanData.ScanType)
                {
-                   case ScanType.Batch :
+                   case ScanType.All :
                        strData[1] = "BATCH";
                        break;
-                   case ScanType.Split:
+                   case ScanType.One:
                        strData[1] = "SPLIT";
                        break;
                    default:
@@ -722,7 +722,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                    {
                        if(loggingIntervalData.LoggingUnitType == LoggingUnitType.Scan )
                            strData[1] = "EACHSCAN";
-                       else if(loggingIntervalData.LoggingUnitType == LoggingUnitType.Time )
+                       else if(loggingIntervalData.LoggingUnitType == LoggingUnitType.MilliSecond )
                            strData[1] = "TIME";
                        else
                        {
@@ -735,11 +735,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                        strData[1] = "";
                    list.Add(strData);
 
-                   if (loggingIntervalData.LoggingUnitType == LoggingUnitType.Time)
+                   if (loggingIntervalData.LoggingUnitType == LoggingUnitType.MilliSecond)
                    {
                        strData = new string[2];
                        strData[0] = "SMPHSPDTIME";
-                       if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed && loggingIntervalData.LoggingUnitType == LoggingUnitType.Time)
+                       if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed && loggingIntervalData.LoggingUnitType == LoggingUnitType.MilliSecond)
                            strData[1] = loggingIntervalData.IMilliSecond.ToString();
                        else
                            strData[1] = "";
@@ -766,7 +766,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                    strData[0]  = "SMPGNRLTYPE";
                    if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.Normal)
                    {
-                       if (loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Time)
+                       if (loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Second)
                            strData[1] = "TIME";
                        else if (loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Interval)
                            strData[1] = "ONHR";
@@ -781,11 +781,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                        strData[1] = "";
                    list.Add(strData);
 
-                   if (loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Time)
+                   if (loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Second)
                    {
                        strData = new string[2];
                        strData[0] = "SMPGNRLTIME";
-                       if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.Normal && loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Time)
+                       if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.Normal && loggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Second)
                        {
                            if (loggingIntervalData.ISecond < 1000)
                                strData[1] = "0." + (loggingIntervalData.ISecond / 100).ToString();
@@ -873,7 +873,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                    strData[0] = "PRDTYPE";
                    if (loggingFilterData.BFilter)
                    {
-                       if (loggingFilterData.ExeType == ExeType.Cont)
+                       if (loggingFilterData.ExeType == ExeType.Exe)
                            strData[1] = "CARRYOUT";
                        else if (loggingFilterData.ExeType == ExeType.NotExe)
                            strData[1] = "NOTCARRYOUT";

@@ -199,12 +199,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             int min;
             switch (ownUnitType)
             {
-                case OwnUnitType.Qj71Cb12:
+                case OwnUnitType.Cclink:
                     max = 63;
-                    min = 0;
-                    break;
-                case OwnUnitType.NzJ2GF150BtCbA:
-                    max = 31;
                     min = 0;
                     break;
                 default:
@@ -222,12 +218,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             int min;
             switch (ownUnitType)
             {
-                case DifferentNetworkUnitType.Qj71Cb12:
+                case DifferentNetworkUnitType.Cclink:
                     max = 63;
-                    min = 0;
-                    break;
-                case DifferentNetworkUnitType.NzJ2GF150BtCbA:
-                    max = 31;
                     min = 0;
                     break;
                 default:
@@ -242,21 +234,21 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         internal static AppCheckResult CheckAccessCpuUnitType(OwnUnitType unitType1, DifferentNetworkUnitType unitType2)
         {
             var ownUnitTypeMap = new SortedList<OwnUnitType, UnitGroupType>();
-            ownUnitTypeMap.Add(OwnUnitType.Qj71Bt11N, UnitGroupType.Melsecnet);
-            ownUnitTypeMap.Add(OwnUnitType.Qj71Gp21S25, UnitGroupType.Melsecnet);
-            ownUnitTypeMap.Add(OwnUnitType.Qj71Cb12, UnitGroupType.Cclink);
-            ownUnitTypeMap.Add(OwnUnitType.Qj71Nt11B, UnitGroupType.Melsecnet);
-            ownUnitTypeMap.Add(OwnUnitType.NzJ2GF150BtCbA, UnitGroupType.Cclink);
-            ownUnitTypeMap.Add(OwnUnitType.NzI2Eip332, UnitGroupType.InternalEthernet);
-            ownUnitTypeMap.Add(OwnUnitType.Cpu, UnitGroupType.Melsecnet);
+            ownUnitTypeMap[OwnUnitType.Melsecnet] = UnitGroupType.Melsecnet;
+            ownUnitTypeMap[OwnUnitType.Melsecnet] = UnitGroupType.Melsecnet;
+            ownUnitTypeMap[OwnUnitType.Cclink] = UnitGroupType.Cclink;
+            ownUnitTypeMap[OwnUnitType.Melsecnet] = UnitGroupType.Melsecnet;
+            ownUnitTypeMap[OwnUnitType.Cclink] = UnitGroupType.Cclink;
+            ownUnitTypeMap[OwnUnitType.InternalEthernet] = UnitGroupType.InternalEthernet;
+            ownUnitTypeMap[OwnUnitType.Melsecnet] = UnitGroupType.Melsecnet;
             
             var differentNetworkUnitTypeMap = new SortedList<DifferentNetworkUnitType, UnitGroupType>();
-            differentNetworkUnitTypeMap.Add(DifferentNetworkUnitType.Qj71Bt11N, UnitGroupType.Melsecnet);
-            differentNetworkUnitTypeMap.Add(DifferentNetworkUnitType.Qj71Gp21S25, UnitGroupType.Melsecnet);
-            differentNetworkUnitTypeMap.Add(DifferentNetworkUnitType.Qj71Cb12, UnitGroupType.Cclink);
-            differentNetworkUnitTypeMap.Add(DifferentNetworkUnitType.Qj71Nt11B, UnitGroupType.Melsecnet);
-            differentNetworkUnitTypeMap.Add(DifferentNetworkUnitType.NzJ2GF150BtCbA, UnitGroupType.Cclink);
-            differentNetworkUnitTypeMap.Add(DifferentNetworkUnitType.Cpu, UnitGroupType.Melsecnet);
+            differentNetworkUnitTypeMap[DifferentNetworkUnitType.Melsecnet] = UnitGroupType.Melsecnet;
+            differentNetworkUnitTypeMap[DifferentNetworkUnitType.Melsecnet] = UnitGroupType.Melsecnet;
+            differentNetworkUnitTypeMap[DifferentNetworkUnitType.Cclink] = UnitGroupType.Cclink;
+            differentNetworkUnitTypeMap[DifferentNetworkUnitType.Melsecnet] = UnitGroupType.Melsecnet;
+            differentNetworkUnitTypeMap[DifferentNetworkUnitType.Cclink] = UnitGroupType.Cclink;
+            differentNetworkUnitTypeMap[DifferentNetworkUnitType.Melsecnet] = UnitGroupType.Melsecnet;
             
             if (ownUnitTypeMap[unitType1] == UnitGroupType.Cclink && differentNetworkUnitTypeMap[unitType2] == UnitGroupType.Cclink)
             {
@@ -283,7 +275,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
         internal static AppCheckResult CheckHighSpeedLoggingTriggerCondition(LoggingSettingData loggingSettingData)
         {
-            if (loggingSettingData.LoggingTypeData.LoggingType == LoggingType.HighSpeed_Logging)
+            if (loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Always)
             {
                 var loggingTriggerData = loggingSettingData.LoggingTriggerData;
                 if (loggingTriggerData.ComplexType == ComplexType.Count)

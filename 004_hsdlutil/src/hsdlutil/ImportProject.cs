@@ -59,7 +59,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 				{
 					switch (ltd.ComplexType)
 					{
-						case ComplexType.COMPLEX_TYPE_TERM:
+						case ComplexType.Compare:
 						{
 							// 複合条件-期間指定
 
@@ -213,7 +213,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 							{
 								string strFilter = "";
 
-								if (lsd.LoggingTypeData.LoggingType == LoggingType.TYPE_CUSTOM_INTERVAL)
+								if (lsd.LoggingTypeData.LoggingType == LoggingType.Always)
 								{
 									strFilter = Resources.ImportText_Loc_Filter_Text + Resources.ImportText_Loc_Part_Text;
 								}
@@ -329,7 +329,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 				// 保存設定データ
 				LoggingSaveData lsd2 = lsd.LoggingSaveData;
 
-				if (lsd2.SaveFileNameData.SaveFileNameType == SaveFileNameType.SP_DETAIL)
+				if (lsd2.SaveFileNameData.SaveFileNameType == SaveFileNameType.Detail)
 				{
 					// データ追加
 					if (lsd2.SaveFileNameData.SaveFileNameDetailDataArray[0].BAttached)
@@ -369,7 +369,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 				if (ltd.BMailSend)
 				{
 					// メール形式がタグ式
-					if (ltd.MailContentData.MailContentType == MailContentType.TYPE_TAG)
+					if (ltd.MailContentData.MailContentType == MailContentType.Detail)
 					{
 						// 詳細ボタン押下有
 						if (ltd.MailContentData.BTag)

@@ -56,7 +56,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
                 int r = this._settingIndex;
                 List<DeviceData> importedDeviceData;
                 int selIndex = this.GetEventConditionData().SimpleConditionData.IDeviceDataIndex;
-                bool result = Common.LabelManager.MenuImportLabel(this, st, r, LabelRelationType.None, -1, DeviceDataType.Bit, selIndex, null, out importedDeviceData);
+                bool result = Common.LabelManager.MenuImportLabel(this, st, r, LabelRelationType.None, -1, DeviceDataType.Condition, selIndex, null, out importedDeviceData);
                 this.ImportRedrawDeviceData();
                 if (!result)
                     return;

@@ -14,7 +14,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             bool numberCompare = false;
 
             lstRet.Add(string.Format("{0}-{1}", nIndexsub + 1, nIndexsub2 + 1));
-            if (cod.ConditionData.CompareType == CompareType.Number)
+            if (cod.ConditionData.CompareType == CompareType.Compare)
             {
                 lstRet.Add("DATACOMP");
                 numberCompare = true;
@@ -30,13 +30,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 lstRet.Add("");
             }
 
-            if (cod.ConditionData.CompareType == CompareType.Number)
+            if (cod.ConditionData.CompareType == CompareType.Compare)
             {
-                lstRet.Add(DataManager.GetDeviceDataNoText(SettingType.Condition, nIndex, cod.ConditionData.IDeviceDataIndex));
+                lstRet.Add(DataManager.GetDeviceDataNoText(SettingType.None, nIndex, cod.ConditionData.IDeviceDataIndex));
             }
             else
             {
-                lstRet.Add(DataManager.GetDeviceDataNoText(SettingType.Condition, nIndex, cod.ConditionData.IDeviceDataValueChangedIndex));
+                lstRet.Add(DataManager.GetDeviceDataNoText(SettingType.None, nIndex, cod.ConditionData.IDeviceDataValueChangedIndex));
             }
 
             if (numberCompare)
@@ -99,7 +99,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             //比較対象デバイス番号/定数
             if (numberCompare && cod.ConditionData.CompareTargetType == CompareTargetType.DeviceData)
             {
-                lstRet.Add(DataManager.GetDeviceDataNoText(SettingType.Condition, nIndex, cod.ConditionData.IDeviceDataTargetIndex));
+                lstRet.Add(DataManager.GetDeviceDataNoText(SettingType.None, nIndex, cod.ConditionData.IDeviceDataTargetIndex));
             }
             else
             {
@@ -109,7 +109,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             if (numberCompare && cod.ConditionData.CompareTargetType == CompareTargetType.Constant)
             {
                 DataType dataType = DataType.None;
-                if (settype == SettingType.Condition)
+                if (settype == SettingType.None)
                 {
                     dataType = DataManager.GetInstance().SettingData.EventSettingDataArray[nIndex].DeviceDataArray[cod.ConditionData.IDeviceDataIndex].DataType;
                 }
@@ -180,7 +180,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             SortedList<DataType, string> lstDataType = new SortedList<DataType, string>();
             lstDataType.Add(DataType.Bit, "BIT");
             lstDataType.Add(DataType.Int, "SWORD");
-            lstDataType.Add(DataType.Long, "SDWORD");
+            lstDataType.Add(DataType.DInt, "SDWORD");
             lstDataType.Add(DataType.Word, "UWORD");
             lstDataType.Add(DataType.DWord, "UDWORD");
             lstDataType.Add(DataType.Real, "FLOAT");
@@ -222,7 +222,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
         {
             SortedList<NumberCsvOutputType, string> lstNumberCsvOutputType = new SortedList<NumberCsvOutputType, string>();
             lstNumberCsvOutputType.Add(NumberCsvOutputType.Decimal, "DECIMAL");
-            lstNumberCsvOutputType.Add(NumberCsvOutputType.Exponential, "EXPONENTIAL");
+            lstNumberCsvOutputType.Add(NumberCsvOutputType.Index, "EXPONENTIAL");
             lstNumberCsvOutputType.Add(NumberCsvOutputType.Hex, "HEXADECIMAL");
             if (lstNumberCsvOutputType.ContainsKey(numberCsvOutputType))
                 return lstNumberCsvOutputType[numberCsvOutputType];

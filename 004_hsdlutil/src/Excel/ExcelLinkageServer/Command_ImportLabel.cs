@@ -49,7 +49,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
             rp.Status = 0;
 
             List<DeviceData> deviceDataList;
-            bool result = LabelManager.MenuImportLabel(null, SettingType.Now, iReportIndex, LabelRelationType.None, -1, DeviceDataType.NowCurrent, out deviceDataList);
+            bool result = LabelManager.MenuImportLabel(null, SettingType.Report, iReportIndex, LabelRelationType.None, -1, DeviceDataType.Now, out deviceDataList);
             if (result && 0 < deviceDataList.Count)
             {
                 DeviceData device = deviceDataList[0];

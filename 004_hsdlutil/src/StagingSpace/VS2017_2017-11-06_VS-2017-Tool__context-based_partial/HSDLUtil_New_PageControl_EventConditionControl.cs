@@ -789,7 +789,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
               removeDeviceIndexList.Add(eventConditionCompareData.IDeviceDataIndex);
             }
           }
-          else if (existConditionData.ComplexType == ComplexType.And)
+          else if (existConditionData.ComplexType == ComplexType.Compare)
           {
             // ANDの条件のみ対象とする
             for (int j = 0 ; j < existConditionData.ConditionCompareDataArray.Length ; j++)
@@ -845,7 +845,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
               newConditionData.SimpleConditionData.IDeviceDataIndex = improperCount;
             }
           }
-          else if (newConditionData.ComplexType == ComplexType.And)
+          else if (newConditionData.ComplexType == ComplexType.Compare)
           {
             // ANDの条件のみ対象とする
             for (int j = 0 ; j < newConditionData.ConditionCompareDataArray.Length ; j++)

@@ -222,7 +222,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 //データ名
                 strList.Add(ddArray[j].StrDataName);
                 //行持ち
-                if (ddArray[j].LabelRelationData.LabelRelationType == LabelRelationType.On)
+                if (ddArray[j].LabelRelationData.LabelRelationType == LabelRelationType.Label)
                 {
                     strList.Add("YES");
                 }
@@ -375,7 +375,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                             case NumberCsvOutputType.Decimal:
                                 strList.Add("DECIMAL");
                                 break;
-                            case NumberCsvOutputType.Exponential:
+                            case NumberCsvOutputType.Index:
                                 strList.Add("EXPONENTIAL");
                                 break;
                             case NumberCsvOutputType.Hex:
@@ -546,7 +546,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 {
                     sfnd = target.ExEventSettingDataArray[nIndex].EventSettingData.EventSaveData.SaveFileNameData;
                 }
-                if (sfnd.SaveFileNameType == SaveFileNameType.DeviceData
+                if (sfnd.SaveFileNameType == SaveFileNameType.Detail
                     && (
                             (sfnd.SaveFileNameDetailDataArray[0].BAttached
                             && sfnd.SaveFileNameDetailDataArray[0].IDeviceDataIndex == j)
@@ -697,11 +697,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 //復旧時コメント
                 if (!ecdArray[j].BComplex
                     && ecdArray[j].SimpleConditionData.CompareConditionType
-                    == CompareConditionType.Other)
+                    == CompareConditionType.ValueChanged)
                 {
                     strList.Add("");
                 }
-                else if (ecdArray[j].BComplex && ecdArray[j].ComplexType != ComplexType.Combine)
+                else if (ecdArray[j].BComplex && ecdArray[j].ComplexType != ComplexType.Compare)
                 {
                     strList.Add("");
                 }
@@ -733,7 +733,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 //組合せ
                 if (ecdArray[j].BComplex)
                 {
-                    if (ecdArray[j].ComplexType == ComplexType.Combine)
+                    if (ecdArray[j].ComplexType == ComplexType.Compare)
                     {
                         if (ecdArray[j].CombinationType == CombinationType.Or)
                         {
@@ -752,11 +752,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                             strList.Add("");
                         }
                     }
-                    else if (ecdArray[j].ComplexType == ComplexType.TimesAbove)
+                    else if (ecdArray[j].ComplexType == ComplexType.Count)
                     {
                         strList.Add("TIMES");
                     }
-                    else if (ecdArray[j].ComplexType == ComplexType.OrderAbnormal)
+                    else if (ecdArray[j].ComplexType == ComplexType.Order)
                     {
                         strList.Add("ORDER");
                     }
@@ -775,7 +775,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 }
 
                 //回数種別
-                if (ecdArray[j].BComplex && ecdArray[j].ComplexType == ComplexType.TimesAbove)
+                if (ecdArray[j].BComplex && ecdArray[j].ComplexType == ComplexType.Count)
                 {
                     if (ecdArray[j].CountType == CountType.EndCondition)
                     {
@@ -801,7 +801,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                 //回数条件種別
                 if (ecdArray[j].BComplex
-                    && ecdArray[j].ComplexType == ComplexType.TimesAbove
+                    && ecdArray[j].ComplexType == ComplexType.Count
                     && ecdArray[j].CountType == CountType.EndCondition)
                 {
                     if (ecdArray[j].CountConditionType == CompareConditionType.Equal)
@@ -843,7 +843,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 }
 
                 //回数
-                if (ecdArray[j].BComplex && ecdArray[j].ComplexType == ComplexType.TimesAbove)
+                if (ecdArray[j].BComplex && ecdArray[j].ComplexType == ComplexType.Count)
                 {
                     strList.Add(ecdArray[j].ICount.ToString());
                 }
@@ -853,13 +853,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 }
 
                 //順序条件
-                if (ecdArray[j].BComplex && ecdArray[j].ComplexType == ComplexType.OrderAbnormal)
+                if (ecdArray[j].BComplex && ecdArray[j].ComplexType == ComplexType.Order)
                 {
-                    if (ecdArray[j].OrderType == OrderType.Abnormal)
+                    if (ecdArray[j].OrderType == OrderType.DifferentOrder)
                     {
                         strList.Add("ABNORMAL");
                     }
-                    else if (ecdArray[j].OrderType == OrderType.Normal)
+                    else if (ecdArray[j].OrderType == OrderType.Complete)
                     {
                         strList.Add("NORMAL");
                     }
@@ -878,7 +878,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 }
 
                 //順序エラー時
-                if (ecdArray[j].BComplex && ecdArray[j].ComplexType == ComplexType.OrderAbnormal)
+                if (ecdArray[j].BComplex && ecdArray[j].ComplexType == ComplexType.Order)
                 {
                     if (ecdArray[j].BTimeout)
                     {

@@ -49,7 +49,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             //判定条件:IPアドレスの取得が固定値による場合に、DNSでIPアドレスの取得を選択
             //IPアドレス固定 and DNSによるIPアドレス取得
             if (networkData.IpAddressType == IpAddressType.Specify &&
-                networkData.DnsServerType != DnsServerType.DNSKAISHO)
+                networkData.DnsServerType != DnsServerType.Specify)
             {
                 return new CsvImportResult(new List<CsvImportItemInfo>
                 {
@@ -89,7 +89,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             if (networkData.IpAddressType == IpAddressType.Specify)
             {
                 //診断要求するを使用し、デフォルトゲートウェイ設定なし、診断先機器設定がPCの場合
-                if (networkData.BNetworkDiagnosis && networkData.DefaultGateway.BEnabled == false && networkData.TargetType == TargetType.PC)
+                if (networkData.BNetworkDiagnosis && networkData.DefaultGateway.BEnabled == false && networkData.TargetType == TargetType.Gateway)
                 {
                     return new CsvImportResult(new List<CsvImportItemInfo>
                     {
@@ -128,7 +128,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             //SNTPサイト1月日チェック
             //異常時：TimeForm.ConsistencyCheck
             //判定条件:SNTPサイトを設定する時、夏時間を日付指定で設定し、開始日付が不正
-            if (timeData.SynchronousType == SynchronousType.TERM_SETTING && timeData.BSummerTime == true &&
+            if (timeData.SynchronousType == SynchronousType.Cpu && timeData.BSummerTime == true &&
                 timeData.SummerTimeType == SummerTimeType.Date)
             {
                 AppCheckResult result = DataManager.CheckDate(timeData.DateSpecifyDataArray[0].MonthType,
@@ -227,8 +227,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 //異常時：AccessCpuForm_ConsistencyCheck
                 //判定条件:アクセス経路をその他の局にする、他の局の局番を指定する、ネットワーク番号 (NW No.) 1 を設定した他の各局のステーション番号を同じにする
                 if (accessCpuData.AccessCpuType == AccessCpuType.Other &&
-                    accessCpuData.OwnUnitType == OwnUnitType.BY_NETWORK_1 &&
-                    accessCpuData.OtherUnitType == OtherUnitType.STA &&
+                    accessCpuData.OwnUnitType == OwnUnitType.Melsecnet &&
+                    accessCpuData.OtherUnitType == OtherUnitType.Ethernet &&
                    (accessCpuData.IOwnUnitStationNo == accessCpuData.IOtherUnitStationNo))
                 {
                     return new CsvImportResult(new List<CsvImportItemInfo>
@@ -250,8 +250,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         accessCpuData.OwnUnitType == OwnUnitType.Melsecnet ||
                         accessCpuData.OwnUnitType == OwnUnitType.Melsecnet ||
                         accessCpuData.OwnUnitType == OwnUnitType.Melsecnet ||
-                        (accessCpuData.OwnUnitType == OwnUnitType.BY_NETWORK_1 &&
-                        accessCpuData.OtherUnitType == OtherUnitType.STA))
+                        (accessCpuData.OwnUnitType == OwnUnitType.Melsecnet &&
+                        accessCpuData.OtherUnitType == OtherUnitType.Ethernet))
                     {
                         AppCheckResult result = CheckStationNumber(accessCpuData.OwnUnitType,
                                                                    accessCpuData.IOtherUnitStationNo);
@@ -271,7 +271,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 //異常時：AccessCpuForm_ConsistencyCheck
                 //判定条件:ほかのネットワーク上のモジュール経由でアクセスする局と局番を指定する場合、該当する局の局番の各形名と入力則との組み合わせが異常
                 if (accessCpuData.AccessCpuType == AccessCpuType.Other &&
-                    accessCpuData.OwnUnitType != OwnUnitType.BY_NETWORK_1)
+                    accessCpuData.OwnUnitType != OwnUnitType.Melsecnet)
                 {
                     if (accessCpuData.BRelay == true)
                     {
@@ -294,7 +294,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 //判定条件:ネットワーク番号 (NW No.) 1 を設定した他の各局以外を指定した場合で、対向ステーションのモジュール形式とほかのネットワーク上のモジュールの各形式とが同じにならない場合
                 if (accessCpuData.AccessCpuType == AccessCpuType.Other)
                 {
-                    if (accessCpuData.OwnUnitType != OwnUnitType.BY_NETWORK_1)
+                    if (accessCpuData.OwnUnitType != OwnUnitType.Melsecnet)
                     {
                         if (accessCpuData.BRelay == true)
                         {
@@ -462,7 +462,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 //異常時：LoggingForm_ConsistencyCheck
                 if (loggingSettingData.LoggingTypeData.FileTypeData.BCsv &&
                     deviceData.DataType == DataType.Bit &&
-                    deviceData.OutputTypeData.BitOutputType == BitOutputType.BIT &&
+                    deviceData.OutputTypeData.BitOutputType == BitOutputType.Default &&
                     deviceData.OutputTypeData.StrOn == deviceData.OutputTypeData.StrOff)
                 {
                     return new CsvImportResult(new List<CsvImportItemInfo>
@@ -496,7 +496,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     }
                     if (bOk16 == false)
                     {
-                        if (deviceData.OutputTypeData.NumberBinaryOutputType == NumberBinaryOutputType.OUTPUT_BINARY_16BIT)
+                        if (deviceData.OutputTypeData.NumberBinaryOutputType == NumberBinaryOutputType.Word)
                         {
                             return new CsvImportResult(new List<CsvImportItemInfo>
                             {
@@ -509,7 +509,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     }
                     if (bOk32 == false)
                     {
-                        if (deviceData.OutputTypeData.NumberBinaryOutputType == NumberBinaryOutputType.OUTPUT_BINARY32BIT)
+                        if (deviceData.OutputTypeData.NumberBinaryOutputType == NumberBinaryOutputType.DWord)
                         {
                             return new CsvImportResult(new List<CsvImportItemInfo>
                             {

@@ -94,7 +94,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                 if (locationString.StartsWith("*"))
                 {
-                    data.DeviceDataType = DeviceDataType.LOGGING_ERR_DATA;
+                    data.DeviceDataType = DeviceDataType.None;
                 }
                 else if (settingType == SettingType.Logging)
                 {
@@ -171,7 +171,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             }
                             else if (settingType == SettingType.ExEvent)
                             {
-                                csvImportResult = CheckExDevice(value, itemInfo, ExEventDeviceType.DETAIL_LOGGING_3);
+                                csvImportResult = CheckExDevice(value, itemInfo, ExEventDeviceType.Monitoring);
                             }
 
                             if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)

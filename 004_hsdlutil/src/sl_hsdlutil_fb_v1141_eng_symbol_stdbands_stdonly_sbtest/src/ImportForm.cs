@@ -899,7 +899,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             if ( reportTriggerData.BComplex == true )
             {
                 // 複雑　強　and
-                if ( reportTriggerData.ComplexType == ComplexType.Strong && reportTriggerData.CombinationType == CombinationType.And )
+                if ( reportTriggerData.ComplexType == ComplexType.Compare && reportTriggerData.CombinationType == CombinationType.And )
                 {
                     for ( int i = 0; i < reportTriggerData.ConditionCompareDataArray.Length; i++ )
                     {
@@ -908,7 +908,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                         if ( triggerConditionCompareData != null )
                         {
-                            if ( triggerConditionCompareData.TriggerConditionType == TriggerConditionType.NowLoging )
+                            if ( triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Logging )
                             {
                                 int lineNum = this.FindLineFromIndex( this.grdSrc, this.crLogR, triggerConditionCompareData.ILoggingSettingDataIndex );
 
@@ -932,7 +932,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 // 簡易
                 // 条件値比較情報で記録中判定をしている場合は取込対象とする
-                if ( simpleConditionData.TriggerConditionType == TriggerConditionType.NowLoging )
+                if ( simpleConditionData.TriggerConditionType == TriggerConditionType.Logging )
                 {
                     int lineNum = this.FindLineFromIndex( this.grdSrc, this.crLogR, simpleConditionData.ILoggingSettingDataIndex );
 

@@ -11,7 +11,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         None = 0,       //!< 無し
         Gd1 = 1,        //!< 初号機
         Gd2 = 2,        //!< GD2
-        WorkspaceSystem = 3,  //!< 004 の呼び出し元が使う値
     }
 
     /// <summary>
@@ -30,9 +29,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
     {
         Administrator = 1,  //!< 管理者
         ReadWrite = 2,      //!< 読込書込
-        ReadOnly = 3,       //!< 読込
-        LocalPort = 4,  //!< 004 の呼び出し元が使う値
-        OriginalAuthority = 5,  //!< 004 の呼び出し元が使う値
+        ReadOnly = 3        //!< 読込
     }
 
     /// <summary>
@@ -41,8 +38,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
     public enum BitOutputType : sbyte
     {
         Default = 1,    //!< 規定値
-        Specify = 2,    //!< 指定
-        Transition = 3,  //!< 004 の呼び出し元が使う値
+        Specify = 2     //!< 指定
     }
 
     /// <summary>
@@ -98,9 +94,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
     {
         None = 0,   //!< 使用しない
         Or = 1,     //!< OR
-        And = 2,    //!< AND
-        AllocatedOrder = 3,  //!< 004 の呼び出し元が使う値
-        Record = 4,  //!< 004 の呼び出し元が使う値
+        And = 2     //!< AND
     }
 
     /// <summary>
@@ -115,9 +109,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         GreaterThan = 4,            //!< >（超)
         LessThanOrEqual = 5,        //!< <=（以下)
         LessThan = 6,               //!< <（未満)
-        ValueChanged = 7,           //!< 値変化
-        Bit = 8,  //!< 004 の呼び出し元が使う値
-        CSE = 9,  //!< 004 の呼び出し元が使う値
+        ValueChanged = 7            //!< 値変化
     }
 
     /// <summary>
@@ -159,8 +151,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         None = 0,       //!< 使用しない
         Compare = 1,    //!< 比較条件
         Count = 2,      //!< 回数条件
-        Order = 3,      //!< 順序条件
-        Ex = 4,  //!< 004 の呼び出し元が使う値
+        Order = 3       //!< 順序条件
     }
 
     /// <summary>
@@ -198,9 +189,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         Bcd32 = 9,      //!< BCD8桁
         String = 10,    //!< 文字列
         Binary = 11,    //!< ２進
-        Int64 = 12,  //!< 004 の呼び出し元が使う値
-        UInt64 = 13,  //!< 004 の呼び出し元が使う値
-        Address = 14,  //!< 004 の呼び出し元が使う値
     }
 
     /// <summary>
@@ -267,19 +255,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         Condition = 4,      //!< 任意動作条件
         SaveFileName = 5,   //!< Save名格納
         MailContent = 6,    //!< メール件名・本文格納
-        Band = 7,  //!< 004 の呼び出し元が使う値
-        Bit64 = 8,  //!< 004 の呼び出し元が使う値
-        Busy = 9,  //!< 004 の呼び出し元が使う値
-        Local = 10,  //!< 004 の呼び出し元が使う値
-        DelayManagement = 11,  //!< 004 の呼び出し元が使う値
-        ErrorLog = 12,  //!< 004 の呼び出し元が使う値
-        OperationLog = 13,  //!< 004 の呼び出し元が使う値
-        System = 14,  //!< 004 の呼び出し元が使う値
-        HsFileInfo = 15,  //!< 004 の呼び出し元が使う値
-        HsPollngStatus = 16,  //!< 004 の呼び出し元が使う値
-        Timestamp = 17,  //!< 004 の呼び出し元が使う値
-        NoChangeData = 18,  //!< 004 の呼び出し元が使う値
-        NoChangeControlData = 19,  //!< 004 の呼び出し元が使う値
     }
 
     /// <summary>
@@ -289,11 +264,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
     {
         None = 0,   //!< 無し
         Bit = 1,    //!< ビットデバイス
-        Word = 2,   //!< ワードデバイス
-        Device = 3,  //!< 004 の呼び出し元が使う値
-        ExternalDevice = 4,  //!< 004 の呼び出し元が使う値
-        Label = 5,  //!< 004 の呼び出し元が使う値
-        Selectable = 6,  //!< 004 の呼び出し元が使う値
+        Word = 2    //!< ワードデバイス
     }
 
     /// <summary>
@@ -301,7 +272,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
     /// </summary>
     public enum DifferentNetworkUnitType : sbyte
     {
-        None = 0,  //!< 004 の呼び出し元が使う値
         /// <summary>
         /// CC-Link IE
         /// </summary>
@@ -331,16 +301,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         /// CC-Link(IE Field)
         /// </summary>
         CclinkField = 7,
-        Qcpu = 8,  //!< 004 の呼び出し元が使う値
-        Lcpu = 9,  //!< 004 の呼び出し元が使う値
-        FxCpu = 10,  //!< 004 の呼び出し元が使う値
-        Acpu = 11,  //!< 004 の呼び出し元が使う値
-        CncInternal = 12,  //!< 004 の呼び出し元が使う値
-        Motion = 13,  //!< 004 の呼び出し元が使う値
-        MultiCpu = 14,  //!< 004 の呼び出し元が使う値
-        Direct = 15,  //!< 004 の呼び出し元が使う値
-        Other = 16,  //!< 004 の呼び出し元が使う値
-        Redundant = 17,  //!< 004 の呼び出し元が使う値
     }
     #endregion
 
@@ -352,8 +312,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
     {
         Own = 1,    //!< 接続先CPU
         Other = 2,  //!< 接続先同一系統他CPU
-        Ethernet = 3,  //!< 004 の呼び出し元が使う値
-        Offline = 4,  //!< 004 の呼び出し元が使う値
     }
 
     /// <summary>

@@ -529,7 +529,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             // デバイスデータ
             DeviceData deviceData = new DeviceData();
-            deviceData.DeviceDataType = DeviceDataType.User;
+            deviceData.DeviceDataType = (_settingType == SettingType.Event ? DeviceDataType.Event : _settingType == SettingType.Report ? DeviceDataType.Now : DeviceDataType.Logging);
             txtTotal.IntValue = TOTAL_INIT_VALUE;
             txtInterval.IntValue = INTERVAL_INIT_VALUE;
             chkAttach.BoolValue = ATTACH_INIT_VALUE;
@@ -625,7 +625,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 for (int i = 0; i < total; i++)
                 {
                     DeviceData deviceData = new DeviceData();
-                    deviceData.DeviceDataType = DeviceDataType.User;
+                    deviceData.DeviceDataType = (_settingType == SettingType.Event ? DeviceDataType.Event : _settingType == SettingType.Report ? DeviceDataType.Now : DeviceDataType.Logging);
 
                     // デバイス開始
                     deviceData.StrDeviceStart = DataManager.GetNextDevice(txtDeviceStart.StringValue, interval * i, cmbAccessCpu.IntValue);
@@ -1055,14 +1055,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     DataType selectedDataType = (DataType)cmbDataType.IntValue;
 
                     // デバイス種類が 内部デバイス かつ 退避させていたデバイス種類と異なったら退避して
-                    if (deviceType == DeviceType.Statu && deviceTypeBk != DeviceType.Statu)
+                    if (deviceType == DeviceType.Bit && deviceTypeBk != DeviceType.Bit)
                     {
                         deviceTypeBk = deviceType;
                         selectedDataType = wordDataTypeBk;
                     }
 
                     // デバイス種類が 入力デバイス かつ 退避させていたデバイス種類と異なったら退避して
-                    else if (deviceType == DeviceType.Input && deviceTypeBk != DeviceType.Input)
+                    else if (deviceType == DeviceType.Bit && deviceTypeBk != DeviceType.Bit)
                     {
                         deviceTypeBk = deviceType;
                         selectedDataType = DataType.Bit;

@@ -154,7 +154,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "DEVICE_CND1":
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
-                            aCsvImportResult = CheckExDevice(dCsvText, cCsvImportItemInfo, ExEventDeviceType.Device);
+                            aCsvImportResult = CheckExDevice(dCsvText, cCsvImportItemInfo, ExEventDeviceType.Monitoring);
                             if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;
@@ -233,7 +233,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         case "DEVICE_CND2":
 
                             // [CSV読込異常終了(CSV_IMPORT_ITEM_VALUE_INVALID_ERROR)] CSV読込処理中に、CSV項目の値が範囲外または不正であった場合にCSV読込異常終了する
-                            aCsvImportResult = CheckExDevice(dCsvText, cCsvImportItemInfo, ExEventDeviceType.Device);
+                            aCsvImportResult = CheckExDevice(dCsvText, cCsvImportItemInfo, ExEventDeviceType.Monitoring);
                             if (aCsvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                             {
                                 return aCsvImportResult;

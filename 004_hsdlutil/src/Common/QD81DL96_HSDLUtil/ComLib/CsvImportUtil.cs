@@ -49,8 +49,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         {
             return new SortedList<string, LoggingUnitType>()
                    {
-                       {"EACHSCAN", LoggingUnitType.EachOperation},
-                       {"TIME", LoggingUnitType.Time},
+                       {"EACHSCAN", LoggingUnitType.Scan},
+                       {"TIME", LoggingUnitType.MilliSecond},
                    };
         }
 
@@ -62,8 +62,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         {
             return new SortedList<string, LoggingGeneralUnitType>()
                    {
-                       {"TIME", LoggingGeneralUnitType.Time},
-                       {"ONHR", LoggingGeneralUnitType.OnHr},
+                       {"TIME", LoggingGeneralUnitType.Second},
+                       {"ONHR", LoggingGeneralUnitType.Interval},
                    };
         }
 
@@ -155,7 +155,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         {
             return new SortedList<string, CountType>()
                    {
-                       {"TERMINAL", CountType.Sequence},
+                       {"TERMINAL", CountType.EndCondition},
                        {"EXCEED", CountType.CountOver},
                    };
         }
@@ -168,8 +168,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         {
             return new SortedList<string, OrderType>()
                    {
-                       {"ABNORMAL", OrderType.Abnormal},
-                       {"NORMAL", OrderType.Normal},
+                       {"ABNORMAL", OrderType.DifferentOrder},
+                       {"NORMAL", OrderType.Complete},
                    };
         }
 

@@ -726,7 +726,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         ARRAY_NAME_DAT,
                         loggingData.DeviceDataArray,
                         out var loggingDeviceDataIndexMap,
-                        SettingType.TargetSetting);
+                        SettingType.Logging);
                     if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         // エラーなので値を返す
@@ -748,7 +748,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         loggingData.LoggingFilterData.FilterDetailDataArray,
                         loggingDeviceDataIndexMap,
                         loggingData.DeviceDataArray,
-                        SettingType.TargetSetting);
+                        SettingType.Logging);
 
                     if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
@@ -766,7 +766,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         loggingData.LoggingTriggerData.ConditionOrderDataArray,
                         loggingDeviceDataIndexMap,
                         loggingData.DeviceDataArray,
-                        SettingType.TargetSetting);
+                        SettingType.Logging);
 
                     if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
@@ -786,7 +786,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         null,
                         loggingDeviceDataIndexMap,
                         loggingData.DeviceDataArray,
-                        SettingType.TargetSetting);
+                        SettingType.Logging);
 
                     if (csvImportResult.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {

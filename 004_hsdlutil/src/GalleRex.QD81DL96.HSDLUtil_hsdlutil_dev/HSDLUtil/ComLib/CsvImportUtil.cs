@@ -28,7 +28,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         private static CsvImportResult CheckDataLoggingConsistencyFilter(CsvFileInfo csvFileInfo, int settingIndex)
         {
             AppCheckResult appCheckResult;
-            SettingType settingType = SettingType.Main;
+            SettingType settingType = SettingType.Logging;
             LoggingSettingData loggingSettingData = DataManager.GetInstance().SettingData.LoggingSettingDataArray[settingIndex];
 
             string csvArrayName = ARRAY_NAME_PRDCOND;
@@ -199,7 +199,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         private static CsvImportResult CheckDataLoggingConsistencySave(CsvFileInfo csvFileInfo, int settingIndex)
         {
             AppCheckResult appCheckResult;
-            SettingType settingType = SettingType.Main;
+            SettingType settingType = SettingType.Logging;
             LoggingSettingData loggingSettingData = DataManager.GetInstance().SettingData.LoggingSettingDataArray[settingIndex];
             LoggingSaveData loggingSaveData = loggingSettingData.LoggingSaveData;
 
@@ -230,7 +230,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         new CsvImportItemInfo(csvFileInfo.CsvFileName, "SAVSWICTMNTYPETRIG") },
                     HSDLCommunicationReturnCode.CSV_IMPORT_LOG_SAVSWICTMNTYPE_MULTI_ERROR);
             }
-            if (loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Keep_OnTrigger && loggingSaveData.BFileChangeCondition && loggingSaveData.BFileChangeTriggerLogging)
+            if (loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger && loggingSaveData.BFileChangeCondition && loggingSaveData.BFileChangeTriggerLogging)
             {
                 return new CsvImportResult(
                     new List<CsvImportItemInfo>() { new CsvImportItemInfo(csvFileInfo.CsvFileName, "SAVSWICTMNTYPECOND"),
@@ -449,7 +449,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     }
                     ExDeviceInfo exDeviceInfo;
                     int dataPoints = DataManager.GetDeviceDataPoints(deviceData.DataType, deviceData.ISize);
-                    appCheckResult = DataManager.CheckExDevice(deviceData.StrDeviceStart, dataPoints, ExEventDeviceType.Dat, out exDeviceInfo);
+                    appCheckResult = DataManager.CheckExDevice(deviceData.StrDeviceStart, dataPoints, ExEventDeviceType.Monitoring, out exDeviceInfo);
                     if (appCheckResult.IsError)
                     {
                         return new CsvImportResult(
@@ -459,7 +459,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             HSDLCommunicationReturnCode.CSV_IMPORT_EXEVT_DEVICE_END_ERROR);
                     }
                     if (DataManager.GetInstance().SettingData.SystemSettingData.OperationModeData.BExEventMode &&
-                        deviceData.LabelRelationData.LabelRelationType == LabelRelationType.Ex)
+                        deviceData.LabelRelationData.LabelRelationType == LabelRelationType.None)
                     {
                         return new CsvImportResult(
                             new List<CsvImportItemInfo>() { new CsvImportItemInfo(CSV_FILE_OPERATIONMODE, "EXEVENTMODE"),

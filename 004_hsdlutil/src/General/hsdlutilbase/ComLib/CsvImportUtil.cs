@@ -60,7 +60,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 			return new SortedList<string, TargetType>()
 			{
 				{ "GATEWAY",	TargetType.Gateway },								// ゲートウェイ
-				{ "FOLLOWING",	TargetType.Following }								// 子局
+				{ "FOLLOWING",	TargetType.OtherUnit }								// 子局
 			};
 		}
 
@@ -86,39 +86,39 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 		{
 			return new SortedList<string, TimeZoneType>()								// タイムゾーンリスト
 			{
-				{ "-12:00",		TimeZoneType.UTCRangeA12 },
-				{ "-11:00",		TimeZoneType.UTCRangeA11 },
-				{ "-10:00",		TimeZoneType.UTCRangeA10 },
-				{ "-09:00",		TimeZoneType.UTCRangeA9 },
-				{ "-08:00",		TimeZoneType.UTCRangeA8 },
-				{ "-07:00",		TimeZoneType.UTCRangeA7 },
-				{ "-06:00",		TimeZoneType.UTCRangeA6 },
-				{ "-05:00",		TimeZoneType.UTCRangeA5 },
-				{ "-04:00",		TimeZoneType.UTCRangeA4 },
-				{ "-03:30",		TimeZoneType.UTCRangeA35 },
-				{ "-03:00",		TimeZoneType.UTCRangeA3 },
-				{ "-02:00",		TimeZoneType.UTCRangeA2 },
-				{ "-01:00",		TimeZoneType.UTCRangeA1 },
-				{ "+00:00",		TimeZoneType.UTCRange0 },
-				{ "+01:00",		TimeZoneType.UTCRangeB1 },
-				{ "+02:00",		TimeZoneType.UTCRangeB2 },
-				{ "+03:00",		TimeZoneType.UTCRangeB3 },
-				{ "+03:30",		TimeZoneType.UTCRangeB35 },
-				{ "+04:00",		TimeZoneType.UTCRangeB4 },
-				{ "+04:30",		TimeZoneType.UTCRangeB45 },
-				{ "+05:00",		TimeZoneType.UTCRangeB5 },
-				{ "+05:30",		TimeZoneType.UTCRangeB55 },
-				{ "+05:45",		TimeZoneType.UTCRangeB575 },
-				{ "+06:00",		TimeZoneType.UTCRangeB6 },
-				{ "+06:30",		TimeZoneType.UTCRangeB65 },
-				{ "+07:00",		TimeZoneType.UTCRangeB7 },
-				{ "+08:00",		TimeZoneType.UTCRangeB8 },
-				{ "+09:00",		TimeZoneType.UTCRangeB9 },
-				{ "+09:30",		TimeZoneType.UTCRangeB95 },
-				{ "+10:00",		TimeZoneType.UTCRangeB10 },
-				{ "+11:00",		TimeZoneType.UTCRangeB11 },
-				{ "+12:00",		TimeZoneType.UTCRangeB12 },
-				{ "+13:00",		TimeZoneType.UTCRangeB13 }
+				{ "-12:00",		TimeZoneType.GmtMinus1200 },
+				{ "-11:00",		TimeZoneType.GmtMinus1100 },
+				{ "-10:00",		TimeZoneType.GmtMinus1000 },
+				{ "-09:00",		TimeZoneType.GmtMinus0900 },
+				{ "-08:00",		TimeZoneType.GmtMinus0800 },
+				{ "-07:00",		TimeZoneType.GmtMinus0700 },
+				{ "-06:00",		TimeZoneType.GmtMinus0600 },
+				{ "-05:00",		TimeZoneType.GmtMinus0500 },
+				{ "-04:00",		TimeZoneType.GmtMinus0400 },
+				{ "-03:30",		TimeZoneType.GmtMinus0330 },
+				{ "-03:00",		TimeZoneType.GmtMinus0300 },
+				{ "-02:00",		TimeZoneType.GmtMinus0200 },
+				{ "-01:00",		TimeZoneType.GmtMinus0100 },
+				{ "+00:00",		TimeZoneType.GmtPlus0000 },
+				{ "+01:00",		TimeZoneType.GmtPlus0100 },
+				{ "+02:00",		TimeZoneType.GmtPlus0200 },
+				{ "+03:00",		TimeZoneType.GmtPlus0300 },
+				{ "+03:30",		TimeZoneType.GmtPlus0330 },
+				{ "+04:00",		TimeZoneType.GmtPlus0400 },
+				{ "+04:30",		TimeZoneType.GmtPlus0430 },
+				{ "+05:00",		TimeZoneType.GmtPlus0500 },
+				{ "+05:30",		TimeZoneType.GmtPlus0530 },
+				{ "+05:45",		TimeZoneType.GmtPlus0545 },
+				{ "+06:00",		TimeZoneType.GmtPlus0600 },
+				{ "+06:30",		TimeZoneType.GmtPlus0630 },
+				{ "+07:00",		TimeZoneType.GmtPlus0700 },
+				{ "+08:00",		TimeZoneType.GmtPlus0800 },
+				{ "+09:00",		TimeZoneType.GmtPlus0900 },
+				{ "+09:30",		TimeZoneType.GmtPlus0930 },
+				{ "+10:00",		TimeZoneType.GmtPlus1000 },
+				{ "+11:00",		TimeZoneType.GmtPlus1100 },
+				{ "+12:00",		TimeZoneType.GmtPlus1200 },
+				{ "+13:00",		TimeZoneType.GmtPlus1300 }
 			};
 		}
 

@@ -196,7 +196,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                 switch (actionType)
                                 {
                                     case CsvImportTriggerConditionType.Compare:  // 比較データ
-                                        if (settingType == SettingType.Detail_by_intentionall) // 意図しない停止
+                                        if (settingType == SettingType.ExEvent) // 意図しない停止
                                         {
                                             return new CsvImportResult(new List<CsvImportItemInfo> { 
                                                                             importItemInfo 
@@ -205,7 +205,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                         }
                                         else
                                         {
-                                            triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Condition;
+                                            triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Device;
                                             triggerConditionCompareData.ConditionData.CompareType = CompareType.Compare;
                                             conditionOrderData.ConditionData.CompareType = CompareType.Compare;
                                         }
@@ -213,7 +213,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                         break;
 
                                     case CsvImportTriggerConditionType.ValueChanged:  // 値変更
-                                        if (settingType == SettingType.Detail_by_intentionall) // 意図しない停止
+                                        if (settingType == SettingType.ExEvent) // 意図しない停止
                                         {
                                             return new CsvImportResult(new List<CsvImportItemInfo> { 
                                                                             importItemInfo 
@@ -222,7 +222,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                         }
                                         else
                                         {
-                                            triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Condition;
+                                            triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Device;
                                             triggerConditionCompareData.ConditionData.CompareType = CompareType.ValueChanged;
                                             conditionOrderData.ConditionData.CompareType = CompareType.ValueChanged;
                                         }
@@ -230,7 +230,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                         break;
 
                                     case CsvImportTriggerConditionType.Cycle:  // 周期
-                                        triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Constant;
+                                        triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Device;
                                         break;
 
                                     case CsvImportTriggerConditionType.Interval:  // 単一定周期
@@ -238,7 +238,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                         break;
 
                                     case CsvImportTriggerConditionType.Time:  // 時刻
-                                        triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Daily;
+                                        triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Time;
                                         break;
 
                                     case CsvImportTriggerConditionType.Unit:  // 単位指定
@@ -458,7 +458,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                 // トリガ条件種別と合成条件種別が一致していることのチェック
                 if (csvConditionType == ConditionDataType.CombineCount &&
-                    triggerConditionCompareData.TriggerConditionType != TriggerConditionType.Condition)
+                    triggerConditionCompareData.TriggerConditionType != TriggerConditionType.Device)
                 {
                     return new CsvImportResult(new List<CsvImportItemInfo> { 
                                                     new CsvImportItemInfo(csvFileInfo.CsvFileName, "TRGCOMPTYPE"),
@@ -467,7 +467,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                                HSDLCommunicationReturnCode.CSV_IMPORT_LOG_TRGCOND_TIMES_ERROR);
                 }
                 if (csvConditionType == ConditionDataType.CombineOrder &&
-                    triggerConditionCompareData.TriggerConditionType != TriggerConditionType.Condition)
+                    triggerConditionCompareData.TriggerConditionType != TriggerConditionType.Device)
                 {
                     return new CsvImportResult(new List<CsvImportItemInfo> { 
                                                     new CsvImportItemInfo(csvFileInfo.CsvFileName, "TRGCOMPTYPE"),
@@ -597,7 +597,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     result = ImportDataLoggingArrayDat(csvFileInfo, ARRAY_NAME_DAT,
                                                        eventSettingData.DeviceDataArray,
                                                        out deviceNumberMap,
-                                                       SettingType.Detail_by_intentionall); // 意図しない停止
+                                                       SettingType.ExEvent); // 意図しない停止
                     if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         return result;
@@ -636,7 +636,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                                            null,
                                                            deviceNumberMap,
                                                            eventSettingData.DeviceDataArray,
-                                                           SettingType.Detail_by_intentionall); // 意図しない停止
+                                                           SettingType.ExEvent); // 意図しない停止
                     if (result.ReturnCode != HSDLCommunicationReturnCode.OK)
                     {
                         return result;

@@ -112,7 +112,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 if (_settingType == SettingType.ExEvent)
                 {
-                    this.txtDeviceStart.ExEventDeviceType = ExEventDeviceType.ExCpuLinkDevice;
+                    this.txtDeviceStart.ExEventDeviceType = ExEventDeviceType.Monitoring;
                 }
             }
             else if (this._mailContentDataIndex != -1)
@@ -145,7 +145,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
             else
             {
-                this.deviceDataType = DeviceDataType.Normal;
+                this.deviceDataType = (_settingType == SettingType.Event ? DeviceDataType.Event : _settingType == SettingType.Report ? DeviceDataType.Now : DeviceDataType.Logging);
             }
 
             if (deviceData == null)
@@ -357,7 +357,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             List<AppError> appErrorList = new List<AppError>();
 
             // 連続度カウント時のデバイスデータ重複チェック
-            if (this._settingType != SettingType.HeaderSetting && 
+            if (this._settingType != SettingType.Report && 
                 DataManager.GetDeviceDataContinuous(_settingType, _settingIndex))
             {
                 AppCheckResult appCheckResult = DataManager.CheckDeviceContinuous(this._settingType, this._settingIndex);
@@ -448,7 +448,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 RedrawControls(this.cmbAccessCpu);
                 RedrawControls(this.cmbDataType);
 
-                if (this._settingType == SettingType.HeaderSetting && this._saveFileNameDataIndex == -1 && this._mailContentDataIndex == -1)
+                if (this._settingType == SettingType.Report && this._saveFileNameDataIndex == -1 && this._mailContentDataIndex == -1)
                 {
                     this.lblOutputType.Visible = false;
                     this.txtOutputType.Visible = false;

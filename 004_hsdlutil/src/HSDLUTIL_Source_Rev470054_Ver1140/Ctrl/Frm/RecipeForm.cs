@@ -869,7 +869,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             // データ型エディタ用コンボ
 			cellStyleDataTypeInit = grdRecipe.Styles.Add("DataTypeInit");
 			SortedList<sbyte, string> dataTypeInitMap = new SortedList<sbyte, string>();
-			dataTypeInitMap.Add((sbyte)DataType.ALL, "");
+			dataTypeInitMap.Add((sbyte)DataType.None, "");
 			dataTypeInitMap.Add((sbyte)DataType.Bit, Properties.Resources.DataTypeBitText);
 			dataTypeInitMap.Add((sbyte)DataType.Int, Properties.Resources.DataTypeIntText);
 			dataTypeInitMap.Add((sbyte)DataType.DInt, Properties.Resources.DataTypeDIntText);
@@ -887,7 +887,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             // データ型エディタ用コンボ
 			cellStyleDataTypeBit = grdRecipe.Styles.Add("DataTypeBit");
 			SortedList<sbyte, string> dataTypeBitMap = new SortedList<sbyte, string>();
-			dataTypeBitMap.Add((sbyte)DataType.ALL, "");
+			dataTypeBitMap.Add((sbyte)DataType.None, "");
 			dataTypeBitMap.Add((sbyte)DataType.Bit, Properties.Resources.DataTypeBitText);
 			cellStyleDataTypeBit.DataType = typeof(sbyte);
 			cellStyleDataTypeBit.DataMap = dataTypeBitMap;
@@ -895,7 +895,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             // データ型エディタ用コンボ
 			cellStyleDataTypeWord = grdRecipe.Styles.Add("DataTypeWord");
 			SortedList<sbyte, string> dataTypeWordMap = new SortedList<sbyte, string>();
-			dataTypeWordMap.Add((sbyte)DataType.ALL, "");
+			dataTypeWordMap.Add((sbyte)DataType.None, "");
 			dataTypeWordMap.Add((sbyte)DataType.Int, Properties.Resources.DataTypeIntText);
 			dataTypeWordMap.Add((sbyte)DataType.DInt, Properties.Resources.DataTypeDIntText);
 			dataTypeWordMap.Add((sbyte)DataType.Word, Properties.Resources.DataTypeWordText);
@@ -910,7 +910,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             // データ型エディタ用コンボ
 			cellStyleDataTypeDegitInt = grdRecipe.Styles.Add("DataTypeDegitInt");
 			SortedList<sbyte, string> dataTypeDegitIntMap = new SortedList<sbyte, string>();
-			dataTypeDegitIntMap.Add((sbyte)DataType.ALL, "");
+			dataTypeDegitIntMap.Add((sbyte)DataType.None, "");
 			dataTypeDegitIntMap.Add((sbyte)DataType.Int, Properties.Resources.DataTypeIntText);
 			dataTypeDegitIntMap.Add((sbyte)DataType.Word, Properties.Resources.DataTypeWordText);
 			dataTypeDegitIntMap.Add((sbyte)DataType.Bcd16, Properties.Resources.DataTypeBcd16Text);
@@ -920,7 +920,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             // データ型エディタ用コンボ
 			cellStyleDataTypeDegitDInt = grdRecipe.Styles.Add("DataTypeDegitDInt");
 			SortedList<sbyte, string> dataTypeDegitDIntMap = new SortedList<sbyte, string>();
-			dataTypeDegitDIntMap.Add((sbyte)DataType.ALL, "");
+			dataTypeDegitDIntMap.Add((sbyte)DataType.None, "");
 			dataTypeDegitDIntMap.Add((sbyte)DataType.DInt, Properties.Resources.DataTypeDIntText);
 			dataTypeDegitDIntMap.Add((sbyte)DataType.DWord, Properties.Resources.DataTypeDWordText);
 			dataTypeDegitDIntMap.Add((sbyte)DataType.Bcd32, Properties.Resources.DataTypeBcd32Text);
@@ -1240,7 +1240,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             DeviceType deviceType = DataManager.GetDeviceType(rcd.StrDeviceStart);
                             rcd.DeviceTypeBk = deviceType;
                             DataType gridDataType = (DataType)grdRecipe[gridRow, RecipeData.COLUMN_DATA_TYPE_INDEX];
-                            if ((sbyte)gridDataType != (sbyte)DataType.ALL && gridDataType != DataType.Bit)
+                            if ((sbyte)gridDataType != (sbyte)DataType.None && gridDataType != DataType.Bit)
                             {
                                 rcd.DataTypeBk = gridDataType;
                             }
@@ -1253,7 +1253,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             grdRecipe.SetCellEnabled(gridRow, RecipeData.COLUMN_DEVICE_START_INDEX, false);
 
                             // データ型 先頭以外は変更不可
-                            grdRecipe.SetValue(gridRow, RecipeData.COLUMN_DATA_TYPE_INDEX, DataType.ALL);
+                            grdRecipe.SetValue(gridRow, RecipeData.COLUMN_DATA_TYPE_INDEX, DataType.None);
                             grdRecipe.SetCellEnabled(gridRow, RecipeData.COLUMN_DATA_TYPE_INDEX, false);
 
                             // データ数 先頭以外はデータ数は未設定
@@ -1368,7 +1368,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         // データ型セルEditorセット
                         SetCellStyleDataType(row, rcd.StrDeviceStart, rcd.DataType);
 
-                        if ((sbyte)rcd.DataType != (sbyte)DataType.ALL && rcd.DataType != DataType.Bit)
+                        if ((sbyte)rcd.DataType != (sbyte)DataType.None && rcd.DataType != DataType.Bit)
                         {
                             grdRecipe.SetCellEnabled(row, RecipeData.COLUMN_DATA_COUNT_INDEX, true);
                         }
@@ -1385,7 +1385,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         grdRecipe.SetCellEnabled(row, RecipeData.COLUMN_DEVICE_START_INDEX, false);
 
                         // ブロック先頭以外はデータ型、データ数共に入力不可
-                        grdRecipe.SetValue(row, RecipeData.COLUMN_DATA_TYPE_INDEX, DataType.ALL);
+                        grdRecipe.SetValue(row, RecipeData.COLUMN_DATA_TYPE_INDEX, DataType.None);
                         grdRecipe.SetCellEnabled(row, RecipeData.COLUMN_DATA_TYPE_INDEX, false);
                         grdRecipe.SetValue(row, RecipeData.COLUMN_DATA_COUNT_INDEX, null);
                         grdRecipe.SetCellEnabled(row, RecipeData.COLUMN_DATA_COUNT_INDEX, false);
@@ -2250,11 +2250,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     return;
                 }
 
-                if ((sbyte)deviceType != (sbyte)DataType.ALL)
+                if ((sbyte)deviceType != (sbyte)DataType.None)
                 {
                     rbd.DeviceTypeBk = deviceType;
                 }
-                if ((sbyte)dataType != (sbyte)DataType.ALL && dataType != DataType.Bit)
+                if ((sbyte)dataType != (sbyte)DataType.None && dataType != DataType.Bit)
                 {
                     rbd.DataTypeBk = dataType;
                 }
@@ -2281,7 +2281,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 }
 
                 bool isInitializeBlockRowData = false;
-                if ((sbyte)dataType == (sbyte)DataType.ALL || dataType == DataType.Bit)
+                if ((sbyte)dataType == (sbyte)DataType.None || dataType == DataType.Bit)
                 {
                     if (rbd.IDataCount > 1)
                     {
@@ -2321,7 +2321,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     return;
                 }
 
-                if ((sbyte)dataType != (sbyte)DataType.ALL && dataType != DataType.Bit)
+                if ((sbyte)dataType != (sbyte)DataType.None && dataType != DataType.Bit)
                 {
                     rbd.DataTypeBk = dataType;
                 }
@@ -2968,7 +2968,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             }
 
 
-                            if ((sbyte)deviceType != (sbyte)DataType.ALL)
+                            if ((sbyte)deviceType != (sbyte)DataType.None)
                             {
                                 rcd.DeviceTypeBk = deviceType;
                             }
@@ -2985,14 +2985,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         }
                         else if (gridCol == RecipeData.COLUMN_DATA_TYPE_INDEX)
                         {
-                            if ((sbyte)rcd.DataType == (sbyte)DataType.ALL && text == string.Empty)
+                            if ((sbyte)rcd.DataType == (sbyte)DataType.None && text == string.Empty)
                             {
                                 continue;
                             }
 
                             string errorColText = Properties.Resources.RecipeGridColDataTypeText;
                             SortedList<int, string> comboBoxMap = new SortedList<int, string>();
-                            comboBoxMap.Add((int)DataType.ALL, "");
+                            comboBoxMap.Add((int)DataType.None, "");
                             comboBoxMap.Add((int)DataType.Bit, Properties.Resources.DataTypeBitText);
                             comboBoxMap.Add((int)DataType.Int, Properties.Resources.DataTypeIntText);
                             comboBoxMap.Add((int)DataType.DInt, Properties.Resources.DataTypeDIntText);
@@ -3008,7 +3008,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             DeviceInfo deviceInfo;
                             DataManager.GetDeviceInfo(rcd.StrDeviceStart, out deviceInfo);
 
-                            if ((sbyte)deviceInfo.DeviceType != (sbyte)DataType.ALL)
+                            if ((sbyte)deviceInfo.DeviceType != (sbyte)DataType.None)
                             {
                                 comboBoxMap = RecipeUtil.GetDataTypeMap(rcd.StrDeviceStart);
                                 comboBoxIndex = comboBoxMap.IndexOfValue(text);
@@ -3036,7 +3036,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                 }
                             }
 
-                            if ((sbyte)dataType == (sbyte)DataType.ALL || dataType == DataType.Bit)
+                            if ((sbyte)dataType == (sbyte)DataType.None || dataType == DataType.Bit)
                             {
                                 if (rcd.IDataCount > 1)
                                 {
@@ -3044,7 +3044,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                 }
                             }
 
-                            if ((sbyte)dataType != (sbyte)DataType.ALL && dataType != DataType.Bit)
+                            if ((sbyte)dataType != (sbyte)DataType.None && dataType != DataType.Bit)
                             {
                                 rcd.DataTypeBk = rcd.DataType;
                             }
@@ -3060,7 +3060,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         }
                         else if (gridCol == RecipeData.COLUMN_DATA_COUNT_INDEX)
                         {
-                            if ((sbyte)rcd.DataType == (sbyte)DataType.ALL || rcd.DataType == DataType.Bit)
+                            if ((sbyte)rcd.DataType == (sbyte)DataType.None || rcd.DataType == DataType.Bit)
                             {
                                 continue;
                             }
@@ -3525,7 +3525,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
 
             List<DeviceData> deviceDataList;
-            bool isImported = LabelManager.MenuImportLabel(this, SettingType.RECIPE_SETTING, -1, labelRelationType, 0, DeviceDataType.ALL, insertableDeviceCount, out deviceDataList);
+            bool isImported = LabelManager.MenuImportLabel(this, SettingType.None, -1, labelRelationType, 0, DeviceDataType.None, insertableDeviceCount, out deviceDataList);
             if (!isImported)
             {
                 return;
@@ -3767,7 +3767,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         public string[][] GetSelectedCellText()
         {
             SortedList<sbyte, string> dataTypeMap = new SortedList<sbyte, string>();
-            dataTypeMap.Add((sbyte)DataType.ALL, "");
+            dataTypeMap.Add((sbyte)DataType.None, "");
             dataTypeMap.Add((sbyte)DataType.Bit, Properties.Resources.DataTypeBitText);
             dataTypeMap.Add((sbyte)DataType.Int, Properties.Resources.DataTypeIntText);
             dataTypeMap.Add((sbyte)DataType.DInt, Properties.Resources.DataTypeDIntText);

@@ -151,7 +151,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 			#endregion
 
 			#region 汎用周期＋時間収録時の収集時間・単位の制限
-			if (logginSettingData.LoggingIntervalData.LoggingIntervalType == LoggingIntervalType.RegularTime && logginSettingData.LoggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Time)
+			if (logginSettingData.LoggingIntervalData.LoggingIntervalType == LoggingIntervalType.Normal && logginSettingData.LoggingIntervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Second)
 			{
 				int intervalTime = logginSettingData.LoggingIntervalData.IIntervalTime;
 				TimeUnitType unitType = logginSettingData.LoggingIntervalData.IntervalTimeUnitType;
@@ -212,7 +212,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 			else
 			{
 				// 複合条件を初め
-				if (logginTrigegrData.ComplexType == ComplexType.Combination)
+				if (logginTrigegrData.ComplexType == ComplexType.Compare)
 				{
 					// 条件リストか存在するか
 					int existCount = Array.FindAll(logginTrigegrData.ConditionCompareDataArray, delegate(TriggerConditionCompareData triggerConditionCompareData)
@@ -247,7 +247,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 							}
 
 							// トリガー条件種別と比較結果の関係性が存在する組み合わせの場合
-							if (!(triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Device && triggerConditionCompareData.ConditionData.CompareType == CompareType.Result))
+							if (!(triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Device && triggerConditionCompareData.ConditionData.CompareType == CompareType.Compare))
 							{
 								// 複雑条件 ”and”
 								if (logginTrigegrData.CombinationType == CombinationType.And)

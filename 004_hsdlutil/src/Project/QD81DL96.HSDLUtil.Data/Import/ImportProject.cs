@@ -258,7 +258,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             // 戻り値
             Int32 Result = -1;
 
-            if (sfnd.SaveFileNameType == SaveFileNameType.DeviceData)
+            if (sfnd.SaveFileNameType == SaveFileNameType.Detail)
             {
                 for (int i = 0; i < sfnd.SaveFileNameDetailDataArray.Length; i++)
                 {
@@ -391,7 +391,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             Int32 Result = -1;
 
             // ログ転送固定文未使用の場合だけ処理
-            if ((mcd.MailContentType == MailContentType.MailContentData) && mcd.BTag)
+            if ((mcd.MailContentType == MailContentType.Detail) && mcd.BTag)
             {
                 for (int i = 0; i < mcd.MailContentDetailDataArray.Length; i++)
                 {

@@ -30,7 +30,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         if (null != rld)
                         {
                             //種別:描画部品
-                            if (ReportSettingType.DRAWING_PARTS == rld.ReportSettingType)
+                            if (ReportSettingType.PresentData == rld.ReportSettingType)
                             {
                                 PresentDataLayoutData pdld = rld.PresentDataLayoutData;
 
@@ -77,7 +77,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                 {
                     switch (rtd.ComplexType)
                     {
-                        case ComplexType.COMPOUND_CONDITIONS:
+                        case ComplexType.Compare:
                             switch (rtd.CombinationType)
                             {
                                 case CombinationType.Or:
@@ -103,7 +103,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                         }
                                     }
                                     break;
-                                case CombinationType.ALLOCATED_ORDER:
+                                case CombinationType.None:
                                     //アレイの要素数分ループ
                                     for (int i = 0; i < rtd.ConditionCompareDataArray.Length; i++)
                                     {
@@ -220,7 +220,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                 ReportSaveData rsdd = rsd.ReportSaveData;
 
                 //ファイル名
-                if (rsdd.SaveFileNameData.SaveFileNameType == SaveFileNameType.Add)
+                if (rsdd.SaveFileNameData.SaveFileNameType == SaveFileNameType.Simple)
                 {
                     //DATA1
                     if (rsdd.SaveFileNameData.SaveFileNameDetailDataArray[0].BAttached)
@@ -273,7 +273,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                 if (rtdd.BMailSend)
                 {
                     //件名及び本文
-                    if (rtdd.MailContentData.MailContentType == MailContentType.Renga)
+                    if (rtdd.MailContentData.MailContentType == MailContentType.Simple)
                     {
                         if (rtdd.MailContentData.BTag)
                         {

@@ -808,8 +808,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				if ( deviceDataArray[i] != null )
 				{
 					if ( deviceDataArray[i].DeviceDataType != DeviceDataType.None
-					  && deviceDataArray[i].DeviceDataType != DeviceDataType.NoChangeData
-					  && deviceDataArray[i].DeviceDataType != DeviceDataType.NoChangeControlData )
+					  && deviceDataArray[i].DeviceDataType != DeviceDataType.None
+					  && deviceDataArray[i].DeviceDataType != DeviceDataType.None )
 					{
 					// 入力データリスト
 					dataSourceDevice.Add( i, DataManager.GetDeviceDataTitle( this._settingType, this._settingIndex, i ) );
@@ -958,7 +958,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					deviceDataForm.DeviceDataIndex      = deviceDataIndex;
 					deviceDataForm.DeviceConditionInfo  = new DeviceConditionInfo()
 						{
-							DeviceConditionType  = DeviceConditionType.Compare,
+							DeviceConditionType  = DeviceConditionType.Trigger,
 							ComplexType          = this._complexType,
 							IEventConditionIndex = this._eventConditionIndex,
 							IConditionIndex      = this._conditionIndex,
@@ -1026,7 +1026,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					deviceDataForm.DeviceDataIndex      = deviceDataIndex;
 					deviceDataForm.DeviceConditionInfo       = new DeviceConditionInfo()
 						{
-							DeviceConditionType  = DeviceConditionType.Compare,
+							DeviceConditionType  = DeviceConditionType.Trigger,
 							ComplexType          = this._complexType,
 							IEventConditionIndex = this._eventConditionIndex,
 							IConditionIndex      = this._conditionIndex,
@@ -1093,7 +1093,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					deviceDataForm.DeviceDataIndex      = deviceDataIndex;
 					deviceDataForm.DeviceConditionInfo  = new DeviceConditionInfo()
 						{
-							DeviceConditionType  = DeviceConditionType.Compare,
+							DeviceConditionType  = DeviceConditionType.Trigger,
 							ComplexType          = this._complexType,
 							IEventConditionIndex = this._eventConditionIndex,
 							IConditionIndex      = this._conditionIndex,

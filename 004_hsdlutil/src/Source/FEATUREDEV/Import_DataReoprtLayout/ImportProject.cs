@@ -122,7 +122,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         }
                         break;
 
-                    case ComplexType.Multi:
+                    case ComplexType.Count:
                         //n回指定
                         for ( int i = 0; i != rtd.ConditionCountDataArray.Length; ++i )
                         {
@@ -140,7 +140,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
                         break;
 
-                    case ComplexType.Boolean:
+                    case ComplexType.Order:
                         //論理演算
                         for ( int i = 0; i != rtd.ConditionOrderDataArray.Length; ++i )
                         {
@@ -169,7 +169,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                             FilterDetailData fdd = rfd.FilterDetailDataArray[i];
                             if ( fdd != null )
                             {
-                                if ( fdd.FilterType == FilterType.StateJudge )
+                                if ( fdd.FilterType == FilterType.Device )
                                 {
                                     bUseDevice = IsUseDeviceDataForConditionData ( fdd.ConditionData, iDeviceDataIndex );
                                     if ( bUseDevice == true )
@@ -189,7 +189,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                     SaveFileNameData sfnd = rsavd.SaveFileNameData;
                     if ( sfnd != null )
                     {
-                        if ( sfnd.SaveFileNameType == SaveFileNameType.FreePreview )
+                        if ( sfnd.SaveFileNameType == SaveFileNameType.Detail )
                         {
                             for ( int i = 0; i != sfnd.SaveFileNameDetailDataArray.Length; ++i )
                             {
@@ -216,7 +216,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         MailContentData mcd = rtfrd.MailContentData;
                         if ( mcd != null )
                         {
-                            if ( mcd.MailContentType == MailContentType.Free )
+                            if ( mcd.MailContentType == MailContentType.Simple )
                             {
                                 if ( mcd.BTag )
                                 {

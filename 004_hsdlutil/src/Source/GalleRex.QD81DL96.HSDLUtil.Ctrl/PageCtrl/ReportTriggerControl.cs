@@ -599,13 +599,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             this.rdoComplexTypeCount.BoolValue = (reportTriggerData.ComplexType == ComplexType.Count);
             this.rdoComplexTypeOrder.BoolValue = (reportTriggerData.ComplexType == ComplexType.Order);
 
-            this.rdoCountTypeEndCondition.BoolValue = (reportTriggerData.CountType == CountType.Change);
+            this.rdoCountTypeEndCondition.BoolValue = (reportTriggerData.CountType == CountType.EndCondition);
             this.rdoCountTypeCountOver.BoolValue = (reportTriggerData.CountType == CountType.CountOver);
             this.cmbCountConditionType.IntValue = (int)reportTriggerData.CountConditionType;
             this.txtCount.IntValue = reportTriggerData.ICount;
 
-            this.rdoOrderTypeDifferentOrder.BoolValue = (reportTriggerData.OrderType == OrderType.NoSameTime);
-            this.rdoOrderTypeComplete.BoolValue = (reportTriggerData.OrderType == OrderType.SameTime);
+            this.rdoOrderTypeDifferentOrder.BoolValue = (reportTriggerData.OrderType == OrderType.DifferentOrder);
+            this.rdoOrderTypeComplete.BoolValue = (reportTriggerData.OrderType == OrderType.Complete);
             this.chkTimeout.BoolValue = reportTriggerData.BTimeout;
 
             RedrawGrid();
@@ -668,7 +668,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             }
             if (this.rdoCountTypeEndCondition.BoolValue)
             {
-                reportTriggerData.CountType = CountType.Change;
+                reportTriggerData.CountType = CountType.EndCondition;
             }
             if (this.rdoCountTypeCountOver.BoolValue)
             {
@@ -679,11 +679,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             if (this.rdoOrderTypeDifferentOrder.BoolValue)
             {
-                reportTriggerData.OrderType = OrderType.NoSameTime;
+                reportTriggerData.OrderType = OrderType.DifferentOrder;
             }
             if (this.rdoOrderTypeComplete.BoolValue)
             {
-                reportTriggerData.OrderType = OrderType.SameTime;
+                reportTriggerData.OrderType = OrderType.Complete;
             }
             reportTriggerData.BTimeout = this.chkTimeout.BoolValue;
             dm.SettingData.ReportSettingDataArray[settingNo].ReportTriggerData = reportTriggerData;

@@ -168,7 +168,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 					if (this._settingControl.ListTabs.Contains(control.TabPageLoggingInterval))
                     {
 						LoggingIntervalData loggingIntervalData = dataMgr.SettingData.LoggingSettingDataArray[settingIndex].LoggingIntervalData;
-						if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.SpecifyTime &&
+						if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed &&
 							loggingIntervalData.LoggingUnitType == LoggingUnitType.MilliSecond &&
 							loggingIntervalData.IMilliSecond < 3)
                         {
@@ -203,7 +203,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 					if (this._settingControl.ListTabs.Contains(control.TabPageLoggingInterval))
                     {
 						LoggingIntervalData loggingIntervalData = dataMgr.SettingData.LoggingSettingDataArray[settingIndex].LoggingIntervalData;
-						if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.SpecifyTime &&
+						if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed &&
 							loggingIntervalData.LoggingUnitType == LoggingUnitType.MilliSecond &&
 							loggingIntervalData.IMilliSecond < 3)
                         {

@@ -167,10 +167,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				{
 					case DataType.Int:
 					case DataType.DInt:
-					case DataType.DEC64BIT_SIGNEDDATA:
 					case DataType.Word:
 					case DataType.DWord:
-					case DataType.DEC64BIT_UNSIGNEDDATA:
 					case DataType.Real:
 					case DataType.DReal:
 						this.ctrlScaleTransform.ControlEnabled = true;
@@ -605,7 +603,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 		{
 			// デバイス名テキスト
 			if (sender == this.txtDeviceStart 
-				&& this.labelRelationType == Data.Common.LabelRelationType.DEVICENAME
+				&& this.labelRelationType == Data.Common.LabelRelationType.Comment
 				)
 			{
 				this.txtDeviceName.Text = DataManager.GetDeviceText(this.txtDeviceStart.Text);

@@ -367,7 +367,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			rdoTriggerConditionTypeInterval.BoolValue = (simpleConditionData.TriggerConditionType == TriggerConditionType.Interval);
 			rdoTriggerConditionTypeTime.BoolValue = (simpleConditionData.TriggerConditionType == TriggerConditionType.Time);
 			rdoTriggerConditionTypeUnit.BoolValue = (simpleConditionData.TriggerConditionType == TriggerConditionType.Unit);
-			rdoCompareTypeCompare.BoolValue = (simpleConditionData.ConditionData.CompareType == CompareType.Normal);
+			rdoCompareTypeCompare.BoolValue = (simpleConditionData.ConditionData.CompareType == CompareType.Compare);
 			rdoCompareTypeValueChanged.BoolValue = (simpleConditionData.ConditionData.CompareType == CompareType.ValueChanged);
 			grdDeviceData.SetValue(1, 0, simpleConditionData.ConditionData.IDeviceDataIndex);
 			grdDeviceData.SetValue(1, 2, simpleConditionData.ConditionData.CompareConditionType);
@@ -439,7 +439,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						}
 						if (rdoCompareTypeCompare.BoolValue)
 						{
-							simpleConditionData.ConditionData.CompareType = CompareType.Normal;
+							simpleConditionData.ConditionData.CompareType = CompareType.Compare;
 						}
 						if (rdoCompareTypeValueChanged.BoolValue)
 						{
@@ -894,7 +894,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			sortedList.Add(-int.MaxValue, global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.ComboBoxItemAddText);
 			for (int i = 0; i < deviceDataArray.Length; i++)
 			{
-				if (deviceDataArray[i] != null && deviceDataArray[i].DeviceDataType != DeviceDataType.Timestamp && deviceDataArray[i].DeviceDataType != DeviceDataType.HsPollngStatus && deviceDataArray[i].DeviceDataType != DeviceDataType.HsFileInfo)
+				if (deviceDataArray[i] != null && deviceDataArray[i].DeviceDataType != DeviceDataType.None && deviceDataArray[i].DeviceDataType != DeviceDataType.None && deviceDataArray[i].DeviceDataType != DeviceDataType.None)
 				{
 					sortedList.Add(i, DataManager.GetDeviceDataTitle(_settingType, _settingIndex, i));
 				}
@@ -966,7 +966,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						int num = (int)grdDeviceData[1, 0];
 						if ((int)grdDeviceData[1, 0] == int.MaxValue)
 						{
-							if (_settingType != SettingType.Trigger && DataManager.GetDeviceDataContinuous(_settingType, _settingIndex))
+							if (_settingType != SettingType.Report && DataManager.GetDeviceDataContinuous(_settingType, _settingIndex))
 							{
 								CtrlError ctrlError = new ConditionDeviceError(768, 0, _settingType);
 								ctrlError.ShowMessageBox();
@@ -984,7 +984,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						deviceDataForm.DeviceDataIndex = num;
 						deviceDataForm.DeviceConditionInfo = new DeviceConditionInfo
 						{
-							DeviceConditionType = DeviceConditionType.DeviceDataCount,
+							DeviceConditionType = DeviceConditionType.Save,
 							ComplexType = ComplexType.None,
 							IEventConditionIndex = -1,
 							IConditionIndex = -1
@@ -1007,7 +1007,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					int num2 = (int)grdDeviceData[1, 4];
 					if ((int)grdDeviceData[1, 4] == int.MaxValue)
 					{
-						if (_settingType != SettingType.Trigger && DataManager.GetDeviceDataContinuous(_settingType, _settingIndex))
+						if (_settingType != SettingType.Report && DataManager.GetDeviceDataContinuous(_settingType, _settingIndex))
 						{
 							CtrlError ctrlError2 = new ConditionDeviceError(768, 0, _settingType);
 							ctrlError2.ShowMessageBox();
@@ -1025,7 +1025,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					deviceDataForm2.DeviceDataIndex = num2;
 					deviceDataForm2.DeviceConditionInfo = new DeviceConditionInfo
 					{
-						DeviceConditionType = DeviceConditionType.DeviceDataCount,
+						DeviceConditionType = DeviceConditionType.Save,
 						ComplexType = ComplexType.None,
 						IEventConditionIndex = -1,
 						IConditionIndex = -1
@@ -1049,7 +1049,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					int num = (int)grdValueChanged[1, 0];
 					if ((int)grdValueChanged[1, 0] == int.MaxValue)
 					{
-						if (_settingType != SettingType.Trigger && DataManager.GetDeviceDataContinuous(_settingType, _settingIndex))
+						if (_settingType != SettingType.Report && DataManager.GetDeviceDataContinuous(_settingType, _settingIndex))
 						{
 							CtrlError ctrlError = new ConditionDeviceError(768, 0, _settingType);
 							ctrlError.ShowMessageBox();
@@ -1067,7 +1067,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					deviceDataForm.DeviceDataIndex = num;
 					deviceDataForm.DeviceConditionInfo = new DeviceConditionInfo
 					{
-						DeviceConditionType = DeviceConditionType.DeviceDataCount,
+						DeviceConditionType = DeviceConditionType.Save,
 						ComplexType = ComplexType.None,
 						IEventConditionIndex = -1,
 						IConditionIndex = -1
@@ -1329,7 +1329,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						conditionCountOrderForm.SettingType = _settingType;
 						conditionCountOrderForm.SettingIndex = _settingIndex;
 						conditionCountOrderForm.EventConditionIndex = -1;
-						conditionCountOrderForm.ComplexType = ComplexType.Ex;
+						conditionCountOrderForm.ComplexType = ComplexType.None;
 						conditionCountOrderForm.ConditionIndex = grdComplexCompare.SelectedTopRow - grdComplexCompare.Rows.Fixed;
 						conditionCountOrderForm.ConditionCountOrderFormType = ConditionCountOrderFormType.Save;
 						if (conditionCountOrderForm.ShowDialog() == DialogResult.OK)

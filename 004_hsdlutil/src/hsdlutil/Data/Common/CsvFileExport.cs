@@ -336,7 +336,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                         case TargetType.Gateway:
                             line[1] = "GATEWAY";
                             break;
-                        case TargetType.Adress:
+                        case TargetType.OtherUnit:
                             line[1] = "FOLLOWING";
                             break;
                         default:
@@ -353,11 +353,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 vals.Add(line);
 
                 //--- [５-３]---診断先ユニット---
-                if (network.TargetType == TargetType.Adress)
+                if (network.TargetType == TargetType.OtherUnit)
                 {
                     line = new string[COL_COUNT];
                     line[0] = "DIAGDEVICE";
-                    if (network.BNetworkDiagnosis && (network.TargetType == TargetType.Adress))
+                    if (network.BNetworkDiagnosis && (network.TargetType == TargetType.OtherUnit))
                     {
                         line[1] = network.StrTargetUnit;
                     }

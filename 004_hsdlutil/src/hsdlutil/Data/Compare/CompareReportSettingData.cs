@@ -118,8 +118,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                 }
             }
             //収集間隔区分が一般指定モードの場合
-            if (source.CollectionIntervalType == CollectionIntervalType.GeneralSpecification
-                && target.CollectionIntervalType == CollectionIntervalType.GeneralSpecification)
+            if (source.CollectionIntervalType == CollectionIntervalType.Normal
+                && target.CollectionIntervalType == CollectionIntervalType.Normal)
             {
                 //収集一般単位区分
                 if (source.CollectionGeneralUnitType != target.CollectionGeneralUnitType)
@@ -222,8 +222,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                             + Properties.Resources.PartString + Properties.Resources.CompareText_ReportSettingType));
                     }
                     //レポート設定区分：が収集モードまたはイベントモードの場合
-                    if ((source[i].ReportSettingType == ReportSettingType.Collection
-                        && target[i].ReportSettingType == ReportSettingType.Collection)
+                    if ((source[i].ReportSettingType == ReportSettingType.Logging
+                        && target[i].ReportSettingType == ReportSettingType.Logging)
                         || (source[i].ReportSettingType == ReportSettingType.Event
                         && target[i].ReportSettingType == ReportSettingType.Event))
                     {
@@ -232,8 +232,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                         compareErrorItemList.AddRange(tempCompareErrorItemList);
                     }
                     //レポート設定区分：が配信モード場合
-                    if (source[i].ReportSettingType == ReportSettingType.Distribution
-                        && target[i].ReportSettingType == ReportSettingType.Distribution)
+                    if (source[i].ReportSettingType == ReportSettingType.Event
+                        && target[i].ReportSettingType == ReportSettingType.Event)
                     {
                         //現在値ログレイアウト
                         tempCompareErrorItemList = ComparePresentDataLayoutData(source[i].PresentDataLayoutData, target[i].PresentDataLayoutData, parentSettingName3);
@@ -434,8 +434,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                             + Properties.Resources.PartString + Properties.Resources.CompareText_ReportTriggerCountType));
                     }
                     //カウント区分を条件数指定モードの場合
-                    if (source.CountType == CountType.ConditionalExpression
-                        && target.CountType == CountType.ConditionalExpression)
+                    if (source.CountType == CountType.EndCondition
+                        && target.CountType == CountType.EndCondition)
                     {
                         //カウント条件区分
                         if (source.CountConditionType != target.CountConditionType)

@@ -52,7 +52,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                 bNoHit = false;
                             }
                         }
-                        else if (ecd.ComplexType == Data.Common.ComplexType.OrList)
+                        else if (ecd.ComplexType == Data.Common.ComplexType.Compare)
                         {
                             for (int j = 0; j < ecd.ConditionCompareDataArray.Length; j++)
                             {
@@ -255,7 +255,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             {
                 EventSaveData esud = esd.EventSaveData;
 
-                if (esud.SaveFileNameData.SaveFileNameType == SaveFileNameType.Change)
+                if (esud.SaveFileNameData.SaveFileNameType == SaveFileNameType.Detail)
                 {
                     //1つ目
                     if (esud.SaveFileNameData.SaveFileNameDetailDataArray[0].BAttached)
@@ -299,7 +299,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                 if (etd.BMailSend)
                 {
                     // メール内容
-                    if (etd.MailContentData.MailContentType == MailContentType.FileTagging)
+                    if (etd.MailContentData.MailContentType == MailContentType.Detail)
                     {
                         //有効であれば
                         if (etd.MailContentData.BTag)

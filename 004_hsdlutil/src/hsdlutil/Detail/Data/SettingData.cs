@@ -50,7 +50,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     {
                         row[1] = "EACHSCAN";
                     }
-                    else if (item.CollectionUnitType == CollectionUnitType.Time)
+                    else if (item.CollectionUnitType == CollectionUnitType.MilliSecond)
                     {
                         row[1] = "TIME";
                     }
@@ -69,14 +69,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 }
                 tb.Add(row);
 
-                if (item.CollectionUnitType == CollectionUnitType.Time)
+                if (item.CollectionUnitType == CollectionUnitType.MilliSecond)
                 {
                     row = new string[2];
                     row[0] = "SMPHSPDTIME";
                     if (item.CollectionIntervalType == CollectionIntervalType.HighSpeed
-                     && item.CollectionUnitType == CollectionUnitType.Time)
+                     && item.CollectionUnitType == CollectionUnitType.MilliSecond)
                     {
-                        if (item.CollectionUnitType == CollectionUnitType.Time)
+                        if (item.CollectionUnitType == CollectionUnitType.MilliSecond)
                         {
                             row[1] = item.IMilliSecond.ToString();
                         }
@@ -122,11 +122,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 row[0] = "SMPGNRLTYPE";
                 if (item.CollectionIntervalType == CollectionIntervalType.Normal)
                 {
-                    if (item.CollectionGeneralUnitType == CollectionGeneralUnitType.Time)
+                    if (item.CollectionGeneralUnitType == CollectionGeneralUnitType.Second)
                     {
                         row[1] = "TIME";
                     }
-                    else if (item.CollectionGeneralUnitType == CollectionGeneralUnitType.OnTime)
+                    else if (item.CollectionGeneralUnitType == CollectionGeneralUnitType.Interval)
                     {
                         row[1] = "ONHR";
                     }
@@ -145,12 +145,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 }
                 tb.Add(row);
 
-                if (item.CollectionGeneralUnitType == CollectionGeneralUnitType.Time)
+                if (item.CollectionGeneralUnitType == CollectionGeneralUnitType.Second)
                 {
                     row = new string[2];
                     row[0] = "SMPGNRLTIME";
                     if (item.CollectionIntervalType == CollectionIntervalType.Normal
-                     && item.CollectionGeneralUnitType == CollectionGeneralUnitType.Time)
+                     && item.CollectionGeneralUnitType == CollectionGeneralUnitType.Second)
                     {
                         //===（V3.4追加 START）小数点以下1桁の秒に対応===
                         if (item.ISecond < 1000)
@@ -171,12 +171,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     tb.Add(row);
                 }
 
-                if (item.CollectionGeneralUnitType == CollectionGeneralUnitType.OnTime)
+                if (item.CollectionGeneralUnitType == CollectionGeneralUnitType.Interval)
                 {
                     row = new string[2];
                     row[0] = "SMPGNRLONHRTIME";
                     if (item.CollectionIntervalType == CollectionIntervalType.Normal
-                     && item.CollectionGeneralUnitType == CollectionGeneralUnitType.OnTime)
+                     && item.CollectionGeneralUnitType == CollectionGeneralUnitType.Interval)
                     {
                         row[1] = item.IIntervalTime.ToString();
                     }
@@ -189,7 +189,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     row = new string[2];
                     row[0] = "SMPGNRLONHRUNIT";
                     if (item.CollectionIntervalType == CollectionIntervalType.Normal
-                     && item.CollectionGeneralUnitType == CollectionGeneralUnitType.OnTime)
+                     && item.CollectionGeneralUnitType == CollectionGeneralUnitType.Interval)
                     {
                         if (item.IntervalTimeUnitType == TimeUnitType.Hour)
                         {
@@ -971,7 +971,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                                 if (excurrentvalue.DeviceData.DataType == DataType.DWord
                                  || excurrentvalue.DeviceData.DataType == DataType.Word
                                  || excurrentvalue.DeviceData.DataType == DataType.Int
-                                 || excurrentvalue.DeviceData.DataType == DataType.Long)
+                                 || excurrentvalue.DeviceData.DataType == DataType.DInt)
                                 {
                                     arraylist.Add(GetNumberCsvOutputTypeString(excurrentvalue.DeviceData.OutputTypeData.NumberCsvOutputType));
                                 }
@@ -990,7 +990,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                                 if (excurrentvalue.DeviceData.DataType == DataType.DWord
                                  || excurrentvalue.DeviceData.DataType == DataType.Word
                                  || excurrentvalue.DeviceData.DataType == DataType.Int
-                                 || excurrentvalue.DeviceData.DataType == DataType.Long)
+                                 || excurrentvalue.DeviceData.DataType == DataType.DInt)
                                 {
                                     arraylist.Add(excurrentvalue.DeviceData.OutputTypeData.IDigit.ToString());
                                 }

@@ -665,7 +665,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                     foreach (ImportBatch dat in listImportBatch)
                     {
                         AccountDetailData accountDetailData = source.SystemSettingData.AccountData.AccountDetailDataArray[dat.IndexOfSource];
-                        if (accountDetailData.AuthorityType == AuthorityType.SystemManagement)
+                        if (accountDetailData.AuthorityType == AuthorityType.Administrator)
                         {
                             bSystemManagementUserExistOnSource = true;
                             break;
@@ -735,7 +735,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         if (null != accountDetailData)
                         {
                             // 管理者か
-                            bool bRetAdmin = (accountDetailData.AuthorityType == AuthorityType.SystemManagement);
+                            bool bRetAdmin = (accountDetailData.AuthorityType == AuthorityType.Administrator);
                             if (bRetAdmin)
                             {
                                 // 管理者がいる
@@ -814,8 +814,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         // 制御対象選択がオフラインの、制御対象がQCPUであるアクセスCPUがあるか
                         AccessCpuData accessCpuData = destination.SystemSettingData.AccessCpuDataArray[index];
                         if ((null != accessCpuData)
-                            && (accessCpuData.AccessCpuType == AccessCpuType.Offline)
-                            && (accessCpuData.OwnUnitType == OwnUnitType.QCPUQ))
+                            && (accessCpuData.AccessCpuType == AccessCpuType.Own)
+                            && (accessCpuData.OwnUnitType == OwnUnitType.Melsecnet))
                         {
                             if (existNetwork)
                             {

@@ -111,7 +111,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 				{
 					if (destination.LoggingSettingDataArray[i] != null)
 					{
-						if (destination.LoggingSettingDataArray[i].LoggingIntervalData.LoggingIntervalType == LoggingIntervalType.Interval)
+						if (destination.LoggingSettingDataArray[i].LoggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed)
 						{
 							setting_count++;
 						}
@@ -121,7 +121,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 				{
 					if (destination.EventSettingDataArray[i] != null)
 					{
-						if (destination.EventSettingDataArray[i].EventIntervalData.EventIntervalType == EventIntervalType.Interval)
+						if (destination.EventSettingDataArray[i].EventIntervalData.EventIntervalType == EventIntervalType.HighSpeed)
 						{
 							setting_count++;
 						}
@@ -131,7 +131,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 				{
 					if (destination.ReportSettingDataArray[i] != null)
 					{
-						if (destination.ReportSettingDataArray[i].ReportIntervalData.CollectionIntervalType == CollectionIntervalType.Interval)
+						if (destination.ReportSettingDataArray[i].ReportIntervalData.CollectionIntervalType == CollectionIntervalType.HighSpeed)
 						{
 							setting_count++;
 						}
@@ -160,7 +160,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 				{
 					if (destination.LoggingSettingDataArray[i] != null)
 					{
-						if (destination.LoggingSettingDataArray[i].LoggingIntervalData.LoggingIntervalType == LoggingIntervalType.Interval &&
+						if (destination.LoggingSettingDataArray[i].LoggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed &&
 							!destination.LoggingSettingDataArray[i].LoggingIntervalData.BContinuous)
 						{
 							setting_count++;
@@ -171,7 +171,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 				{
 					if (destination.EventSettingDataArray[i] != null)
 					{
-						if (destination.EventSettingDataArray[i].EventIntervalData.EventIntervalType == EventIntervalType.Interval &&
+						if (destination.EventSettingDataArray[i].EventIntervalData.EventIntervalType == EventIntervalType.HighSpeed &&
 							!destination.EventSettingDataArray[i].EventIntervalData.BContinuous)
 						{
 							setting_count++;
@@ -182,7 +182,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 				{
 					if (destination.ReportSettingDataArray[i] != null)
 					{
-						if (destination.ReportSettingDataArray[i].ReportIntervalData.CollectionIntervalType == CollectionIntervalType.Interval &&
+						if (destination.ReportSettingDataArray[i].ReportIntervalData.CollectionIntervalType == CollectionIntervalType.HighSpeed &&
 							!destination.ReportSettingDataArray[i].ReportIntervalData.BContinuous)
 						{
 							setting_count++;

@@ -20,7 +20,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             bool result = true;
 
             // IA接続CPUインデックスチェック
-            if (destinationEsd.EventIntervalData.EventIntervalType == EventIntervalType.OneMinuteInterval)
+            if (destinationEsd.EventIntervalData.EventIntervalType == EventIntervalType.HighSpeed)
             {
                 for (int iDeviceDataIndex = 0; iDeviceDataIndex < destinationEsd.DeviceDataArray.Length; iDeviceDataIndex++)
                 {
@@ -146,7 +146,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                     ctrlError.ShowMessageBox(owner);
                                     result = false;
                                 }
-                                if((result == true) && (dd.DataType == DataType.Bit) && (dd.OutputTypeData.BitOutputType == BitOutputType.TypeOnOrOff))
+                                if((result == true) && (dd.DataType == DataType.Bit) && (dd.OutputTypeData.BitOutputType == BitOutputType.Default))
                                 {
                                     // オン時文字列をコードページ更新
                                     if (!CheckStringAndUpdateOfCodepade(dd.OutputTypeData.StrOn))
@@ -266,7 +266,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             }
 
             // 添付ファイルメール/Eメール件名本文チェック
-            if ((result) && (destinationEsd.EventTransferData.BMailSend) && (destinationEsd.EventTransferData.MailContentData.MailContentType == MailContentType.Select))
+            if ((result) && (destinationEsd.EventTransferData.BMailSend) && (destinationEsd.EventTransferData.MailContentData.MailContentType == MailContentType.Detail))
             {
                 if (!CheckStringAndUpdateOfCodepade(destinationEsd.EventTransferData.MailContentData.StrTitle))
                 {

@@ -329,8 +329,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         Label = 1,
 
         [Description("DLComment.csv::")]
-        Comment = 2,
-        Ex = 3,  //!< 004 の呼び出し元が使う値
+        Comment = 2
     }
 
     /// <summary>
@@ -510,9 +509,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         Index = 2,
 
         [Description("Hex")]
-        Hex = 3,
-        Binary = 4,  //!< 004 の呼び出し元が使う値
-        PacketFix = 5,  //!< 004 の呼び出し元が使う値
+        Hex = 3
     }
 
     /// <summary>
@@ -560,8 +557,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         InternalEthernet = 1,
 
         [Description("Ethernet")]
-        Ethernet = 2,
-        Other = 3,  //!< 004 の呼び出し元が使う値
+        Ethernet = 2
     };
 
     /// <summary>
@@ -616,17 +612,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
         [Description("CCLINK_FIELD")]
         CclinkField = 7,
-        Qcpu = 8,  //!< 004 の呼び出し元が使う値
-        Lcpu = 9,  //!< 004 の呼び出し元が使う値
-        FxCpu = 10,  //!< 004 の呼び出し元が使う値
-        Acpu = 11,  //!< 004 の呼び出し元が使う値
-        CncInternal = 12,  //!< 004 の呼び出し元が使う値
-        Motion = 13,  //!< 004 の呼び出し元が使う値
-        MultiCpu = 14,  //!< 004 の呼び出し元が使う値
-        Direct = 15,  //!< 004 の呼び出し元が使う値
-        Other = 16,  //!< 004 の呼び出し元が使う値
-        Got = 17,  //!< 004 の呼び出し元が使う値
-        Hsdl = 18,  //!< 004 の呼び出し元が使う値
     };
 
     /// <summary>
@@ -638,9 +623,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         QCpuQ = 1,
         QCpuA = 2,
         QnaCpu = 3,
-        ACpu = 4,
-        FxCpu = 5,  //!< 004 の呼び出し元が使う値
-        Max = 6,  //!< 004 の呼び出し元が使う値
+        ACpu = 4
     };
 
     /// <summary>
@@ -826,10 +809,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
         [Description("EventSetting1")]
         ExEvent = 4,
-        Condition = 5,  //!< 004 の呼び出し元が使う値
-        After1_10A = 6,  //!< 004 の呼び出し元が使う値
-        AllSetting = 7,  //!< 004 の呼び出し元が使う値
-        Recipe = 8,  //!< 004 の呼び出し元が使う値
     }
 
     /// <summary>
@@ -904,8 +883,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         Gateway = 1,
 
         [Description("OtherUnit")]
-        OtherUnit = 2,
-        Pc = 3,  //!< 004 の呼び出し元が使う値
+        OtherUnit = 2
     };
 
     /// <summary>

@@ -204,7 +204,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                             string settingName = Resources.CompareText_ConditionData;
 
                             ret = CompareTrigerConditionCompareDataArray(source.ConditionCompareDataArray,
-                                ComplexType.Present, target.ConditionCompareDataArray, ComplexType.Present,
+                                ComplexType.Compare, target.ConditionCompareDataArray, ComplexType.Compare,
                                 compoundCategoryName, Resources.CompareText_ConditionType, settingName);
 
                             lstCompareErrorItem.AddRange(ret);
@@ -344,10 +344,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                         // 監視デバイス任意データ１
                         ExDeviceInfo sourceExDeviceInfo75000 = DataManager.GetExDeviceInfo(
                             source[i].MonitoringData1.DeviceData.StrDeviceStart,
-                            ExEventDeviceType.Start75000);
+                            ExEventDeviceType.Monitoring);
                         ExDeviceInfo targetExDeviceInfo75000 = DataManager.GetExDeviceInfo(
                             target[i].MonitoringData1.DeviceData.StrDeviceStart,
-                            ExEventDeviceType.Start75000);
+                            ExEventDeviceType.Monitoring);
                         if (source[i].MonitoringData1.DeviceData.StrDeviceStart != target[i].MonitoringData1.DeviceData.StrDeviceStart)
                         {
                             lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString +
@@ -382,8 +382,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                         // ワード値は両方がワード型デバイスで、かつ、CSE以外の場合、比較対象
                         if (sourceExDeviceInfo75000.DeviceType == DeviceType.Word &&
                             targetExDeviceInfo75000.DeviceType == DeviceType.Word &&
-                            source[i].MonitoringData1.CompareConditionType != CompareConditionType.CSE &&
-                            target[i].MonitoringData1.CompareConditionType != CompareConditionType.CSE &&
+                            source[i].MonitoringData1.CompareConditionType != CompareConditionType.None &&
+                            target[i].MonitoringData1.CompareConditionType != CompareConditionType.None &&
                             source[i].MonitoringData1.WordValue != target[i].MonitoringData1.WordValue)
                         {
                             lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString +
@@ -402,10 +402,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                         // 監視デバイス任意データ２
                         ExDeviceInfo sourceExDeviceInfo85000 = DataManager.GetExDeviceInfo(
                             source[i].MonitoringData2.DeviceData.StrDeviceStart,
-                            ExEventDeviceType.Start75000);
+                            ExEventDeviceType.Monitoring);
                         ExDeviceInfo targetExDeviceInfo85000 = DataManager.GetExDeviceInfo(
                             target[i].MonitoringData2.DeviceData.StrDeviceStart,
-                            ExEventDeviceType.Start75000);
+                            ExEventDeviceType.Monitoring);
                         if (source[i].MonitoringData2.DeviceData.StrDeviceStart != target[i].MonitoringData2.DeviceData.StrDeviceStart)
                         {
                             lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString +
@@ -440,8 +440,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                         // ワード値は両方がワード型デバイスで、かつ、CSE以外の場合、比較対象
                         if (sourceExDeviceInfo85000.DeviceType == DeviceType.Word &&
                             targetExDeviceInfo85000.DeviceType == DeviceType.Word &&
-                            source[i].MonitoringData2.CompareConditionType != CompareConditionType.CSE &&
-                            target[i].MonitoringData2.CompareConditionType != CompareConditionType.CSE &&
+                            source[i].MonitoringData2.CompareConditionType != CompareConditionType.None &&
+                            target[i].MonitoringData2.CompareConditionType != CompareConditionType.None &&
                             source[i].MonitoringData2.WordValue != target[i].MonitoringData2.WordValue)
                         {
                             lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString +
@@ -516,8 +516,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                                         }
 
                                         // 出力形式の比較が同じで「固定小数点」「任意小数桁」場合は、「小数桁数」を比較する
-                                        if (((sourceType == NumberCsvOutputType.FixPoint && targetType == NumberCsvOutputType.FixPoint) ||
-                                         ((sourceType == NumberCsvOutputType.VariousPoint && targetType == NumberCsvOutputType.VariousPoint))))
+                                        if (((sourceType == NumberCsvOutputType.Decimal && targetType == NumberCsvOutputType.Decimal) ||
+                                         ((sourceType == NumberCsvOutputType.Index && targetType == NumberCsvOutputType.Index))))
                                         {
                                             if (sourceCurrentValueData.DeviceData.OutputTypeData.IDigit != targetCurrentValueData.DeviceData.OutputTypeData.IDigit)
                                             {

@@ -44,17 +44,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 if (null != exEventConditionData)
                 {
                     // 監視データ(左辺) 取得
-                    MonitoringData monitoringData1 = exEventConditionData.MonitoringData1;
+                    ExEventConditionMonitoringData monitoringData1 = exEventConditionData.MonitoringData1;
                     // 監視データ(右辺) 取得
-                    MonitoringData monitoringData2 = exEventConditionData.MonitoringData2;
+                    ExEventConditionMonitoringData monitoringData2 = exEventConditionData.MonitoringData2;
 
                     //////// デバイス種別-外部機器判定チェック処理 ////////
                     ExDeviceInfo exDeviceInfo1 = DataManager.GetExDeviceInfo(monitoringData1.DeviceData.StrDeviceStart, ExEventDeviceType.Monitoring);
                     // 判定値が外部機器だった場合
-                    if (exDeviceInfo1.DeviceType == DeviceType.ExternalDevice)
+                    if (exDeviceInfo1.DeviceType == DeviceType.Word)
                     {
                         // (左辺)比較条件種別がビットの場合
-                        if (monitoringData1.CompareConditionType == CompareConditionType.Bit)
+                        if (monitoringData1.CompareConditionType == CompareConditionType.ValueChanged)
                         {
                             List<CsvImportItemInfo> itemInfoList = new List<CsvImportItemInfo>();
 
@@ -78,7 +78,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         }
                         // (左辺)比較条件種別が--以外の場合
                         else if (monitoringData1.CompareConditionType != CompareConditionType.None &&
-                                 monitoringData1.CompareConditionType != CompareConditionType.None_Any)
+                                 monitoringData1.CompareConditionType != CompareConditionType.None)
                         {
                             List<CsvImportItemInfo> itemInfoList = new List<CsvImportItemInfo>();
 
@@ -105,10 +105,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                     ExDeviceInfo exDeviceInfo2 = DataManager.GetExDeviceInfo(monitoringData2.DeviceData.StrDeviceStart, ExEventDeviceType.Monitoring);
                     // 判定値が外部機器だった場合
-                    if (exDeviceInfo2.DeviceType == DeviceType.ExternalDevice)
+                    if (exDeviceInfo2.DeviceType == DeviceType.Word)
                     {
                         // (右辺)比較条件種別がビットの場合
-                        if (monitoringData2.CompareConditionType == CompareConditionType.Bit)
+                        if (monitoringData2.CompareConditionType == CompareConditionType.ValueChanged)
                         {
                             List<CsvImportItemInfo> itemInfoList = new List<CsvImportItemInfo>();
 
@@ -132,7 +132,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         }
                         // (右辺)比較条件種別が--以外の場合
                         else if (monitoringData2.CompareConditionType != CompareConditionType.None &&
-                                 monitoringData2.CompareConditionType != CompareConditionType.None_Any)
+                                 monitoringData2.CompareConditionType != CompareConditionType.None)
                         {
                             List<CsvImportItemInfo> itemInfoList = new List<CsvImportItemInfo>();
 
@@ -270,7 +270,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                 if (deviceData.DataType == DataType.DInt ||
                                     deviceData.DataType == DataType.Real)
                                 {
-                                    if (deviceData.OutputTypeData.NumberCsvOutputType == NumberCsvOutputType.Binary)
+                                    if (deviceData.OutputTypeData.NumberCsvOutputType == NumberCsvOutputType.Hex)
                                     {
                                         List<CsvImportItemInfo> itemInfoList = new List<CsvImportItemInfo>();
 

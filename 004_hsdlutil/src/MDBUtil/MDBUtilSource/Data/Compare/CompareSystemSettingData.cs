@@ -362,8 +362,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                 }
 
                 // 通知設定で「GOTを指定」の場合
-                if (source.TargetType == TargetType.Specify
-                    && target.TargetType == TargetType.Specify)
+                if (source.TargetType == TargetType.OtherUnit
+                    && target.TargetType == TargetType.OtherUnit)
                 {
                     if (source.StrTargetUnit != target.StrTargetUnit)
                     {
@@ -1074,12 +1074,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                     }
 
                     // I/O番号で設定する場合
-                    if (source[cpuNo].OwnUnitType == OwnUnitType.MultiCpu
-                        || source[cpuNo].OwnUnitType == OwnUnitType.MultipleCpu)
+                    if (source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet)
                     {
                         // I/O番号で設定する場合
-                        if (target[cpuNo].OwnUnitType == OwnUnitType.MultiCpu
-                            || target[cpuNo].OwnUnitType == OwnUnitType.MultipleCpu)
+                        if (target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet)
                         {
                             // I/O番号で設定するチェックボックス
                             if (source[cpuNo].UiOwnUnitIo != target[cpuNo].UiOwnUnitIo)
@@ -1101,11 +1101,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                     }
 
                     // アクセスするネットワークユニットが「GOT」の場合
-                    if (source[cpuNo].OwnUnitType == OwnUnitType.Got
-                        && target[cpuNo].OwnUnitType == OwnUnitType.Got)
+                    if (source[cpuNo].OwnUnitType == OwnUnitType.Ethernet
+                        && target[cpuNo].OwnUnitType == OwnUnitType.Ethernet)
                     {
-                        if (source[cpuNo].OtherUnitType == OtherUnitType.Network
-                            && target[cpuNo].OtherUnitType == OtherUnitType.Network)
+                        if (source[cpuNo].OtherUnitType == OtherUnitType.Ethernet
+                            && target[cpuNo].OtherUnitType == OtherUnitType.Ethernet)
                         {
                             // ネットワーク局番
                             if (source[cpuNo].IOwnUnitStationNo != target[cpuNo].IOwnUnitStationNo)
@@ -1180,27 +1180,27 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 
                     // アクセスするCPUユニットが「PLC CPU」「Redundant CPU」
                     // 「ROBOT CPU」「C Controller」の場合
-                    if (source[cpuNo].OwnUnitType == OwnUnitType.Cpu
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Motion
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Redundant
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Got
-                        || source[cpuNo].OwnUnitType == OwnUnitType.CContSerial)
+                    if (source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Ethernet
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Serial)
                     {
-                        if (target[cpuNo].OwnUnitType == OwnUnitType.Cpu
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Motion
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Redundant
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Got
-                            || target[cpuNo].OwnUnitType == OwnUnitType.CContSerial)
+                        if (target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Ethernet
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Serial)
                         {
-                            if (source[cpuNo].OwnUnitType == OwnUnitType.Cpu
-                                || source[cpuNo].OwnUnitType == OwnUnitType.Motion
-                                || source[cpuNo].OwnUnitType == OwnUnitType.Redundant
-                                || source[cpuNo].OwnUnitType == OwnUnitType.CContSerial)
+                            if (source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                                || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                                || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                                || source[cpuNo].OwnUnitType == OwnUnitType.Serial)
                             {
-                                if (target[cpuNo].OwnUnitType == OwnUnitType.Cpu
-                                    || target[cpuNo].OwnUnitType == OwnUnitType.Motion
-                                    || target[cpuNo].OwnUnitType == OwnUnitType.Redundant
-                                    || target[cpuNo].OwnUnitType == OwnUnitType.CContSerial)
+                                if (target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                                    || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                                    || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                                    || target[cpuNo].OwnUnitType == OwnUnitType.Serial)
                                 {
                                     // ネットワーク番号
                                     if ((source[cpuNo].IOtherUnitNetworkNo !=
@@ -1223,15 +1223,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                             }
                         }
 
-                        if (source[cpuNo].OwnUnitType == OwnUnitType.Got
-                            && target[cpuNo].OwnUnitType == OwnUnitType.Got)
+                        if (source[cpuNo].OwnUnitType == OwnUnitType.Ethernet
+                            && target[cpuNo].OwnUnitType == OwnUnitType.Ethernet)
                         {
                             // 他システムネットワークユニット設定
                             if (source[cpuNo].OtherUnitType ==
                                                     target[cpuNo].OtherUnitType)
                             {
-                                if (source[cpuNo].OtherUnitType == OtherUnitType.Network
-                                    && target[cpuNo].OtherUnitType == OtherUnitType.Network)
+                                if (source[cpuNo].OtherUnitType == OtherUnitType.Ethernet
+                                    && target[cpuNo].OtherUnitType == OtherUnitType.Ethernet)
                                 {
                                     // ネットワーク番号
                                     if (source[cpuNo].IOtherUnitNetworkNo !=
@@ -1256,19 +1256,19 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                     }
 
                     // 局番を比較する機器種別の場合
-                    if (source[cpuNo].OwnUnitType == OwnUnitType.Cpu
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Motion
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Redundant
-                        || source[cpuNo].OwnUnitType == OwnUnitType.CContSerial
-                        || source[cpuNo].OwnUnitType == OwnUnitType.MultiCpu
-                        || source[cpuNo].OwnUnitType == OwnUnitType.MultipleCpu)
+                    if (source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Serial
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet)
                     {
-                        if (target[cpuNo].OwnUnitType == OwnUnitType.Cpu
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Motion
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Redundant
-                            || target[cpuNo].OwnUnitType == OwnUnitType.CContSerial
-                            || target[cpuNo].OwnUnitType == OwnUnitType.MultiCpu
-                            || target[cpuNo].OwnUnitType == OwnUnitType.MultipleCpu)
+                        if (target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Serial
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet)
                         {
                             // 局番
                             if (source[cpuNo].IOtherUnitStationNo !=
@@ -1290,15 +1290,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                         }
                     }
 
-                    if (source[cpuNo].OwnUnitType == OwnUnitType.Got
-                        && target[cpuNo].OwnUnitType == OwnUnitType.Got)
+                    if (source[cpuNo].OwnUnitType == OwnUnitType.Ethernet
+                        && target[cpuNo].OwnUnitType == OwnUnitType.Ethernet)
                     {
                         // 他システムネットワークユニット設定
                         if (source[cpuNo].OtherUnitType ==
                                                 target[cpuNo].OtherUnitType)
                         {
-                            if (source[cpuNo].OtherUnitType == OtherUnitType.Network
-                                && target[cpuNo].OtherUnitType == OtherUnitType.Network)
+                            if (source[cpuNo].OtherUnitType == OtherUnitType.Ethernet
+                                && target[cpuNo].OtherUnitType == OtherUnitType.Ethernet)
                             {
                                 // ネットワーク局番
                                 if (source[cpuNo].IOtherUnitStationNo !=
@@ -1355,14 +1355,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 
                         // I/O番号で設定する場合
                         if (source[cpuNo].DifferentNetworkUnitType ==
-                                        DifferentNetworkUnitType.MultiCpu
+                                        DifferentNetworkUnitType.Melsecnet
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                        DifferentNetworkUnitType.MultipleCpu)
+                                        DifferentNetworkUnitType.Melsecnet)
                         {
                             if (target[cpuNo].DifferentNetworkUnitType ==
-                                                    DifferentNetworkUnitType.MultiCpu
+                                                    DifferentNetworkUnitType.Melsecnet
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                    DifferentNetworkUnitType.MultipleCpu)
+                                                    DifferentNetworkUnitType.Melsecnet)
                             {
                                 // I/O番号で設定
                                 if (source[cpuNo].UiDifferentNetworkUnitIo !=
@@ -1386,22 +1386,22 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 
                         // 経由するCPUユニットの機器種別が「PLC CPU」「Redundant CPU」
                         // 「ROBOT CPU」「C Controller」の場合
-                        if (source[cpuNo].DifferentNetworkUnitType == DifferentNetworkUnitType.Cpu
+                        if (source[cpuNo].DifferentNetworkUnitType == DifferentNetworkUnitType.Melsecnet
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                            DifferentNetworkUnitType.Motion
+                                                            DifferentNetworkUnitType.Melsecnet
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                            DifferentNetworkUnitType.Redundant
+                                                            DifferentNetworkUnitType.Melsecnet
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                            DifferentNetworkUnitType.CContSerial)
+                                                            DifferentNetworkUnitType.Serial)
                         {
                             if (target[cpuNo].DifferentNetworkUnitType ==
-                                                            DifferentNetworkUnitType.Cpu
+                                                            DifferentNetworkUnitType.Melsecnet
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                            DifferentNetworkUnitType.Motion
+                                                            DifferentNetworkUnitType.Melsecnet
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                            DifferentNetworkUnitType.Redundant
+                                                            DifferentNetworkUnitType.Melsecnet
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                            DifferentNetworkUnitType.CContSerial)
+                                                            DifferentNetworkUnitType.Serial)
                             {
                                 // ネットワーク番号
                                 if (source[cpuNo].IDifferentNetworkUnitNetworkNo !=
@@ -1425,30 +1425,30 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 
                         // 局番を比較する機器種別の場合
                         if (source[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Cpu
+                                                        DifferentNetworkUnitType.Melsecnet
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Motion
+                                                        DifferentNetworkUnitType.Melsecnet
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Redundant
+                                                        DifferentNetworkUnitType.Melsecnet
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.CContSerial
+                                                        DifferentNetworkUnitType.Serial
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.MultiCpu
+                                                        DifferentNetworkUnitType.Melsecnet
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.MultipleCpu)
+                                                        DifferentNetworkUnitType.Melsecnet)
                         {
                             if (target[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Cpu
+                                                        DifferentNetworkUnitType.Melsecnet
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Motion
+                                                        DifferentNetworkUnitType.Melsecnet
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Redundant
+                                                        DifferentNetworkUnitType.Melsecnet
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.CContSerial
+                                                        DifferentNetworkUnitType.Serial
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.MultiCpu
+                                                        DifferentNetworkUnitType.Melsecnet
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.MultipleCpu)
+                                                        DifferentNetworkUnitType.Melsecnet)
                             {
                                 if (source[cpuNo].IDifferentNetworkUnitStationNo !=
                                                     target[cpuNo].IDifferentNetworkUnitStationNo)
@@ -2205,8 +2205,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                 }
 
                 // 権限種別が「独自権限」の場合
-                if (source[userNo].AuthorityType == AuthorityType.OriginalAuthority
-                    && target[userNo].AuthorityType == AuthorityType.OriginalAuthority)
+                if (source[userNo].AuthorityType == AuthorityType.ReadOnly
+                    && target[userNo].AuthorityType == AuthorityType.ReadOnly)
                 {
                     // ログ
                     if (source[userNo].BLogging != target[userNo].BLogging)

@@ -189,7 +189,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                         // 演算オプション編集（有効編集）
                         // データ型が文字列の場合サイズを保存する
-                        if (deviceData.DataType == DataType.String || deviceData.DataType == DataType.UnicodeString)
+                        if (deviceData.DataType == DataType.String || deviceData.DataType == DataType.String)
                         {
                             deviceData.ISize = data.ISize;
                         }

@@ -170,7 +170,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
             map.Add("CCLINK", OwnUnitType.Cclink);
             map.Add("ETHER", OwnUnitType.Ethernet);
             map.Add("SERIAL", OwnUnitType.Serial);
-            map.Add("HSDL", OwnUnitType.HSDL);
+            map.Add("HSDL", OwnUnitType.InternalEthernet);
             return map;
         }
 
@@ -216,7 +216,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, CommentProjectType> GetCommentProjectTypeMap() {
             SortedList<string, CommentProjectType> map = new SortedList<string, CommentProjectType>();
-            map.Add("GD", CommentProjectType.GD);
+            map.Add("GD", CommentProjectType.Gd1);
             map.Add("GXW2", CommentProjectType.Gd2);
             return map;
         }
@@ -237,8 +237,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         private static SortedList<string, AuthorityType> GetAuthorityTypeMap() {
             SortedList<string, AuthorityType> map = new SortedList<string, AuthorityType>();
             map.Add("ADMIN", AuthorityType.Administrator);
-            map.Add("MAINTE", AuthorityType.MAINTE);
-            map.Add("NORMAL", AuthorityType.NORMAL);
+            map.Add("MAINTE", AuthorityType.ReadWrite);
+            map.Add("NORMAL", AuthorityType.ReadOnly);
             return map;
         }
 
@@ -257,8 +257,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, ScanType> GetScanTypeMap() {
             SortedList<string, ScanType> map = new SortedList<string, ScanType>();
-            map.Add("BATCH", ScanType.BATCH);
-            map.Add("SPLIT", ScanType.SPLIT);
+            map.Add("BATCH", ScanType.All);
+            map.Add("SPLIT", ScanType.One);
             return map;
         }
 
@@ -297,8 +297,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         /// </summary>
         private static SortedList<string, LabelRelationType> GetLabelRelationTypeMap() {
             SortedList<string, LabelRelationType> map = new SortedList<string, LabelRelationType>();
-            map.Add("NO", LabelRelationType.NO);
-            map.Add("YES", LabelRelationType.YES);
+            map.Add("NO", LabelRelationType.None);
+            map.Add("YES", LabelRelationType.Label);
             return map;
         }
 
@@ -327,7 +327,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib {
         private static SortedList<string, NumberCsvOutputType> GetNumberCsvOutputTypeMap() {
             SortedList<string, NumberCsvOutputType> map = new SortedList<string, NumberCsvOutputType>();
             map.Add("DECIMAL", NumberCsvOutputType.Decimal);
-            map.Add("EXPONENTIAL", NumberCsvOutputType.EXPONENTIAL);
+            map.Add("EXPONENTIAL", NumberCsvOutputType.Index);
             map.Add("HEXADECIMAL", NumberCsvOutputType.Hex);
             return map;
         }

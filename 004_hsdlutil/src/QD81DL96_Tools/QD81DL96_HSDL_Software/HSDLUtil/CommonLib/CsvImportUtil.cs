@@ -218,11 +218,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                     loggingSettingData.LoggingTriggerData.CombinationType = GalleRex.QD81DL96.HSDLUtil.Data.Common.CombinationType.And;
                                     break;
                                 default:
-                                    loggingSettingData.LoggingTriggerData.ComplexType = GalleRex.QD81DL96.HSDLUtil.Data.Common.ComplexType.Normal;
+                                    loggingSettingData.LoggingTriggerData.ComplexType = GalleRex.QD81DL96.HSDLUtil.Data.Common.ComplexType.Compare;
                                     loggingSettingData.LoggingTriggerData.CombinationType = GalleRex.QD81DL96.HSDLUtil.Data.Common.CombinationType.And;
                                     break;
                                 case ConditionDataType.CombineAnd:
-                                    loggingSettingData.LoggingTriggerData.ComplexType = GalleRex.QD81DL96.HSDLUtil.Data.Common.ComplexType.Normal;
+                                    loggingSettingData.LoggingTriggerData.ComplexType = GalleRex.QD81DL96.HSDLUtil.Data.Common.ComplexType.Compare;
                                     loggingSettingData.LoggingTriggerData.CombinationType = GalleRex.QD81DL96.HSDLUtil.Data.Common.CombinationType.Or;
                                     break;
                             }

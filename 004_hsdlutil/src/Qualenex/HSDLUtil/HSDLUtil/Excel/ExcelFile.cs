@@ -806,7 +806,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel
 
                 string[] strDataNameArray = null;
 
-                if(reportLayoutData.ReportSettingType == ReportSettingType.RST_LOGGING_TRG || reportLayoutData.ReportSettingType == ReportSettingType.RST_LOGGING_LOOP)
+                if(reportLayoutData.ReportSettingType == ReportSettingType.Logging || reportLayoutData.ReportSettingType == ReportSettingType.Logging)
                 {
                     if(reportLayoutData.LoggingLayoutData.BOutputTitle)
                     {
@@ -925,7 +925,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel
                         if (strDataNameArray != null)
                         {
                             // 編集対象セルのパッチ情報に文字列を設定する
-                            if (reportLayoutData.LoggingLayoutData.OutputDirectionType == OutputDirectionType.ODT_SIDE)
+                            if (reportLayoutData.LoggingLayoutData.OutputDirectionType == OutputDirectionType.Landscape)
                             {
                                 if (i == 0)
                                 {

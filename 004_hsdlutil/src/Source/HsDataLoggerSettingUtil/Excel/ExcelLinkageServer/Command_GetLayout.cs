@@ -85,7 +85,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
             }
             response.parameter[0][13] = ounputDeviceDataList;
 
-            if (reportLayoutData.ReportSettingType == ReportSettingType.DATA) {
+            if (reportLayoutData.ReportSettingType == ReportSettingType.PresentData) {
                 DeviceData presentDeviceData = reportSettingData.DeviceDataArray[reportLayoutData.PresentDataLayoutData.IDeviceDataIndex];
                 // foCXf[^
                 response.parameter[0][14] = "" + presentDeviceData.StrDataName;		// f[^
@@ -99,7 +99,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
                 response.parameter[0][22] = "" + presentDeviceData.OutputTypeData.StrOff; // OFF
                 response.parameter[0][27] = "" + (int)presentDeviceData.LabelRelationData.LabelRelationType; // 
                 string labelName = "";
-                if (presentDeviceData.LabelRelationData.LabelRelationType != LabelRelationType.INVALID) {
+                if (presentDeviceData.LabelRelationData.LabelRelationType != LabelRelationType.None) {
                     labelName = "" + presentDeviceData.LabelRelationData.StrLabelName; // x
                 }
                 response.parameter[0][28] = labelName; // x

@@ -376,7 +376,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     switch (projectType)
                     {
                         // ワークスペースの場合
-                        case CommentProjectType.WorkspaceSystem:
+                        case CommentProjectType.Gd2:
                             e.Image = this.imageList1.Images[0];
                             break;
 

@@ -87,7 +87,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             //トリガー条件の出力
             if (!sav.BComplex)
             {
-                string[] trigCond = ExportCfg_SingleTrigCond(nIndex, 0, SettingType.Situation, sav.SimpleConditionData, CsvExportConditionType.Single);
+                string[] trigCond = ExportCfg_SingleTrigCond(nIndex, 0, SettingType.Logging, sav.SimpleConditionData, CsvExportConditionType.Single);
                 lst.Add(trigCond);
             }
             else
@@ -113,7 +113,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                             conditionType = CsvExportConditionType.None;
                         }
 
-                        string[] trigCond = ExportCfg_SingleTrigCond(nIndex, i, SettingType.Situation, sav.ConditionCompareDataArray[i], conditionType);
+                        string[] trigCond = ExportCfg_SingleTrigCond(nIndex, i, SettingType.Logging, sav.ConditionCompareDataArray[i], conditionType);
                         lst.Add(trigCond);
                     }
                 }
@@ -129,7 +129,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             //トリガー条件の出力
             if (!sav.BComplex)
             {
-                string[] trigCond = ExportCfg_SingleTrigCond(nIndex, 0, SettingType.Occurrence, sav.SimpleConditionData, CsvExportConditionType.Single);
+                string[] trigCond = ExportCfg_SingleTrigCond(nIndex, 0, SettingType.Event, sav.SimpleConditionData, CsvExportConditionType.Single);
                 lst.Add(trigCond);
             }
             else
@@ -155,7 +155,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                             conditionType = CsvExportConditionType.None;
                         }
 
-                        string[] trigCond = ExportCfg_SingleTrigCond(nIndex, i, SettingType.Occurrence, sav.ConditionCompareDataArray[i], conditionType);
+                        string[] trigCond = ExportCfg_SingleTrigCond(nIndex, i, SettingType.Event, sav.ConditionCompareDataArray[i], conditionType);
                         lst.Add(trigCond);
                     }
                 }

@@ -92,7 +92,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     cfgList.Add(string.Empty);
                 }
             }
-            else if (tccd.TriggerConditionType == TriggerConditionType.LoggingEnd)
+            else if (tccd.TriggerConditionType == TriggerConditionType.Logging)
             {
                 if (ctyp == CsvExportConditionType.Single || ctyp == CsvExportConditionType.Or)
                 {
@@ -340,7 +340,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             /*logging*/
             cfgList.Add(string.Empty);
 
-            if (tccd.TriggerConditionType == TriggerConditionType.LoggingEnd)
+            if (tccd.TriggerConditionType == TriggerConditionType.Logging)
             {
                 cfgList.Add((tccd.ILoggingSettingDataIndex + 1).ToString());
             }

@@ -29,7 +29,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 		private bool isChanged = false;
 
 		// 設定の種類
-		private SettingType _settingType = SettingType.Project;
+		private SettingType _settingType = SettingType.None;
 		// 設定のID
 		private int _settingIndex = -1;
 		// 置換したかどうか
@@ -177,7 +177,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             dataManager.StartChange();
 
 			// 設定画面以外から呼ばれた場合、「現在表示しているデータ」ラジオボタンを操作不可にする
-			if (_settingType == SettingType.Project)
+			if (_settingType == SettingType.None)
 			{
 				rdoRegionTypeActiveSetting.Enabled = false;
 			}
@@ -448,7 +448,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                 // 置換完了ダイアログを表示
                 string completeMessageFormat = Resources.ReplaceDeviceDataCompleteMessageFormat;
-                if (_settingType != SettingType.Project)
+                if (_settingType != SettingType.None)
                 {
                     completeMessageFormat = Resources.ReplaceDeviceDataSettingCompleteMessageFormat;
                 }
@@ -700,7 +700,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         DeviceData deviceData = deviceDatas[j];
 						if (deviceData != null)
 						{
-							if (deviceData.DeviceDataType == DeviceDataType.DelayManagement)
+							if (deviceData.DeviceDataType == DeviceDataType.Now)
 							{
 								// レイアウトデバイスとしてチェック
 								result = DataManager.CheckReportLayoutDevice(deviceData.StrDeviceStart);
@@ -784,7 +784,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                             // 先頭デバイスの終端チェック
                             ExDeviceInfo exDeviceInfo;
                             int pointCount = DataManager.GetDeviceDataPoints(deviceData.DataType, deviceData.ISize);
-                            result = DataManager.CheckExDevice(deviceData.StrDeviceStart, pointCount, ExEventDeviceType.BitWord, out exDeviceInfo);
+                            result = DataManager.CheckExDevice(deviceData.StrDeviceStart, pointCount, ExEventDeviceType.Monitoring, out exDeviceInfo);
                             if (result.IsError)
                             {
                                 errorList.Add(new ReplaceDeviceDeviceEndCheckError(CLASS_CODE, 0));
@@ -805,7 +805,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     continue;
 				}
 
-                ExEventDeviceType[] deviceTypeArray = new ExEventDeviceType[] { ExEventDeviceType.Bit, ExEventDeviceType.Bit, ExEventDeviceType.Word };
+                ExEventDeviceType[] deviceTypeArray = new ExEventDeviceType[] { ExEventDeviceType.Monitoring, ExEventDeviceType.Monitoring, ExEventDeviceType.Monitoring };
                 List<DeviceData>[] deviceDatasArray = new List<DeviceData>[] { new List<DeviceData>(), new List<DeviceData>(), new List<DeviceData>() };
 
                 for (int j = 0; j < settingData.ExEventConditionDataArray.Length; j++)

@@ -761,7 +761,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             }
             
             // 自動作成を行わない設定以外の場合は必要
-            if ((type == SettingType.Logging) || (type == SettingType.Event) || (type == SettingType.STAT_SIGNAL))
+            if ((type == SettingType.Logging) || (type == SettingType.Event) || (type == SettingType.Report))
             {
                 if (DataManager.GetSaveFileNameDateTypeEnabled(fn))
                 {

@@ -539,7 +539,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 				{
 
 					//時刻指定比較
-					if (source.EventGeneralUnitType == EventGeneralUnitType.Time && target.EventGeneralUnitType == EventGeneralUnitType.Time)
+					if (source.EventGeneralUnitType == EventGeneralUnitType.Second && target.EventGeneralUnitType == EventGeneralUnitType.Second)
 					{
 						if (source.ISecond != target.ISecond)
 						{
@@ -881,10 +881,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 						}
 						break;
 
-					case CompareConditionType.RisingPulse:
-					case CompareConditionType.FallingPulse:
-					case CompareConditionType.RisingLevel:
-					case CompareConditionType.FallingLevel:
+					case CompareConditionType.GreaterThan:
+					case CompareConditionType.LessThan:
+					case CompareConditionType.GreaterThanOrEqual:
+					case CompareConditionType.LessThanOrEqual:
 
                         //観測値比較(文字列)
                         if (source.StrObservedValue != target.StrObservedValue)

@@ -114,7 +114,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             // デバイスデータ部
             DeviceData deviceData = new DeviceData();
-            deviceData.DeviceDataType = DeviceDataType.Simple;
+            deviceData.DeviceDataType = DeviceDataType.Event;
 
             txtDeviceStart.StringValue = deviceData.StrDeviceStart;
             cmbAccessCpu.IntValue = deviceData.IAccessCpuIndex;
@@ -274,7 +274,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                     // デバイスデータ部
                     DeviceData deviceData = new DeviceData();
-                    deviceData.DeviceDataType = DeviceDataType.Simple;
+                    deviceData.DeviceDataType = DeviceDataType.Event;
 
                     deviceData.StrDataName = DataManager.GetNextDevice(this.txtDeviceStart.StringValue,
                                                                        interval * loop,
@@ -976,7 +976,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 {
                     DataType currentDataType = ((DataType)((SByte)this.cmbDataType.IntValue));
 
-                    if (deviceType == DeviceType.Label && this.deviceTypeBk != DeviceType.Label)
+                    if (deviceType == DeviceType.None && this.deviceTypeBk != DeviceType.None)
                     {
                         // ラベルの場合は保持していたデータ型
                         this.deviceTypeBk = deviceType;

@@ -234,7 +234,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 				fileWriter.Write(dataManager.ProjectFileHeaderData.UsSettingVersion);
 
 				Int16 s_AccessCpuType = 1;
-				if (accessCpuData.AccessCpuType == AccessCpuType.TargetSelect )
+				if (accessCpuData.AccessCpuType == AccessCpuType.Other )
 				{
 					s_AccessCpuType = 2;
 				}
@@ -244,16 +244,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 				Int16 s_PcSeriesType = 0;
 				switch (accessCpuData.PcSeriesType)
 				{
-					case PcSeriesType.A:
+					case PcSeriesType.ACpu:
 						s_PcSeriesType = 1;
 						break;
-					case PcSeriesType.F:
+					case PcSeriesType.None:
 						s_PcSeriesType = 2;
 						break;
-					case PcSeriesType.AnS:
+					case PcSeriesType.QCpuA:
 						s_PcSeriesType = 3;
 						break;
-					case PcSeriesType.Max:
+					case PcSeriesType.QCpuQ:
 						s_PcSeriesType = 4;
 						break;
 				}
@@ -262,30 +262,30 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 				Int16 s_OwnUnitType = 0;
 				switch (accessCpuData.OwnUnitType)
 				{
-					case OwnUnitType.QCPU:
+					case OwnUnitType.Melsecnet:
 						s_OwnUnitType = 1;
 						break;
 
-					case OwnUnitType.LCPU:
+					case OwnUnitType.CclinkIe:
 						s_OwnUnitType = 2;
 						break;
 
-					case OwnUnitType.FXCPU:
+					case OwnUnitType.Serial:
 						s_OwnUnitType = 3;
 						break;
 
-					case OwnUnitType.ACPU:
+					case OwnUnitType.Cclink:
 						s_OwnUnitType = 4;
 						break;
 
-					case OwnUnitType.QnACPU:
+					case OwnUnitType.CclinkField:
 						s_OwnUnitType = 5;
 						break;
 
-					case OwnUnitType.Others:
+					case OwnUnitType.Ethernet:
 						s_OwnUnitType = 6;
 						break;
-					case OwnUnitType.CNCInternal:
+					case OwnUnitType.InternalEthernet:
 						s_OwnUnitType = 7;
 						break;
 				}
@@ -302,7 +302,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 						s_OtherUnitType = 1;
 						break;
 
-					case OtherUnitType.CCLink:
+					case OtherUnitType.InternalEthernet:
 						s_OtherUnitType = 2;
 						break;
 				}
@@ -327,22 +327,22 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 				int s_DifferentNetworkUnitType = 0;
 				switch (accessCpuData.DifferentNetworkUnitType)
 				{
-					case DifferentNetworkUnitType.None:
+					case DifferentNetworkUnitType.Ethernet:
 						s_DifferentNetworkUnitType = 1;
 						break;
-					case DifferentNetworkUnitType.QCPU:
+					case DifferentNetworkUnitType.Melsecnet:
 						s_DifferentNetworkUnitType = 2;
 						break;
-					case DifferentNetworkUnitType.LCPU:
+					case DifferentNetworkUnitType.CclinkIe:
 						s_DifferentNetworkUnitType = 3;
 						break;
-					case DifferentNetworkUnitType.FXCPU:
+					case DifferentNetworkUnitType.Serial:
 						s_DifferentNetworkUnitType = 4;
 						break;
-					case DifferentNetworkUnitType.ACPU:
+					case DifferentNetworkUnitType.Cclink:
 						s_DifferentNetworkUnitType = 5;
 						break;
-					case DifferentNetworkUnitType.CNCInternal:
+					case DifferentNetworkUnitType.CclinkField:
 						s_DifferentNetworkUnitType = 7;
 						break;
 				}

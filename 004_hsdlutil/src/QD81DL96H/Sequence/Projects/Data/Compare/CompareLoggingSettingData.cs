@@ -138,7 +138,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
                     result.Add(new CompareErrorItem(settingTypeName + Resources.PartString + Resources.CompareText_LoggingIntervalHigh + Resources.PartString + Resources.CompareText_LoggingUnit));
                 }
 
-                if (source.LoggingUnitType == LoggingUnitType.MICRO_SECOND && target.LoggingUnitType == LoggingUnitType.MICRO_SECOND) {
+                if (source.LoggingUnitType == LoggingUnitType.MilliSecond && target.LoggingUnitType == LoggingUnitType.MilliSecond) {
                     if (source.IMilliSecond != target.IMilliSecond) {
                         result.Add(new CompareErrorItem(settingTypeName + Resources.PartString + Resources.CompareText_LoggingIntervalHigh + Resources.PartString + Resources.CompareText_LoggingUnit + Resources.PartString + Resources.CompareText_IMilliSecond));
                     }
@@ -149,11 +149,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
                 }
             }
 
-            if (source.LoggingIntervalType == LoggingIntervalType.LOW && target.LoggingIntervalType == LoggingIntervalType.LOW) {
+            if (source.LoggingIntervalType == LoggingIntervalType.Normal && target.LoggingIntervalType == LoggingIntervalType.Normal) {
                 if (source.LoggingGeneralUnitType != target.LoggingGeneralUnitType) {
                     result.Add(new CompareErrorItem(settingTypeName + Resources.PartString + Resources.CompareText_LoggingIntervalLow + Resources.PartString + Resources.CompareText_SamplingInterval));
                 } else {
-                    if (source.LoggingGeneralUnitType == LoggingGeneralUnitType.TIME_SPECIFICATION && target.LoggingGeneralUnitType == LoggingGeneralUnitType.TIME_SPECIFICATION) {
+                    if (source.LoggingGeneralUnitType == LoggingGeneralUnitType.Second && target.LoggingGeneralUnitType == LoggingGeneralUnitType.Second) {
                         if (source.ISecond != target.ISecond) {
                             result.Add(new CompareErrorItem(settingTypeName + Resources.PartString + Resources.CompareText_LoggingIntervalLow + Resources.PartString + Resources.CompareText_SamplingInterval + Resources.PartString + Resources.CompareText_TimeSpecification));
                         }
@@ -291,13 +291,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
                 if (source.ComplexType != target.ComplexType) {
                     result.Add(new CompareErrorItem(parentSettingType + Resources.PartString + Resources.CompareText_Complex));
                 } else {
-                    if (source.ComplexType == ComplexType.TYPE_1 && target.ComplexType == ComplexType.TYPE_1) {
+                    if (source.ComplexType == ComplexType.Compare && target.ComplexType == ComplexType.Compare) {
                         if (source.CombinationType != target.CombinationType) {
                             result.Add(new CompareErrorItem(parentSettingType + Resources.PartString + Resources.CompareText_Complex));
                         } else {
                             //条件種別が異なる場合、比較文言は条件種別となる。
                             string conditionCompareName = "";
-                            if (source.CombinationType == CombinationType.COMBO_TYPE_1) {
+                            if (source.CombinationType == CombinationType.And) {
                                 conditionCompareName = Resources.CompareText_ConditionData;
                             } else {
                                 conditionCompareName = Resources.CompareText_ConditionType;
@@ -310,7 +310,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
                         }
                     }
 
-                    if (source.ComplexType == ComplexType.TYPE_2 && target.ComplexType == ComplexType.TYPE_2) {
+                    if (source.ComplexType == ComplexType.Count && target.ComplexType == ComplexType.Count) {
                         if (source.CountType != target.CountType) {
                             result.Add(new CompareErrorItem(parentSettingType + Resources.PartString + Resources.CompareText_TriggerCount + Resources.PartString + Resources.CompareText_CountCondition + Resources.PartString + Resources.CompareText_CountType));
                         }
@@ -330,7 +330,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
                         result.AddRange(subResult);
                     }
 
-                    if (source.ComplexType == ComplexType.TYPE_3 && target.ComplexType == ComplexType.TYPE_3) {
+                    if (source.ComplexType == ComplexType.Order && target.ComplexType == ComplexType.Order) {
                         if (source.OrderType != target.OrderType) {
                             result.Add(new CompareErrorItem(parentSettingType + Resources.PartString + Resources.CompareText_TriggerOrder + Resources.PartString + Resources.CompareText_OrderCondition + Resources.PartString + Resources.CompareText_OrderType));
                         }
@@ -551,14 +551,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare {
                         } else {
                             //条件種別が異なる場合、比較文言は条件種別となる。
                             string conditionCompareName = "";
-                            if (source.CombinationType == CombinationType.COMBO_TYPE_1) {
+                            if (source.CombinationType == CombinationType.And) {
                                 conditionCompareName = Resources.CompareText_ConditionData;
                             } else {
                                 conditionCompareName = Resources.CompareText_ConditionType;
                             }
 
-                            subResult = CompareTrigerConditionCompareDataArray(source.ConditionCompareDataArray, ComplexType.TYPE_1
-                                                                                , target.ConditionCompareDataArray, ComplexType.TYPE_1, typesetting
+                            subResult = CompareTrigerConditionCompareDataArray(source.ConditionCompareDataArray, ComplexType.Compare
+                                                                                , target.ConditionCompareDataArray, ComplexType.Compare, typesetting
                                                                                 , Resources.CompareText_ConditionType, conditionCompareName);
                             result.AddRange(subResult);
                         }

@@ -655,7 +655,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             if (deviceData != null
                 && destinationLoggingSetting.LoggingTypeData.FileTypeData.BCsv
                 && deviceData.DataType == DataType.Bit
-                && deviceData.OutputTypeData.BitOutputType == BitOutputType.ON_OFF)
+                && deviceData.OutputTypeData.BitOutputType == BitOutputType.Default)
             {
                 // ON文字列についてCheckStringList・CheckUdpdateStringListの必要があれば対応
                 // 更新フラグは無視する(片方でも失敗していれば取込は失敗なので)
@@ -692,7 +692,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             if (deviceData != null
                 && destinationEventSetting.FileTypeData.BCsv
                 && deviceData.DataType == DataType.Bit
-                && deviceData.OutputTypeData.BitOutputType == BitOutputType.ON_OFF)
+                && deviceData.OutputTypeData.BitOutputType == BitOutputType.Default)
             {
                 // ON文字列についてCheckStringList・CheckUdpdateStringListの必要があれば対応
                 // 更新フラグは無視する(片方でも失敗していれば取込は失敗なので)
@@ -729,7 +729,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             if (deviceData != null
                 && destinationLoggingSetting.LoggingTypeData.FileTypeData.BCsv
                 && deviceData.DataType == DataType.Bit
-                && deviceData.OutputTypeData.BitOutputType == BitOutputType.ON_OFF)
+                && deviceData.OutputTypeData.BitOutputType == BitOutputType.Default)
             {
                 // OFF文字列についてCheckStringList・CheckUdpdateStringListの必要があれば対応
                 // 更新フラグは無視する(片方でも失敗していれば取込は失敗なので)
@@ -766,7 +766,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
             if (deviceData != null
                 && destinationEventSetting.FileTypeData.BCsv
                 && deviceData.DataType == DataType.Bit
-                && deviceData.OutputTypeData.BitOutputType == BitOutputType.ON_OFF)
+                && deviceData.OutputTypeData.BitOutputType == BitOutputType.Default)
             {
                 // OFF文字列についてCheckStringList・CheckUdpdateStringListの必要があれば対応
                 // 更新フラグは無視する(片方でも失敗していれば取込は失敗なので)

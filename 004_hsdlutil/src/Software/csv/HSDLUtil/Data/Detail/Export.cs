@@ -142,7 +142,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 						case OutputSourceFileType.Saved:
 							array.Add("SAVED");
 							break;
-						case OutputSourceFileType.Storing:
+						case OutputSourceFileType.Accumulating:
 							array.Add("STORING");
 							break;
 						case OutputSourceFileType.Both:
@@ -184,10 +184,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 					}
 					if (rlArray[i].ReportSettingType == ReportSettingType.Logging) {
 						switch (rlArray[i].LoggingLayoutData.LoggingDirectionType) {
-						case LoggingDirectionType.Chrono:
+						case LoggingDirectionType.Old:
 							array.Add("CHRONO");
 							break;
-						case LoggingDirectionType.Reverse:
+						case LoggingDirectionType.New:
 							array.Add("REVERSE");
 							break;
 						default:
@@ -363,10 +363,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 					array[0] = "TRGCOMPORDERTYPE";
 					if (ltd.BComplex && ltd.ComplexType == ComplexType.Order) {
 						switch (ltd.OrderType) {
-						case OrderType.Abnormal:
+						case OrderType.DifferentOrder:
 							array[1] = "ABNORMAL";
 							break;
-						case OrderType.Normal:
+						case OrderType.Complete:
 							array[1] = "NORMAL";
 							break;
 						default:
@@ -519,10 +519,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail {
 					array[0] = "TRGCOMPORDERTYPE";
 					if (rtd.BComplex && rtd.ComplexType == ComplexType.Order) {
 						switch (rtd.OrderType) {
-						case OrderType.Abnormal:
+						case OrderType.DifferentOrder:
 							array[1] = "ABNORMAL";
 							break;
-						case OrderType.Normal:
+						case OrderType.Complete:
 							array[1] = "NORMAL";
 							break;
 						default:

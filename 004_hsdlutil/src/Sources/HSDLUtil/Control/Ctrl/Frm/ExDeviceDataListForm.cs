@@ -244,18 +244,18 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
 
                     // グループテキストを設定する
-                    if (info.ExEventDataType == ExEventDataType.Monitoring
-                        || info.ExEventDataType == ExEventDataType.MonitoringCondition
-                        || info.ExEventDataType == ExEventDataType.SettingCondition
-                        || info.ExEventDataType == ExEventDataType.FileCondition)
+                    if (info.ExEventDataType == ExEventDataType.MonitoringBatchGroup
+                        || info.ExEventDataType == ExEventDataType.MonitoringRandomGroup
+                        || info.ExEventDataType == ExEventDataType.CurrentValueGroup
+                        || info.ExEventDataType == ExEventDataType.FileNameGroup)
                     {
                         grdDeviceDataList.SetValue(row, (int)GridColType.Group, info.GroupText);
                     }
 
                     // デバイス（開始）、デバイス（終了）に表示文字列を設定する
-                    if (info.ExEventDataType == ExEventDataType.Monitoring
-                        || info.ExEventDataType == ExEventDataType.MonitoringRead
-                        || info.ExEventDataType == ExEventDataType.MonitoringConditionRead
+                    if (info.ExEventDataType == ExEventDataType.MonitoringBatchGroup
+                        || info.ExEventDataType == ExEventDataType.MonitoringBatchData
+                        || info.ExEventDataType == ExEventDataType.MonitoringRandomData
                         || info.ExEventDataType == ExEventDataType.CurrentValueData
                         || info.ExEventDataType == ExEventDataType.FileNameData)
                     {
@@ -269,8 +269,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     }
 
                     // データ型に表示文字列を設定する
-                    if (info.ExEventDataType == ExEventDataType.MonitoringRead
-                        || info.ExEventDataType == ExEventDataType.MonitoringConditionRead
+                    if (info.ExEventDataType == ExEventDataType.MonitoringBatchData
+                        || info.ExEventDataType == ExEventDataType.MonitoringRandomData
                         || info.ExEventDataType == ExEventDataType.CurrentValueData
                         || info.ExEventDataType == ExEventDataType.FileNameData)
                     {
@@ -285,7 +285,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     if (info.ExEventDataType == ExEventDataType.CurrentValueData
                         || info.ExEventDataType == ExEventDataType.FileNameData)
                     {
-                        if (info.DataType == DataType.任意)
+                        if (info.DataType == DataType.None)
                         {
                             grdDeviceDataList.SetValue(row, (int)GridColType.Size, info.SizeText);
                         }
@@ -302,7 +302,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     // スケーリングに表示文字列を設定する
                     if (info.ExEventDataType == ExEventDataType.FileNameData)
                     {
-                        if (info.DataType != DataType.任意)
+                        if (info.DataType != DataType.None)
                         {
                             grdDeviceDataList.SetValue(row, (int)GridColType.Scaling, info.ScalingText);
                         }
@@ -320,7 +320,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     if (info.ExEventDataType == ExEventDataType.CurrentValueData
                         || info.ExEventDataType == ExEventDataType.FileNameData)
                     {
-                        if (info.DataType != DataType.任意)
+                        if (info.DataType != DataType.None)
                         {
                             grdDeviceDataList.SetValue(row, (int)GridColType.OutputType, info.OutputTypeText);
                         }
@@ -335,10 +335,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     }
 
                     // 使用箇所に表示文字列を設定する
-                    if (info.ExEventDataType == ExEventDataType.SettingCondition
-                        || info.ExEventDataType == ExEventDataType.FileCondition
-                        || info.ExEventDataType == ExEventDataType.MonitoringRead
-                        || info.ExEventDataType == ExEventDataType.MonitoringConditionRead
+                    if (info.ExEventDataType == ExEventDataType.CurrentValueGroup
+                        || info.ExEventDataType == ExEventDataType.FileNameGroup
+                        || info.ExEventDataType == ExEventDataType.MonitoringBatchData
+                        || info.ExEventDataType == ExEventDataType.MonitoringRandomData
                         || info.ExEventDataType == ExEventDataType.CurrentValueData
                         || info.ExEventDataType == ExEventDataType.FileNameData)
                     {
@@ -453,8 +453,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                     // データタイプ
                     ExEventDataType exEventDataType = (exEventConditionDeviceTypeData.MonitoringDeviceReadType == MonitoringDeviceReadType.Batch)
-                      ? ExEventDataType.MonitoringRead
-                      : ExEventDataType.MonitoringConditionRead;
+                      ? ExEventDataType.MonitoringBatchData
+                      : ExEventDataType.MonitoringRandomData;
 
                     ExDeviceDataListInfo info = new ExDeviceDataListInfo();
 
@@ -494,7 +494,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
             foreach (string groupText in deviceDataListInfoList.Keys)
             {
-                ExEventDataType exEventDataType = ExEventDataType.MonitoringCondition;
+                ExEventDataType exEventDataType = ExEventDataType.MonitoringRandomGroup;
                 string deviceStartText = "";
                 string deviceEndText = "";
 
@@ -503,7 +503,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     string b = string.Format("M-{0:d2}", randomDataList.Count + index + 1);
                     if (groupText == b)
                     {
-                        exEventDataType = ExEventDataType.Monitoring;
+                        exEventDataType = ExEventDataType.MonitoringBatchGroup;
                         deviceStartText = batchDataList[index].ExDeviceInfo.DeviceHead;
                         deviceEndText = DataManager.GetExDeviceEnd(deviceStartText, batchDataList[index].Count, ExEventDeviceType.Monitoring);
                         break;
@@ -594,7 +594,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     // データ型
                     info.DataType = (DataType)0;
                     // イベントデータタイプ
-                    info.ExEventDataType = ExEventDataType.SettingCondition;
+                    info.ExEventDataType = ExEventDataType.CurrentValueGroup;
                     // グループ
                     info.GroupText = string.Format("C-{0:d5}", currentValueGroupIndex + 1);
                     // 使用箇所
@@ -679,7 +679,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     // データ型
                     info.DataType = (DataType)0;
                     // イベントデータタイプ
-                    info.ExEventDataType = ExEventDataType.FileCondition;
+                    info.ExEventDataType = ExEventDataType.FileNameGroup;
                     // グループ
                     info.GroupText = string.Format("F-{0:d1}", saveFileNameGroupIndex + 1);
                     // 使用箇所
@@ -713,7 +713,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 case DataType.DReal:
                 case DataType.Real:
                     {
-                        if (outputTypeData.NumberCsvOutputType == NumberCsvOutputType.小数)
+                        if (outputTypeData.NumberCsvOutputType == NumberCsvOutputType.Decimal)
                         {
                             buf.Append(string.Format(Resources.OutputTypeDecimalFormat, outputTypeData.IDigit));
                         }

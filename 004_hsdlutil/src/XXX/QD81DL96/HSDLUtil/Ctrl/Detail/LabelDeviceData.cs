@@ -56,7 +56,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail
         {
             _strLabelListName = "";
             _strLabelName = "";
-            _structDataType = LabelRelationStructDataType.TOP;
+            _structDataType = LabelRelationStructDataType.Normal;
             _iNodeDepth = 0;
             _strDeviceStart = "";
             _dataType = DataType.Bit;

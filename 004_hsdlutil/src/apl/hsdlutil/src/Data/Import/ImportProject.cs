@@ -345,7 +345,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                 ret = false;
                             }
                             if (ret && deviceData.DataType == DataType.Bit
-                                && deviceData.OutputTypeData.BitOutputType == BitOutputType.transition)
+                                && deviceData.OutputTypeData.BitOutputType == BitOutputType.Specify)
                             {
                                 var checkCodepadeOn = this.CheckStringAndUpdateOfCodepade(
                                     deviceData.OutputTypeData.StrOn
@@ -562,7 +562,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                 && ret
                 && dest.ReportTransferData.BMailSend
                 && dest.ReportTransferData.MailContentData.MailContentType ==
-                    MailContentType.layout
+                    MailContentType.Detail
             )
             {
                 var checkCodepade = this.CheckStringAndUpdateOfCodepade(

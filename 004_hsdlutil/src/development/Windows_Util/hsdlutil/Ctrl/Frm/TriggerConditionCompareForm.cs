@@ -397,7 +397,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					== TriggerConditionType.Time ? true : false);
 
 			this.rdoTriggerConditionTypeUnit.BoolValue = (triggerConditionCompareData.TriggerConditionType
-					== TriggerConditionType.PowerOn ? true : false);
+					== TriggerConditionType.Unit ? true : false);
 
 			this.rdoTriggerConditionTypeLogging.BoolValue = (triggerConditionCompareData.TriggerConditionType
 					== TriggerConditionType.Logging ? true : false);
@@ -482,7 +482,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Time;
 				}
 				if (rdoTriggerConditionTypeUnit.BoolValue) {
-					triggerConditionCompareData.TriggerConditionType = TriggerConditionType.PowerOn;
+					triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Unit;
 				}
 				if (rdoTriggerConditionTypeLogging.BoolValue) {
 					triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Logging;
@@ -1007,9 +1007,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 				}
 
 				// デバイスデータタイプ「ビット列」「Busyビット」「ローカルラベル」を取り除く
-				if ((deviceDataArray[index].DeviceDataType == DeviceDataType.Bit64)
-						|| (deviceDataArray[index].DeviceDataType == DeviceDataType.Busy)
-						|| (deviceDataArray[index].DeviceDataType == DeviceDataType.Local)) {
+				if ((deviceDataArray[index].DeviceDataType == DeviceDataType.None)
+						|| (deviceDataArray[index].DeviceDataType == DeviceDataType.None)
+						|| (deviceDataArray[index].DeviceDataType == DeviceDataType.None)) {
 					continue;
 				}
 
@@ -1145,12 +1145,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					} else {
 						if (_conditionIndex == -1) {
 							// デバイストリガの単一条件
-							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Device;
-							deviceConditionInfo.ComplexType = ComplexType.Single;
+							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Trigger;
+							deviceConditionInfo.ComplexType = ComplexType.Compare;
 
 						} else {
 							// デバイストリガの複合条件
-							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Device;
+							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Trigger;
 							deviceConditionInfo.ComplexType = ComplexType.Compare;
 
 						}
@@ -1214,12 +1214,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					} else {
 						if (_conditionIndex == -1) {
 							// デバイストリガの単一条件
-							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Device;
-							deviceConditionInfo.ComplexType = ComplexType.Single;
+							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Trigger;
+							deviceConditionInfo.ComplexType = ComplexType.Compare;
 
 						} else {
 							// デバイストリガの複合条件
-							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Device;
+							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Trigger;
 							deviceConditionInfo.ComplexType = ComplexType.Compare;
 
 						}
@@ -1284,12 +1284,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 					} else {
 						if (_conditionIndex == -1) {
 							// デバイストリガの単一条件
-							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Device;
-							deviceConditionInfo.ComplexType = ComplexType.Single;
+							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Trigger;
+							deviceConditionInfo.ComplexType = ComplexType.Compare;
 
 						} else {
 							// デバイストリガの複合条件
-							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Device;
+							deviceConditionInfo.DeviceConditionType = DeviceConditionType.Trigger;
 							deviceConditionInfo.ComplexType = ComplexType.Compare;
 
 						}

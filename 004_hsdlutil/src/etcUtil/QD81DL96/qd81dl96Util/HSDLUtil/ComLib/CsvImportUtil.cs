@@ -40,7 +40,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 					AccessCpuData accessCpuData = dataManager.SettingData.SystemSettingData.AccessCpuDataArray[iAccess];
 					if (accessCpuData != null)
 					{
-						if (accessCpuData.OwnUnitType == OwnUnitType.Q16J)
+						if (accessCpuData.OwnUnitType == OwnUnitType.InternalEthernet)
 						{
 							// 「ネットワーク／自局IPアドレス割り当て方法」が「自動（ＤＨＣＰ）」の場合、接続種別で「Q16J」は選択できない。
 							return new CsvImportResult
@@ -133,7 +133,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 							DeviceData deviceData = loggingSettingData.DeviceDataArray[iDat];
 							if (deviceData != null)
 							{
-								if (deviceData.LabelRelationData.LabelRelationType == LabelRelationType.Global)
+								if (deviceData.LabelRelationData.LabelRelationType == LabelRelationType.Label)
 								{
 									if (!accessCpuList.Contains(deviceData.IAccessCpuIndex))
 									{
@@ -577,7 +577,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 			ExDeviceInfo exDeviceInfo = DataManager.GetExDeviceInfo(device, ExEventDeviceType.Monitoring);
 
 			// ビット／ワード選択可能デバイス
-			if (exDeviceInfo.DeviceType == DeviceType.Selectable)
+			if (exDeviceInfo.DeviceType == DeviceType.None)
 			{
 				return new SortedList<int, string>()
 				{

@@ -115,7 +115,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                                 data.Add("SERIAL");
                                 break;
                                 
-                            case OwnUnitType.Hsdl:
+                            case OwnUnitType.InternalEthernet:
                                 data.Add("HSDL");
                                 break;
 
@@ -147,8 +147,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     // 選択するCPUの搭載ユニットのステーション番号
                     if (accessCpuDataArray[i].AccessCpuType == AccessCpuType.Other &&
-                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.Hsdl &&
-                        accessCpuDataArray[i].OtherUnitType == OtherUnitType.Module)
+                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.InternalEthernet &&
+                        accessCpuDataArray[i].OtherUnitType == OtherUnitType.Ethernet)
                     {
                         data.Add(accessCpuDataArray[i].IOwnUnitStationNo.ToString());
                     }
@@ -158,15 +158,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                     }
 
                     // 選択するCPUの搭載場所
-                    if (accessCpuDataArray[i].AccessCpuType == AccessCpuType.Other && accessCpuDataArray[i].OwnUnitType == OwnUnitType.Hsdl)
+                    if (accessCpuDataArray[i].AccessCpuType == AccessCpuType.Other && accessCpuDataArray[i].OwnUnitType == OwnUnitType.InternalEthernet)
                     {
                         switch (accessCpuDataArray[i].OtherUnitType)
                         {
-                            case OtherUnitType.Cpu:
+                            case OtherUnitType.InternalEthernet:
                                 data.Add("ETHERCPU");
                                 break;
 
-                            case OtherUnitType.Module:
+                            case OtherUnitType.Ethernet:
                                 data.Add("ETHERMOD");
                                 break;
 
@@ -187,7 +187,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                     // 選択するCPUのIPアドレス
                     if (accessCpuDataArray[i].AccessCpuType == AccessCpuType.Other &&
-                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.Hsdl)
+                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.InternalEthernet)
                     {
                         string strIpAddress = this.TrimIpAddress(accessCpuDataArray[i].OtherUnitIpAddress.StrIpAddress);
                         data.Add(strIpAddress);
@@ -207,8 +207,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                         data.Add(accessCpuDataArray[i].IOtherUnitNetworkNo.ToString());
                     }
                     else if (accessCpuDataArray[i].AccessCpuType == AccessCpuType.Other &&
-                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.Hsdl &&
-                        accessCpuDataArray[i].OtherUnitType == OtherUnitType.Module)
+                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.InternalEthernet &&
+                        accessCpuDataArray[i].OtherUnitType == OtherUnitType.Ethernet)
                     {
                         data.Add(accessCpuDataArray[i].IOtherUnitNetworkNo.ToString());
                     }
@@ -240,8 +240,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                         }
                     }
                     else if (accessCpuDataArray[i].AccessCpuType == AccessCpuType.Other &&
-                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.Hsdl &&
-                        accessCpuDataArray[i].OtherUnitType == OtherUnitType.Module)
+                        accessCpuDataArray[i].OwnUnitType == OwnUnitType.InternalEthernet &&
+                        accessCpuDataArray[i].OtherUnitType == OtherUnitType.Ethernet)
                     {
                         int ivalue = 0;
 
@@ -521,7 +521,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                                 data.Add("GXW2");
                                 break;
 
-                            case CommentProjectType.Gd:
+                            case CommentProjectType.Gd1:
                                 data.Add("GD");
                                 break;
 

@@ -1690,7 +1690,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             bool bResult = false;
             if (report.ReportLayoutDataArray[layoutIndex].ReportSettingType == ReportSettingType.Logging)
             {
-                bResult = (layout.LoggingLayoutData.OutputSourceFileType == OutputSourceFileType.SavedByCPU);
+                bResult = (layout.LoggingLayoutData.OutputSourceFileType == OutputSourceFileType.Saved);
             }
 
             return bResult;
@@ -1710,7 +1710,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             bool bResult = false;
             if (report.ReportLayoutDataArray[layoutIndex].ReportSettingType == ReportSettingType.Logging)
             {
-                bResult = (layout.LoggingLayoutData.OutputSourceFileType == OutputSourceFileType.LoggingFile);
+                bResult = (layout.LoggingLayoutData.OutputSourceFileType == OutputSourceFileType.Saved);
             }
 
             return bResult;
@@ -1925,7 +1925,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     iResult = 1;
                     break;
                 // サンプリング値「4バイト符号付き」の場合
-                case DataType.Long:
+                case DataType.DInt:
                     iResult = 2;
                     break;
                 // サンプリング値「4バイト符号」の場合
@@ -1937,7 +1937,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     iResult = 2;
                     break;
                 // サンプリング値「アドレス形式」の場合
-                case DataType.Address:
+                case DataType.Binary:
                     iResult = 2;
                     break;
                 // サンプリング値「8バイト実数」の場合
@@ -2014,7 +2014,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             AccountDetailData accountDetailData = accountData.AccountDetailDataArray[index];
             if (accountDetailData != null)
             {
-                if (accountDetailData.AuthorityType == AuthorityType.LocalPort)
+                if (accountDetailData.AuthorityType == AuthorityType.ReadWrite)
                 {
                     bResult = accountDetailData.BRecipe;
                 }
@@ -3255,7 +3255,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         {
             bool bResult = false;
             ReportSettingData reportSettingData = settingData.ReportSettingDataArray[index];
-            if (reportSettingData.ReportIntervalData.CollectionIntervalType == CollectionIntervalType.Monitor)
+            if (reportSettingData.ReportIntervalData.CollectionIntervalType == CollectionIntervalType.Normal)
             {
                 int iNum = 0;
                 iNum = this.Report_CountOfConditionNum(index);
@@ -3283,7 +3283,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             for (int i = 0; i < reportSettingData.ReportLayoutDataArray.Length; i++)
             {
                 ReportLayoutData reportLayout = reportSettingData.ReportLayoutDataArray[i];
-                if ((reportLayout != null) && (reportLayout.ReportSettingType == ReportSettingType.ProgressData))
+                if ((reportLayout != null) && (reportLayout.ReportSettingType == ReportSettingType.PresentData))
                 {
                     int iPresentIndex = reportLayout.PresentDataLayoutData.IDeviceDataIndex;
                     if (0 <= iPresentIndex && iPresentIndex < iDevDatas.Length && deviceDatas[iPresentIndex] != null)
@@ -3441,7 +3441,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             if (DataManager.GetSaveFileNameDateTypeEnabled(saveData))
             {
-                if(saveData.SaveFileNameDateType == SaveFileNameDateType.PerTime)
+                if(saveData.SaveFileNameDateType == SaveFileNameDateType.Condition)
                 {
                     bResult = true;
                 }
@@ -3518,7 +3518,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             if (DataManager.GetSaveFileNameDateTypeEnabled(saveData))
             {
-                if(saveData.SaveFileNameDateType == SaveFileNameDateType.PerTime)
+                if(saveData.SaveFileNameDateType == SaveFileNameDateType.Condition)
                 {
                     bResult = true;
                 }
@@ -3539,9 +3539,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             if(accessCpuData != null && 
                 //接続方式=イーサネットの場合
-                accessCpuData.AccessCpuType == AccessCpuType.Ethernet && 
+                accessCpuData.AccessCpuType == AccessCpuType.Other && 
                     //アクセス先CPU側のネットワーク番号設定=他局の場合
-                    accessCpuData.OwnUnitType == OwnUnitType.Other 
+                    accessCpuData.OwnUnitType == OwnUnitType.Ethernet 
                 )
             {
                 bResult = true;
@@ -3562,15 +3562,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             if (accessCpuData != null &&
                 //接続方式=イーサネットの場合
-                accessCpuData.AccessCpuType == AccessCpuType.Ethernet)
+                accessCpuData.AccessCpuType == AccessCpuType.Other)
             {
                 //指定ユニット=ダイレクト、他局、CC-Link、MELSECNET/H(モード指定あり)、MELSECNET/10(モード指定あり)
                 if (
-                    accessCpuData.OwnUnitType == OwnUnitType.Direct ||
-                    accessCpuData.OwnUnitType == OwnUnitType.Other || 
+                    accessCpuData.OwnUnitType == OwnUnitType.InternalEthernet ||
+                    accessCpuData.OwnUnitType == OwnUnitType.Ethernet || 
                     accessCpuData.OwnUnitType == OwnUnitType.Cclink || 
                     accessCpuData.OwnUnitType == OwnUnitType.Melsecnet || 
-                    (accessCpuData.OwnUnitType == OwnUnitType.Melsecnet && accessCpuData.OtherUnitType == OtherUnitType.Other)
+                    (accessCpuData.OwnUnitType == OwnUnitType.Melsecnet && accessCpuData.OtherUnitType == OtherUnitType.Ethernet)
                     )
                  {
                      //局番=0の場合
@@ -3598,10 +3598,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             if (accessCpuData != null &&
                 //接続方式=イーサネットの場合
-                accessCpuData.AccessCpuType == AccessCpuType.Ethernet &&
+                accessCpuData.AccessCpuType == AccessCpuType.Other &&
                 accessCpuData.BRelay &&
                 //他ネットワーク指定ユニットが他局の場合
-                 accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Other
+                 accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Ethernet
                 )
             {
                         bResult = true;
@@ -3624,14 +3624,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             if (accessCpuData != null &&
                 //接続方式=イーサネットの場合
-                accessCpuData.AccessCpuType == AccessCpuType.Ethernet &&
+                accessCpuData.AccessCpuType == AccessCpuType.Other &&
                 //他ネットワーク経由のアクセスが有効な場合
                 accessCpuData.BRelay)
             {
                 //他ネットワーク指定ユニットがダイレクト、他局、CC-Link、MELSECNET/H(モード指定あり)の場合
                 if (
-                    accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Direct ||
-                    accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Other ||
+                    accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Ethernet ||
+                    accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Ethernet ||
                     accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Cclink ||
                     accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Melsecnet
                     )
@@ -3829,7 +3829,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             DeviceData dd = settingData.ReportSettingDataArray[index1].DeviceDataArray[index2];
             //報告はCPU取得点数なので、固定値1指定はできない
             //各進捗データで集計
-            int iCnt = DataManager.GetDeviceDataDeviceCount(SettingType.allSetting, index1, index2);
+            int iCnt = DataManager.GetDeviceDataDeviceCount(SettingType.None, index1, index2);
             bResult = IsDeviceEndVer5(dd.StrDeviceStart, dd.DataType, dd.ISize, iCnt);
             return bResult;
         }
@@ -3854,7 +3854,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             AccountDetailData accountDetailData = accountData.AccountDetailDataArray[index];
             if (accountDetailData != null)
             {
-                if (accountDetailData.AuthorityType == AuthorityType.LocalPort)
+                if (accountDetailData.AuthorityType == AuthorityType.ReadWrite)
                 {
                     bResult = accountDetailData.BExEvent;
                 }

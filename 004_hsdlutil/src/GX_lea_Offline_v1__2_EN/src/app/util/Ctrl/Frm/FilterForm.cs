@@ -894,7 +894,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					DataManager dm = DataManager.GetInstance();
 
 					LoggingTypeData ltd = dm.SettingData.LoggingSettingDataArray[this._settingIndex].LoggingTypeData;
-					if (ltd.LoggingType == LoggingType.OPERATION_LOG)
+					if (ltd.LoggingType == LoggingType.Always)
 					{
 						this.Text = Properties.Resources.FilterFormTitleLoggingText;
 					}
@@ -1095,7 +1095,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			{
 				if (aDd[i] != null)
 				{
-					if (aDd[i].DeviceDataType != DeviceDataType.SYSTEM && aDd[i].DeviceDataType != DeviceDataType.OPERATION_LOG && aDd[i].DeviceDataType != DeviceDataType.ERROR_LOG)
+					if (aDd[i].DeviceDataType != DeviceDataType.None && aDd[i].DeviceDataType != DeviceDataType.None && aDd[i].DeviceDataType != DeviceDataType.None)
 					{
 						device_data_index_DataMap.Add(i, DataManager.GetDeviceDataTitle(this._settingType, this._settingIndex, i));
 					}
@@ -1196,7 +1196,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					dwd.DeviceDataIndex = ddi;
 
 					DeviceConditionInfo dci = new DeviceConditionInfo();
-					dci.DeviceConditionType = DeviceConditionType.DEVICE_DATA_COND;
+					dci.DeviceConditionType = DeviceConditionType.Filter;
 					dci.ComplexType = ComplexType.None;
 					dci.IEventConditionIndex = -1;
 					dci.IConditionIndex = this._filterIndex;
@@ -1246,7 +1246,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					dwd.DeviceDataIndex = ddi;
 
 					DeviceConditionInfo dci = new DeviceConditionInfo();
-					dci.DeviceConditionType = DeviceConditionType.DEVICE_DATA_COND;
+					dci.DeviceConditionType = DeviceConditionType.Filter;
 					dci.ComplexType = ComplexType.None;
 					dci.IEventConditionIndex = -1;
 					dci.IConditionIndex = this._filterIndex;

@@ -49,7 +49,7 @@
              responseParameter.parameter[0][1] = strText;
  
              if ((responseParameter.Status == 0)
-               && (DataManager.GetDeviceDataHighSpeed(SettingType.SETTING_TYPE_SCAN, iReportIndex)))
+               && (DataManager.GetDeviceDataHighSpeed(SettingType.Logging, iReportIndex)))
              {
                  DataManagerCheckResult dataManagerCheckResult = DataManager.CheckDeviceHighSpeed(strText);
                  if (dataManagerCheckResult.IsError)

@@ -136,7 +136,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             // デバイス
             CustomDeviceDataTextBox deviceDataTextBox = new CustomDeviceDataTextBox();
             deviceDataTextBox.MaxLength = 16;
-            deviceDataTextBox.ExEventDeviceType = ExEventDeviceType.InputNotBDevice;
+            deviceDataTextBox.ExEventDeviceType = ExEventDeviceType.Monitoring;
             currentValueGrid.Cols[(int)GridColType.DevcieStart].Editor = deviceDataTextBox;
             // データ型
             SortedList<sbyte, string> gridDataTypeMap = new SortedList<sbyte, string>();
@@ -573,7 +573,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         DataManager.CheckExDevice(
                                     deviceData.StrDeviceStart,
                                     deviceDataPoints,
-                                    ExEventDeviceType.InputNotBDevice,
+                                    ExEventDeviceType.Monitoring,
                                     out exDeviceInfo);
                     if (result.IsError) {
                         // エラー
@@ -628,11 +628,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 else {
                     DataType dataType = (DataType)(sbyte)dataType1ComboBox.IntValue;
 
-                    if (deviceType == DeviceType.Device && this.deviceTypeBk1 != DeviceType.Device) {
+                    if (deviceType == DeviceType.Word && this.deviceTypeBk1 != DeviceType.Word) {
                         this.deviceTypeBk1 = deviceType;
                         dataType = this.dataTypeBk1;
                     }
-                    if (deviceType == DeviceType.Buffer && this.deviceTypeBk1 != DeviceType.Buffer) {
+                    if (deviceType == DeviceType.Word && this.deviceTypeBk1 != DeviceType.Word) {
                         this.deviceTypeBk1 = deviceType;
                         dataType = DataType.Bit;
                     }
@@ -642,9 +642,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     map.Remove((int)DataType.Real);
                     map.Remove((int)DataType.DReal);
                     map.Remove((int)DataType.DReal);
-                    map.Remove((int)DataType.StrRecord);
                     map.Remove((int)DataType.String);
-                    map.Remove((int)DataType.EStrRecord);
+                    map.Remove((int)DataType.String);
+                    map.Remove((int)DataType.String);
                     dataType1ComboBox.DataMap = map;
 
                     if (map.ContainsKey((sbyte)dataType)) {
@@ -739,12 +739,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 else {
                     DataType dataType = (DataType)(sbyte)dataType2ComboBox.IntValue;
 
-                    if (deviceType == DeviceType.Device && this.deviceTypeBk2 != DeviceType.Device) {
+                    if (deviceType == DeviceType.Word && this.deviceTypeBk2 != DeviceType.Word) {
                         this.deviceTypeBk2 = deviceType;
                         dataType = this.dataTypeBk2;
                     }
 
-                    if (deviceType == DeviceType.Buffer && this.deviceTypeBk2 != DeviceType.Buffer) {
+                    if (deviceType == DeviceType.Word && this.deviceTypeBk2 != DeviceType.Word) {
                         this.deviceTypeBk2 = deviceType;
                         dataType = DataType.Bit;
                     }
@@ -754,9 +754,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     map.Remove((int)DataType.Real);
                     map.Remove((int)DataType.DReal);
                     map.Remove((int)DataType.DReal);
-                    map.Remove((int)DataType.StrRecord);
                     map.Remove((int)DataType.String);
-                    map.Remove((int)DataType.EStrRecord);
+                    map.Remove((int)DataType.String);
+                    map.Remove((int)DataType.String);
                     dataType2ComboBox.DataMap = map;
                     if (map.ContainsKey((sbyte)dataType)) {
                         dataType2ComboBox.IntValue = (sbyte)dataType;
@@ -1180,7 +1180,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         currentValueGrid.SetValue(row, (int)GridColType.Number      , string.Format("{0:d2}", index + 1));
                         currentValueGrid.SetValue(row, (int)GridColType.DevcieStart , deviceData.StrDeviceStart);
                         int points = Data.Common.DataManager.GetDeviceDataPoints(deviceData.DataType, deviceData.ISize);
-                        string exEndStr = Data.Common.DataManager.GetExDeviceEnd(deviceData.StrDeviceStart, points, ExEventDeviceType.InputNotBDevice);
+                        string exEndStr = Data.Common.DataManager.GetExDeviceEnd(deviceData.StrDeviceStart, points, ExEventDeviceType.Monitoring);
                         currentValueGrid.SetValue(row, (int)GridColType.DevcieEnd   , exEndStr);
                         currentValueGrid.SetCellEnabled(row, (int)GridColType.DevcieEnd, false);
                         
@@ -1246,7 +1246,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             CustomTextBox eventNameTextBox = new CustomTextBox();
             eventNameTextBox.MaxLength = 32;
             CustomDeviceDataTextBox deviceDataTextBox = new CustomDeviceDataTextBox();
-            deviceDataTextBox.ExEventDeviceType = ExEventDeviceType.InputNotBDevice;
+            deviceDataTextBox.ExEventDeviceType = ExEventDeviceType.Monitoring;
             deviceDataTextBox.MaxLength = 16;
             CustomIntegerTextBox sizeTextBox = new CustomIntegerTextBox();
             sizeTextBox.Min = 1;

@@ -53,7 +53,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					{
 						csvData[1] = "EACHSCAN";
 					}
-					else if (dt.EventUnitType == EventUnitType.Time)
+					else if (dt.EventUnitType == EventUnitType.MilliSecond)
 					{
 						csvData[1] = "TIME";
 					}
@@ -71,11 +71,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					csvData[1] = ""; //未選択
 				}
 				ret.Add(csvData);
-				if (dt.EventUnitType == EventUnitType.Time)
+				if (dt.EventUnitType == EventUnitType.MilliSecond)
 				{
 					csvData = new string[2];
 					csvData[0] = "SMPHSPDTIME";
-					if (dt.EventIntervalType == EventIntervalType.HighSpeed && dt.EventUnitType == EventUnitType.Time)
+					if (dt.EventIntervalType == EventIntervalType.HighSpeed && dt.EventUnitType == EventUnitType.MilliSecond)
 					{
 						csvData[1] = dt.IMilliSecond.ToString();
 					}
@@ -111,11 +111,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 				csvData[0] = "SMPGNRLTYPE";
 				if (dt.EventIntervalType == EventIntervalType.Normal)
 				{
-					if (dt.EventGeneralUnitType == EventGeneralUnitType.Time)
+					if (dt.EventGeneralUnitType == EventGeneralUnitType.Second)
 					{
 						csvData[1] = "TIME";
 					}
-					else if (dt.EventGeneralUnitType == EventGeneralUnitType.OnHour)
+					else if (dt.EventGeneralUnitType == EventGeneralUnitType.Interval)
 					{
 						csvData[1] = "ONHR";
 					}
@@ -133,11 +133,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					csvData[1] = ""; //未選択
 				}
 				ret.Add(csvData);
-				if (dt.EventGeneralUnitType == EventGeneralUnitType.Time)
+				if (dt.EventGeneralUnitType == EventGeneralUnitType.Second)
 				{
 					csvData = new string[2];
 					csvData[0] = "SMPGNRLTIME";
-					if (dt.EventIntervalType == EventIntervalType.Normal && dt.EventGeneralUnitType == EventGeneralUnitType.Time)
+					if (dt.EventIntervalType == EventIntervalType.Normal && dt.EventGeneralUnitType == EventGeneralUnitType.Second)
 					{
 						if (dt.ISecond < 1000)
 						{
@@ -154,11 +154,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					}
 					ret.Add(csvData);
 				}
-				if (dt.EventGeneralUnitType == EventGeneralUnitType.OnHour)
+				if (dt.EventGeneralUnitType == EventGeneralUnitType.Interval)
 				{
 					csvData = new string[2];
 					csvData[0] = "SMPGNRLONHRTIME";
-					if (dt.EventIntervalType == EventIntervalType.Normal && dt.EventGeneralUnitType == EventGeneralUnitType.OnHour)
+					if (dt.EventIntervalType == EventIntervalType.Normal && dt.EventGeneralUnitType == EventGeneralUnitType.Interval)
 					{
 						csvData[1] = dt.IIntervalTime.ToString();
 					}
@@ -169,7 +169,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 					ret.Add(csvData);
 					csvData = new string[2];
 					csvData[0] = "SMPGNRLONHRUNIT";
-					if (dt.EventIntervalType == EventIntervalType.Normal && dt.EventGeneralUnitType == EventGeneralUnitType.OnHour)
+					if (dt.EventIntervalType == EventIntervalType.Normal && dt.EventGeneralUnitType == EventGeneralUnitType.Interval)
 					{
 						if (dt.IntervalTimeUnitType == TimeUnitType.Hour)
 						{

@@ -7,6 +7,21 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel
     /// </summary>
     public class ExcelFileError : AppError
     {
+        /// <summary>
+        /// ライブラリ固有コード (Excelファイル解析結果)
+        /// </summary>
+        public static class _RET_STATUS
+        {
+            public const UInt16 RET_FILE_BROKEN = 0x0001;
+            public const UInt16 RET_STREAM_NOT_FOUND = 0x0002;
+            public const UInt16 RET_INVALID_FILE_HEADER = 0x0003;
+            public const UInt16 RET_NOT_LITTLE_ENDIAN = 0x0005;
+            public const UInt16 RET_INVALID_FILE_VERSION = 0x0006;
+            public const UInt16 RET_BAD_FILE_SIZE = 0x0007;
+            public const UInt16 RET_DIF_BROKEN = 0x0009;
+            public const UInt16 RET_PROTECT = 0x000A;
+        }
+
         #region パブリック メソッド
 
         /// <summary>
