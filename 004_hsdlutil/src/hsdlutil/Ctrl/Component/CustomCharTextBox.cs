@@ -33,5 +33,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
             }
             return new AppCheckResult();
         }
+
+        /// <summary>
+        /// 入力文字チェック: 半角英数記号(0x20～0x7E)で、除外文字でない
+        /// </summary>
+        protected static bool IsAsciiChar(char c, string excluded)
+        {
+            return c >= 0x20 && c <= 0x7E && excluded.IndexOf(c) < 0;
+        }
     }
 }

@@ -39,7 +39,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
         /// <summary>半角英数記号のみ</summary>
         protected override bool KeyCheck(char c)
         {
-            return c >= 0x20 && c <= 0x7E && c != ',';
+            return IsAsciiChar(c, ",");
         }
     }
 
@@ -61,7 +61,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
         /// <summary>半角英数記号のみ</summary>
         protected override bool KeyCheck(char c)
         {
-            return c >= 0x20 && c <= 0x7E;
+            return IsAsciiChar(c, "");
         }
     }
 
@@ -83,7 +83,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
         /// <summary>半角英数記号のみ</summary>
         protected override bool KeyCheck(char c)
         {
-            return c >= 0x20 && c <= 0x7E && c != ',';
+            return IsAsciiChar(c, ",");
         }
     }
 
@@ -105,7 +105,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
         /// <summary>半角英数記号のみ</summary>
         protected override bool KeyCheck(char c)
         {
-            return c >= 0x20 && c <= 0x7E && "\\/:*?\"<>|".IndexOf(c) < 0;
+            return IsAsciiChar(c, "\\/:*?\"<>|");
         }
     }
 
@@ -127,7 +127,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
         /// <summary>半角英数記号のみ</summary>
         protected override bool KeyCheck(char c)
         {
-            return c >= 0x20 && c <= 0x7E;
+            return IsAsciiChar(c, "");
         }
 
         protected override AppCheckResult Check(string text)
@@ -155,7 +155,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
         /// <summary>半角英数記号のみ</summary>
         protected override bool KeyCheck(char c)
         {
-            return c >= 0x20 && c <= 0x7E && c != ' ';
+            return IsAsciiChar(c, " ");
         }
     }
 
@@ -177,7 +177,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
         /// <summary>半角英数記号のみ</summary>
         protected override bool KeyCheck(char c)
         {
-            return c >= 0x20 && c <= 0x7E && c != ' ';
+            return IsAsciiChar(c, " ");
         }
     }
 
@@ -199,7 +199,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
         /// <summary>半角英数記号のみ</summary>
         protected override bool KeyCheck(char c)
         {
-            return c >= 0x20 && c <= 0x7E && c != ' ';
+            return IsAsciiChar(c, " ");
         }
     }
 
@@ -221,7 +221,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
         /// <summary>半角英数記号のみ</summary>
         protected override bool KeyCheck(char c)
         {
-            return c >= 0x20 && c <= 0x7E && c != ' ';
+            return IsAsciiChar(c, " ");
         }
     }
 
@@ -243,7 +243,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
         /// <summary>半角英数記号のみ</summary>
         protected override bool KeyCheck(char c)
         {
-            return c >= 0x20 && c <= 0x7E && c != ' ';
+            return IsAsciiChar(c, " ");
         }
     }
 
@@ -265,7 +265,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
         /// <summary>半角英数記号のみ</summary>
         protected override bool KeyCheck(char c)
         {
-            return c >= 0x20 && c <= 0x7E && "\\/:*?\"<>|".IndexOf(c) < 0;
+            return IsAsciiChar(c, "\\/:*?\"<>|");
         }
     }
 
@@ -287,7 +287,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
         /// <summary>半角英数記号のみ</summary>
         protected override bool KeyCheck(char c)
         {
-            return c >= 0x20 && c <= 0x7E;
+            return IsAsciiChar(c, "");
         }
 
         protected override AppCheckResult Check(string text)
