@@ -44,6 +44,7 @@ SPECIAL = {
     'BaseFormTitleFileFormat': '{0} - HSDL Utility', 'BaseFormTitleNewText': 'Untitled - HSDL Utility',
     'VersionFormAssemblyVersionFormat': 'Version {0}.{1}.{2}', 'VersionFormMinorVersionFormat': 'Revision {0}',
     'VersionFormMinorVersionClickOnceText': 'Installed with ClickOnce',
+    'UnitName': 'QD81DL96',
 }
 WORD = re.compile(r'[A-Z]+(?![a-z])|[A-Z]?[a-z]+|[0-9]+')
 def text_of(name, nargs):

@@ -7,9 +7,8 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using GalleRex.QD81DL96.HSDLFileCnvUtil.Ctrl;
 
-namespace HSDL.Tests.P002
+namespace HSDL.Tests
 {
     /// <summary>Runs a form test on its own STA thread and answers the modal dialogs that open meanwhile.</summary>
     internal sealed class Ui : IDisposable
@@ -27,7 +26,7 @@ namespace HSDL.Tests.P002
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Visible && f.Modal && f.IsHandleCreated && (f is CustomMessageBox || handlers.ContainsKey(f.GetType().Name)) && seen.Add(f))
+                    if (f.Visible && f.Modal && f.IsHandleCreated && (IsMessageBox(f) || handlers.ContainsKey(f.GetType().Name)) && seen.Add(f))
                         f.BeginInvoke(new Action(() => Handle(f)));
             };
             timer.Start();
@@ -41,6 +40,9 @@ namespace HSDL.Tests.P002
 
         /// <summary>What to do with a modal form of the named type (for the framework's own dialogs).</summary>
         public Ui On(string typeName, Action<Form> handler) { handlers[typeName] = handler; return this; }
+
+        /// <summary>The parts' own message boxes (002's and 005's CustomMessageBox).</summary>
+        private static bool IsMessageBox(Form f) { return f.GetType().Name == "CustomMessageBox"; }
 
         private Exception failure;
 
@@ -59,11 +61,11 @@ namespace HSDL.Tests.P002
 
         private void Answer(Form f)
         {
-            if (f is CustomMessageBox)
+            if (IsMessageBox(f))
             {
-                Messages.Add(f.Controls.OfType<Label>().First().Text.Trim());
+                Messages.Add(All(f).OfType<Label>().First(l => l.Text.Trim() != "").Text.Trim());
                 DialogResult wanted = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
-                Button button = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == wanted) ?? f.Controls.OfType<Button>().Last();
+                Button button = All(f).OfType<Button>().FirstOrDefault(b => b.DialogResult == wanted) ?? All(f).OfType<Button>().Last();
                 button.PerformClick();
             }
             else
@@ -125,6 +127,9 @@ namespace HSDL.Tests.P002
             }
         }
 
+        /// <summary>The control and all controls inside it.</summary>
+        public static IEnumerable<Control> All(Control c) { return new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All)); }
+
         public static T Get<T>(object o, string name)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
@@ -143,80 +148,6 @@ namespace HSDL.Tests.P002
                 if (m != null) return m.Invoke(o, args);
             }
             throw new MissingMethodException(name);
-        }
-    }
-
-    /// <summary>Makes the unit's result files by hand (layouts in the part's notes).</summary>
-    internal static class Bin
-    {
-        private static void Header(BinaryWriter w, byte type)
-        {
-            w.Write(Encoding.ASCII.GetBytes("MDLB"));
-            w.Write((byte)1);
-            w.Write(type);
-            w.Write(Encoding.ASCII.GetBytes("QD81DL96".PadRight(16, '\0')));
-        }
-
-        /// <summary>Data logging file: time (s, ns), INDEX, trigger, columns B1 (BIT), S1 (SHORT), F1 (FLOAT).</summary>
-        public static void Data(string path, int records)
-        {
-            string[] names = { "B1", "S1", "F1" };
-            ushort[] codes = { 0, 1, 3 }, sizes = { 1, 2, 4 };
-            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
-            {
-                Header(w, 1);
-                w.Write((uint)(34 + names.Sum(n => 6 + n.Length)));
-                w.Write((uint)(1 + 4 + 4 + 4 + 2 + 1 + 2 + 4 + 1));
-                w.Write((ushort)0x000F);
-                w.Write((ushort)names.Length);
-                for (int i = 0; i < names.Length; i++)
-                {
-                    w.Write((ushort)(6 + names[i].Length));
-                    w.Write(sizes[i]);
-                    w.Write(codes[i]);
-                    w.Write(Encoding.ASCII.GetBytes(names[i]));
-                }
-                for (int i = 0; i < records; i++)
-                {
-                    w.Write((byte)0xFF);
-                    w.Write(1600000000u + (uint)i);
-                    w.Write(123456789u);
-                    w.Write((uint)(i + 1));
-                    w.Write((ushort)1);
-                    w.Write((byte)1);
-                    w.Write((short)-5);
-                    w.Write(1.5f);
-                    w.Write((byte)0xFE);
-                }
-            }
-        }
-
-        /// <summary>Event logging file: data-name list ["TEMP"], comment in each record, one record with TEMP (USHORT) = 42.</summary>
-        public static void Event(string path)
-        {
-            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
-            {
-                Header(w, 2);
-                w.Write((uint)(22 + 4 + 2 + 2 + 2 + 4));
-                w.Write((ushort)(0x8000 | 0x0010));
-                w.Write((ushort)1);
-                w.Write((ushort)(2 + 4));
-                w.Write(Encoding.ASCII.GetBytes("TEMP"));
-                w.Write((byte)0xFF);
-                w.Write((uint)(1 + 4 + 4 + 2 + 2 + 2 + 3 + 2 + 8 + 2 + 1));
-                w.Write(1600000000u);
-                w.Write((ushort)0);
-                w.Write((ushort)1);
-                w.Write((ushort)3);
-                w.Write(Encoding.ASCII.GetBytes("c,m"));
-                w.Write((ushort)1);
-                w.Write((ushort)(2 + 6));
-                w.Write((ushort)1);
-                w.Write((ushort)2);
-                w.Write((ushort)2);
-                w.Write((ushort)42);
-                w.Write((byte)0xFE);
-            }
         }
     }
 }
