@@ -50,7 +50,8 @@ namespace GalleRex.QD81DL96.HSDLUtilBase.Ctrl.Common
             FlowLayoutPanel buttonPanel = new FlowLayoutPanel();
             buttonPanel.AutoSize = true;
             buttonPanel.FlowDirection = FlowDirection.RightToLeft;
-            buttonPanel.Dock = DockStyle.Fill;
+            buttonPanel.WrapContents = false;
+            buttonPanel.Anchor = AnchorStyles.Right;
             DialogResult[] results = GetResults(buttons);
             for (int i = results.Length - 1; i >= 0; i--)
             {

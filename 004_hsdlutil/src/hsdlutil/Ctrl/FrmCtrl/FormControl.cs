@@ -28,6 +28,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
         public virtual void LeaveForm(ref bool isCanceled)
         {
             isCanceled = false;
+            // 画面の変更はプロジェクトの変更(閉じる時に保存を確認する)
+            if (IsChanged) AppManager.GetInstance().IsChanged = true;
         }
 
         /// <summary>
