@@ -117,8 +117,9 @@ def layout(name, width=640):
         """Places the owner's children in rows; returns the owner's height."""
         kids = [c for c in children.get((owner, panel), []) if c in keyof or c in types]
         if k == 'tab':
+            # pages taller than a screen scroll inside the tab
             h = max([place(p, None, w - 8, 'page') for p in kids] or [100])
-            return h + 26
+            return min(max(h, 300), 480) + 26
         if k == 'layout': return 60
         kids.sort(key=lambda c: order.get(c, 1e9))
         for c in [c for c in kids if kind(types.get(c, '')) in ('split', 'tsc')]:
@@ -128,8 +129,10 @@ def layout(name, width=640):
                 put(c, 'Size', '900, 640', S); put(c, 'SplitterDistance', '220', 'System.Int32, mscorlib')
                 for pn in ('Panel1', 'Panel2'): place(c, pn, w, 'panel1')
             else: place(c, 'ContentPanel', w, 'content'); place(c, 'TopToolStripPanel', w, 'strip')
+        if k == 'page': put(owner, 'AutoScroll', 'True', B)
         if len(kids) == 1 and kind(types.get(kids[0], '')) in ('big', 'user', 'tab') and k in ('page', 'panel1', 'content'):
             c = kids[0]; put(c, 'Dock', 'Fill', D)
+            if kind(types.get(c, '')) == 'user': put(c, 'AutoScroll', 'True', B)
             return size_of(c, w)[1] + 8
         if k == 'strip':
             for c in kids: put(c, 'Location', '3, 0', P)

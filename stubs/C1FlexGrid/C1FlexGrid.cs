@@ -20,7 +20,7 @@ namespace C1.Win.C1FlexGrid
 
 		private readonly RowCollection rows;
 		private readonly ColumnCollection cols;
-		private readonly CellStyleCollection styles = new CellStyleCollection();
+		private readonly CellStyleCollection styles;
 		private readonly CellRangeCollection mergedRanges;
 		private readonly GridTree tree;
 		private readonly VScrollBar vScroll = new VScrollBar();
@@ -40,6 +40,7 @@ namespace C1.Win.C1FlexGrid
 		{
 			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.Selectable, true);
 			BackColor = SystemColors.Window;
+			styles = new CellStyleCollection(this);
 			rows = new RowCollection(this);
 			cols = new ColumnCollection(this);
 			mergedRanges = new CellRangeCollection(this);
@@ -187,6 +188,9 @@ namespace C1.Win.C1FlexGrid
 				value.Visible = true;
 				value.BringToFront();
 				value.Focus();
+				// typing goes on after the text the old editor had (the key that started the edit)
+				TextBoxBase box = value as TextBoxBase;
+				if (box != null) box.Select(box.Text.Length, 0);
 			}
 		}
 
@@ -232,6 +236,7 @@ namespace C1.Win.C1FlexGrid
 						{
 							case "Width": column.Width = int.Parse(p.Value, CultureInfo.InvariantCulture); break;
 							case "Name": column.Name = p.Value; break;
+							case "DataType": column.DataType = Type.GetType(p.Value); break;
 							case "Caption": if (rows.Fixed > 0) this[0, column.Index] = p.Value; break;
 							case "ComboList": column.ComboList = p.Value; break;
 							case "Visible": column.Visible = bool.Parse(p.Value); break;
@@ -260,8 +265,18 @@ namespace C1.Win.C1FlexGrid
 			}
 			set
 			{
+				// as C1 does, a scrolling cell keeps its value in its column's DataType when it converts
+				Type type = cols[c].DataType;
+				if (value != null && r >= rows.Fixed && type != null && type != typeof(string) && !type.IsInstanceOfType(value))
+				{
+					try { value = Convert.ChangeType(value, type, CultureInfo.CurrentCulture); }
+					catch (Exception) { }
+				}
+				// CellChanged is raised when the cell's content changes, not when the same value is set again
+				object old;
+				bool changed = !rows[r].data.TryGetValue(cols[c], out old) || !Equals(old, value);
 				rows[r].data[cols[c]] = value;
-				if (CellChanged != null) CellChanged(this, new RowColEventArgs(r, c));
+				if (changed && CellChanged != null) CellChanged(this, new RowColEventArgs(r, c));
 				Invalidate();
 			}
 		}
@@ -396,6 +411,9 @@ namespace C1.Win.C1FlexGrid
 			col = Clamp(c1, -1, cols.Count - 1);
 			rowSel = Clamp(r2, -1, rows.Count - 1);
 			colSel = Clamp(c2, -1, cols.Count - 1);
+			// ListBox mode: the selected range's rows become the selected rows
+			if (SelectionMode == SelectionModeEnum.ListBox)
+				for (int r = rows.Fixed; r < rows.Count; r++) rows[r].Selected = row >= 0 && r >= Math.Min(row, rowSel) && r <= Math.Max(row, rowSel);
 			if (show) ShowCell(rowSel, colSel);
 			if (SelChange != null) SelChange(this, EventArgs.Empty);
 			Invalidate();
@@ -416,6 +434,8 @@ namespace C1.Win.C1FlexGrid
 		{
 			if (rows == null || cols == null) return;
 			if (row >= rows.Count) row = rowSel = rows.Count - 1;
+			// the cursor stays out of the fixed rows when more rows become fixed
+			if (row >= 0 && row < rows.Fixed && rows.Count > rows.Fixed) row = rowSel = rows.Fixed;
 			if (col >= cols.Count) col = colSel = cols.Count - 1;
 			if (row < 0 && rows.Count > rows.Fixed && cols.Count > cols.Fixed) { row = rowSel = rows.Fixed; col = colSel = cols.Fixed; }
 			if (redraw) UpdateScrollBars();
@@ -460,7 +480,7 @@ namespace C1.Win.C1FlexGrid
 			foreach (Column c in cols) totalW += c.WidthDisplay;
 			bool always = (ScrollOptions & ScrollFlags.AlwaysVisible) != 0;
 			bool wantV = (scrollBars & ScrollBars.Vertical) != 0 && (always || totalH > ClientSize.Height);
-			bool wantH = (scrollBars & ScrollBars.Horizontal) != 0 && !ExtendLastCol && totalW > ClientSize.Width - (wantV ? vScroll.Width : 0);
+			bool wantH = (scrollBars & ScrollBars.Horizontal) != 0 && totalW > ClientSize.Width - (wantV ? vScroll.Width : 0);
 			vScroll.Visible = wantV;
 			hScroll.Visible = wantH;
 			Rectangle area = ScrollArea();
@@ -554,16 +574,14 @@ namespace C1.Win.C1FlexGrid
 			Rectangle client = ClientArea();
 			Rectangle area = ScrollArea();
 			// scrollable cells, then fixed columns, fixed rows and the corner on top of them
-			PaintCells(g, rows.Fixed, cols.Fixed, area);
-			PaintCells(g, rows.Fixed, 0, Rectangle.FromLTRB(client.Left, area.Top, area.Left, client.Bottom));
-			PaintCells(g, 0, cols.Fixed, Rectangle.FromLTRB(area.Left, client.Top, client.Right, area.Top));
-			PaintCells(g, 0, 0, Rectangle.FromLTRB(client.Left, client.Top, area.Left, area.Top));
+			PaintCells(g, rows.Fixed, rows.Count, cols.Fixed, cols.Count, area);
+			PaintCells(g, rows.Fixed, rows.Count, 0, cols.Fixed, Rectangle.FromLTRB(client.Left, area.Top, area.Left, client.Bottom));
+			PaintCells(g, 0, rows.Fixed, cols.Fixed, cols.Count, Rectangle.FromLTRB(area.Left, client.Top, client.Right, area.Top));
+			PaintCells(g, 0, rows.Fixed, 0, cols.Fixed, Rectangle.FromLTRB(client.Left, client.Top, area.Left, area.Top));
 		}
 
-		private void PaintCells(Graphics g, int firstRow, int firstCol, Rectangle clip)
+		private void PaintCells(Graphics g, int firstRow, int lastRow, int firstCol, int lastCol, Rectangle clip)
 		{
-			int lastRow = firstRow == 0 ? rows.Fixed : rows.Count;
-			int lastCol = firstCol == 0 ? cols.Fixed : cols.Count;
 			g.SetClip(clip);
 			HashSet<string> done = new HashSet<string>();
 			for (int r = firstRow; r < lastRow && r < rows.Count; r++)

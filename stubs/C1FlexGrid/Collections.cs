@@ -21,7 +21,14 @@ namespace C1.Win.C1FlexGrid
 		public string Name { get; private set; }
 		public Color BackColor { get; set; }
 		public Color ForeColor { get; set; }
-		public Font Font { get; set; }
+		private Font font;
+		internal CellStyleCollection owner;
+		/// <summary>A style's own font, else the "Normal" style's, else the grid's.</summary>
+		public Font Font
+		{
+			get { return font ?? (owner == null ? null : Name != "Normal" && owner["Normal"].Font != null ? owner["Normal"].Font : owner.grid.Font); }
+			set { font = value; }
+		}
 		public Type DataType { get; set; }
 		public IDictionary DataMap { get; set; }
 		public TextAlignEnum TextAlign { get; set; }
@@ -33,8 +40,11 @@ namespace C1.Win.C1FlexGrid
 	{
 		private readonly Dictionary<string, CellStyle> map = new Dictionary<string, CellStyle>(StringComparer.OrdinalIgnoreCase);
 
-		internal CellStyleCollection()
+		internal readonly Control grid;
+
+		internal CellStyleCollection(Control grid)
 		{
+			this.grid = grid;
 			Add("Normal").BackColor = SystemColors.Window;
 			this["Normal"].ForeColor = SystemColors.WindowText;
 			Add("Fixed").BackColor = SystemColors.Control;
@@ -54,6 +64,7 @@ namespace C1.Win.C1FlexGrid
 			if (s == null)
 			{
 				s = new CellStyle(name);
+				s.owner = this;
 				map[name] = s;
 			}
 			return s;

@@ -29,7 +29,7 @@ namespace UnitStandIn
             long cfSize = 1L << 30;
             var errors = new List<ushort>();
             ushort mode = 0;
-            uint version = 6;
+            uint version = 1, settingVersion = 6;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 string v = args[i + 1];
@@ -49,12 +49,13 @@ namespace UnitStandIn
                     case "--error": errors.Add(ushort.Parse(v)); break;
                     case "--mode": mode = ushort.Parse(v); break;
                     case "--unit-version": version = uint.Parse(v); break;
+                    case "--setting-version": settingVersion = uint.Parse(v); break;
                     case "--mac": Mac = Array.ConvertAll(v.Split(':'), h => Convert.ToByte(h, 16)); break;
                     default: Console.Error.WriteLine("unknown option " + args[i]); return;
                 }
             }
             Directory.CreateDirectory(cf);
-            U = new Unit(Path.GetFullPath(cf), cfSize) { HostName = HostName, Mode = mode, UnitVersion = version };
+            U = new Unit(Path.GetFullPath(cf), cfSize) { HostName = HostName, Mode = mode, UnitVersion = version, SettingVersion = settingVersion };
             errors.ForEach(U.RaiseError);
             Bind = IPAddress.Parse(bind);
             var tcp = new TcpListener(Bind, tcpPort);

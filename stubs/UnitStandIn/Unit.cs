@@ -86,6 +86,8 @@ namespace UnitStandIn
                 return null;
             }
             string name = Name(p, 4), path = name == null ? null : Map(name);
+            bool root = code == GETFILELIST && name != null && name.Replace('\\', '/').Trim('/') == "";
+            if (root) path = CfRoot;    // the unit's root "/" holds the card folder "CF"
             if (path == null) { rsp = RSP_BAD_PATH; return null; }
             bool isFile = File.Exists(path), isDir = Directory.Exists(path);
             switch (code)
@@ -102,7 +104,8 @@ namespace UnitStandIn
                     if (isFile) { rsp = RSP_NOT_DIR; return null; }
                     if (!isDir) { rsp = RSP_FILE_NOEXST; return null; }
                     var list = new List<byte>(new byte[4]);
-                    var entries = new DirectoryInfo(path).GetFileSystemInfos().OrderBy(f => f.Name).ToArray();
+                    var entries = root ? new FileSystemInfo[] { new DirectoryInfo(CfRoot) }
+                                       : new DirectoryInfo(path).GetFileSystemInfos().OrderBy(f => f.Name).ToArray();
                     foreach (FileSystemInfo f in entries)
                     {
                         byte[] e = new byte[16];
@@ -112,7 +115,7 @@ namespace UnitStandIn
                         e[11] = (byte)t.Hour; e[12] = (byte)t.Minute; e[13] = (byte)t.Second;
                         Wire.Put16(e, 14, Attr(f));
                         list.AddRange(e);
-                        list.AddRange(Wire.Z(f.Name));
+                        list.AddRange(Wire.Z(root ? "CF" : f.Name));
                         while (list.Count % 4 != 0) list.Add(0);
                     }
                     byte[] lb = list.ToArray();

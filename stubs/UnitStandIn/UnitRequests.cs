@@ -14,10 +14,11 @@ namespace UnitStandIn
     {
         const int CODE_PAGE = 1252;
         const ushort OK = 0, IN_OPERATION = 1, STOP = 3, ALREADY_STOPPED = 4098, ALREADY_RUNNING = 4099,
-                     NO_OBJECT = 65426, CF_ERROR = 65432, CF_STATE = 65433, NO_FILE = 65434, PING_OK = 1, PING_TIMEOUT = 65433;
+                     NO_OBJECT = 65426, CF_ERROR = 65432, CF_STATE = 65433, NO_FILE = 65434, PING_OK = 1, PING_TIMEOUT = 65433,
+                     RCP_NO_FILE = 0x0C06, RCP_RECORD_NO = 0x0C15;    // RcpExecOpeForm's RecipeExecOpeReturnEnum
 
         public string ModelName = "QD81DL96", Serial = "15042", HostName = "QD81DL96";
-        public uint UnitVersion = 6;
+        public uint UnitVersion = 1, SettingVersion = 6;
         public ushort Mode;                 // ModuleMode: 0 normal, 1 Ex.Event
         bool Running = true;
         public bool CfStopped;
@@ -160,8 +161,8 @@ namespace UnitStandIn
                     break;
                 case 0x0901:    // product information
                     d.AddRange(Fixed(Serial + " " + ModelName, 32));
-                    d.AddRange(U32(UnitVersion));
-                    d.AddRange(U32(UnitVersion));
+                    d.AddRange(U32(UnitVersion));       // +38: HSDLUtil refuses a unit version above 1
+                    d.AddRange(U32(SettingVersion));    // +42: highest setting-file version the unit takes
                     break;
                 case 0x0902:    // model name
                     d.AddRange(Fixed(ModelName, 16));
@@ -186,8 +187,9 @@ namespace UnitStandIn
                     ushort record = p.Length >= 52 ? BitConverter.ToUInt16(p, 50) : (ushort)0;
                     string path = Path.Combine(CfRoot, "RECIPE", name);
                     ushort row = 0;
-                    if (name.Length == 0 || !File.Exists(path)) comp = NO_FILE;
-                    else if (record == 0 || record >= File.ReadAllLines(path).Length) { comp = NO_OBJECT; row = record; }
+                    if (name.Length == 0 || !File.Exists(path)) comp = RCP_NO_FILE;
+                    // records are the value columns: row 1 is RECORD_COMMENT, four empty cells, then one comment per record
+                    else if (record == 0 || record > File.ReadLines(path).First().Split(',').Length - 5) { comp = RCP_RECORD_NO; row = 1; }
                     d.AddRange(U16(row));
                     break;
                 default:

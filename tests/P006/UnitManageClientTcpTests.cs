@@ -33,7 +33,8 @@ namespace HSDL.Tests.P006
                 Assert.Equal(0x0901, code);                          // SettingValidate checks the echoed code
                 Assert.Equal(46, rspLen);
                 Assert.Equal(0, BitConverter.ToUInt16(rsp, 0));      // completion code
-                Assert.Equal(6u, BitConverter.ToUInt32(rsp, 38));    // unit version, as 004 reads it
+                Assert.Equal(1u, BitConverter.ToUInt32(rsp, 38));    // unit version, as 004 reads it
+                Assert.Equal(6u, BitConverter.ToUInt32(rsp, 42));    // unit setting version
                 client.Disconnect();
             }
         }

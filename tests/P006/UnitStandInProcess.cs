@@ -32,7 +32,7 @@ namespace HSDL.Tests.P006
 
         public void Dispose()
         {
-            try { proc.Kill(); } catch (InvalidOperationException) { }
+            try { proc.Kill(); } catch (InvalidOperationException) { } catch (System.ComponentModel.Win32Exception) { }   // already exited
             proc.WaitForExit(5000);
             Directory.Delete(CfDir, true);
         }

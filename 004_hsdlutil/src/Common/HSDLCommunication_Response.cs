@@ -175,8 +175,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
         {
             SortedDictionary<OnlineErrorClearType, byte> clrTypeDict = new SortedDictionary<OnlineErrorClearType, byte>() {
                 { OnlineErrorClearType.CURRENT, 1 },
-                { OnlineErrorClearType.HISTORY, 2 },
-                { OnlineErrorClearType.LOG_FILE, 4 }
+                { OnlineErrorClearType.GENERAL_ERR, 2 },
+                { OnlineErrorClearType.MODULE_ERR, 4 }
             };
 
             try

@@ -158,6 +158,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 
                         case DeviceDataType.Condition:
                         case DeviceDataType.SaveFileName:
+                        case DeviceDataType.MailContent:
 
                             iRowIndex = iNowIndex + grdDeviceDataList.Rows.Fixed + 256;
                             ++iNowIndex;
@@ -188,11 +189,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         grdDeviceDataList.SetValue(iRowIndex, 7, DataManager.GetDeviceCountText(_settingType, _settingIndex, iDataIndex));
                         grdDeviceDataList.SetValue(iRowIndex, 8, DataManager.GetScaleTransformText(devData.DataType, devData.ScaleTransform));
 
-                        if (DeviceDataType.Now == devData.DeviceDataType)
+                        if (DeviceDataType.SaveFileName == devData.DeviceDataType)
                         {
                             grdDeviceDataList.SetValue(iRowIndex, 9, DataManager.GetSaveFileNameOutputTypeData(devData.DataType, devData.OutputTypeData));
                         }
-                        else if (DeviceDataType.SaveFileName == devData.DeviceDataType)
+                        else if (DeviceDataType.MailContent == devData.DeviceDataType)
                         {
                             grdDeviceDataList.SetValue(iRowIndex, 9, DataManager.GetMailContentOutputTypeData(devData.DataType, devData.OutputTypeData));
                         }

@@ -2667,12 +2667,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Properties {
             }
         }
         
-        internal static string IsMenuMelfansWebVisible {
-            get {
-                return ResourceManager.GetString("IsMenuMelfansWebVisible", resourceCulture);
-            }
-        }
-        
         internal static string ReportSummaryGridComplexText {
             get {
                 return ResourceManager.GetString("ReportSummaryGridComplexText", resourceCulture);

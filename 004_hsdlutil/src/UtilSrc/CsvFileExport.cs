@@ -148,7 +148,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
            {
                string[][] strData = CreateAutoLogging();
 
-               string strFileName = strExportFolder + @"\AUTOLOGGING.csv";
+               string strFileName = strExportFolder + @"/AUTOLOGGING.csv";
 
 
                AppCheckResult ret = CtrlUtil.SaveCsvFile(strFileName, nCodePage, strData);
@@ -268,7 +268,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                string[][] strData = CreateHighSpeedSamp();
 
-               string strFileName = strExportFolder + @"\HIGHSPEEDSAMP.csv";
+               string strFileName = strExportFolder + @"/HIGHSPEEDSAMP.csv";
 
 
                AppCheckResult ret = CtrlUtil.SaveCsvFile(strFileName, nCodePage, strData);
@@ -320,7 +320,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
            {
                string[][] strData = CreateCompactFlash();
 
-               string strFileName = strExportFolder + @"\COMPACTFLASH.csv";
+               string strFileName = strExportFolder + @"/COMPACTFLASH.csv";
 
 
                AppCheckResult ret = CtrlUtil.SaveCsvFile(strFileName, nCodePage, strData);
@@ -419,7 +419,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
                string[][] strData = CreateOperationMode();
 
-               string strFileName = strExportFolder + @"\OPERATIONMODE.csv";
+               string strFileName = strExportFolder + @"/OPERATIONMODE.csv";
 
 
                AppCheckResult ret = CtrlUtil.SaveCsvFile(strFileName, nCodePage, strData);
@@ -474,7 +474,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                    {
                        string[][] strData = CreateLogSingle(i);
 
-                       string strFileName = strExportFolder + String.Format(@"\CFG_LOG{0:d2}.csv", i + 1);
+                       string strFileName = strExportFolder + String.Format(@"/CFG_LOG{0:d2}.csv", i + 1);
 
 
                        AppCheckResult ret = CtrlUtil.SaveCsvFile(strFileName, nCodePage, strData);
@@ -510,7 +510,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                    {
                        string[][] strData = CreateEvtSingle(i);
 
-                       string strFileName = strExportFolder + String.Format(@"\CFG_EVT{0:d2}.csv", i + 1);
+                       string strFileName = strExportFolder + String.Format(@"/CFG_EVT{0:d2}.csv", i + 1);
 
 
                        AppCheckResult ret = CtrlUtil.SaveCsvFile(strFileName, nCodePage, strData);
@@ -544,7 +544,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                    {
                        string[][] strData = CreateRepSingle(i);
 
-                       string strFileName = strExportFolder + String.Format(@"\CFG_REP{0:d2}.csv", i + 1);
+                       string strFileName = strExportFolder + String.Format(@"/CFG_REP{0:d2}.csv", i + 1);
 
 
                        AppCheckResult  ret = CtrlUtil.SaveCsvFile(strFileName, nCodePage, strData);
@@ -578,7 +578,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                    {
                        string[][] strData = CreateExEvtSingle(i);
 
-                       string strFileName = strExportFolder + String.Format(@"\CFG_EXEVT{0:d2}.csv", i + 1);
+                       string strFileName = strExportFolder + String.Format(@"/CFG_EXEVT{0:d2}.csv", i + 1);
 
 
                        AppCheckResult ret = CtrlUtil.SaveCsvFile(strFileName, nCodePage, strData);

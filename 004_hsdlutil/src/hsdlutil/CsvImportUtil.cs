@@ -240,7 +240,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             ownUnitTypeMap[OwnUnitType.Melsecnet] = UnitGroupType.Melsecnet;
             ownUnitTypeMap[OwnUnitType.Cclink] = UnitGroupType.Cclink;
             ownUnitTypeMap[OwnUnitType.InternalEthernet] = UnitGroupType.InternalEthernet;
-            ownUnitTypeMap[OwnUnitType.Melsecnet] = UnitGroupType.Melsecnet;
+            ownUnitTypeMap[OwnUnitType.Cpu] = UnitGroupType.Melsecnet;
             
             var differentNetworkUnitTypeMap = new SortedList<DifferentNetworkUnitType, UnitGroupType>();
             differentNetworkUnitTypeMap[DifferentNetworkUnitType.Melsecnet] = UnitGroupType.Melsecnet;
@@ -248,7 +248,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             differentNetworkUnitTypeMap[DifferentNetworkUnitType.Cclink] = UnitGroupType.Cclink;
             differentNetworkUnitTypeMap[DifferentNetworkUnitType.Melsecnet] = UnitGroupType.Melsecnet;
             differentNetworkUnitTypeMap[DifferentNetworkUnitType.Cclink] = UnitGroupType.Cclink;
-            differentNetworkUnitTypeMap[DifferentNetworkUnitType.Melsecnet] = UnitGroupType.Melsecnet;
+            differentNetworkUnitTypeMap[DifferentNetworkUnitType.Cpu] = UnitGroupType.Melsecnet;
             
             if (ownUnitTypeMap[unitType1] == UnitGroupType.Cclink && differentNetworkUnitTypeMap[unitType2] == UnitGroupType.Cclink)
             {
@@ -432,7 +432,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             var operationModeData = new OperationModeData();
 
             string[][] csvTextList;
-            var path = dirPath + "\\OPERATIONMODE.csv";
+            var path = dirPath + "/OPERATIONMODE.csv";
             if (!File.Exists(path))
             {
                 return new CsvImportResult();
@@ -486,7 +486,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             var networkData = new NetworkData();
 
             string[][] csvTextList;
-            var path = dirPath + "\\NETWORK.csv";
+            var path = dirPath + "/NETWORK.csv";
             if (!File.Exists(path))
             {
                 return new CsvImportResult(new List<CsvImportItemInfo> { new CsvImportItemInfo(Path.GetFileName(path)) }, HSDLCommunicationReturnCode.CSV_IMPORT_FILE_NOT_FOUND_ERROR);

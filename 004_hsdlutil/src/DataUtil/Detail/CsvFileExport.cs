@@ -32,11 +32,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 
             if (cod.ConditionData.CompareType == CompareType.Compare)
             {
-                lstRet.Add(DataManager.GetDeviceDataNoText(SettingType.None, nIndex, cod.ConditionData.IDeviceDataIndex));
+                lstRet.Add(DataManager.GetDeviceDataNoText(SettingType.Event, nIndex, cod.ConditionData.IDeviceDataIndex));
             }
             else
             {
-                lstRet.Add(DataManager.GetDeviceDataNoText(SettingType.None, nIndex, cod.ConditionData.IDeviceDataValueChangedIndex));
+                lstRet.Add(DataManager.GetDeviceDataNoText(SettingType.Event, nIndex, cod.ConditionData.IDeviceDataValueChangedIndex));
             }
 
             if (numberCompare)
@@ -99,7 +99,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             //比較対象デバイス番号/定数
             if (numberCompare && cod.ConditionData.CompareTargetType == CompareTargetType.DeviceData)
             {
-                lstRet.Add(DataManager.GetDeviceDataNoText(SettingType.None, nIndex, cod.ConditionData.IDeviceDataTargetIndex));
+                lstRet.Add(DataManager.GetDeviceDataNoText(SettingType.Event, nIndex, cod.ConditionData.IDeviceDataTargetIndex));
             }
             else
             {
@@ -109,7 +109,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             if (numberCompare && cod.ConditionData.CompareTargetType == CompareTargetType.Constant)
             {
                 DataType dataType = DataType.None;
-                if (settype == SettingType.None)
+                if (settype == SettingType.Event)
                 {
                     dataType = DataManager.GetInstance().SettingData.EventSettingDataArray[nIndex].DeviceDataArray[cod.ConditionData.IDeviceDataIndex].DataType;
                 }

@@ -186,7 +186,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             // 時刻情報ファイルパスチェック
             TimeData timeData = new TimeData();
-            string csvFileName = dirPath + "\\TIME.csv";
+            string csvFileName = dirPath + "/TIME.csv";
             if(!File.Exists(csvFileName))
             {
                 return new CsvImportResult(new List<CsvImportItemInfo> { new CsvImportItemInfo(Path.GetFileName(csvFileName)) }, HSDLCommunicationReturnCode.CSV_IMPORT_FILE_NOT_FOUND_ERROR);
@@ -601,7 +601,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             // アクセスCPU情報ファイルパスチェック
             AccessCpuData[] accessCpuDataArray = new AccessCpuData[64];
-            string csvFileName = dirPath + "\\ACCESSCPU.csv";
+            string csvFileName = dirPath + "/ACCESSCPU.csv";
             if(!File.Exists(csvFileName))
             {
                 return new CsvImportResult(new List<CsvImportItemInfo> { new CsvImportItemInfo(Path.GetFileName(csvFileName)) }, HSDLCommunicationReturnCode.CSV_IMPORT_FILE_NOT_FOUND_ERROR);

@@ -89,7 +89,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             if (networkData.IpAddressType == IpAddressType.Specify)
             {
                 //診断要求するを使用し、デフォルトゲートウェイ設定なし、診断先機器設定がPCの場合
-                if (networkData.BNetworkDiagnosis && networkData.DefaultGateway.BEnabled == false && networkData.TargetType == TargetType.Gateway)
+                if (networkData.BNetworkDiagnosis && networkData.DefaultGateway.BEnabled == false && networkData.TargetType == TargetType.Pc)
                 {
                     return new CsvImportResult(new List<CsvImportItemInfo>
                     {

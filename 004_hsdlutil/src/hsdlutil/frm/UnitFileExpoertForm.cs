@@ -56,7 +56,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			}
 			for (Int32 i = 0; i < driveList.Count; i++)
 			{
-				DriveInfo driveInfo = new DriveInfo(driveList[i].Remove(1));
+				DriveInfo driveInfo = new DriveInfo(driveList[i].Substring(0, 1));
 				if (driveInfo.DriveType == DriveType.Removable)
 				{
 					this.cmbExportDrive.SelectedIndex = i;
@@ -71,7 +71,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			using (WaitCursol wc = new WaitCursol(this))
 			{
 				string unitExportDriveDrive = this.cmbExportDrive.SelectedItem.ToString().Remove(1);
-				DirectoryInfo unitExportDriveDirectoryInfo = new DirectoryInfo(unitExportDriveDrive + ":\\");
+				string unitExportDriveRoot = unitExportDriveDrive + ":\\";
+				if (Path.DirectorySeparatorChar == '/')
+				{
+					// Mono on Unix: the drive is a mount point (or folder), listed by its path
+					unitExportDriveDrive = this.cmbExportDrive.SelectedItem.ToString();
+					unitExportDriveRoot = unitExportDriveDrive + "/";
+				}
+				DirectoryInfo unitExportDriveDirectoryInfo = new DirectoryInfo(unitExportDriveRoot);
 				if (!unitExportDriveDirectoryInfo.Exists)
 				{
 					CtrlError ctrlError = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Resources.UnitFileExportDriveNotFountMessage, null, Resources.UnitFileExportDriveNotFountMessageMeasure);
@@ -124,7 +131,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					this.btnClose.Enabled = false;
 					this.btnExport.Enabled = false;
 					SettingDataCreateInstraction arg = default(SettingDataCreateInstraction);
-					arg.strFilePath = unitExportDriveDrive + ":\\";
+					arg.strFilePath = unitExportDriveRoot;
 					this.backgroundWorkerSettingDataCreate.RunWorkerAsync(arg);
 					nowSettingDataCreateFlg = true;
 				}

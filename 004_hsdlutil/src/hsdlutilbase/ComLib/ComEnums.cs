@@ -52,7 +52,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
     {
         CURRENT          = 0X00,        //最新エラー
         HISTORY          = 0X01,        //エラー履歴
-        LOG_FILE         = 0X02         //イベントログ
+        LOG_FILE         = 0X02,        //イベントログ
+        GENERAL_ERR      = 0X03,        //一般エラー
+        MODULE_ERR       = 0X04         //ユニットエラー
     }
 
     /// <summary>

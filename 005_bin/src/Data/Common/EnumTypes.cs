@@ -94,7 +94,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
     {
         None = 0,   //!< 使用しない
         Or = 1,     //!< OR
-        And = 2     //!< AND
+        And = 2,    //!< AND
+        Record = 3  //!< 記録 (004 の CSV 取込が指定不可とする値)
     }
 
     /// <summary>
@@ -109,7 +110,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         GreaterThan = 4,            //!< >（超)
         LessThanOrEqual = 5,        //!< <=（以下)
         LessThan = 6,               //!< <（未満)
-        ValueChanged = 7            //!< 値変化
+        ValueChanged = 7,           //!< 値変化
+        Bit = 8,                    //!< ビット (拡張イベントの外部機器チェックが使う値)
+        CSE = 9                     //!< CSE (拡張イベント比較がワード値を比べない値)
     }
 
     /// <summary>
@@ -151,7 +154,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         None = 0,       //!< 使用しない
         Compare = 1,    //!< 比較条件
         Count = 2,      //!< 回数条件
-        Order = 3       //!< 順序条件
+        Order = 3,      //!< 順序条件
+        Ex = 4          //!< 拡張 (Excel保存条件の複合条件フォームに渡す値)
     }
 
     /// <summary>
@@ -189,6 +193,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         Bcd32 = 9,      //!< BCD8桁
         String = 10,    //!< 文字列
         Binary = 11,    //!< ２進
+        Int64 = 12,     //!< 符号付BIN64ビット
+        UInt64 = 13,    //!< BIN64ビット
+        Address = 14,   //!< アドレス形式
     }
 
     /// <summary>
@@ -255,6 +262,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         Condition = 4,      //!< 任意動作条件
         SaveFileName = 5,   //!< Save名格納
         MailContent = 6,    //!< メール件名・本文格納
+        Bit64 = 7,          //!< ビット列
+        Busy = 8,           //!< Busyビット
+        Local = 9,          //!< ローカルラベル
+        ErrorLog = 10,      //!< エラーログ
+        OperationLog = 11,  //!< 操作ログ
+        System = 12,        //!< システム
+        HsFileInfo = 13,    //!< 高速ファイル情報
+        HsPollngStatus = 14,//!< 高速ポーリング状態
+        Timestamp = 15,     //!< タイムスタンプ
+        NoChangeData = 16,  //!< 無変化データ
+        NoChangeControlData = 17,   //!< 無変化制御データ
     }
 
     /// <summary>
@@ -264,7 +282,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
     {
         None = 0,   //!< 無し
         Bit = 1,    //!< ビットデバイス
-        Word = 2    //!< ワードデバイス
+        Word = 2,   //!< ワードデバイス
+        ExternalDevice = 3  //!< 外部機器
     }
 
     /// <summary>
@@ -272,6 +291,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
     /// </summary>
     public enum DifferentNetworkUnitType : sbyte
     {
+        /// <summary>
+        /// 無し
+        /// </summary>
+        None = 0,
+
         /// <summary>
         /// CC-Link IE
         /// </summary>
@@ -301,6 +325,71 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         /// CC-Link(IE Field)
         /// </summary>
         CclinkField = 7,
+
+        /// <summary>
+        /// QCPU
+        /// </summary>
+        Qcpu = 8,
+
+        /// <summary>
+        /// LCPU
+        /// </summary>
+        Lcpu = 9,
+
+        /// <summary>
+        /// FXCPU
+        /// </summary>
+        FxCpu = 10,
+
+        /// <summary>
+        /// ACPU
+        /// </summary>
+        Acpu = 11,
+
+        /// <summary>
+        /// CNC内蔵
+        /// </summary>
+        CncInternal = 12,
+
+        /// <summary>
+        /// モーション
+        /// </summary>
+        Motion = 13,
+
+        /// <summary>
+        /// マルチCPU
+        /// </summary>
+        MultiCpu = 14,
+
+        /// <summary>
+        /// ダイレクト
+        /// </summary>
+        Direct = 15,
+
+        /// <summary>
+        /// 他局
+        /// </summary>
+        Other = 16,
+
+        /// <summary>
+        /// CPU
+        /// </summary>
+        Cpu = 19,
+
+        /// <summary>
+        /// 二重化
+        /// </summary>
+        Redundant = 20,
+
+        /// <summary>
+        /// マルチCPU (複数CPU)
+        /// </summary>
+        MultipleCpu = 21,
+
+        /// <summary>
+        /// Cコントローラ (シリアル)
+        /// </summary>
+        CContSerial = 22,
     }
     #endregion
 
@@ -312,6 +401,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
     {
         Own = 1,    //!< 接続先CPU
         Other = 2,  //!< 接続先同一系統他CPU
+        Ethernet = 3,   //!< 接続方式=イーサネット
+        Offline = 4,    //!< 制御対象選択=オフライン
     }
 
     /// <summary>

@@ -1055,7 +1055,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     DataType selectedDataType = (DataType)cmbDataType.IntValue;
 
                     // デバイス種類が 内部デバイス かつ 退避させていたデバイス種類と異なったら退避して
-                    if (deviceType == DeviceType.Bit && deviceTypeBk != DeviceType.Bit)
+                    if (deviceType == DeviceType.Word && deviceTypeBk != DeviceType.Word)
                     {
                         deviceTypeBk = deviceType;
                         selectedDataType = wordDataTypeBk;

@@ -459,7 +459,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             HSDLCommunicationReturnCode.CSV_IMPORT_EXEVT_DEVICE_END_ERROR);
                     }
                     if (DataManager.GetInstance().SettingData.SystemSettingData.OperationModeData.BExEventMode &&
-                        deviceData.LabelRelationData.LabelRelationType == LabelRelationType.None)
+                        deviceData.LabelRelationData.LabelRelationType == LabelRelationType.Ex)
                     {
                         return new CsvImportResult(
                             new List<CsvImportItemInfo>() { new CsvImportItemInfo(CSV_FILE_OPERATIONMODE, "EXEVENTMODE"),

@@ -230,7 +230,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                         break;
 
                                     case CsvImportTriggerConditionType.Cycle:  // 周期
-                                        triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Device;
+                                        triggerConditionCompareData.TriggerConditionType = TriggerConditionType.Cycle;
                                         break;
 
                                     case CsvImportTriggerConditionType.Interval:  // 単一定周期
@@ -571,7 +571,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 }
 
                 // CSVファイルパス
-                string CsvFilePath1 = dirPath + string.Format("\\CFG_EXEVT{0:d2}.csv", i + 1);
+                string CsvFilePath1 = dirPath + string.Format("/CFG_EXEVT{0:d2}.csv", i + 1);
 
                 // 実行回数付きのイベントデータロギング設定CSVファイルを読み込む
                 if (File.Exists(CsvFilePath1))

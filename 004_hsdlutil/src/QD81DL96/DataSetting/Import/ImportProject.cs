@@ -103,7 +103,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                                         }
                                     }
                                     break;
-                                case CombinationType.None:
+                                case CombinationType.And:
                                     //アレイの要素数分ループ
                                     for (int i = 0; i < rtd.ConditionCompareDataArray.Length; i++)
                                     {

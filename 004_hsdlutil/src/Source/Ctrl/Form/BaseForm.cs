@@ -95,14 +95,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         string volumeName = d.VolumeLabel;
                         string driveName = d.Name;
 
-                        // When no volume label
-                        if (volumeName == "")
+                        // When no volume label (Mono gives a mount point as its own label)
+                        if (volumeName == "" || volumeName == driveName)
                         {
-                            drive_stringKeyList.Add(driveName.Remove(2));
+                            drive_stringKeyList.Add(driveName.TrimEnd('\\'));
                         }
                         else
                         {
-                            drive_stringKeyList.Add(driveName.Remove(2) + Resources.WhitespaceBetweenDriveAndVolumeMessage + volumeName);
+                            drive_stringKeyList.Add(driveName.TrimEnd('\\') + Resources.WhitespaceBetweenDriveAndVolumeMessage + volumeName);
                         }
                     }
                 }

@@ -808,8 +808,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				if ( deviceDataArray[i] != null )
 				{
 					if ( deviceDataArray[i].DeviceDataType != DeviceDataType.None
-					  && deviceDataArray[i].DeviceDataType != DeviceDataType.None
-					  && deviceDataArray[i].DeviceDataType != DeviceDataType.None )
+					  && deviceDataArray[i].DeviceDataType != DeviceDataType.NoChangeData
+					  && deviceDataArray[i].DeviceDataType != DeviceDataType.NoChangeControlData )
 					{
 					// 入力データリスト
 					dataSourceDevice.Add( i, DataManager.GetDeviceDataTitle( this._settingType, this._settingIndex, i ) );

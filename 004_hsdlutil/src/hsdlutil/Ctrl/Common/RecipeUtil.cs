@@ -7,6 +7,7 @@ using GalleRex.QD81DL96.HSDLUtil.Ctrl.Error;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Data.Error;
+using GalleRex.QD81DL96.HSDLUtilBase;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
 {
@@ -375,7 +376,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
             bool isLong = long.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out l);
             switch (dataType)
             {
-                case DataType.Bit: return (text == "0" || text == "1") ? null : typeof(RecipeDataCheckDeviceValueWordError);
+                case DataType.Bit: return (text == "0" || text == "1") ? null : typeof(RecipeDataCheckDeviceValueBitError);
                 case DataType.Int: return isLong && l >= short.MinValue && l <= short.MaxValue ? null : typeof(RecipeDataCheckDeviceValueIntError);
                 case DataType.DInt: return isLong && l >= int.MinValue && l <= int.MaxValue ? null : typeof(RecipeDataCheckDeviceValueDIntError);
                 case DataType.Word: return isLong && l >= 0 && l <= ushort.MaxValue ? null : typeof(RecipeDataCheckDeviceValueWordError);
@@ -383,7 +384,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
                 case DataType.Bcd16: return isLong && l >= 0 && l <= 9999 ? null : typeof(RecipeDataCheckDeviceValueBcd16Error);
                 case DataType.Bcd32: return isLong && l >= 0 && l <= 99999999 ? null : typeof(RecipeDataCheckDeviceValueBcd32Error);
                 case DataType.Real:
-                    return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out d) && Math.Abs(d) <= float.MaxValue ? null : typeof(RecipeDataCheckDeviceValueDRealError);
+                    return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out d) && Math.Abs(d) <= float.MaxValue ? null : typeof(RecipeDataCheckDeviceValueRealError);
                 case DataType.DReal:
                     return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out d) && !double.IsInfinity(d) ? null : typeof(RecipeDataCheckDeviceValueDRealError);
                 default: return typeof(RecipeDataCheckDataTypeNoneError);
@@ -500,7 +501,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
         {
             recipeData = null;
             string[][] lines;
-            AppCheckResult result = CtrlUtil.OpenCsvFile(filePath, Encoding.Default.CodePage, MAX_RECIPE_FILE_SIZE, out lines);
+            AppCheckResult result = CtrlUtil.OpenCsvFile(filePath, AppBaseManager.GetInstance().CodePage, MAX_RECIPE_FILE_SIZE, out lines);
             if (result.IsError) return result;
             if (lines.Length < 3) return new AppCheckResult(new OpenRecipeFileError(CLASS_CODE, 0));
 
@@ -634,7 +635,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
                     lines.Add(line);
                 }
             }
-            return CtrlUtil.SaveCsvFile(filePath, Encoding.Default.CodePage, MAX_RECIPE_FILE_SIZE, lines.ToArray());
+            return CtrlUtil.SaveCsvFile(filePath, AppBaseManager.GetInstance().CodePage, MAX_RECIPE_FILE_SIZE, lines.ToArray());
         }
     }
 }

@@ -26,5 +26,40 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = Properties.Resources.MessageBoxCaption;
         }
+
+        /// <summary>表示中か / 表示前に閉じる要求があったか</summary>
+        private bool shown, closeRequested;
+
+        /// <summary>
+        /// 閉じる。処理の完了が表示より先に届いた場合（表示前の Close は無視される）は、表示した時点で閉じる
+        /// </summary>
+        public new void Close()
+        {
+            if (this.shown)
+            {
+                base.Close();
+            }
+            else
+            {
+                this.closeRequested = true;
+            }
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            this.shown = true;
+            if (this.closeRequested)
+            {
+                this.closeRequested = false;
+                this.BeginInvoke(new MethodInvoker(base.Close));
+            }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            this.shown = false;
+            base.OnFormClosed(e);
+        }
     }
 }

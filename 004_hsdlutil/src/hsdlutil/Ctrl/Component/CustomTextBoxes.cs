@@ -1,7 +1,10 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Data.Error;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
 {
@@ -420,10 +423,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
     }
 
     /// <summary>
-    /// レシピのデバイス値入力テキストボックス
+    /// レシピのデバイス値入力テキストボックス(10進: 符号・小数点・指数を含む数値)
     /// </summary>
-    public class CustomRecipeDeviceValueTextBox : CustomIntegerTextBox
+    public class CustomRecipeDeviceValueTextBox : CustomTextBox
     {
+        private const ushort CLASS_CODE = 0x0202;
+
         public CustomRecipeDeviceValueTextBox()
         {
         }
@@ -433,6 +438,21 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
         {
             container.Add(this);
         }
+
+        protected override bool KeyCheck(char c)
+        {
+            return char.IsDigit(c) || c == '-' || c == '+' || c == '.' || c == 'E' || c == 'e';
+        }
+
+        protected override AppCheckResult Check(string text)
+        {
+            double value;
+            if (!double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+            {
+                return new AppCheckResult(new RecipeDeviceValueCheckNumberError(CLASS_CODE, 0));
+            }
+            return new AppCheckResult();
+        }
     }
 
     /// <summary>
@@ -440,8 +460,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
     /// </summary>
     public class CustomRecipeDeviceValueHexadecimalTextBox : CustomCharTextBox
     {
+        private const ushort CLASS_CODE = 0x0203;
+
         public CustomRecipeDeviceValueHexadecimalTextBox()
         {
+            MaxLength = 4;
         }
 
         public CustomRecipeDeviceValueHexadecimalTextBox(IContainer container)
@@ -452,16 +475,29 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
 
         private DataType dataType = DataType.Word;
 
-        /// <summary>データ型</summary>
+        /// <summary>データ型(32ビットの型は8桁、それ以外は4桁)</summary>
         public DataType DataType
         {
             get { return dataType; }
-            set { dataType = value; }
+            set
+            {
+                dataType = value;
+                MaxLength = (value == DataType.DInt || value == DataType.DWord || value == DataType.Bcd32) ? 8 : 4;
+            }
         }
 
         protected override bool KeyCheck(char c)
         {
             return Uri.IsHexDigit(c);
+        }
+
+        protected override AppCheckResult Check(string text)
+        {
+            if (!KeyCheck(text) || text.Length > MaxLength)
+            {
+                return new AppCheckResult(new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Properties.Resources.RecipeDeviceValueCheckNumberHexadecimalErrorMessage));
+            }
+            return new AppCheckResult();
         }
     }
 }

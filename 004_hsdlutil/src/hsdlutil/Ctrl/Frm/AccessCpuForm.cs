@@ -37,6 +37,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         private NumericUpDown numDifferentNetworkUnitIo;
         private NumericUpDown numDifferentNetworkUnitNetworkNo;
         private NumericUpDown numDifferentNetworkUnitStationNo;
+        private CheckBox chkLabel;
+        private TextBox txtLabelGd2ProjectPath;
+        private CheckBox chkComment;
+        private ComboBox cmbCommentProjectType;
+        private TextBox txtCommentGd2ProjectPath;
+        private TextBox txtCommentGd1ProjectPath;
         private Button btnOk;
         private Button btnCancel;
         private int nextTop = 12;
@@ -60,6 +66,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             this.numDifferentNetworkUnitIo = AddRow("DifferentNetworkUnitIo", Number(0xFFF));
             this.numDifferentNetworkUnitNetworkNo = AddRow("DifferentNetworkUnitNetworkNo", Number(255));
             this.numDifferentNetworkUnitStationNo = AddRow("DifferentNetworkUnitStationNo", Number(255));
+            // ラベル／コメントを取得するプロジェクト（AccessCpuLabelRelationData）
+            this.chkLabel = AddRow("Label", new CheckBox());
+            this.txtLabelGd2ProjectPath = AddRow("LabelGd2ProjectPath", new TextBox());
+            this.chkComment = AddRow("Comment", new CheckBox());
+            this.cmbCommentProjectType = AddRow("CommentProjectType", EnumCombo(typeof(CommentProjectType)));
+            this.txtCommentGd2ProjectPath = AddRow("CommentGd2ProjectPath", new TextBox());
+            this.txtCommentGd1ProjectPath = AddRow("CommentGd1ProjectPath", new TextBox());
 
             this.btnOk = new Button();
             this.btnOk.Text = "OK";
@@ -116,6 +129,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             control.Location = new Point(196, this.nextTop);
             control.Size = new Size(200, 20);
             control.TextChanged += delegate { this.isChanged = true; };
+            if (control is CheckBox)
+            {
+                ((CheckBox)(object)control).CheckedChanged += delegate { this.isChanged = true; };
+            }
             this.Controls.Add(lbl);
             this.Controls.Add(control);
             this.nextTop += 26;
@@ -178,6 +195,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             this.numDifferentNetworkUnitIo.Value = Math.Min(data.UiDifferentNetworkUnitIo, 0xFFF);
             this.numDifferentNetworkUnitNetworkNo.Value = Math.Max(0, Math.Min(data.IDifferentNetworkUnitNetworkNo, 255));
             this.numDifferentNetworkUnitStationNo.Value = Math.Max(0, Math.Min(data.IDifferentNetworkUnitStationNo, 255));
+            AccessCpuLabelRelationData relation = data.AccessCpuLabelRelationData ?? new AccessCpuLabelRelationData();
+            this.chkLabel.Checked = relation.BLabel;
+            this.txtLabelGd2ProjectPath.Text = relation.StrLabelGd2ProjectPath;
+            this.chkComment.Checked = relation.BComment;
+            Select(this.cmbCommentProjectType, relation.CommentProjectType);
+            this.txtCommentGd2ProjectPath.Text = relation.StrCommentGd2ProjectPath;
+            this.txtCommentGd1ProjectPath.Text = relation.StrCommentGd1ProjectPath;
             this.isChanged = false;
         }
 
@@ -217,6 +241,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 data.UiDifferentNetworkUnitIo = (uint)this.numDifferentNetworkUnitIo.Value;
                 data.IDifferentNetworkUnitNetworkNo = (int)this.numDifferentNetworkUnitNetworkNo.Value;
                 data.IDifferentNetworkUnitStationNo = (int)this.numDifferentNetworkUnitStationNo.Value;
+                AccessCpuLabelRelationData relation = new AccessCpuLabelRelationData();
+                relation.BLabel = this.chkLabel.Checked;
+                relation.StrLabelGd2ProjectPath = this.txtLabelGd2ProjectPath.Text;
+                relation.BComment = this.chkComment.Checked;
+                relation.CommentProjectType = (CommentProjectType)this.cmbCommentProjectType.SelectedItem;
+                relation.StrCommentGd2ProjectPath = this.txtCommentGd2ProjectPath.Text;
+                relation.StrCommentGd1ProjectPath = this.txtCommentGd1ProjectPath.Text;
+                data.AccessCpuLabelRelationData = relation;
                 array[this._accessCpuIndex] = data;
 
                 if (AppUtil.CheckAccessCpuNameOverlap(array))

@@ -167,8 +167,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				{
 					case DataType.Int:
 					case DataType.DInt:
+					case DataType.Int64:
 					case DataType.Word:
 					case DataType.DWord:
+					case DataType.UInt64:
 					case DataType.Real:
 					case DataType.DReal:
 						this.ctrlScaleTransform.ControlEnabled = true;

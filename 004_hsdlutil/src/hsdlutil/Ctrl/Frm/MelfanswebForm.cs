@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
@@ -7,37 +6,76 @@ using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 {
     /// <summary>
-    /// Webページを開く確認画面(OKなら strURL を開く)
+    /// Webページを開く確認画面：レジストリの HomePage を表示し、OK なら呼び出し元が strURL を開く
     /// </summary>
     public class MelfanswebForm : DialogForm
     {
         /// <summary>開くページのURL</summary>
         public string strURL = RegistryAccessor.GetBaseMelfunswebURL();
 
+        private Label lblMessage;
+        private Label lblUrl;
+        private Button btnOk;
+        private Button btnCancel;
+
         public MelfanswebForm()
         {
-            Label lblUrl = new Label();
+            InitializeComponent();
+
             lblUrl.Text = strURL;
-            lblUrl.SetBounds(16, 16, 400, 40);
-            Button btnOk = new Button();
-            btnOk.Text = "OK";
-            btnOk.DialogResult = DialogResult.OK;
-            btnOk.SetBounds(240, 64, 80, 26);
             btnOk.Enabled = strURL.Length > 0;
-            Button btnCancel = new Button();
-            btnCancel.Text = "Cancel";
-            btnCancel.DialogResult = DialogResult.Cancel;
-            btnCancel.SetBounds(336, 64, 80, 26);
-            this.Controls.AddRange(new Control[] { lblUrl, btnOk, btnCancel });
-            this.DialogAcceptButton = btnOk;
-            this.DialogCancelButton = btnCancel;
-            this.ClientSize = new Size(432, 104);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MelfanswebForm));
+            this.lblMessage = new Label();
+            this.lblUrl = new Label();
+            this.btnOk = new Button();
+            this.btnCancel = new Button();
+            this.SuspendLayout();
+            // 
+            // lblMessage
+            // 
+            resources.ApplyResources(this.lblMessage, "lblMessage");
+            this.lblMessage.Name = "lblMessage";
+            // 
+            // lblUrl
+            // 
+            resources.ApplyResources(this.lblUrl, "lblUrl");
+            this.lblUrl.Name = "lblUrl";
+            // 
+            // btnOk
+            // 
+            this.btnOk.DialogResult = DialogResult.OK;
+            resources.ApplyResources(this.btnOk, "btnOk");
+            this.btnOk.Name = "btnOk";
+            this.btnOk.UseVisualStyleBackColor = true;
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.DialogResult = DialogResult.Cancel;
+            resources.ApplyResources(this.btnCancel, "btnCancel");
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            // 
+            // MelfanswebForm
+            // 
+            this.AutoScaleMode = AutoScaleMode.None;
+            resources.ApplyResources(this, "$this");
+            this.Controls.Add(this.lblMessage);
+            this.Controls.Add(this.lblUrl);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.btnCancel);
+            this.DialogAcceptButton = this.btnOk;
+            this.DialogCancelButton = this.btnCancel;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
+            this.Name = "MelfanswebForm";
+            this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = Properties.Resources.MessageBoxCaption;
+            this.ResumeLayout(false);
         }
     }
 }

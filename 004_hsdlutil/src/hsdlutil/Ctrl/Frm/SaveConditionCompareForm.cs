@@ -894,7 +894,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			sortedList.Add(-int.MaxValue, global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.ComboBoxItemAddText);
 			for (int i = 0; i < deviceDataArray.Length; i++)
 			{
-				if (deviceDataArray[i] != null && deviceDataArray[i].DeviceDataType != DeviceDataType.None && deviceDataArray[i].DeviceDataType != DeviceDataType.None && deviceDataArray[i].DeviceDataType != DeviceDataType.None)
+				if (deviceDataArray[i] != null && deviceDataArray[i].DeviceDataType != DeviceDataType.Timestamp && deviceDataArray[i].DeviceDataType != DeviceDataType.HsPollngStatus && deviceDataArray[i].DeviceDataType != DeviceDataType.HsFileInfo)
 				{
 					sortedList.Add(i, DataManager.GetDeviceDataTitle(_settingType, _settingIndex, i));
 				}
@@ -1329,7 +1329,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						conditionCountOrderForm.SettingType = _settingType;
 						conditionCountOrderForm.SettingIndex = _settingIndex;
 						conditionCountOrderForm.EventConditionIndex = -1;
-						conditionCountOrderForm.ComplexType = ComplexType.None;
+						conditionCountOrderForm.ComplexType = ComplexType.Ex;
 						conditionCountOrderForm.ConditionIndex = grdComplexCompare.SelectedTopRow - grdComplexCompare.Rows.Fixed;
 						conditionCountOrderForm.ConditionCountOrderFormType = ConditionCountOrderFormType.Save;
 						if (conditionCountOrderForm.ShowDialog() == DialogResult.OK)

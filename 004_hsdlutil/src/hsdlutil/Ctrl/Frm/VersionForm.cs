@@ -1,44 +1,80 @@
 using System;
-using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 {
     /// <summary>
-    /// バージョン情報画面
+    /// バージョン情報画面：アセンブリの製品名とバージョンを表示する
     /// </summary>
     public class VersionForm : DialogForm
     {
+        private Label lblProductName;
+        private Label lblVersion;
+        private Label lblMinorVersion;
+        private Button btnOk;
+
         public VersionForm()
         {
-            Version version = Assembly.GetExecutingAssembly().GetName().Version;
-            Label lblProduct = new Label();
-            lblProduct.Text = Properties.Resources.MessageBoxCaption;
-            lblProduct.Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold);
-            lblProduct.SetBounds(16, 16, 320, 20);
-            Label lblVersion = new Label();
+            InitializeComponent();
+
+            Assembly assembly = Assembly.GetExecutingAssembly();
+            Version version = assembly.GetName().Version;
+            lblProductName.Text = ((AssemblyProductAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyProductAttribute))).Product;
             lblVersion.Text = string.Format(Properties.Resources.VersionFormAssemblyVersionFormat, version.Major, version.Minor, version.Build);
-            lblVersion.SetBounds(16, 44, 320, 20);
-            Label lblMinorVersion = new Label();
             lblMinorVersion.Text = AppManager.GetInstance().IsClickOnce
                 ? Properties.Resources.VersionFormMinorVersionClickOnceText
                 : string.Format(Properties.Resources.VersionFormMinorVersionFormat, version.Revision);
-            lblMinorVersion.SetBounds(16, 68, 320, 20);
-            Button btnOk = new Button();
-            btnOk.Text = "OK";
-            btnOk.DialogResult = DialogResult.OK;
-            btnOk.SetBounds(256, 100, 80, 26);
-            this.Controls.AddRange(new Control[] { lblProduct, lblVersion, lblMinorVersion, btnOk });
-            this.DialogAcceptButton = btnOk;
-            this.DialogCancelButton = btnOk;
-            this.ClientSize = new Size(352, 140);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(VersionForm));
+            this.lblProductName = new Label();
+            this.lblVersion = new Label();
+            this.lblMinorVersion = new Label();
+            this.btnOk = new Button();
+            this.SuspendLayout();
+            // 
+            // lblProductName
+            // 
+            resources.ApplyResources(this.lblProductName, "lblProductName");
+            this.lblProductName.Name = "lblProductName";
+            // 
+            // lblVersion
+            // 
+            resources.ApplyResources(this.lblVersion, "lblVersion");
+            this.lblVersion.Name = "lblVersion";
+            // 
+            // lblMinorVersion
+            // 
+            resources.ApplyResources(this.lblMinorVersion, "lblMinorVersion");
+            this.lblMinorVersion.Name = "lblMinorVersion";
+            // 
+            // btnOk
+            // 
+            this.btnOk.DialogResult = DialogResult.OK;
+            resources.ApplyResources(this.btnOk, "btnOk");
+            this.btnOk.Name = "btnOk";
+            this.btnOk.UseVisualStyleBackColor = true;
+            // 
+            // VersionForm
+            // 
+            this.AutoScaleMode = AutoScaleMode.None;
+            resources.ApplyResources(this, "$this");
+            this.Controls.Add(this.lblProductName);
+            this.Controls.Add(this.lblVersion);
+            this.Controls.Add(this.lblMinorVersion);
+            this.Controls.Add(this.btnOk);
+            this.DialogAcceptButton = this.btnOk;
+            this.DialogCancelButton = this.btnOk;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
+            this.Name = "VersionForm";
+            this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = Properties.Resources.MessageBoxCaption;
+            this.ResumeLayout(false);
         }
     }
 }

@@ -51,12 +51,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
         private void btnLayout_Click(object sender, EventArgs e)
         {
-            AppCheckResult result = new ExcelLinkage().ConfigReport(DataManager.GetInstance(), this._settingControl.SettingIndex);
+            // Excel での変更（レイアウトと帳票ブック）はまとめて確定する（他の設定画面と同じく StartChange / Commit・Rollback）
+            DataManager dataManager = DataManager.GetInstance();
+            dataManager.StartChange();
+            AppCheckResult result = new ExcelLinkage().ConfigReport(dataManager, this._settingControl.SettingIndex);
             if (result.IsError)
             {
+                dataManager.Rollback();
                 result.ShowMessageBox(CLASS_CODE, 0);
                 return;
             }
+            dataManager.Commit();
             this._isChanged = true;
             RedrawTemplate();
             AppManager.GetInstance().RedrawStatusBar();

@@ -117,7 +117,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             string[][] lines = this.CreateQD81DL96();
 
             //--- ファイル出力
-            string fileName = strExportFolder + @"\QD81DL96.csv";
+            string fileName = strExportFolder + @"/QD81DL96.csv";
             AppCheckResult appChk = CtrlUtil.SaveCsvFile(fileName, nCodePage, lines);
             if (appChk.IsError)
             {
@@ -157,7 +157,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             string[][] lines = this.CreateNetwork();
 
             //--- ファイル出力
-            string fileName = strExportFolder + @"\NETWORK.csv";
+            string fileName = strExportFolder + @"/NETWORK.csv";
             AppCheckResult appChk = CtrlUtil.SaveCsvFile(fileName, nCodePage, lines);
             if (appChk.IsError)
             {
@@ -384,7 +384,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             string[][] lines = this.CreateTime();
 
             //--- ファイル出力
-            string fileName = strExportFolder + @"\TIME.csv";
+            string fileName = strExportFolder + @"/TIME.csv";
             AppCheckResult appChk = CtrlUtil.SaveCsvFile(fileName, nCodePage, lines);
             if (appChk.IsError)
             {

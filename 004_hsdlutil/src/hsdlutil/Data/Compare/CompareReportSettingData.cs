@@ -88,8 +88,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             }
 
             //収集間隔区分が間隔指定モードの場合
-            if (source.CollectionIntervalType == CollectionIntervalType.Normal
-                && target.CollectionIntervalType == CollectionIntervalType.Normal)
+            if (source.CollectionIntervalType == CollectionIntervalType.HighSpeed
+                && target.CollectionIntervalType == CollectionIntervalType.HighSpeed)
             {
                 //収集単位区分
                 if (source.CollectionUnitType != target.CollectionUnitType)

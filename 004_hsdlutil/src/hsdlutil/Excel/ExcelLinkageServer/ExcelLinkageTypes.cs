@@ -21,12 +21,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
     }
 
     /// <summary>
-    /// ロギングデータ取得の対象（コマンドの第１パラメータ）
+    /// ロギングデータ取得の対象（GetLoggingList / GetLoggingData の第１パラメータ、GetLoggingList と同じく 2 がイベント）
     /// </summary>
     internal enum ExcelLinkageTarget
     {
-        Logging = 0,
-        Event = 1,
+        Logging = 1,
+        Event = 2,
     }
 
     /// <summary>

@@ -814,8 +814,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
                         // 制御対象選択がオフラインの、制御対象がQCPUであるアクセスCPUがあるか
                         AccessCpuData accessCpuData = destination.SystemSettingData.AccessCpuDataArray[index];
                         if ((null != accessCpuData)
-                            && (accessCpuData.AccessCpuType == AccessCpuType.Own)
-                            && (accessCpuData.OwnUnitType == OwnUnitType.Melsecnet))
+                            && (accessCpuData.AccessCpuType == AccessCpuType.Offline)
+                            && (accessCpuData.OwnUnitType == OwnUnitType.Qcpu))
                         {
                             if (existNetwork)
                             {

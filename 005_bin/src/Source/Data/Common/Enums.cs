@@ -329,7 +329,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         Label = 1,
 
         [Description("DLComment.csv::")]
-        Comment = 2
+        Comment = 2,
+
+        [Description("Ex")]
+        Ex = 3
     }
 
     /// <summary>
@@ -509,7 +512,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         Index = 2,
 
         [Description("Hex")]
-        Hex = 3
+        Hex = 3,
+
+        [Description("Binary")]
+        Binary = 4,
+
+        [Description("PacketFix")]
+        PacketFix = 5
     }
 
     /// <summary>
@@ -557,7 +566,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         InternalEthernet = 1,
 
         [Description("Ethernet")]
-        Ethernet = 2
+        Ethernet = 2,
+
+        [Description("Other")]
+        Other = 3,
+
+        [Description("CCLink")]
+        CcLink = 4
     };
 
     /// <summary>
@@ -612,6 +627,51 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
         [Description("CCLINK_FIELD")]
         CclinkField = 7,
+
+        [Description("QCPU")]
+        Qcpu = 8,
+
+        [Description("LCPU")]
+        Lcpu = 9,
+
+        [Description("FXCPU")]
+        FxCpu = 10,
+
+        [Description("ACPU")]
+        Acpu = 11,
+
+        [Description("CNCInternal")]
+        CncInternal = 12,
+
+        [Description("Motion")]
+        Motion = 13,
+
+        [Description("MultiCpu")]
+        MultiCpu = 14,
+
+        [Description("Direct")]
+        Direct = 15,
+
+        [Description("Other")]
+        Other = 16,
+
+        [Description("GOT")]
+        Got = 17,
+
+        [Description("QnACPU")]
+        QnaCpu = 18,
+
+        [Description("Cpu")]
+        Cpu = 19,
+
+        [Description("Redundant")]
+        Redundant = 20,
+
+        [Description("MultipleCpu")]
+        MultipleCpu = 21,
+
+        [Description("CContSerial")]
+        CContSerial = 22,
     };
 
     /// <summary>
@@ -623,7 +683,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         QCpuQ = 1,
         QCpuA = 2,
         QnaCpu = 3,
-        ACpu = 4
+        ACpu = 4,
+        FxCpu = 5,
+        AnS = 6,
+        Max = 7
     };
 
     /// <summary>
@@ -883,7 +946,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         Gateway = 1,
 
         [Description("OtherUnit")]
-        OtherUnit = 2
+        OtherUnit = 2,
+
+        [Description("PC")]
+        Pc = 3
     };
 
     /// <summary>

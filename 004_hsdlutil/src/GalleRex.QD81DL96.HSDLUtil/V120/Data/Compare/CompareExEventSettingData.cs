@@ -382,8 +382,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                         // ワード値は両方がワード型デバイスで、かつ、CSE以外の場合、比較対象
                         if (sourceExDeviceInfo75000.DeviceType == DeviceType.Word &&
                             targetExDeviceInfo75000.DeviceType == DeviceType.Word &&
-                            source[i].MonitoringData1.CompareConditionType != CompareConditionType.None &&
-                            target[i].MonitoringData1.CompareConditionType != CompareConditionType.None &&
+                            source[i].MonitoringData1.CompareConditionType != CompareConditionType.CSE &&
+                            target[i].MonitoringData1.CompareConditionType != CompareConditionType.CSE &&
                             source[i].MonitoringData1.WordValue != target[i].MonitoringData1.WordValue)
                         {
                             lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString +
@@ -440,8 +440,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                         // ワード値は両方がワード型デバイスで、かつ、CSE以外の場合、比較対象
                         if (sourceExDeviceInfo85000.DeviceType == DeviceType.Word &&
                             targetExDeviceInfo85000.DeviceType == DeviceType.Word &&
-                            source[i].MonitoringData2.CompareConditionType != CompareConditionType.None &&
-                            target[i].MonitoringData2.CompareConditionType != CompareConditionType.None &&
+                            source[i].MonitoringData2.CompareConditionType != CompareConditionType.CSE &&
+                            target[i].MonitoringData2.CompareConditionType != CompareConditionType.CSE &&
                             source[i].MonitoringData2.WordValue != target[i].MonitoringData2.WordValue)
                         {
                             lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString +

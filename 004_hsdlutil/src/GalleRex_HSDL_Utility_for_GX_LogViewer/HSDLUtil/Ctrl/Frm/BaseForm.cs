@@ -129,7 +129,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			RedrawBaseFormTitle();
 			
 			// 取扱説明書を非表示またはWEBページが未定義の場合、非表示に
-			if (Resources.IsMenuMelfansWebVisible == "false")
+			if (Resources.IsMenuDrarevoWebVisible == "false")
 			{
 				menuHelp.DropDownItems.Remove(menuMelfansWeb);
 				menuMelfansWeb.Dispose();

@@ -51,10 +51,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     //////// デバイス種別-外部機器判定チェック処理 ////////
                     ExDeviceInfo exDeviceInfo1 = DataManager.GetExDeviceInfo(monitoringData1.DeviceData.StrDeviceStart, ExEventDeviceType.Monitoring);
                     // 判定値が外部機器だった場合
-                    if (exDeviceInfo1.DeviceType == DeviceType.Word)
+                    if (exDeviceInfo1.DeviceType == DeviceType.ExternalDevice)
                     {
                         // (左辺)比較条件種別がビットの場合
-                        if (monitoringData1.CompareConditionType == CompareConditionType.ValueChanged)
+                        if (monitoringData1.CompareConditionType == CompareConditionType.Bit)
                         {
                             List<CsvImportItemInfo> itemInfoList = new List<CsvImportItemInfo>();
 
@@ -105,10 +105,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
                     ExDeviceInfo exDeviceInfo2 = DataManager.GetExDeviceInfo(monitoringData2.DeviceData.StrDeviceStart, ExEventDeviceType.Monitoring);
                     // 判定値が外部機器だった場合
-                    if (exDeviceInfo2.DeviceType == DeviceType.Word)
+                    if (exDeviceInfo2.DeviceType == DeviceType.ExternalDevice)
                     {
                         // (右辺)比較条件種別がビットの場合
-                        if (monitoringData2.CompareConditionType == CompareConditionType.ValueChanged)
+                        if (monitoringData2.CompareConditionType == CompareConditionType.Bit)
                         {
                             List<CsvImportItemInfo> itemInfoList = new List<CsvImportItemInfo>();
 
@@ -270,7 +270,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                 if (deviceData.DataType == DataType.DInt ||
                                     deviceData.DataType == DataType.Real)
                                 {
-                                    if (deviceData.OutputTypeData.NumberCsvOutputType == NumberCsvOutputType.Hex)
+                                    if (deviceData.OutputTypeData.NumberCsvOutputType == NumberCsvOutputType.Binary)
                                     {
                                         List<CsvImportItemInfo> itemInfoList = new List<CsvImportItemInfo>();
 

@@ -1074,12 +1074,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                     }
 
                     // I/O番号で設定する場合
-                    if (source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet)
+                    if (source[cpuNo].OwnUnitType == OwnUnitType.MultiCpu
+                        || source[cpuNo].OwnUnitType == OwnUnitType.MultipleCpu)
                     {
                         // I/O番号で設定する場合
-                        if (target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet)
+                        if (target[cpuNo].OwnUnitType == OwnUnitType.MultiCpu
+                            || target[cpuNo].OwnUnitType == OwnUnitType.MultipleCpu)
                         {
                             // I/O番号で設定するチェックボックス
                             if (source[cpuNo].UiOwnUnitIo != target[cpuNo].UiOwnUnitIo)
@@ -1101,8 +1101,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                     }
 
                     // アクセスするネットワークユニットが「GOT」の場合
-                    if (source[cpuNo].OwnUnitType == OwnUnitType.Ethernet
-                        && target[cpuNo].OwnUnitType == OwnUnitType.Ethernet)
+                    if (source[cpuNo].OwnUnitType == OwnUnitType.Got
+                        && target[cpuNo].OwnUnitType == OwnUnitType.Got)
                     {
                         if (source[cpuNo].OtherUnitType == OtherUnitType.Ethernet
                             && target[cpuNo].OtherUnitType == OtherUnitType.Ethernet)
@@ -1180,27 +1180,27 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 
                     // アクセスするCPUユニットが「PLC CPU」「Redundant CPU」
                     // 「ROBOT CPU」「C Controller」の場合
-                    if (source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Ethernet
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Serial)
+                    if (source[cpuNo].OwnUnitType == OwnUnitType.Cpu
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Motion
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Redundant
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Got
+                        || source[cpuNo].OwnUnitType == OwnUnitType.CContSerial)
                     {
-                        if (target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Ethernet
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Serial)
+                        if (target[cpuNo].OwnUnitType == OwnUnitType.Cpu
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Motion
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Redundant
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Got
+                            || target[cpuNo].OwnUnitType == OwnUnitType.CContSerial)
                         {
-                            if (source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                                || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                                || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                                || source[cpuNo].OwnUnitType == OwnUnitType.Serial)
+                            if (source[cpuNo].OwnUnitType == OwnUnitType.Cpu
+                                || source[cpuNo].OwnUnitType == OwnUnitType.Motion
+                                || source[cpuNo].OwnUnitType == OwnUnitType.Redundant
+                                || source[cpuNo].OwnUnitType == OwnUnitType.CContSerial)
                             {
-                                if (target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                                    || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                                    || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                                    || target[cpuNo].OwnUnitType == OwnUnitType.Serial)
+                                if (target[cpuNo].OwnUnitType == OwnUnitType.Cpu
+                                    || target[cpuNo].OwnUnitType == OwnUnitType.Motion
+                                    || target[cpuNo].OwnUnitType == OwnUnitType.Redundant
+                                    || target[cpuNo].OwnUnitType == OwnUnitType.CContSerial)
                                 {
                                     // ネットワーク番号
                                     if ((source[cpuNo].IOtherUnitNetworkNo !=
@@ -1223,8 +1223,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                             }
                         }
 
-                        if (source[cpuNo].OwnUnitType == OwnUnitType.Ethernet
-                            && target[cpuNo].OwnUnitType == OwnUnitType.Ethernet)
+                        if (source[cpuNo].OwnUnitType == OwnUnitType.Got
+                            && target[cpuNo].OwnUnitType == OwnUnitType.Got)
                         {
                             // 他システムネットワークユニット設定
                             if (source[cpuNo].OtherUnitType ==
@@ -1256,19 +1256,19 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                     }
 
                     // 局番を比較する機器種別の場合
-                    if (source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Serial
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                        || source[cpuNo].OwnUnitType == OwnUnitType.Melsecnet)
+                    if (source[cpuNo].OwnUnitType == OwnUnitType.Cpu
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Motion
+                        || source[cpuNo].OwnUnitType == OwnUnitType.Redundant
+                        || source[cpuNo].OwnUnitType == OwnUnitType.CContSerial
+                        || source[cpuNo].OwnUnitType == OwnUnitType.MultiCpu
+                        || source[cpuNo].OwnUnitType == OwnUnitType.MultipleCpu)
                     {
-                        if (target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Serial
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet
-                            || target[cpuNo].OwnUnitType == OwnUnitType.Melsecnet)
+                        if (target[cpuNo].OwnUnitType == OwnUnitType.Cpu
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Motion
+                            || target[cpuNo].OwnUnitType == OwnUnitType.Redundant
+                            || target[cpuNo].OwnUnitType == OwnUnitType.CContSerial
+                            || target[cpuNo].OwnUnitType == OwnUnitType.MultiCpu
+                            || target[cpuNo].OwnUnitType == OwnUnitType.MultipleCpu)
                         {
                             // 局番
                             if (source[cpuNo].IOtherUnitStationNo !=
@@ -1290,8 +1290,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                         }
                     }
 
-                    if (source[cpuNo].OwnUnitType == OwnUnitType.Ethernet
-                        && target[cpuNo].OwnUnitType == OwnUnitType.Ethernet)
+                    if (source[cpuNo].OwnUnitType == OwnUnitType.Got
+                        && target[cpuNo].OwnUnitType == OwnUnitType.Got)
                     {
                         // 他システムネットワークユニット設定
                         if (source[cpuNo].OtherUnitType ==
@@ -1355,14 +1355,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 
                         // I/O番号で設定する場合
                         if (source[cpuNo].DifferentNetworkUnitType ==
-                                        DifferentNetworkUnitType.Melsecnet
+                                        DifferentNetworkUnitType.MultiCpu
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                        DifferentNetworkUnitType.Melsecnet)
+                                        DifferentNetworkUnitType.MultipleCpu)
                         {
                             if (target[cpuNo].DifferentNetworkUnitType ==
-                                                    DifferentNetworkUnitType.Melsecnet
+                                                    DifferentNetworkUnitType.MultiCpu
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                    DifferentNetworkUnitType.Melsecnet)
+                                                    DifferentNetworkUnitType.MultipleCpu)
                             {
                                 // I/O番号で設定
                                 if (source[cpuNo].UiDifferentNetworkUnitIo !=
@@ -1386,22 +1386,22 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 
                         // 経由するCPUユニットの機器種別が「PLC CPU」「Redundant CPU」
                         // 「ROBOT CPU」「C Controller」の場合
-                        if (source[cpuNo].DifferentNetworkUnitType == DifferentNetworkUnitType.Melsecnet
+                        if (source[cpuNo].DifferentNetworkUnitType == DifferentNetworkUnitType.Cpu
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                            DifferentNetworkUnitType.Melsecnet
+                                                            DifferentNetworkUnitType.Motion
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                            DifferentNetworkUnitType.Melsecnet
+                                                            DifferentNetworkUnitType.Redundant
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                            DifferentNetworkUnitType.Serial)
+                                                            DifferentNetworkUnitType.CContSerial)
                         {
                             if (target[cpuNo].DifferentNetworkUnitType ==
-                                                            DifferentNetworkUnitType.Melsecnet
+                                                            DifferentNetworkUnitType.Cpu
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                            DifferentNetworkUnitType.Melsecnet
+                                                            DifferentNetworkUnitType.Motion
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                            DifferentNetworkUnitType.Melsecnet
+                                                            DifferentNetworkUnitType.Redundant
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                            DifferentNetworkUnitType.Serial)
+                                                            DifferentNetworkUnitType.CContSerial)
                             {
                                 // ネットワーク番号
                                 if (source[cpuNo].IDifferentNetworkUnitNetworkNo !=
@@ -1425,30 +1425,30 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 
                         // 局番を比較する機器種別の場合
                         if (source[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Melsecnet
+                                                        DifferentNetworkUnitType.Cpu
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Melsecnet
+                                                        DifferentNetworkUnitType.Motion
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Melsecnet
+                                                        DifferentNetworkUnitType.Redundant
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Serial
+                                                        DifferentNetworkUnitType.CContSerial
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Melsecnet
+                                                        DifferentNetworkUnitType.MultiCpu
                             || source[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Melsecnet)
+                                                        DifferentNetworkUnitType.MultipleCpu)
                         {
                             if (target[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Melsecnet
+                                                        DifferentNetworkUnitType.Cpu
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Melsecnet
+                                                        DifferentNetworkUnitType.Motion
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Melsecnet
+                                                        DifferentNetworkUnitType.Redundant
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Serial
+                                                        DifferentNetworkUnitType.CContSerial
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Melsecnet
+                                                        DifferentNetworkUnitType.MultiCpu
                                 || target[cpuNo].DifferentNetworkUnitType ==
-                                                        DifferentNetworkUnitType.Melsecnet)
+                                                        DifferentNetworkUnitType.MultipleCpu)
                             {
                                 if (source[cpuNo].IDifferentNetworkUnitStationNo !=
                                                     target[cpuNo].IDifferentNetworkUnitStationNo)
@@ -2205,8 +2205,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                 }
 
                 // 権限種別が「独自権限」の場合
-                if (source[userNo].AuthorityType == AuthorityType.ReadOnly
-                    && target[userNo].AuthorityType == AuthorityType.ReadOnly)
+                if (source[userNo].AuthorityType == AuthorityType.ReadWrite
+                    && target[userNo].AuthorityType == AuthorityType.ReadWrite)
                 {
                     // ログ
                     if (source[userNo].BLogging != target[userNo].BLogging)

@@ -231,9 +231,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             }
 
             //ﾃﾞｰﾀ型が整数・実数のいずれか且つ他方も整数・実数のいずれかだった場合の倍力演算を比較する
-            if ((source.DataType == DataType.Int) || (source.DataType == DataType.DInt) || (source.DataType == DataType.DInt) || (source.DataType == DataType.Word) || (source.DataType == DataType.DWord) || (source.DataType == DataType.DWord) || (source.DataType == DataType.Real) || (source.DataType == DataType.DReal))
+            if ((source.DataType == DataType.Int) || (source.DataType == DataType.DInt) || (source.DataType == DataType.Int64) || (source.DataType == DataType.Word) || (source.DataType == DataType.DWord) || (source.DataType == DataType.UInt64) || (source.DataType == DataType.Real) || (source.DataType == DataType.DReal))
             {
-                if ((target.DataType == DataType.Int) || (target.DataType == DataType.DInt) || (target.DataType == DataType.DInt) || (target.DataType == DataType.Word) || (target.DataType == DataType.DWord) || (target.DataType == DataType.DWord) || (target.DataType == DataType.Real) || (target.DataType == DataType.DReal))
+                if ((target.DataType == DataType.Int) || (target.DataType == DataType.DInt) || (target.DataType == DataType.Int64) || (target.DataType == DataType.Word) || (target.DataType == DataType.DWord) || (target.DataType == DataType.UInt64) || (target.DataType == DataType.Real) || (target.DataType == DataType.DReal))
                 {
                     if (source.StrScaleTransform != target.StrScaleTransform)
                     {
@@ -243,9 +243,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             }
 
             //ﾃﾞｰﾀ型が整数・実数・ﾋﾞｯﾄのいずれか且つ他方も整数・実数・ﾋﾞｯﾄのいずれかだった場合の出力型の詳細を比較する
-            if ((source.DataType == DataType.Bit) || (source.DataType == DataType.Int) || (source.DataType == DataType.DInt) || (source.DataType == DataType.DInt) || (source.DataType == DataType.Word) || (source.DataType == DataType.DWord) || (source.DataType == DataType.DWord) || (source.DataType == DataType.Real) || (source.DataType == DataType.DReal))
+            if ((source.DataType == DataType.Bit) || (source.DataType == DataType.Int) || (source.DataType == DataType.DInt) || (source.DataType == DataType.Int64) || (source.DataType == DataType.Word) || (source.DataType == DataType.DWord) || (source.DataType == DataType.UInt64) || (source.DataType == DataType.Real) || (source.DataType == DataType.DReal))
             {
-                if ((target.DataType == DataType.Bit) || (target.DataType == DataType.Int) || (target.DataType == DataType.DInt) || (target.DataType == DataType.DInt) || (target.DataType == DataType.Word) || (target.DataType == DataType.DWord) || (target.DataType == DataType.DWord) || (target.DataType == DataType.Real) || (target.DataType == DataType.DReal))
+                if ((target.DataType == DataType.Bit) || (target.DataType == DataType.Int) || (target.DataType == DataType.DInt) || (target.DataType == DataType.Int64) || (target.DataType == DataType.Word) || (target.DataType == DataType.DWord) || (target.DataType == DataType.UInt64) || (target.DataType == DataType.Real) || (target.DataType == DataType.DReal))
                 {
                     resultCompareErrorItemList = this.CompareOutputTypeData(source.OutputTypeData, source.DataType, target.OutputTypeData, target.DataType, thisSettingName, compareDeviceDataType);
 
@@ -292,7 +292,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
             {
                 #region CompareOutputTypeData03
                 //当処理でﾋﾞｯﾄ型の比較
-                if ((sourceDataType == DataType.Bit) && (targetDataType == DataType.Bit) && (this.settingType != SettingType.None) && (this.sourceFileTypeData.BCsv) && (this.targetFileTypeData.BCsv))
+                if ((sourceDataType == DataType.Bit) && (targetDataType == DataType.Bit) && (this.settingType != SettingType.Report) && (this.sourceFileTypeData.BCsv) && (this.targetFileTypeData.BCsv))
                 {
                     //ﾋﾞｯﾄ型の出力設定を比較
                     if (sourceOutputTypeData.BitOutputType != targetOutputTypeData.BitOutputType)
@@ -315,7 +315,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                 #endregion
                 #region CompareOutputTypeData04
                 //当処理で整数、実数の比較
-                if (((sourceDataType == DataType.Int) || (sourceDataType == DataType.DInt) || (sourceDataType == DataType.DInt) || (sourceDataType == DataType.Word) || (sourceDataType == DataType.DWord) || (sourceDataType == DataType.DWord) || (sourceDataType == DataType.Real) || (sourceDataType == DataType.DReal)) && ((targetDataType == DataType.Int) || (targetDataType == DataType.DInt) || (targetDataType == DataType.DInt) || (targetDataType == DataType.Word) || (targetDataType == DataType.DWord) || (targetDataType == DataType.DWord) || (targetDataType == DataType.Real) || (targetDataType == DataType.DReal)) && (this.settingType != SettingType.None))
+                if (((sourceDataType == DataType.Int) || (sourceDataType == DataType.DInt) || (sourceDataType == DataType.Int64) || (sourceDataType == DataType.Word) || (sourceDataType == DataType.DWord) || (sourceDataType == DataType.UInt64) || (sourceDataType == DataType.Real) || (sourceDataType == DataType.DReal)) && ((targetDataType == DataType.Int) || (targetDataType == DataType.DInt) || (targetDataType == DataType.Int64) || (targetDataType == DataType.Word) || (targetDataType == DataType.DWord) || (targetDataType == DataType.UInt64) || (targetDataType == DataType.Real) || (targetDataType == DataType.DReal)) && (this.settingType != SettingType.Report))
                 {
                     if ((this.sourceFileTypeData.BCsv) && (this.targetFileTypeData.BCsv))
                     {
@@ -328,7 +328,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                         //共通部再編
                         NumberCsvOutputType sourceNC = sourceOutputTypeData.NumberCsvOutputType;
                         NumberCsvOutputType targetNC = targetOutputTypeData.NumberCsvOutputType;
-                        if ((sourceNC == NumberCsvOutputType.Decimal && targetNC == NumberCsvOutputType.Decimal) || (sourceNC == NumberCsvOutputType.Decimal && targetNC == NumberCsvOutputType.Decimal))
+                        if ((sourceNC == NumberCsvOutputType.Decimal && targetNC == NumberCsvOutputType.Decimal) || (sourceNC == NumberCsvOutputType.PacketFix && targetNC == NumberCsvOutputType.PacketFix))
                         {
                             if (sourceOutputTypeData.IDigit != targetOutputTypeData.IDigit)
                             {
@@ -376,7 +376,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                 #endregion
                 #region CompareOutputTypeData06
                 //当処理で整数、実数の比較
-                if (((sourceDataType == DataType.Int) || (sourceDataType == DataType.DInt) || (sourceDataType == DataType.DInt) || (sourceDataType == DataType.Word) || (sourceDataType == DataType.DWord) || (sourceDataType == DataType.DWord) || (sourceDataType == DataType.Real) || (sourceDataType == DataType.DReal)) && ((targetDataType == DataType.Int) || (targetDataType == DataType.DInt) || (targetDataType == DataType.DInt) || (targetDataType == DataType.Word) || (targetDataType == DataType.DWord) || (targetDataType == DataType.DWord) || (targetDataType == DataType.Real) || (targetDataType == DataType.DReal)))
+                if (((sourceDataType == DataType.Int) || (sourceDataType == DataType.DInt) || (sourceDataType == DataType.Int64) || (sourceDataType == DataType.Word) || (sourceDataType == DataType.DWord) || (sourceDataType == DataType.UInt64) || (sourceDataType == DataType.Real) || (sourceDataType == DataType.DReal)) && ((targetDataType == DataType.Int) || (targetDataType == DataType.DInt) || (targetDataType == DataType.Int64) || (targetDataType == DataType.Word) || (targetDataType == DataType.DWord) || (targetDataType == DataType.UInt64) || (targetDataType == DataType.Real) || (targetDataType == DataType.DReal)))
                 {
                     //数値型の出力設定を比較
                     if (sourceOutputTypeData.NumberCsvOutputType != targetOutputTypeData.NumberCsvOutputType)
@@ -387,7 +387,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                     //共通部再編
                     NumberCsvOutputType sourceNC = sourceOutputTypeData.NumberCsvOutputType;
                     NumberCsvOutputType targetNC = targetOutputTypeData.NumberCsvOutputType;
-                    if ((sourceNC == NumberCsvOutputType.Decimal && targetNC == NumberCsvOutputType.Decimal) || (sourceNC == NumberCsvOutputType.Decimal && targetNC == NumberCsvOutputType.Decimal))
+                    if ((sourceNC == NumberCsvOutputType.Decimal && targetNC == NumberCsvOutputType.Decimal) || (sourceNC == NumberCsvOutputType.PacketFix && targetNC == NumberCsvOutputType.PacketFix))
                     {
                         if (sourceOutputTypeData.IDigit != targetOutputTypeData.IDigit)
                         {

@@ -120,7 +120,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
             GetShortPathNameW(path, sb, size);
 
             path = sb.ToString();
-            path = path + "\\" + strFileName;
+            path = path + Path.DirectorySeparatorChar + strFileName;
             return path;
         }
 

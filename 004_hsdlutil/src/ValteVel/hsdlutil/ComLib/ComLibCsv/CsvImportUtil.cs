@@ -292,7 +292,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             FtpData[] ftpDataArray = new FtpData[16];
             FtpCommonData ftpCommonData = new FtpCommonData();
 
-            string csvFilePath = dirPath + @"\" + "FTP.csv";
+            string csvFilePath = dirPath + @"/" + "FTP.csv";
             if (!File.Exists(csvFilePath))
             {
                 return new CsvImportResult(new List<CsvImportItemInfo> { new CsvImportItemInfo(Path.GetFileName(csvFilePath)) },
@@ -501,7 +501,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
             AccountData accountData = new AccountData();
 
-            string csvFilePath = dirPath + @"\" + "ACCOUNT.csv";
+            string csvFilePath = dirPath + @"/" + "ACCOUNT.csv";
             if (!File.Exists(csvFilePath))
             {
                 return new CsvImportResult(new List<CsvImportItemInfo> { new CsvImportItemInfo(Path.GetFileName(csvFilePath)) },

@@ -805,7 +805,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     continue;
 				}
 
-                ExEventDeviceType[] deviceTypeArray = new ExEventDeviceType[] { ExEventDeviceType.Monitoring, ExEventDeviceType.Monitoring, ExEventDeviceType.Monitoring };
+                ExEventDeviceType[] deviceTypeArray = new ExEventDeviceType[] { ExEventDeviceType.Monitoring, ExEventDeviceType.Monitoring, ExEventDeviceType.CurrentValue };
                 List<DeviceData>[] deviceDatasArray = new List<DeviceData>[] { new List<DeviceData>(), new List<DeviceData>(), new List<DeviceData>() };
 
                 for (int j = 0; j < settingData.ExEventConditionDataArray.Length; j++)

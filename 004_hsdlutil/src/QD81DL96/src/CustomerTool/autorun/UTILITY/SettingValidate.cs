@@ -247,13 +247,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 					case PcSeriesType.ACpu:
 						s_PcSeriesType = 1;
 						break;
-					case PcSeriesType.None:
+					case PcSeriesType.FxCpu:
 						s_PcSeriesType = 2;
 						break;
-					case PcSeriesType.QCpuA:
+					case PcSeriesType.AnS:
 						s_PcSeriesType = 3;
 						break;
-					case PcSeriesType.QCpuQ:
+					case PcSeriesType.Max:
 						s_PcSeriesType = 4;
 						break;
 				}
@@ -262,30 +262,30 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 				Int16 s_OwnUnitType = 0;
 				switch (accessCpuData.OwnUnitType)
 				{
-					case OwnUnitType.Melsecnet:
+					case OwnUnitType.Qcpu:
 						s_OwnUnitType = 1;
 						break;
 
-					case OwnUnitType.CclinkIe:
+					case OwnUnitType.Lcpu:
 						s_OwnUnitType = 2;
 						break;
 
-					case OwnUnitType.Serial:
+					case OwnUnitType.FxCpu:
 						s_OwnUnitType = 3;
 						break;
 
-					case OwnUnitType.Cclink:
+					case OwnUnitType.Acpu:
 						s_OwnUnitType = 4;
 						break;
 
-					case OwnUnitType.CclinkField:
+					case OwnUnitType.QnaCpu:
 						s_OwnUnitType = 5;
 						break;
 
-					case OwnUnitType.Ethernet:
+					case OwnUnitType.Other:
 						s_OwnUnitType = 6;
 						break;
-					case OwnUnitType.InternalEthernet:
+					case OwnUnitType.CncInternal:
 						s_OwnUnitType = 7;
 						break;
 				}
@@ -302,7 +302,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 						s_OtherUnitType = 1;
 						break;
 
-					case OtherUnitType.InternalEthernet:
+					case OtherUnitType.CcLink:
 						s_OtherUnitType = 2;
 						break;
 				}
@@ -327,22 +327,22 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 				int s_DifferentNetworkUnitType = 0;
 				switch (accessCpuData.DifferentNetworkUnitType)
 				{
-					case DifferentNetworkUnitType.Ethernet:
+					case DifferentNetworkUnitType.None:
 						s_DifferentNetworkUnitType = 1;
 						break;
-					case DifferentNetworkUnitType.Melsecnet:
+					case DifferentNetworkUnitType.Qcpu:
 						s_DifferentNetworkUnitType = 2;
 						break;
-					case DifferentNetworkUnitType.CclinkIe:
+					case DifferentNetworkUnitType.Lcpu:
 						s_DifferentNetworkUnitType = 3;
 						break;
-					case DifferentNetworkUnitType.Serial:
+					case DifferentNetworkUnitType.FxCpu:
 						s_DifferentNetworkUnitType = 4;
 						break;
-					case DifferentNetworkUnitType.Cclink:
+					case DifferentNetworkUnitType.Acpu:
 						s_DifferentNetworkUnitType = 5;
 						break;
-					case DifferentNetworkUnitType.CclinkField:
+					case DifferentNetworkUnitType.CncInternal:
 						s_DifferentNetworkUnitType = 7;
 						break;
 				}

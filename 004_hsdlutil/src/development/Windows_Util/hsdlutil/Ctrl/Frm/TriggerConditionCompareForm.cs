@@ -1007,9 +1007,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 				}
 
 				// デバイスデータタイプ「ビット列」「Busyビット」「ローカルラベル」を取り除く
-				if ((deviceDataArray[index].DeviceDataType == DeviceDataType.None)
-						|| (deviceDataArray[index].DeviceDataType == DeviceDataType.None)
-						|| (deviceDataArray[index].DeviceDataType == DeviceDataType.None)) {
+				if ((deviceDataArray[index].DeviceDataType == DeviceDataType.Bit64)
+						|| (deviceDataArray[index].DeviceDataType == DeviceDataType.Busy)
+						|| (deviceDataArray[index].DeviceDataType == DeviceDataType.Local)) {
 					continue;
 				}
 

@@ -577,7 +577,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 			ExDeviceInfo exDeviceInfo = DataManager.GetExDeviceInfo(device, ExEventDeviceType.Monitoring);
 
 			// ビット／ワード選択可能デバイス
-			if (exDeviceInfo.DeviceType == DeviceType.None)
+			if (exDeviceInfo.DeviceType == DeviceType.Bit)
 			{
 				return new SortedList<int, string>()
 				{

@@ -19,7 +19,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
         private void ExportAccessCpu()
         {
             string[][] csv = CreateAccessCpu();
-            string strFilePath = strExportFolder + "\\ACCESSCPU.csv";
+            string strFilePath = strExportFolder + "/ACCESSCPU.csv";
             AppCheckResult appRet = CtrlUtil.SaveCsvFile(strFilePath, nCodePage, csv);
             if (appRet.IsError == true)
             {
@@ -575,7 +575,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
         private void ExportFtp()
         {
             string[][] csv = CreateFtp();
-            string strFilePath = strExportFolder + "\\FTP.csv";
+            string strFilePath = strExportFolder + "/FTP.csv";
             AppCheckResult appRet = CtrlUtil.SaveCsvFile(strFilePath, nCodePage, csv);
             if (appRet.IsError == true)
             {
@@ -711,7 +711,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             }
 
             string[][] csv = CreateEMail();
-            string strFilePath = strExportFolder + "\\EMAIL.csv";
+            string strFilePath = strExportFolder + "/EMAIL.csv";
             AppCheckResult appRet = CtrlUtil.SaveCsvFile(strFilePath, nCodePage, csv);
             if (appRet.IsError == true)
             {
@@ -944,7 +944,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
         private void ExportAccount()
         {
             string[][] csv = CreateAccount();
-            string strFilePath = strExportFolder + "\\ACCOUNT.csv";
+            string strFilePath = strExportFolder + "/ACCOUNT.csv";
             AppCheckResult appRet = CtrlUtil.SaveCsvFile(strFilePath, nCodePage, csv);
             if (appRet.IsError == true)
             {

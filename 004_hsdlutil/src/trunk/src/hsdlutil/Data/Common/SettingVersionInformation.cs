@@ -1710,7 +1710,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             bool bResult = false;
             if (report.ReportLayoutDataArray[layoutIndex].ReportSettingType == ReportSettingType.Logging)
             {
-                bResult = (layout.LoggingLayoutData.OutputSourceFileType == OutputSourceFileType.Saved);
+                bResult = (layout.LoggingLayoutData.OutputSourceFileType == OutputSourceFileType.Accumulating);
             }
 
             return bResult;
@@ -1937,7 +1937,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     iResult = 2;
                     break;
                 // サンプリング値「アドレス形式」の場合
-                case DataType.Binary:
+                case DataType.Address:
                     iResult = 2;
                     break;
                 // サンプリング値「8バイト実数」の場合
@@ -3255,7 +3255,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         {
             bool bResult = false;
             ReportSettingData reportSettingData = settingData.ReportSettingDataArray[index];
-            if (reportSettingData.ReportIntervalData.CollectionIntervalType == CollectionIntervalType.Normal)
+            if (reportSettingData.ReportIntervalData.CollectionIntervalType == CollectionIntervalType.HighSpeed)
             {
                 int iNum = 0;
                 iNum = this.Report_CountOfConditionNum(index);
@@ -3539,9 +3539,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             if(accessCpuData != null && 
                 //接続方式=イーサネットの場合
-                accessCpuData.AccessCpuType == AccessCpuType.Other && 
+                accessCpuData.AccessCpuType == AccessCpuType.Ethernet && 
                     //アクセス先CPU側のネットワーク番号設定=他局の場合
-                    accessCpuData.OwnUnitType == OwnUnitType.Ethernet 
+                    accessCpuData.OwnUnitType == OwnUnitType.Other 
                 )
             {
                 bResult = true;
@@ -3562,15 +3562,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             if (accessCpuData != null &&
                 //接続方式=イーサネットの場合
-                accessCpuData.AccessCpuType == AccessCpuType.Other)
+                accessCpuData.AccessCpuType == AccessCpuType.Ethernet)
             {
                 //指定ユニット=ダイレクト、他局、CC-Link、MELSECNET/H(モード指定あり)、MELSECNET/10(モード指定あり)
                 if (
-                    accessCpuData.OwnUnitType == OwnUnitType.InternalEthernet ||
-                    accessCpuData.OwnUnitType == OwnUnitType.Ethernet || 
+                    accessCpuData.OwnUnitType == OwnUnitType.Direct ||
+                    accessCpuData.OwnUnitType == OwnUnitType.Other || 
                     accessCpuData.OwnUnitType == OwnUnitType.Cclink || 
                     accessCpuData.OwnUnitType == OwnUnitType.Melsecnet || 
-                    (accessCpuData.OwnUnitType == OwnUnitType.Melsecnet && accessCpuData.OtherUnitType == OtherUnitType.Ethernet)
+                    (accessCpuData.OwnUnitType == OwnUnitType.Melsecnet && accessCpuData.OtherUnitType == OtherUnitType.Other)
                     )
                  {
                      //局番=0の場合
@@ -3598,10 +3598,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             if (accessCpuData != null &&
                 //接続方式=イーサネットの場合
-                accessCpuData.AccessCpuType == AccessCpuType.Other &&
+                accessCpuData.AccessCpuType == AccessCpuType.Ethernet &&
                 accessCpuData.BRelay &&
                 //他ネットワーク指定ユニットが他局の場合
-                 accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Ethernet
+                 accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Other
                 )
             {
                         bResult = true;
@@ -3624,14 +3624,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             if (accessCpuData != null &&
                 //接続方式=イーサネットの場合
-                accessCpuData.AccessCpuType == AccessCpuType.Other &&
+                accessCpuData.AccessCpuType == AccessCpuType.Ethernet &&
                 //他ネットワーク経由のアクセスが有効な場合
                 accessCpuData.BRelay)
             {
                 //他ネットワーク指定ユニットがダイレクト、他局、CC-Link、MELSECNET/H(モード指定あり)の場合
                 if (
-                    accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Ethernet ||
-                    accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Ethernet ||
+                    accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Direct ||
+                    accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Other ||
                     accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Cclink ||
                     accessCpuData.DifferentNetworkUnitType == DifferentNetworkUnitType.Melsecnet
                     )
@@ -3829,7 +3829,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             DeviceData dd = settingData.ReportSettingDataArray[index1].DeviceDataArray[index2];
             //報告はCPU取得点数なので、固定値1指定はできない
             //各進捗データで集計
-            int iCnt = DataManager.GetDeviceDataDeviceCount(SettingType.None, index1, index2);
+            int iCnt = DataManager.GetDeviceDataDeviceCount(SettingType.Report, index1, index2);
             bResult = IsDeviceEndVer5(dd.StrDeviceStart, dd.DataType, dd.ISize, iCnt);
             return bResult;
         }

@@ -1095,7 +1095,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			{
 				if (aDd[i] != null)
 				{
-					if (aDd[i].DeviceDataType != DeviceDataType.None && aDd[i].DeviceDataType != DeviceDataType.None && aDd[i].DeviceDataType != DeviceDataType.None)
+					if (aDd[i].DeviceDataType != DeviceDataType.System && aDd[i].DeviceDataType != DeviceDataType.OperationLog && aDd[i].DeviceDataType != DeviceDataType.ErrorLog)
 					{
 						device_data_index_DataMap.Add(i, DataManager.GetDeviceDataTitle(this._settingType, this._settingIndex, i));
 					}

@@ -49,7 +49,7 @@
              responseParameter.parameter[0][1] = strText;
  
              if ((responseParameter.Status == 0)
-               && (DataManager.GetDeviceDataHighSpeed(SettingType.Logging, iReportIndex)))
+               && (DataManager.GetDeviceDataHighSpeed(SettingType.Report, iReportIndex)))
              {
                  DataManagerCheckResult dataManagerCheckResult = DataManager.CheckDeviceHighSpeed(strText);
                  if (dataManagerCheckResult.IsError)

@@ -632,7 +632,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         this.deviceTypeBk1 = deviceType;
                         dataType = this.dataTypeBk1;
                     }
-                    if (deviceType == DeviceType.Word && this.deviceTypeBk1 != DeviceType.Word) {
+                    if (deviceType == DeviceType.Bit && this.deviceTypeBk1 != DeviceType.Bit) {
                         this.deviceTypeBk1 = deviceType;
                         dataType = DataType.Bit;
                     }
@@ -744,7 +744,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         dataType = this.dataTypeBk2;
                     }
 
-                    if (deviceType == DeviceType.Word && this.deviceTypeBk2 != DeviceType.Word) {
+                    if (deviceType == DeviceType.Bit && this.deviceTypeBk2 != DeviceType.Bit) {
                         this.deviceTypeBk2 = deviceType;
                         dataType = DataType.Bit;
                     }

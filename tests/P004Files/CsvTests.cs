@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GalleRex.QD81DL96.HSDLUtil;
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
+using GalleRex.QD81DL96.HSDLUtilBase;
+using Microsoft.Win32;
+using Xunit;
+
+namespace HSDL.Tests.P004Files
+{
+    /// <summary>File > Export > CSV (CsvFileExport) and File > Import > CSV (CsvImportUtil.Import), shown when the registry flag is on.</summary>
+    [Collection("P005 DataManager")]
+    public class CsvTests
+    {
+        /// <summary>Settings of the areas a CSV folder carries (no FTP server or account: their passwords are not exported).</summary>
+        private static SettingData Sample()
+        {
+            SettingData s = ProjectFileTests.Sample("C");
+            s.SystemSettingData.FtpDataArray[1] = null;
+            s.LoggingSettingDataArray[0].LoggingCsvData.BDateFormat = true; // the date format is written only when it is set
+            return s;
+        }
+
+        /// <summary>Answers Mono's folder dialog (its form is the dialog's DialogForm) with the folder.</summary>
+        private static void ChooseFolder(Form d, FolderBrowserDialog dialog, string dir)
+        {
+            dialog.SelectedPath = dir; // as clicking the folder in the dialog's tree sets it
+            Ui.All(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+        }
+
+        [Fact]
+        public void ExportedCsvFolderImportsFromTheMenuToTheSameSettings()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "p004files-csv");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            string project = Path.Combine(Path.GetTempPath(), "p004files-csv.dlp");
+            ProjectFileTests.Save(Sample(), project);
+            const string key = @"SOFTWARE\MELVIRIX\SWnDN-DLUTL\Setting";
+            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(key)) k.SetValue("CsvImportEnabled", 1, RegistryValueKind.DWord);
+            AppBaseManager.GetInstance().IsCsvImportEnabled = AppUtil.GetRegistryCsvImportEnabled(); // as Program.Main reads it
+            try
+            {
+                Ui.Run(() => FileMenuTests.WithBaseForm(form =>
+                {
+                    // Mono's folder dialog shows the same form each time: one Ui a dialog
+                    FolderBrowserDialog folders = Ui.Get<FolderBrowserDialog>(form, "folderBrowserDialog1");
+                    using (new Ui()) FileMenuTests.Drop(form, project); // answers Excel's state message (the project has a report)
+                    using (Ui ui = new Ui().On("DialogForm", d => ChooseFolder(d, folders, dir)))
+                    {
+                        Ui.Get<ToolStripMenuItem>(form, "ExportCsvFileToolStripMenuItem").PerformClick();
+                        Assert.Equal(new[] { FileMenuTests.Text("ExportCompleteMessage") }, ui.Messages);
+                        Assert.True(File.Exists(Path.Combine(dir, "CFG_LOG01.csv")));
+                    }
+
+                    Ui.Get<ToolStripMenuItem>(form, "menuCreateProject").PerformClick();
+                    using (Ui ui = new Ui().On("DialogForm", d => ChooseFolder(d, folders, dir)))
+                    {
+                        Ui.Get<ToolStripMenuItem>(form, "ImportCsvFileToolStripMenuItem").PerformClick();
+                        Assert.Equal(new[] { FileMenuTests.Text("ImportCompleteMessage") }, ui.Messages);
+                    }
+                    SettingData imported = DataManager.GetInstance().SettingData;
+                    ProjectFileTests.AssertSame(Sample().LoggingSettingDataArray, imported.LoggingSettingDataArray, "Logging");
+                    foreach (PropertyInfo p in typeof(SystemSettingData).GetProperties().Where(p => p.Name != "MailData")) // e-mail is not imported
+                        ProjectFileTests.AssertSame(p.GetValue(Sample().SystemSettingData), p.GetValue(imported.SystemSettingData), p.Name);
+
+                    // a folder that lacks one of the files is refused with the program's message, the project stays
+                    File.Delete(Path.Combine(dir, "TIME.csv"));
+                    using (Ui ui = new Ui().On("DialogForm", d => ChooseFolder(d, folders, dir)))
+                    {
+                        Ui.Get<ToolStripMenuItem>(form, "ImportCsvFileToolStripMenuItem").PerformClick();
+                        Assert.Equal(new[] { FileMenuTests.Text("PresentProjectOverwritedConfirmationMessage"), FileMenuTests.Text("CsvImportInvalidErrorMessage") }, ui.Messages);
+                    }
+                    ProjectFileTests.AssertSame(Sample().LoggingSettingDataArray, DataManager.GetInstance().SettingData.LoggingSettingDataArray, "Logging");
+                }));
+            }
+            finally
+            {
+                using (RegistryKey k = Registry.CurrentUser.CreateSubKey(key)) k.DeleteValue("CsvImportEnabled", false);
+                AppBaseManager.GetInstance().IsCsvImportEnabled = false;
+            }
+        }
+
+        /// <summary>An extended-event project (the unit's extended event mode) through the same export and CsvImportUtil.Import.</summary>
+        [Fact]
+        public void ExEventProjectExportedAsCsvImportsToTheSameSettings()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "p004files-excsv");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            AppBaseManager.GetInstance().IsExEventEnabled = true;
+            DataManager dm = DataManager.GetInstance();
+            try
+            {
+                dm.Initilize();
+                dm.StartChange();
+                dm.SettingData = ProjectFileTests.ExEventSample();
+                dm.Commit();
+                new CsvFileExport(null, dir).ExportMain();
+                Assert.True(File.Exists(Path.Combine(dir, "CFG_EXEVT01.csv")) && File.Exists(Path.Combine(dir, "OPERATIONMODE.csv")));
+                object[] args = { dir, null };
+                object result = typeof(CsvFileExport).Assembly.GetType("GalleRex.QD81DL96.HSDLUtil.ComLib.CsvImportUtil")
+                    .GetMethod("Import", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
+                Assert.Equal("OK", result.GetType().GetProperty("ReturnCode").GetValue(result).ToString());
+                SettingData imported = ((ProjectFileData)args[1]).SettingData;
+                ProjectFileTests.AssertSame(ProjectFileTests.ExEventSample().ExEventSettingDataArray, imported.ExEventSettingDataArray, "ExEvent");
+                Assert.True(imported.SystemSettingData.OperationModeData.BExEventMode);
+            }
+            finally
+            {
+                AppBaseManager.GetInstance().IsExEventEnabled = false;
+                dm.Initilize();
+            }
+        }
+    }
+}

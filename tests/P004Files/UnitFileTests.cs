@@ -1,0 +1,71 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
+using Xunit;
+
+namespace HSDL.Tests.P004Files
+{
+    /// <summary>File > Export > Unit setting files: the drive list, UnitFileExpoertForm, SettingFileBinOut.UnitSettingFileSave.</summary>
+    [Collection("P005 DataManager")]
+    public class UnitFileTests
+    {
+        private static void Run(string file, string args)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false }))
+            {
+                p.WaitForExit();
+                Assert.Equal(0, p.ExitCode);
+            }
+        }
+
+        [Fact]
+        public void UnitSettingFilesAreWrittenToTheCardDrive()
+        {
+            // a card drive: under Mono a drive is a mount point (of a disk file system), and the form picks the one named QD81DL96
+            string card = Path.Combine(Path.GetTempPath(), "p004files-QD81DL96"), disk = Path.Combine(Path.GetTempPath(), "p004files-disk");
+            if (Directory.Exists(disk)) Directory.Delete(disk, true);
+            Directory.CreateDirectory(disk);
+            Directory.CreateDirectory(card);
+            Run("mount", "--bind " + disk + " " + card);
+            try
+            {
+                SettingData settings = ProjectFileTests.Sample("U");
+                // the report's workbook, as the Excel linkage leaves it: the program's template beside the exe
+                settings.ReportSettingDataArray[0].ReportExcelData.ExcelEditFile = File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(typeof(BaseForm).Assembly.Location), FileMenuTests.Text("XlsFileName")));
+                string project = Path.Combine(Path.GetTempPath(), "p004files-unit.dlp");
+                ProjectFileTests.Save(settings, project);
+                Ui.Run(() =>
+                {
+                    Ui ui = new Ui();
+                    using (ui.On<UnsupportedFunctionExportForm>(f => f.DialogResult = DialogResult.OK)
+                        .On<UnitFileExpoertForm>(f =>
+                        {
+                            Ui.Get<Button>(f, "btnExport").PerformClick();
+                            Ui.WaitFor(() => !f.nowSettingDataCreateFlg && ui.Messages.LastOrDefault() == FileMenuTests.Text("UnitFileExportSuccessMessage"));
+                            f.Close();
+                        }))
+                    {
+                        FileMenuTests.WithBaseForm(form =>
+                        {
+                            FileMenuTests.Drop(form, project);
+                            Ui.Get<ToolStripMenuItem>(form, "menuExportUnitFile").PerformClick();
+                        });
+                        Assert.Equal(FileMenuTests.Text("UnitFileExportSuccessMessage"), ui.Messages.Last());
+                    }
+                });
+                string cfg = Path.Combine(disk, "SYSTEM", "CFG");
+                Assert.Equal(new[] { "EVENT/EVT03.CFG", "EXCEL/REP01.XLS", "FILES.LST", "LOGGING/LOG01.CFG", "PROJECT.DLP", "REPORT/REP01.CFG", "SYSTEM.CFG" },
+                    Directory.GetFiles(cfg, "*", SearchOption.AllDirectories).Select(f => f.Substring(cfg.Length + 1)).OrderBy(f => f, StringComparer.Ordinal));
+            }
+            finally
+            {
+                Run("umount", card);
+            }
+        }
+    }
+}

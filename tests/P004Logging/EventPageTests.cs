@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using Xunit;
+using static HSDL.Tests.P004Logging.LoggingPageTests;
+
+namespace HSDL.Tests.P004Logging
+{
+    /// <summary>The event pages as BaseForm shows them from its settings tree.</summary>
+    public class EventPageTests
+    {
+        /// <summary>From the tree: a new event setting in the tabbed editor, a condition through its dialog (a device past
+        /// its end refused with the program's message), the mail page's dialogs, an empty name refused, and the written
+        /// setting shown again after leaving the page.</summary>
+        [Fact]
+        public void EventSettingIsAddedEditedKeptAndCheckedFromTheTree()
+        {
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui())
+                {
+                    int refused = -1;
+                    List<string> opened = new List<string>();
+                    ui.On<EventConditionForm>(d =>
+                    {
+                        Ui.Get<CustomTextBox>(d, "txtEventName").StringValue = "E1";
+                        Ui.Get<CustomCharTextBox>(d, "txtObservedValue").StringValue = "10";
+                        Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
+                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D99999999";
+                        Ui.Get<Button>(d, "btnOk").PerformClick();
+                        refused = d.Visible ? ui.Messages.Count : 0;
+                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D100";
+                        Ui.Get<Button>(d, "btnOk").PerformClick();
+                    });
+                    ui.On<MailSummaryForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
+                    ui.On<MailContentConfirmForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
+                    BaseForm f = Open();
+                    try
+                    {
+                        SelectNode(f, FormType.EventSummary);
+                        Page<EventSummaryControl>(f);
+                        Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
+                        EventControl editor = Page<EventControl>(f);
+                        Assert.Equal(8, editor.TabControl.TabCount);
+
+                        while (editor.ActivePageType != PageType.EventCondition) Click(editor, "btnNext");
+                        Control data = Ui.All(editor).First(c => c.Name == "ctrlEventData");
+                        CustomFlexGrid grid = Ui.Get<CustomFlexGrid>(data, "grdEventConditionList");
+                        grid.Select(grid.Rows.Fixed, 1);
+                        Click(data, "btnEdit");
+                        Assert.Equal(1, refused);
+                        Assert.Equal("E1", DataManager.GetInstance().SettingData.EventSettingDataArray[0].EventConditionDataArray[0].StrEventName);
+
+                        while (editor.ActivePageType != PageType.EventMail) Click(editor, "btnNext");
+                        Control mail = Ui.All(editor).First(c => c.Name == "ctrlEventMail");
+                        CustomCheckBox send = Ui.Get<CustomCheckBox>(mail, "chkMailSend");
+                        send.Checked = true;
+                        Click(mail, "btnMail");
+                        Click(mail, "btnMailContentConfirm");
+                        send.Checked = false;
+                        Assert.Equal(new[] { "MailSummaryForm", "MailContentConfirmForm" }, opened);
+
+                        Click(editor, "btnNext");
+                        Control complete = Ui.All(editor).First(c => c.Name == "ctrlEventComplete");
+                        Ui.Get<CustomTextBox>(complete, "txtEventName").Text = "";
+                        Click(editor, "btnOk");
+                        Assert.Equal(2, ui.Messages.Count);
+                        Assert.Same(editor, Page<EventControl>(f));
+
+                        Ui.Get<CustomTextBox>(complete, "txtEventName").Text = "EventA";
+                        Click(editor, "btnOk");
+                        Assert.Equal(2, ui.Messages.Count);
+                        Page<EventSummaryControl>(f);
+
+                        SelectNode(f, FormType.Project);
+                        SelectNode(f, FormType.EventSummary);
+                        Assert.Equal("EventA", Ui.Get<CustomFlexGrid>(Page<EventSummaryControl>(f), "grdEventSummary")[2, 1]);
+                    }
+                    finally
+                    {
+                        Close(f);
+                    }
+                }
+            });
+        }
+    }
+}

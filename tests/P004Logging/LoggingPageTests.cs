@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GalleRex.QD81DL96.HSDLUtil;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using Xunit;
+
+namespace HSDL.Tests.P004Logging
+{
+    /// <summary>The logging pages as BaseForm shows them from its settings tree.</summary>
+    public class LoggingPageTests
+    {
+        internal static void SelectNode(BaseForm f, FormType type, int index = -1)
+        {
+            TreeView tree = Ui.Get<TreeView>(f, "treeView");
+            TreeNode node = (TreeNode)Ui.Call(f, "GetNode", Ui.Get<TreeNode>(f, "rootNode"), (index < 0 ? new FormTypeData(type) : new FormTypeData(type, index)));
+            Assert.NotNull(node);
+            tree.SelectedNode = node;
+            Application.DoEvents();
+        }
+
+        internal static T Page<T>(BaseForm f) where T : Control { return Assert.IsType<T>(Ui.Get<object>(f, "activeForm")); }
+
+        internal static void Click(Control page, string button) { Ui.Get<Button>(page, button).PerformClick(); Application.DoEvents(); }
+
+        private static object[] events;
+
+        /// <summary>The main window as Program.Main opens it, on a new project.</summary>
+        internal static BaseForm Open()
+        {
+            AppManager manager = AppManager.GetInstance();
+            events = EventFields().Select(x => x.GetValue(manager)).ToArray();
+            manager.StrCommandLindArgs = new string[0];
+            DataManager.GetInstance().Initilize();
+            BaseForm f = new BaseForm();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        private static System.Reflection.FieldInfo[] EventFields()
+        {
+            return typeof(AppManager).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Where(x => typeof(Delegate).IsAssignableFrom(x.FieldType)).ToArray();
+        }
+
+        /// <summary>Closes the window without saving and leaves AppManager and DataManager as a new project.</summary>
+        internal static void Close(BaseForm f)
+        {
+            AppManager manager = AppManager.GetInstance();
+            manager.IsChanged = false;
+            f.Dispose();
+            System.Reflection.FieldInfo[] fields = EventFields();
+            for (int i = 0; i < fields.Length; i++) fields[i].SetValue(manager, events[i]);
+            manager.ActiveFormTypeData = new FormTypeData(FormType.None);
+            DataManager.GetInstance().Initilize();
+        }
+
+        /// <summary>From the tree: the summary, a new logging setting in the tabbed editor, devices through the batch dialog
+        /// (a device past its end is refused with the program's message), the Edit menu's device replacement, the save
+        /// page's dialogs, an empty name refused,
+        /// and the written setting shown again after leaving the page.</summary>
+        [Fact]
+        public void LoggingSettingIsAddedEditedKeptAndCheckedFromTheTree()
+        {
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui())
+                {
+                    int refused = -1;
+                    List<string> opened = new List<string>();
+                    ui.On<DeviceDataBatchForm>(d =>
+                    {
+                        Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
+                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D99999999";
+                        Ui.Get<Button>(d, "btnOk").PerformClick();
+                        refused = d.Visible ? ui.Messages.Count : 0;
+                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D100";
+                        Ui.Get<Button>(d, "btnOk").PerformClick();
+                    });
+                    ui.On<DeviceDataReplaceForm>(d =>
+                    {
+                        CustomFlexGrid g = Ui.Get<CustomFlexGrid>(d, "grdDeviceReplace");
+                        g.Select(g.Rows.Fixed, 1);
+                        g[g.Rows.Fixed, 1] = "D100";
+                        g.Select(g.Rows.Fixed, 2);
+                        g[g.Rows.Fixed, 2] = "D500";
+                        g.Select(g.Rows.Fixed + 1, 1);
+                        Ui.Get<Button>(d, "btnExe").PerformClick();
+                        Ui.Get<Button>(d, "btnClose").PerformClick();
+                    });
+                    ui.On<SaveFileNameForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
+                    ui.On<TransferForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
+                    BaseForm f = Open();
+                    try
+                    {
+                        SelectNode(f, FormType.LoggingSummary);
+                        Page<LoggingSummaryControl>(f);
+                        Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
+                        LoggingControl editor = Page<LoggingControl>(f);
+                        Assert.Equal(7, editor.TabControl.TabCount);
+
+                        Click(editor, "btnNext");
+                        Click(editor, "btnNext");
+                        Assert.Equal(PageType.LoggingData, editor.ActivePageType);
+                        Control data = Ui.All(editor).First(c => c.Name == "ctrlLoggingData");
+                        Click(data, "btnInsert");
+                        Assert.Equal(1, refused);
+                        Assert.Equal("D100", Ui.Get<CustomFlexGrid>(data, "grdLoggingData")[2, 2]);
+
+                        // Edit menu: replace devices (confirmed, then the count replaced)
+                        Ui.Get<ToolStripMenuItem>(f, "menuReplaceDevice").PerformClick();
+                        Application.DoEvents();
+                        Assert.Equal(3, ui.Messages.Count);
+                        Assert.Equal("D500", Ui.Get<CustomFlexGrid>(data, "grdLoggingData")[2, 2]);
+                        while (editor.ActivePageType != PageType.LoggingSave) Click(editor, "btnNext");
+                        Control save = Ui.All(editor).First(c => c.Name == "ctrlLoggingSave");
+                        Click(save, "btnSaveFileNameEdit");
+                        Click(save, "btnTransfer");
+                        Assert.Equal(new[] { "SaveFileNameForm", "TransferForm" }, opened);
+
+                        Click(editor, "btnNext");
+                        Control complete = Ui.All(editor).First(c => c.Name == "ctrlLoggingComplete");
+                        Ui.Get<CustomTextBox>(complete, "txtLoggingName").Text = "";
+                        Click(editor, "btnOk");
+                        Assert.Equal(4, ui.Messages.Count);
+                        Assert.Same(editor, Page<LoggingControl>(f));
+
+                        Ui.Get<CustomTextBox>(complete, "txtLoggingName").Text = "LineA";
+                        Click(editor, "btnOk");
+                        Assert.Equal(4, ui.Messages.Count);
+                        Page<LoggingSummaryControl>(f);
+
+                        SelectNode(f, FormType.Project);
+                        SelectNode(f, FormType.LoggingSummary);
+                        Assert.Equal("LineA", Ui.Get<CustomFlexGrid>(Page<LoggingSummaryControl>(f), "grdLoggingSummary")[2, 1]);
+                        Assert.Equal("D500", DataManager.GetInstance().SettingData.LoggingSettingDataArray[0].DeviceDataArray[0].StrDeviceStart);
+                    }
+                    finally
+                    {
+                        Close(f);
+                    }
+                }
+            });
+        }
+    }
+}
