@@ -62,6 +62,8 @@ SPECIAL = {
     'VIEWER_MANUAL_FILE_NONE': "The user's manual is not installed.",
     'VIEWER_MANUAL_OPEN_APP_NONE': 'No application to open {0} files is installed.',
     'VIEWER_VIEWER_NOT_INSTALLED': 'The ML viewer is not installed.',
+    'RecipeOpenErrorFormTitleFormat': '{0} errors were found in the recipe file. Open it anyway?',
+    'RecipeOpenErrorDetailFormTitleFormat': '{0} errors were found in the recipe file.',
 }
 WORD = re.compile(r'[A-Z]+(?![a-z])|[A-Z]?[a-z]+|[0-9]+')
 def text_of(name, nargs):

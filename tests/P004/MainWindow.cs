@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
 
 namespace HSDL.Tests.P004
 {
@@ -22,7 +23,10 @@ namespace HSDL.Tests.P004
             }
             finally
             {
+                // closing without the "save?" question: neither the project nor the shown page counts as changed
                 AppManager.GetInstance().IsChanged = false;
+                FormControl page = Ui.Get<FormControl>(form, "activeForm");
+                if (page != null) page.IsChanged = false;
                 form.Close();
                 form.Dispose();
                 // the closed window stays subscribed to the AppManager singleton's events: drop it for the next test

@@ -30,6 +30,7 @@ namespace HSDL.Tests.P004Files
             EventSettingData ev = new EventSettingData { StrEventName = name + "EVT" };
             ev.EventSaveData.StrFileName = name + "EVT";
             ev.DeviceDataArray[0] = new DeviceData { StrDataName = "Alarm", StrDeviceStart = "M10", DataType = DataType.Bit, DeviceDataType = DeviceDataType.Event };
+            ev.DeviceDataArray[0].LabelRelationData = new LabelRelationData { LabelRelationType = LabelRelationType.Label, StrLabelName = "Alarm" }; // a label link is kept too
             ev.EventCsvData.StrDateFormat = "YYYY/MM/DD hh:mm:ss";
             s.EventSettingDataArray[2] = ev;
             ReportSettingData report = new ReportSettingData { StrReportName = name + "RPT" };

@@ -240,6 +240,21 @@ namespace HSDL.Tests.P004Labels
             });
         }
 
+        [Fact]
+        public void UnreadableProjectFileGivesTheProgramsCheckMessage()
+        {
+            File.WriteAllText(path, "not a project\n");
+            Project(path);
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui())
+                {
+                    Assert.Empty(Import());
+                    Assert.Equal(new[] { Text("LabelRelationImportLabelProjectCheckErrorMessage") }, ui.Messages);
+                }
+            });
+        }
+
         public void Dispose()
         {
             File.Delete(path);

@@ -30,12 +30,14 @@ namespace HSDL.Tests.P004Logging
         internal static void Click(Control page, string button) { Ui.Get<Button>(page, button).PerformClick(); Application.DoEvents(); }
 
         private static object[] events;
+        private static string[] args;
 
         /// <summary>The main window as Program.Main opens it, on a new project.</summary>
         internal static BaseForm Open()
         {
             AppManager manager = AppManager.GetInstance();
             events = EventFields().Select(x => x.GetValue(manager)).ToArray();
+            args = manager.StrCommandLindArgs;
             manager.StrCommandLindArgs = new string[0];
             DataManager.GetInstance().Initilize();
             BaseForm f = new BaseForm();
@@ -59,13 +61,15 @@ namespace HSDL.Tests.P004Logging
             System.Reflection.FieldInfo[] fields = EventFields();
             for (int i = 0; i < fields.Length; i++) fields[i].SetValue(manager, events[i]);
             manager.ActiveFormTypeData = new FormTypeData(FormType.None);
+            manager.StrCommandLindArgs = args;
+            manager.CopyDataInfo = null;
             DataManager.GetInstance().Initilize();
         }
 
         /// <summary>From the tree: the summary, a new logging setting in the tabbed editor, devices through the batch dialog
-        /// (a device past its end is refused with the program's message), the Edit menu's device replacement, the save
-        /// page's dialogs, an empty name refused,
-        /// and the written setting shown again after leaving the page.</summary>
+        /// (a device past its end is refused with the program's message), the Edit menu's device replacement and row
+        /// copy/paste, the save page's dialogs, an empty name refused, and the written setting shown again after leaving
+        /// the page.</summary>
         [Fact]
         public void LoggingSettingIsAddedEditedKeptAndCheckedFromTheTree()
         {
@@ -119,6 +123,15 @@ namespace HSDL.Tests.P004Logging
                         Application.DoEvents();
                         Assert.Equal(3, ui.Messages.Count);
                         Assert.Equal("D500", Ui.Get<CustomFlexGrid>(data, "grdLoggingData")[2, 2]);
+
+                        // Edit menu: copy a device row, paste it into the empty row below
+                        CustomFlexGrid dg = Ui.Get<CustomFlexGrid>(data, "grdLoggingData");
+                        dg.Select(2, 1, 2, dg.Cols.Count - 1);
+                        Ui.Get<ToolStripMenuItem>(f, "menuCopySetting").PerformClick();
+                        dg.Select(4, 1);
+                        Ui.Get<ToolStripMenuItem>(f, "menuPasteSetting").PerformClick();
+                        Assert.Equal(new object[] { "D100", "D500", "D500" }, new[] { dg[4, 1], dg[4, 2], dg[4, 3] });
+
                         while (editor.ActivePageType != PageType.LoggingSave) Click(editor, "btnNext");
                         Control save = Ui.All(editor).First(c => c.Name == "ctrlLoggingSave");
                         Click(save, "btnSaveFileNameEdit");

@@ -2228,7 +2228,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             for (int i = 0; i < loggingSettingData.DeviceDataArray.Length; i++)
             {
                 if ((loggingSettingData.DeviceDataArray[i] != null) && (loggingSettingData.DeviceDataArray[i].LabelRelationData != null)
-                    && (loggingSettingData.DeviceDataArray[i].LabelRelationData.LabelRelationType == LabelRelationType.None))
+                    && (loggingSettingData.DeviceDataArray[i].LabelRelationData.LabelRelationType != LabelRelationType.None))
                 {
                     bResult = true;
                     break;
@@ -2639,7 +2639,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             for (int i = 0; i < eventSettingData.DeviceDataArray.Length; i++)
             {
                 if ((eventSettingData.DeviceDataArray[i] != null) && (eventSettingData.DeviceDataArray[i].LabelRelationData != null)
-                    && (eventSettingData.DeviceDataArray[i].LabelRelationData.LabelRelationType == LabelRelationType.None))
+                    && (eventSettingData.DeviceDataArray[i].LabelRelationData.LabelRelationType != LabelRelationType.None))
                 {
                     bResult = true;
                     break;
@@ -3041,7 +3041,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             for (int i = 0; i < reportSettingData.DeviceDataArray.Length; i++)
             {
                 if ((reportSettingData.DeviceDataArray[i] != null) && (reportSettingData.DeviceDataArray[i].LabelRelationData != null)
-                    && (reportSettingData.DeviceDataArray[i].LabelRelationData.LabelRelationType == LabelRelationType.None))
+                    && (reportSettingData.DeviceDataArray[i].LabelRelationData.LabelRelationType != LabelRelationType.None))
                 {
                     bResult = true;
                     break;
