@@ -22,7 +22,7 @@ SPECIAL = {
     'FileBrowserDownloadDialogBinFilter': 'Binary file (*.bin)|*.bin|All files (*.*)|*.*',
     'FileBrowserDownloadDialogCsvFilter': 'CSV file (*.csv)|*.csv|All files (*.*)|*.*',
     'FileBrowserDownloadDialogXlsFilter': 'Excel file (*.xls)|*.xls|All files (*.*)|*.*',
-    'IsMenuMelfansWebVisible': 'true', 'IsMenuDrarevoWebVisible': 'true',
+    'IsMenuDrarevoWebVisible': 'true',
     'XlsFileName': 'QD81DL96.xls',
     'SettingDirectoryUnit': 'SYSTEM', 'SettingDirectoryUnit_Master': 'CFG',
     'SettingDirectoryUnit_Tmp': 'CFGTMP',
@@ -64,6 +64,12 @@ SPECIAL = {
     'VIEWER_VIEWER_NOT_INSTALLED': 'The ML viewer is not installed.',
     'RecipeOpenErrorFormTitleFormat': '{0} errors were found in the recipe file. Open it anyway?',
     'RecipeOpenErrorDetailFormTitleFormat': '{0} errors were found in the recipe file.',
+    # format strings whose callers name the class with its namespace (GalleRex.QD81DL96.HSDLUtil.Properties.Resources.X)
+    'OpenRecipeFileFormatCheckDeviceCommentMaxLengthErrorMessageFormat': 'Open recipe file format check device comment max length error {0}',
+    'OpenRecipeFileFormatCheckDeviceEndErrorMessageFormat': 'Open recipe file format check device end error {0}',
+    'OpenRecipeFileFormatCheckRecordNumberErrorMessageFormat': 'Open recipe file format check record number error {0}',
+    'OpenRecipeFileFormatCheckDeviceValueErrorMessageFormat': 'Open recipe file format check device value error {0}, {1}',
+    'RecipeDataCheckDeviceValueIntHexadecimalErrorMessageFormat': 'Recipe data check device value int hexadecimal error {0}',
 }
 WORD = re.compile(r'[A-Z]+(?![a-z])|[A-Z]?[a-z]+|[0-9]+')
 def text_of(name, nargs):

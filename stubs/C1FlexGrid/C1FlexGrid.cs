@@ -54,6 +54,7 @@ namespace C1.Win.C1FlexGrid
 			Controls.Add(hScroll);
 			AllowEditing = true;
 			ShowButtons = ShowButtonsEnum.EditingAndCurrent;
+			HighLight = HighLightEnum.Always;
 			ExtendLastCol = false;
 			row = rowSel = rows.Fixed < rows.Count ? rows.Fixed : -1;
 			col = colSel = cols.Fixed < cols.Count ? cols.Fixed : -1;
@@ -537,7 +538,9 @@ namespace C1.Win.C1FlexGrid
 			merged = AllowMerging == AllowMergingEnum.Custom ? mergedRanges.Find(r, c) : null;
 			if (merged == null) return GetCellRect(r, c, false);
 			CellRange m = merged.Value;
-			return Rectangle.Union(GetCellRect(Math.Min(m.r1, m.r2), Math.Min(m.c1, m.c2), false), GetCellRect(Math.Max(m.r1, m.r2), Math.Max(m.c1, m.c2), false));
+			// a merged range reaching past the grid's rows or columns is drawn up to the last one
+			return Rectangle.Union(GetCellRect(Math.Min(m.r1, m.r2), Math.Min(m.c1, m.c2), false),
+				GetCellRect(Math.Min(Math.Max(m.r1, m.r2), rows.Count - 1), Math.Min(Math.Max(m.c1, m.c2), cols.Count - 1), false));
 		}
 
 		public HitTestInfo HitTest()

@@ -2,6 +2,9 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail;
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
 
@@ -29,6 +32,9 @@ namespace HSDL.Tests.P004
                 if (page != null) page.IsChanged = false;
                 form.Close();
                 form.Dispose();
+                // as after the program's own close: no page shown, the settings of a new project
+                AppManager.GetInstance().ActiveFormTypeData = new FormTypeData(FormType.None);
+                DataManager.GetInstance().Initilize();
                 // the closed window stays subscribed to the AppManager singleton's events: drop it for the next test
                 foreach (FieldInfo f in typeof(AppManager).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
                 {

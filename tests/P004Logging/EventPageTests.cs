@@ -6,6 +6,7 @@ using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using HSDL.Tests.P004;
 using Xunit;
 using static HSDL.Tests.P004Logging.LoggingPageTests;
 
@@ -39,8 +40,7 @@ namespace HSDL.Tests.P004Logging
                     });
                     ui.On<MailSummaryForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
                     ui.On<MailContentConfirmForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
-                    BaseForm f = Open();
-                    try
+                    WithMainWindow(ui, f =>
                     {
                         SelectNode(f, FormType.EventSummary);
                         Page<EventSummaryControl>(f);
@@ -80,11 +80,7 @@ namespace HSDL.Tests.P004Logging
                         SelectNode(f, FormType.Project);
                         SelectNode(f, FormType.EventSummary);
                         Assert.Equal("EventA", Ui.Get<CustomFlexGrid>(Page<EventSummaryControl>(f), "grdEventSummary")[2, 1]);
-                    }
-                    finally
-                    {
-                        Close(f);
-                    }
+                    });
                 }
             });
         }

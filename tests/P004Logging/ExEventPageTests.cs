@@ -7,6 +7,7 @@ using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtilBase;
+using HSDL.Tests.P004;
 using Xunit;
 using static HSDL.Tests.P004Logging.LoggingPageTests;
 
@@ -43,53 +44,54 @@ namespace HSDL.Tests.P004Logging
                     ui.On<SaveFileNameForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
                     ui.On<TransferForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
                     AppBaseManager.GetInstance().IsExEventEnabled = true;
-                    BaseForm f = Open();
                     try
                     {
-                        DataManager.GetInstance().SettingData.SystemSettingData.OperationModeData.BExEventMode = true;
-                        f.ShowTreePanel();
-                        SelectNode(f, FormType.ExEventSummary);
-                        Page<ExEventSummaryControl>(f);
-                        Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
-                        ExEventControl editor = Page<ExEventControl>(f);
-                        Assert.Equal(5, editor.TabControl.TabCount);
+                        WithMainWindow(ui, f =>
+                        {
+                            DataManager.GetInstance().SettingData.SystemSettingData.OperationModeData.BExEventMode = true;
+                            f.ShowTreePanel();
+                            SelectNode(f, FormType.ExEventSummary);
+                            Page<ExEventSummaryControl>(f);
+                            Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
+                            ExEventControl editor = Page<ExEventControl>(f);
+                            Assert.Equal(5, editor.TabControl.TabCount);
 
-                        Click(editor, "btnNext");
-                        Control data = Ui.All(editor).First(c => c.Name == "ctrlExEventData");
-                        CustomFlexGrid grid = Ui.Get<CustomFlexGrid>(data, "grdEventConditionList");
-                        grid.Select(grid.Rows.Fixed, 1);
-                        Click(data, "btnEdit");
-                        Assert.Single(ui.Messages);
-                        Assert.Equal("", refusedText);
-                        Assert.Equal("X1", grid[grid.Rows.Fixed, 1]);
+                            Click(editor, "btnNext");
+                            Control data = Ui.All(editor).First(c => c.Name == "ctrlExEventData");
+                            CustomFlexGrid grid = Ui.Get<CustomFlexGrid>(data, "grdEventConditionList");
+                            grid.Select(grid.Rows.Fixed, 1);
+                            Click(data, "btnEdit");
+                            Assert.Single(ui.Messages);
+                            Assert.Equal("", refusedText);
+                            Assert.Equal("X1", grid[grid.Rows.Fixed, 1]);
 
-                        while (editor.ActivePageType != PageType.ExEventSave) Click(editor, "btnNext");
-                        Control save = Ui.All(editor).First(c => c.Name == "ctrlExEventSave");
-                        Click(save, "btnSaveFileNameEdit");
-                        Click(save, "btnTransfer");
-                        Assert.Equal(new[] { "SaveFileNameForm", "TransferForm" }, opened);
+                            while (editor.ActivePageType != PageType.ExEventSave) Click(editor, "btnNext");
+                            Control save = Ui.All(editor).First(c => c.Name == "ctrlExEventSave");
+                            Click(save, "btnSaveFileNameEdit");
+                            Click(save, "btnTransfer");
+                            Assert.Equal(new[] { "SaveFileNameForm", "TransferForm" }, opened);
 
-                        Click(editor, "btnNext");
-                        Control complete = Ui.All(editor).First(c => c.Name == "ctrlExEventComplete");
-                        CustomTextBox name = Ui.Get<CustomTextBox>(complete, "txtEventName");
-                        string initial = name.Text;
-                        name.Text = "";
-                        Assert.False(name.TextBoxValidating());
-                        Assert.Equal(2, ui.Messages.Count);
-                        Assert.Equal(initial, name.Text);
+                            Click(editor, "btnNext");
+                            Control complete = Ui.All(editor).First(c => c.Name == "ctrlExEventComplete");
+                            CustomTextBox name = Ui.Get<CustomTextBox>(complete, "txtEventName");
+                            string initial = name.Text;
+                            name.Text = "";
+                            Assert.False(name.TextBoxValidating());
+                            Assert.Equal(2, ui.Messages.Count);
+                            Assert.Equal(initial, name.Text);
 
-                        name.Text = "ExA";
-                        Click(editor, "btnOk");
-                        Assert.Equal(2, ui.Messages.Count);
-                        Page<ExEventSummaryControl>(f);
+                            name.Text = "ExA";
+                            Click(editor, "btnOk");
+                            Assert.Equal(2, ui.Messages.Count);
+                            Page<ExEventSummaryControl>(f);
 
-                        SelectNode(f, FormType.Project);
-                        SelectNode(f, FormType.ExEventSummary);
-                        Assert.Equal("ExA", Ui.Get<CustomFlexGrid>(Page<ExEventSummaryControl>(f), "grdExEventSummary")[1, 1]);
+                            SelectNode(f, FormType.Project);
+                            SelectNode(f, FormType.ExEventSummary);
+                            Assert.Equal("ExA", Ui.Get<CustomFlexGrid>(Page<ExEventSummaryControl>(f), "grdExEventSummary")[1, 1]);
+                        });
                     }
                     finally
                     {
-                        Close(f);
                         AppBaseManager.GetInstance().IsExEventEnabled = false;
                     }
                 }

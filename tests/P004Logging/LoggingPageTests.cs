@@ -9,6 +9,7 @@ using GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using HSDL.Tests.P004;
 using Xunit;
 
 namespace HSDL.Tests.P004Logging
@@ -29,41 +30,21 @@ namespace HSDL.Tests.P004Logging
 
         internal static void Click(Control page, string button) { Ui.Get<Button>(page, button).PerformClick(); Application.DoEvents(); }
 
-        private static object[] events;
-        private static string[] args;
-
-        /// <summary>The main window as Program.Main opens it, on a new project.</summary>
-        internal static BaseForm Open()
+        /// <summary>Runs the job on the main window (MainWindow.Open) on a new project; leaves AppManager and DataManager
+        /// as a new project.</summary>
+        internal static void WithMainWindow(Ui ui, Action<BaseForm> job)
         {
-            AppManager manager = AppManager.GetInstance();
-            events = EventFields().Select(x => x.GetValue(manager)).ToArray();
-            args = manager.StrCommandLindArgs;
-            manager.StrCommandLindArgs = new string[0];
             DataManager.GetInstance().Initilize();
-            BaseForm f = new BaseForm();
-            f.Show();
-            Application.DoEvents();
-            return f;
-        }
-
-        private static System.Reflection.FieldInfo[] EventFields()
-        {
-            return typeof(AppManager).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Where(x => typeof(Delegate).IsAssignableFrom(x.FieldType)).ToArray();
-        }
-
-        /// <summary>Closes the window without saving and leaves AppManager and DataManager as a new project.</summary>
-        internal static void Close(BaseForm f)
-        {
-            AppManager manager = AppManager.GetInstance();
-            manager.IsChanged = false;
-            f.Dispose();
-            System.Reflection.FieldInfo[] fields = EventFields();
-            for (int i = 0; i < fields.Length; i++) fields[i].SetValue(manager, events[i]);
-            manager.ActiveFormTypeData = new FormTypeData(FormType.None);
-            manager.StrCommandLindArgs = args;
-            manager.CopyDataInfo = null;
-            DataManager.GetInstance().Initilize();
+            try
+            {
+                MainWindow.Open(ui, job);
+            }
+            finally
+            {
+                AppManager.GetInstance().ActiveFormTypeData = new FormTypeData(FormType.None);
+                AppManager.GetInstance().CopyDataInfo = null;
+                DataManager.GetInstance().Initilize();
+            }
         }
 
         /// <summary>From the tree: the summary, a new logging setting in the tabbed editor, devices through the batch dialog
@@ -101,8 +82,7 @@ namespace HSDL.Tests.P004Logging
                     });
                     ui.On<SaveFileNameForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
                     ui.On<TransferForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
-                    BaseForm f = Open();
-                    try
+                    WithMainWindow(ui, f =>
                     {
                         SelectNode(f, FormType.LoggingSummary);
                         Page<LoggingSummaryControl>(f);
@@ -154,11 +134,7 @@ namespace HSDL.Tests.P004Logging
                         SelectNode(f, FormType.LoggingSummary);
                         Assert.Equal("LineA", Ui.Get<CustomFlexGrid>(Page<LoggingSummaryControl>(f), "grdLoggingSummary")[2, 1]);
                         Assert.Equal("D500", DataManager.GetInstance().SettingData.LoggingSettingDataArray[0].DeviceDataArray[0].StrDeviceStart);
-                    }
-                    finally
-                    {
-                        Close(f);
-                    }
+                    });
                 }
             });
         }

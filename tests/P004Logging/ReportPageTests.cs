@@ -5,6 +5,7 @@ using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
+using HSDL.Tests.P004;
 using Xunit;
 using static HSDL.Tests.P004Logging.LoggingPageTests;
 
@@ -36,8 +37,7 @@ namespace HSDL.Tests.P004Logging
                     });
                     ui.On<SaveFileNameForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
                     ui.On<TransferForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
-                    BaseForm f = Open();
-                    try
+                    WithMainWindow(ui, f =>
                     {
                         SelectNode(f, FormType.ReportSummary);
                         Page<ReportSummaryControl>(f);
@@ -71,11 +71,7 @@ namespace HSDL.Tests.P004Logging
                         SelectNode(f, FormType.Project);
                         SelectNode(f, FormType.ReportSummary);
                         Assert.Equal("ReportA", Ui.Get<CustomFlexGrid>(Page<ReportSummaryControl>(f), "grdReportSummary")[2, 1]);
-                    }
-                    finally
-                    {
-                        Close(f);
-                    }
+                    });
                 }
             });
         }

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
 using HSDL.Tests.P004;
+using HSDL.Tests.P004Files;
 using Microsoft.Win32;
 using Xunit;
 
@@ -76,7 +77,7 @@ namespace HSDL.Tests.P004Tools
             Assembly exe = typeof(VersionForm).Assembly;
             Version version = exe.GetName().Version;
             Assert.Contains(exe.GetCustomAttribute<AssemblyProductAttribute>().Product, texts);
-            Assert.Contains(string.Format(RecipeEditorTests.Text("VersionFormAssemblyVersionFormat"), version.Major, version.Minor, version.Build), texts);
+            Assert.Contains(string.Format(FileMenuTests.Text("VersionFormAssemblyVersionFormat"), version.Major, version.Minor, version.Build), texts);
         }
 
         [Fact]
@@ -86,7 +87,7 @@ namespace HSDL.Tests.P004Tools
             try
             {
                 SetValue(Registry.LocalMachine, ViewerAppKey, "File Location", null);
-                Assert.Equal(new[] { RecipeEditorTests.Text("VIEWER_VIEWER_NOT_INSTALLED") }, Click("menuMLViewer"));
+                Assert.Equal(new[] { FileMenuTests.Text("VIEWER_VIEWER_NOT_INSTALLED") }, Click("menuMLViewer"));
                 string viewer = Script(Path.Combine(Dir, "viewer", "mlviewer.sh"));
                 SetValue(Registry.LocalMachine, ViewerAppKey, "File Location", viewer);
                 Assert.Empty(Click("menuMLViewer"));
@@ -107,7 +108,7 @@ namespace HSDL.Tests.P004Tools
             try
             {
                 SetValue(Registry.LocalMachine, CurrentVersionKey, "ManualName1", null);
-                Assert.Equal(new[] { RecipeEditorTests.Text("VIEWER_MANUAL_FILE_NONE") }, Click("menuOpenUsersManual"));
+                Assert.Equal(new[] { FileMenuTests.Text("VIEWER_MANUAL_FILE_NONE") }, Click("menuOpenUsersManual"));
                 string manual = Script(Path.Combine(Dir, "Manual", "SH081234EN.pdf"));
                 SetValue(Registry.LocalMachine, CurrentVersionKey, "InstallPath", Dir + Path.DirectorySeparatorChar);
                 SetValue(Registry.LocalMachine, CurrentVersionKey, "ManualName1", "SH081234");

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
 using HSDL.Tests.P004;
+using HSDL.Tests.P004Files;
 using Xunit;
 
 namespace HSDL.Tests.P004Tools
@@ -14,20 +15,6 @@ namespace HSDL.Tests.P004Tools
     [Collection("P005 DataManager")]
     public class RecipeEditorTests
     {
-        /// <summary>A text of 004's resources.</summary>
-        internal static string Text(string name)
-        {
-            return (string)typeof(RecipeForm).Assembly.GetType("GalleRex.QD81DL96.HSDLUtil.Properties.Resources")
-                .GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-        }
-
-        /// <summary>Answers Mono's file dialog with the given path.</summary>
-        internal static void ChooseFile(Form d, string path)
-        {
-            Ui.All(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            Ui.All(d).OfType<Button>().First(b => b.DialogResult == DialogResult.OK || b.Text == "Open" || b.Text == "Save").PerformClick();
-        }
-
         /// <summary>Types a value into a cell through its editor (or picks it in the drop-down list), as a user does.</summary>
         private static void Edit(CustomFlexGrid grid, int row, int col, string text)
         {
@@ -61,7 +48,7 @@ namespace HSDL.Tests.P004Tools
             {
                 using (Ui ui = new Ui())
                 {
-                    ui.On("DialogForm", d => ChooseFile(d, path));
+                    ui.On("DialogForm", d => FileMenuTests.ChooseFile(d, path));
                     ui.On<RecipeRecordForm>(f =>
                     {
                         DataGridView records = Ui.Get<DataGridView>(f, "grdRecord");
@@ -74,7 +61,7 @@ namespace HSDL.Tests.P004Tools
                         CustomFlexGrid grid = Ui.Get<CustomFlexGrid>(form, "grdRecipe");
                         Ui.Get<CustomNumericUpDown>(form, "txtRecordNumber").Value = 2;
                         Edit(grid, 2, 1, "D100");
-                        Edit(grid, 2, 2, Text("DataTypeIntText"));
+                        Edit(grid, 2, 2, FileMenuTests.Text("DataTypeIntText"));
                         Edit(grid, 2, 3, "2");
                         Edit(grid, 2, 4, "speed");
                         Edit(grid, 2, 5, "-5");
@@ -106,11 +93,11 @@ namespace HSDL.Tests.P004Tools
                     messages = ui.Messages.ToArray();
                 }
             });
-            Assert.Equal(new[] { string.Format(Text("RecipeDataCheckDeviceValueIntErrorMessageFormat"), 2), Text("RecipeDeviceValueCheckNumberErrorMessage") }, messages);
+            Assert.Equal(new[] { string.Format(FileMenuTests.Text("RecipeDataCheckDeviceValueIntErrorMessageFormat"), 2), FileMenuTests.Text("RecipeDeviceValueCheckNumberErrorMessage") }, messages);
             Assert.True(refusedUnsaved);
-            Assert.Equal(new[] { "D100", Text("DataTypeIntText"), "2", "speed", "-5", "1200" }, saved[0]);
+            Assert.Equal(new[] { "D100", FileMenuTests.Text("DataTypeIntText"), "2", "speed", "-5", "1200" }, saved[0]);
             Assert.Equal(new[] { "D101", "", "", "", "7", "-1" }, saved[1]);
-            Assert.Equal(new[] { "M10", Text("DataTypeBitText"), "1", "", "1", "0" }, saved[2]);
+            Assert.Equal(new[] { "M10", FileMenuTests.Text("DataTypeBitText"), "1", "", "1", "0" }, saved[2]);
             Assert.NotEqual(saved[0], renewed[0]);
             Assert.Equal(saved, opened);
             Assert.StartsWith("RECORD_COMMENT,,,,,,night\r\nRECORD_ATTRIBUTE,,,,,0,2\r\n1,D100,Int,2,speed,-5,1200\r\n1,,,,,7,-1\r\n2,M10,Bit,1,,1,0", File.ReadAllText(path));
@@ -130,7 +117,7 @@ namespace HSDL.Tests.P004Tools
             {
                 using (Ui ui = new Ui().Answer(DialogResult.No))
                 {
-                    ui.On("DialogForm", d => ChooseFile(d, path));
+                    ui.On("DialogForm", d => FileMenuTests.ChooseFile(d, path));
                     ui.On<RecipeOpenErrorForm>(f =>
                     {
                         title = Ui.Get<Label>(f, "lblRecipeOpenErrorTitle").Text;
@@ -146,10 +133,10 @@ namespace HSDL.Tests.P004Tools
                         form.Close();
                     });
                     MainWindow.Open(ui, main => Ui.Get<ToolStripMenuItem>(main, "menuRecipe").PerformClick());
-                    Assert.Equal(new[] { Text("EditingProjectSaveMassage") }, ui.Messages);
+                    Assert.Equal(new[] { FileMenuTests.Text("EditingProjectSaveMassage") }, ui.Messages);
                 }
             });
-            Assert.Equal(string.Format(Text("RecipeOpenErrorFormTitleFormat"), 2), title);
+            Assert.Equal(string.Format(FileMenuTests.Text("RecipeOpenErrorFormTitleFormat"), 2), title);
             Assert.Equal("D300", device);
         }
     }
