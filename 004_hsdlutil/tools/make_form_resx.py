@@ -80,7 +80,8 @@ sizes = {}
 def layout(name, width=640):
     """Returns the resx entries of a class and its content size."""
     ns, code, base, f = classes[name]
-    types = dict(re.findall(r'(?:this\.)?(\w+)\s*=\s*new\s+(?:global::)?([\w.]+)\s*\(', code))
+    # a type name may be split over lines after a dot
+    types = dict((n, re.sub(r'\s', '', t)) for n, t in re.findall(r'(?:this\.)?(\w+)\s*=\s*new\s+(?:global::)?(\w+(?:\s*\.\s*\w+)*)\s*\(', code))
     applied = re.findall(r'ApplyResources\(\s*(?:this\.)?([\w.]+)\s*,\s*"([^"]+)"\s*\)', code)
     keyof = dict((c, k) for c, k in applied)
     direct = set(re.findall(r'(?:this\.)?(\w+)\.(Location|Size|Dock|Text|ClientSize|HeaderText)\s*=', code))

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
@@ -13,7 +12,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
     /// アクセスCPU設定画面：AccessCpuIndex のアクセスCPU設定を編集する（FtpForm と同じ流れ：
     /// 表示時 StartChange、OK で設定して Commit、キャンセルで Rollback）
     /// </summary>
-    public class AccessCpuForm : DialogForm
+    public partial class AccessCpuForm : DialogForm
     {
         private const ushort CLASS_CODE = 1042;
 
@@ -21,81 +20,20 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         private bool _isReportLayoutRef = false;
         private bool isChanged = false;
 
-        private TextBox txtName;
-        private ComboBox cmbAccessCpuType;
-        private ComboBox cmbPcSeriesType;
-        private ComboBox cmbMultiCpuType;
-        private ComboBox cmbOwnUnitType;
-        private NumericUpDown numOwnUnitIo;
-        private NumericUpDown numOwnUnitStationNo;
-        private ComboBox cmbOtherUnitType;
-        private TextBox txtOtherUnitIpAddress;
-        private NumericUpDown numOtherUnitNetworkNo;
-        private NumericUpDown numOtherUnitStationNo;
-        private CheckBox chkRelay;
-        private ComboBox cmbDifferentNetworkUnitType;
-        private NumericUpDown numDifferentNetworkUnitIo;
-        private NumericUpDown numDifferentNetworkUnitNetworkNo;
-        private NumericUpDown numDifferentNetworkUnitStationNo;
-        private CheckBox chkLabel;
-        private TextBox txtLabelGd2ProjectPath;
-        private CheckBox chkComment;
-        private ComboBox cmbCommentProjectType;
-        private TextBox txtCommentGd2ProjectPath;
-        private TextBox txtCommentGd1ProjectPath;
-        private Button btnOk;
-        private Button btnCancel;
-        private int nextTop = 12;
-
         public AccessCpuForm()
         {
-            this.SuspendLayout();
-            this.txtName = AddRow("Name", new TextBox());
-            this.cmbAccessCpuType = AddRow("AccessCpuType", EnumCombo(typeof(AccessCpuType)));
-            this.cmbPcSeriesType = AddRow("PcSeriesType", EnumCombo(typeof(PcSeriesType)));
-            this.cmbMultiCpuType = AddRow("MultiCpuType", EnumCombo(typeof(MultiCpuType)));
-            this.cmbOwnUnitType = AddRow("OwnUnitType", EnumCombo(typeof(OwnUnitType)));
-            this.numOwnUnitIo = AddRow("OwnUnitIo", Number(0xFFF));
-            this.numOwnUnitStationNo = AddRow("OwnUnitStationNo", Number(255));
-            this.cmbOtherUnitType = AddRow("OtherUnitType", EnumCombo(typeof(OtherUnitType)));
-            this.txtOtherUnitIpAddress = AddRow("OtherUnitIpAddress", new TextBox());
-            this.numOtherUnitNetworkNo = AddRow("OtherUnitNetworkNo", Number(255));
-            this.numOtherUnitStationNo = AddRow("OtherUnitStationNo", Number(255));
-            this.chkRelay = AddRow("Relay", new CheckBox());
-            this.cmbDifferentNetworkUnitType = AddRow("DifferentNetworkUnitType", EnumCombo(typeof(DifferentNetworkUnitType)));
-            this.numDifferentNetworkUnitIo = AddRow("DifferentNetworkUnitIo", Number(0xFFF));
-            this.numDifferentNetworkUnitNetworkNo = AddRow("DifferentNetworkUnitNetworkNo", Number(255));
-            this.numDifferentNetworkUnitStationNo = AddRow("DifferentNetworkUnitStationNo", Number(255));
+            InitializeComponent();
+            FillEnum(this.cmbAccessCpuType, typeof(AccessCpuType));
+            FillEnum(this.cmbPcSeriesType, typeof(PcSeriesType));
+            FillEnum(this.cmbMultiCpuType, typeof(MultiCpuType));
+            FillEnum(this.cmbOwnUnitType, typeof(OwnUnitType));
+            FillEnum(this.cmbOtherUnitType, typeof(OtherUnitType));
+            FillEnum(this.cmbDifferentNetworkUnitType, typeof(DifferentNetworkUnitType));
             // ラベル／コメントを取得するプロジェクト（AccessCpuLabelRelationData）
-            this.chkLabel = AddRow("Label", new CheckBox());
-            this.txtLabelGd2ProjectPath = AddRow("LabelGd2ProjectPath", new TextBox());
-            this.chkComment = AddRow("Comment", new CheckBox());
-            this.cmbCommentProjectType = AddRow("CommentProjectType", EnumCombo(typeof(CommentProjectType)));
-            this.txtCommentGd2ProjectPath = AddRow("CommentGd2ProjectPath", new TextBox());
-            this.txtCommentGd1ProjectPath = AddRow("CommentGd1ProjectPath", new TextBox());
-
-            this.btnOk = new Button();
-            this.btnOk.Text = "OK";
-            this.btnOk.DialogResult = DialogResult.OK;
-            this.btnOk.Location = new Point(236, this.nextTop + 8);
-            this.btnCancel = new Button();
-            this.btnCancel.Text = "Cancel";
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.btnCancel.Location = new Point(320, this.nextTop + 8);
-            this.Controls.Add(this.btnOk);
-            this.Controls.Add(this.btnCancel);
-            this.ClientSize = new Size(408, this.nextTop + 44);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            FillEnum(this.cmbCommentProjectType, typeof(CommentProjectType));
             this.Text = Resources.AccessCpuSettingText;
             this.DialogAcceptButton = this.btnOk;
             this.DialogCancelButton = this.btnCancel;
-            this.ResumeLayout(false);
-
-            this.Load += new EventHandler(this.AccessCpuForm_Load);
-            this.FormClosing += new FormClosingEventHandler(this.AccessCpuForm_FormClosing);
         }
 
         /// <summary>
@@ -120,41 +58,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
         }
 
-        private T AddRow<T>(string label, T control) where T : Control
+        private static void FillEnum(ComboBox combo, Type enumType)
         {
-            Label lbl = new Label();
-            lbl.Text = label;
-            lbl.Location = new Point(12, this.nextTop + 3);
-            lbl.Size = new Size(180, 20);
-            control.Location = new Point(196, this.nextTop);
-            control.Size = new Size(200, 20);
-            control.TextChanged += delegate { this.isChanged = true; };
-            if (control is CheckBox)
-            {
-                ((CheckBox)(object)control).CheckedChanged += delegate { this.isChanged = true; };
-            }
-            this.Controls.Add(lbl);
-            this.Controls.Add(control);
-            this.nextTop += 26;
-            return control;
-        }
-
-        private static ComboBox EnumCombo(Type enumType)
-        {
-            ComboBox combo = new ComboBox();
-            combo.DropDownStyle = ComboBoxStyle.DropDownList;
             foreach (object value in Enum.GetValues(enumType))
             {
                 combo.Items.Add(value);
             }
-            return combo;
         }
 
-        private static NumericUpDown Number(int max)
+        private void control_Changed(object sender, EventArgs e)
         {
-            NumericUpDown number = new NumericUpDown();
-            number.Maximum = max;
-            return number;
+            this.isChanged = true;
         }
 
         private static void Select(ComboBox combo, object value)

@@ -17,54 +17,19 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
     /// ユニットとのファイル転送（レシピ順に実行）の進捗画面。
     /// 接続は OnlineWriteProgressForm と同じ接続設定・タイムアウトで行う。
     /// </summary>
-    public class OnlineFileTransferProgressForm : DialogForm
+    public partial class OnlineFileTransferProgressForm : DialogForm
     {
         private const ushort CLASS_CODE = 1040;
 
         /// <summary>実行するレシピ</summary>
         protected List<UnitManageRecipe> recipes = new List<UnitManageRecipe>();
-        private ProgressBar progressBar;
-        private Label lblProgress;
-        private Button btnCancel;
-        private BackgroundWorker worker;
         private readonly bool isUpload;
 
         protected OnlineFileTransferProgressForm(bool isUpload)
         {
             this.isUpload = isUpload;
-            this.progressBar = new ProgressBar();
-            this.lblProgress = new Label();
-            this.btnCancel = new Button();
-            this.worker = new BackgroundWorker();
-            this.SuspendLayout();
-            this.lblProgress.Location = new Point(12, 12);
-            this.lblProgress.Size = new Size(360, 20);
-            this.lblProgress.Text = Resources.OnlineWriteProgressNowCommunicationText;
-            this.progressBar.Location = new Point(12, 36);
-            this.progressBar.Size = new Size(360, 20);
-            this.progressBar.Style = ProgressBarStyle.Continuous;
-            this.btnCancel.Location = new Point(297, 64);
-            this.btnCancel.Size = new Size(75, 23);
-            this.btnCancel.Text = "Cancel";
-            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
-            this.Controls.Add(this.lblProgress);
-            this.Controls.Add(this.progressBar);
-            this.Controls.Add(this.btnCancel);
-            this.ClientSize = new Size(384, 96);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            InitializeComponent();
             this.Text = isUpload ? Resources.FileBrowserControlUploadText : Resources.MessageBoxCaption;
-            this.DialogCancelButton = this.btnCancel;
-            this.ResumeLayout(false);
-
-            this.worker.WorkerReportsProgress = true;
-            this.worker.WorkerSupportsCancellation = true;
-            this.worker.DoWork += new DoWorkEventHandler(this.worker_DoWork);
-            this.worker.ProgressChanged += new ProgressChangedEventHandler(this.worker_ProgressChanged);
-            this.worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.worker_RunWorkerCompleted);
-            this.Shown += new EventHandler(this.form_Shown);
         }
 
         private void form_Shown(object sender, EventArgs e)

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
@@ -12,85 +11,34 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
     /// </summary>
     public class OutputTypeFormBase : DialogForm
     {
-        /// <summary>画面の項目</summary>
-        [Flags]
-        protected enum Items
-        {
-            Bit = 1,
-            NumberCsv = 2,
-            NumberBinary = 4,
-            SaveFile = 8,
-            ZeroPadding = 16,
-        }
-
         private OutputTypeData _outputTypeData = new OutputTypeData();
         private DataType _dataType = DataType.None;
         private bool _isScaleTransform = false;
 
-        private ComboBox cmbBitOutputType;
-        private TextBox txtOn;
-        private TextBox txtOff;
-        private ComboBox cmbNumberCsvOutputType;
-        private NumericUpDown numDigit;
-        private ComboBox cmbNumberBinaryOutputType;
-        private ComboBox cmbSaveFileOutputType;
-        private CheckBox chkZeroPadding;
-        private NumericUpDown numZeroPaddingDigit;
-        private int nextTop = 12;
+        protected System.Windows.Forms.ComboBox cmbBitOutputType;
+        protected System.Windows.Forms.TextBox txtOn;
+        protected System.Windows.Forms.TextBox txtOff;
+        protected System.Windows.Forms.ComboBox cmbNumberCsvOutputType;
+        protected System.Windows.Forms.NumericUpDown numDigit;
+        protected System.Windows.Forms.ComboBox cmbNumberBinaryOutputType;
+        protected System.Windows.Forms.ComboBox cmbSaveFileOutputType;
+        protected System.Windows.Forms.CheckBox chkZeroPadding;
+        protected System.Windows.Forms.NumericUpDown numZeroPaddingDigit;
+        protected System.Windows.Forms.Button btnOk;
+        protected System.Windows.Forms.Button btnCancel;
 
-        protected OutputTypeFormBase(Items items)
+        /// <summary>
+        /// InitializeComponent の後に呼ぶ：選択肢を入れ、OK/キャンセルを設定する
+        /// </summary>
+        protected void SetUpControls()
         {
-            this.SuspendLayout();
-            if ((items & Items.Bit) != 0)
-            {
-                this.cmbBitOutputType = AddRow("BitOutputType", EnumCombo(typeof(BitOutputType)));
-                this.txtOn = AddRow("ON", new TextBox());
-                this.txtOff = AddRow("OFF", new TextBox());
-                this.cmbBitOutputType.SelectedIndexChanged += delegate { RedrawControls(); };
-            }
-            if ((items & Items.NumberCsv) != 0)
-            {
-                this.cmbNumberCsvOutputType = AddRow("NumberCsvOutputType", EnumCombo(typeof(NumberCsvOutputType)));
-                this.numDigit = AddRow("Digit", new NumericUpDown());
-                this.numDigit.Maximum = 15;
-            }
-            if ((items & Items.NumberBinary) != 0)
-            {
-                this.cmbNumberBinaryOutputType = AddRow("NumberBinaryOutputType", EnumCombo(typeof(NumberBinaryOutputType)));
-            }
-            if ((items & Items.SaveFile) != 0)
-            {
-                this.cmbSaveFileOutputType = AddRow("SaveFileOutputType", EnumCombo(typeof(SaveFileOutputType)));
-            }
-            if ((items & Items.ZeroPadding) != 0)
-            {
-                this.chkZeroPadding = AddRow("ZeroPadding", new CheckBox());
-                this.numZeroPaddingDigit = AddRow("ZeroPaddingDigit", new NumericUpDown());
-                this.numZeroPaddingDigit.Maximum = 20;
-                this.chkZeroPadding.CheckedChanged += delegate { RedrawControls(); };
-            }
-
-            Button btnOk = new Button();
-            btnOk.Text = "OK";
-            btnOk.DialogResult = DialogResult.OK;
-            btnOk.Location = new Point(196, this.nextTop + 8);
-            btnOk.Click += new EventHandler(this.btnOk_Click);
-            Button btnCancel = new Button();
-            btnCancel.Text = "Cancel";
-            btnCancel.DialogResult = DialogResult.Cancel;
-            btnCancel.Location = new Point(280, this.nextTop + 8);
-            this.Controls.Add(btnOk);
-            this.Controls.Add(btnCancel);
-            this.ClientSize = new Size(368, this.nextTop + 44);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            FillEnum(this.cmbBitOutputType, typeof(BitOutputType));
+            FillEnum(this.cmbNumberCsvOutputType, typeof(NumberCsvOutputType));
+            FillEnum(this.cmbNumberBinaryOutputType, typeof(NumberBinaryOutputType));
+            FillEnum(this.cmbSaveFileOutputType, typeof(SaveFileOutputType));
             this.Text = Resources.MessageBoxCaption;
-            this.DialogAcceptButton = btnOk;
-            this.DialogCancelButton = btnCancel;
-            this.ResumeLayout(false);
-            this.Load += new EventHandler(this.form_Load);
+            this.DialogAcceptButton = this.btnOk;
+            this.DialogCancelButton = this.btnCancel;
         }
 
         /// <summary>出力形式（設定すると画面に表示、OK 後は編集結果）</summary>
@@ -114,29 +62,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             set { this._isScaleTransform = value; }
         }
 
-        private T AddRow<T>(string label, T control) where T : Control
+        private static void FillEnum(ComboBox combo, Type enumType)
         {
-            Label lbl = new Label();
-            lbl.Text = label;
-            lbl.Location = new Point(12, this.nextTop + 3);
-            lbl.Size = new Size(160, 20);
-            control.Location = new Point(176, this.nextTop);
-            control.Size = new Size(180, 20);
-            this.Controls.Add(lbl);
-            this.Controls.Add(control);
-            this.nextTop += 26;
-            return control;
-        }
-
-        private static ComboBox EnumCombo(Type enumType)
-        {
-            ComboBox combo = new ComboBox();
-            combo.DropDownStyle = ComboBoxStyle.DropDownList;
+            if (combo == null)
+            {
+                return;
+            }
             foreach (object value in Enum.GetValues(enumType))
             {
                 combo.Items.Add(value);
             }
-            return combo;
         }
 
         private static void Select(ComboBox combo, object value)
@@ -148,7 +83,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
         }
 
-        private void form_Load(object sender, EventArgs e)
+        protected void form_Load(object sender, EventArgs e)
         {
             OutputTypeData data = this._outputTypeData;
             if (this.cmbBitOutputType != null)
@@ -196,7 +131,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
         }
 
-        private void btnOk_Click(object sender, EventArgs e)
+        protected void cmbBitOutputType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            RedrawControls();
+        }
+
+        protected void chkZeroPadding_CheckedChanged(object sender, EventArgs e)
+        {
+            RedrawControls();
+        }
+
+        protected void btnOk_Click(object sender, EventArgs e)
         {
             OutputTypeData data = (OutputTypeData)this._outputTypeData.Clone();
             if (this.cmbBitOutputType != null)
@@ -228,18 +173,26 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
     }
 
     /// <summary>ビットデバイスの出力形式（ON/OFF の文字列）</summary>
-    public class OutputTypeBitForm : OutputTypeFormBase
+    public partial class OutputTypeBitForm : OutputTypeFormBase
     {
-        public OutputTypeBitForm() : base(Items.Bit) { }
+        public OutputTypeBitForm()
+        {
+            InitializeComponent();
+            SetUpControls();
+        }
     }
 
     /// <summary>ワードデバイスの出力形式（CSV/バイナリの数値形式）</summary>
-    public class OutputTypeNumberForm : OutputTypeFormBase
+    public partial class OutputTypeNumberForm : OutputTypeFormBase
     {
         private SettingType _settingType = SettingType.None;
         private int _settingIndex = -1;
 
-        public OutputTypeNumberForm() : base(Items.NumberCsv | Items.NumberBinary) { }
+        public OutputTypeNumberForm()
+        {
+            InitializeComponent();
+            SetUpControls();
+        }
 
         /// <summary>設定種別</summary>
         public SettingType SettingType
@@ -257,26 +210,42 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
     }
 
     /// <summary>保存ファイル名に付けるデバイス値の出力形式</summary>
-    public class OutputTypeSaveFileNameForm : OutputTypeFormBase
+    public partial class OutputTypeSaveFileNameForm : OutputTypeFormBase
     {
-        public OutputTypeSaveFileNameForm() : base(Items.SaveFile | Items.ZeroPadding) { }
+        public OutputTypeSaveFileNameForm()
+        {
+            InitializeComponent();
+            SetUpControls();
+        }
     }
 
     /// <summary>メール本文に付けるビットデバイス値の出力形式</summary>
-    public class OutputTypeMailContentBitForm : OutputTypeFormBase
+    public partial class OutputTypeMailContentBitForm : OutputTypeFormBase
     {
-        public OutputTypeMailContentBitForm() : base(Items.Bit) { }
+        public OutputTypeMailContentBitForm()
+        {
+            InitializeComponent();
+            SetUpControls();
+        }
     }
 
     /// <summary>メール本文に付けるワードデバイス値の出力形式</summary>
-    public class OutputTypeMailContentForm : OutputTypeFormBase
+    public partial class OutputTypeMailContentForm : OutputTypeFormBase
     {
-        public OutputTypeMailContentForm() : base(Items.NumberCsv) { }
+        public OutputTypeMailContentForm()
+        {
+            InitializeComponent();
+            SetUpControls();
+        }
     }
 
     /// <summary>拡張イベントの数値出力形式</summary>
-    public class ExEventOutputTypeNumberForm : OutputTypeFormBase
+    public partial class ExEventOutputTypeNumberForm : OutputTypeFormBase
     {
-        public ExEventOutputTypeNumberForm() : base(Items.NumberCsv) { }
+        public ExEventOutputTypeNumberForm()
+        {
+            InitializeComponent();
+            SetUpControls();
+        }
     }
 }

@@ -14,24 +14,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
     /// <summary>
     /// レシピ実行履歴画面：ユニットの履歴ファイル（/CF/RECIPE/HISTORY.CSV）を読んで表示する（１行目が見出し）
     /// </summary>
-    public class RecipeHistoryForm : DialogForm
+    public partial class RecipeHistoryForm : DialogForm
     {
         private const ushort CLASS_CODE = 1043;
-        private ListView lvwHistory;
 
         public RecipeHistoryForm()
         {
-            this.lvwHistory = new ListView();
-            this.SuspendLayout();
-            this.lvwHistory.View = View.Details;
-            this.lvwHistory.FullRowSelect = true;
-            this.lvwHistory.Dock = DockStyle.Fill;
-            this.Controls.Add(this.lvwHistory);
-            this.ClientSize = new Size(640, 360);
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = Resources.MessageBoxCaption;
-            this.ResumeLayout(false);
-            this.Shown += new EventHandler(this.form_Shown);
+            InitializeComponent();
         }
 
         private void form_Shown(object sender, EventArgs e)

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
 using GalleRex.QD81DL96.HSDLUtil.Properties;
@@ -12,39 +11,18 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
     /// </summary>
     public class SettingDialogForm : DialogForm
     {
-        private readonly SettingControl settingControl;
+        private SettingControl settingControl;
         private bool _isReportLayoutRef = false;
 
-        protected SettingDialogForm(SettingControl settingControl)
+        /// <summary>
+        /// InitializeComponent の後に呼ぶ：開く設定画面と OK/キャンセルを設定する
+        /// </summary>
+        protected void SetUpControls(SettingControl settingControl, Button ok, Button cancel)
         {
             this.settingControl = settingControl;
-            Panel buttons = new Panel();
-            buttons.Dock = DockStyle.Bottom;
-            buttons.Height = 36;
-            Button ok = new Button();
-            ok.Text = "OK";
-            ok.DialogResult = DialogResult.OK;
-            ok.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            Button cancel = new Button();
-            cancel.Text = "Cancel";
-            cancel.DialogResult = DialogResult.Cancel;
-            cancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.SuspendLayout();
-            settingControl.Dock = DockStyle.Fill;
-            this.Controls.Add(settingControl);
-            this.Controls.Add(buttons);
-            this.ClientSize = new Size(Math.Max(settingControl.Width, 640), Math.Max(settingControl.Height, 480) + buttons.Height);
-            ok.Location = new Point(this.ClientSize.Width - 168, 6);
-            cancel.Location = new Point(this.ClientSize.Width - 84, 6);
-            buttons.Controls.Add(ok);
-            buttons.Controls.Add(cancel);
-            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = Resources.MessageBoxCaption;
             this.DialogAcceptButton = ok;
             this.DialogCancelButton = cancel;
-            this.ResumeLayout(false);
-            this.Shown += delegate { this.settingControl.EnterForm(); };
-            this.FormClosing += new FormClosingEventHandler(this.form_FormClosing);
         }
 
         /// <summary>Excel 連携から開く場合 true：最前面に表示する</summary>
@@ -58,7 +36,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
         }
 
-        private void form_FormClosing(object sender, FormClosingEventArgs e)
+        protected void form_Shown(object sender, EventArgs e)
+        {
+            this.settingControl.EnterForm();
+        }
+
+        protected void form_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (this.DialogResult == DialogResult.OK)
             {
@@ -70,46 +53,36 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
     }
 
     /// <summary>ロギング設定のダイアログ</summary>
-    public class LoggingForm : SettingDialogForm
+    public partial class LoggingForm : SettingDialogForm
     {
-        private readonly LoggingControl control;
-
-        public LoggingForm() : this(new LoggingControl())
+        public LoggingForm()
         {
-        }
-
-        private LoggingForm(LoggingControl control) : base(control)
-        {
-            this.control = control;
+            InitializeComponent();
+            SetUpControls(this.ctrlLogging, this.btnOk, this.btnCancel);
         }
 
         /// <summary>ロギング設定番号</summary>
         public int SettingIndex
         {
-            get { return this.control.SettingIndex; }
-            set { this.control.SettingIndex = value; }
+            get { return this.ctrlLogging.SettingIndex; }
+            set { this.ctrlLogging.SettingIndex = value; }
         }
     }
 
     /// <summary>イベント設定のダイアログ</summary>
-    public class EventForm : SettingDialogForm
+    public partial class EventForm : SettingDialogForm
     {
-        private readonly EventControl control;
-
-        public EventForm() : this(new EventControl())
+        public EventForm()
         {
-        }
-
-        private EventForm(EventControl control) : base(control)
-        {
-            this.control = control;
+            InitializeComponent();
+            SetUpControls(this.ctrlEvent, this.btnOk, this.btnCancel);
         }
 
         /// <summary>イベント設定番号</summary>
         public int SettingIndex
         {
-            get { return this.control.SettingIndex; }
-            set { this.control.SettingIndex = value; }
+            get { return this.ctrlEvent.SettingIndex; }
+            set { this.ctrlEvent.SettingIndex = value; }
         }
     }
 }

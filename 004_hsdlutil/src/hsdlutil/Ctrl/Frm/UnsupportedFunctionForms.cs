@@ -11,43 +11,20 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
     /// 非対応機能の一覧画面の共通部：SettingVersionInformation の機能別一覧（設定番号のリスト）から、
     /// 対象ユニットのバージョンで使えない機能を「機能：設定名」の行で表示する
     /// </summary>
-    public class UnsupportedFunctionFormBase : DialogForm
+    public partial class UnsupportedFunctionFormBase : DialogForm
     {
         private SettingVersionInformation _settingVersionInformation;
         private ushort _unitVersion = 1;
-        private ListBox lstFunction;
-        protected Button btnOk;
-        protected Button btnCancel;
 
         protected UnsupportedFunctionFormBase(bool canCancel)
         {
-            this.lstFunction = new ListBox();
-            this.btnOk = new Button();
-            this.btnCancel = new Button();
-            this.SuspendLayout();
-            this.lstFunction.Location = new Point(8, 8);
-            this.lstFunction.Size = new Size(480, 240);
-            this.lstFunction.HorizontalScrollbar = true;
-            this.lstFunction.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.btnOk.Text = "OK";
-            this.btnOk.DialogResult = DialogResult.OK;
-            this.btnOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.btnOk.Location = new Point(canCancel ? 332 : 413, 256);
-            this.btnCancel.Text = "Cancel";
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.btnCancel.Location = new Point(413, 256);
+            InitializeComponent();
+            if (!canCancel)
+            {
+                this.btnOk.Location = this.btnCancel.Location;
+            }
             this.btnCancel.Visible = canCancel;
-            this.Controls.Add(this.lstFunction);
-            this.Controls.Add(this.btnOk);
-            this.Controls.Add(this.btnCancel);
-            this.ClientSize = new Size(496, 288);
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = Resources.MessageBoxCaption;
-            this.DialogAcceptButton = this.btnOk;
             this.DialogCancelButton = canCancel ? this.btnCancel : this.btnOk;
-            this.ResumeLayout(false);
-            this.Load += new EventHandler(this.form_Load);
         }
 
         /// <summary>判定結果（プロジェクトの設定で使っている機能）</summary>

@@ -22,40 +22,54 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
         private Button btnEdit;
         private Button btnDelete;
 
-        public ExEventSummaryControl()
+        private void InitializeComponent()
         {
-            this.grdExEventSummary = new CustomFlexGrid();
-            this.btnEdit = new Button();
-            this.btnDelete = new Button();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ExEventSummaryControl));
+            this.grdExEventSummary = new GalleRex.QD81DL96.HSDLUtil.Ctrl.Component.CustomFlexGrid();
+            this.btnEdit = new System.Windows.Forms.Button();
+            this.btnDelete = new System.Windows.Forms.Button();
             this.SuspendLayout();
-
+            // 
+            // grdExEventSummary
+            // 
             this.grdExEventSummary.AllowEditing = false;
+            resources.ApplyResources(this.grdExEventSummary, "grdExEventSummary");
             this.grdExEventSummary.ExtendLastCol = true;
-            this.grdExEventSummary.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.ListBox;
+            this.grdExEventSummary.ItemName = Resources.ExEventSummaryControlGrdEventSummaryItemName;
+            this.grdExEventSummary.Name = "grdExEventSummary";
             this.grdExEventSummary.Rows.Fixed = 1;
             this.grdExEventSummary.Cols.Fixed = 0;
-            this.grdExEventSummary.Cols.Count = 7;
-            this.grdExEventSummary.Location = new Point(8, 8);
-            this.grdExEventSummary.Size = new Size(560, 120);
-            this.grdExEventSummary.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.grdExEventSummary.ItemName = Resources.ExEventSummaryControlGrdEventSummaryItemName;
-            this.grdExEventSummary.DoubleClick += new EventHandler(this.btnEdit_Click);
-            this.grdExEventSummary.SelChange += new EventHandler(this.grdExEventSummary_SelChange);
-
-            this.btnEdit.Text = Resources.ExEventSettingText;
-            this.btnEdit.Location = new Point(8, 136);
-            this.btnEdit.AutoSize = true;
-            this.btnEdit.Click += new EventHandler(this.btnEdit_Click);
-            this.btnDelete.Text = Resources.DeleteConfirmMessage.Split('?', '？')[0];
-            this.btnDelete.Location = new Point(160, 136);
-            this.btnDelete.AutoSize = true;
-            this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
-
+            this.grdExEventSummary.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.ListBox;
+            this.grdExEventSummary.DoubleClick += new System.EventHandler(this.btnEdit_Click);
+            this.grdExEventSummary.SelChange += new System.EventHandler(this.grdExEventSummary_SelChange);
+            // 
+            // btnEdit
+            // 
+            resources.ApplyResources(this.btnEdit, "btnEdit");
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.UseVisualStyleBackColor = true;
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            // 
+            // btnDelete
+            // 
+            resources.ApplyResources(this.btnDelete, "btnDelete");
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.UseVisualStyleBackColor = true;
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
+            // ExEventSummaryControl
+            // 
             this.Controls.Add(this.grdExEventSummary);
             this.Controls.Add(this.btnEdit);
             this.Controls.Add(this.btnDelete);
-            this.Size = new Size(580, 180);
+            resources.ApplyResources(this, "$this");
+            this.Name = "ExEventSummaryControl";
             this.ResumeLayout(false);
+        }
+
+        public ExEventSummaryControl()
+        {
+            InitializeComponent();
 
             this.grdExEventSummary[0, 0] = "No.";
             this.grdExEventSummary[0, 1] = Resources.ExEventSummaryGridNameColText;

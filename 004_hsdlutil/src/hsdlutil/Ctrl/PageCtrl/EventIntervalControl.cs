@@ -17,82 +17,168 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
     {
         private const UInt16 CLASS_CODE = 1050;
 
+        private GroupBox grpIntervalType;
+        private GroupBox grpHighSpeed;
+        private GroupBox grpNormal;
         private RadioButton rdoHighSpeed;
         private RadioButton rdoNormal;
-        private RadioButton rdoUnitScan;
-        private RadioButton rdoUnitMilliSecond;
+        private RadioButton rdoScan;
+        private RadioButton rdoMilliSecond;
         private NumericUpDown numMilliSecond;
         private CheckBox chkContinuous;
-        private RadioButton rdoGeneralSecond;
-        private RadioButton rdoGeneralInterval;
+        private RadioButton rdoSecond;
+        private RadioButton rdoInterval;
         private NumericUpDown numSecond;
         private NumericUpDown numIntervalTime;
         private ComboBox cmbIntervalTimeUnit;
 
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EventIntervalControl));
+            this.grpIntervalType = new System.Windows.Forms.GroupBox();
+            this.rdoHighSpeed = new System.Windows.Forms.RadioButton();
+            this.rdoNormal = new System.Windows.Forms.RadioButton();
+            this.grpHighSpeed = new System.Windows.Forms.GroupBox();
+            this.rdoScan = new System.Windows.Forms.RadioButton();
+            this.rdoMilliSecond = new System.Windows.Forms.RadioButton();
+            this.numMilliSecond = new System.Windows.Forms.NumericUpDown();
+            this.chkContinuous = new System.Windows.Forms.CheckBox();
+            this.grpNormal = new System.Windows.Forms.GroupBox();
+            this.rdoSecond = new System.Windows.Forms.RadioButton();
+            this.numSecond = new System.Windows.Forms.NumericUpDown();
+            this.rdoInterval = new System.Windows.Forms.RadioButton();
+            this.numIntervalTime = new System.Windows.Forms.NumericUpDown();
+            this.cmbIntervalTimeUnit = new System.Windows.Forms.ComboBox();
+            this.grpIntervalType.SuspendLayout();
+            this.grpHighSpeed.SuspendLayout();
+            this.grpNormal.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // grpIntervalType
+            // 
+            this.grpIntervalType.Controls.Add(this.rdoHighSpeed);
+            this.grpIntervalType.Controls.Add(this.rdoNormal);
+            resources.ApplyResources(this.grpIntervalType, "grpIntervalType");
+            this.grpIntervalType.Name = "grpIntervalType";
+            this.grpIntervalType.TabStop = false;
+            // 
+            // rdoHighSpeed
+            // 
+            resources.ApplyResources(this.rdoHighSpeed, "rdoHighSpeed");
+            this.rdoHighSpeed.Name = "rdoHighSpeed";
+            this.rdoHighSpeed.CheckedChanged += new System.EventHandler(this.RadioChanged);
+            // 
+            // rdoNormal
+            // 
+            resources.ApplyResources(this.rdoNormal, "rdoNormal");
+            this.rdoNormal.Name = "rdoNormal";
+            this.rdoNormal.CheckedChanged += new System.EventHandler(this.RadioChanged);
+            // 
+            // grpHighSpeed
+            // 
+            this.grpHighSpeed.Controls.Add(this.rdoScan);
+            this.grpHighSpeed.Controls.Add(this.rdoMilliSecond);
+            this.grpHighSpeed.Controls.Add(this.numMilliSecond);
+            this.grpHighSpeed.Controls.Add(this.chkContinuous);
+            resources.ApplyResources(this.grpHighSpeed, "grpHighSpeed");
+            this.grpHighSpeed.Name = "grpHighSpeed";
+            this.grpHighSpeed.TabStop = false;
+            // 
+            // rdoScan
+            // 
+            resources.ApplyResources(this.rdoScan, "rdoScan");
+            this.rdoScan.Name = "rdoScan";
+            this.rdoScan.CheckedChanged += new System.EventHandler(this.RadioChanged);
+            // 
+            // rdoMilliSecond
+            // 
+            resources.ApplyResources(this.rdoMilliSecond, "rdoMilliSecond");
+            this.rdoMilliSecond.Name = "rdoMilliSecond";
+            this.rdoMilliSecond.CheckedChanged += new System.EventHandler(this.RadioChanged);
+            // 
+            // numMilliSecond
+            // 
+            resources.ApplyResources(this.numMilliSecond, "numMilliSecond");
+            this.numMilliSecond.Maximum = new decimal(32767);
+            this.numMilliSecond.Minimum = new decimal(1);
+            this.numMilliSecond.Name = "numMilliSecond";
+            // 
+            // chkContinuous
+            // 
+            resources.ApplyResources(this.chkContinuous, "chkContinuous");
+            this.chkContinuous.Name = "chkContinuous";
+            // 
+            // grpNormal
+            // 
+            this.grpNormal.Controls.Add(this.rdoSecond);
+            this.grpNormal.Controls.Add(this.numSecond);
+            this.grpNormal.Controls.Add(this.rdoInterval);
+            this.grpNormal.Controls.Add(this.numIntervalTime);
+            this.grpNormal.Controls.Add(this.cmbIntervalTimeUnit);
+            resources.ApplyResources(this.grpNormal, "grpNormal");
+            this.grpNormal.Name = "grpNormal";
+            this.grpNormal.TabStop = false;
+            // 
+            // rdoSecond
+            // 
+            resources.ApplyResources(this.rdoSecond, "rdoSecond");
+            this.rdoSecond.Name = "rdoSecond";
+            this.rdoSecond.CheckedChanged += new System.EventHandler(this.RadioChanged);
+            // 
+            // numSecond
+            // 
+            resources.ApplyResources(this.numSecond, "numSecond");
+            this.numSecond.Maximum = new decimal(32767);
+            this.numSecond.Minimum = new decimal(1);
+            this.numSecond.Name = "numSecond";
+            // 
+            // rdoInterval
+            // 
+            resources.ApplyResources(this.rdoInterval, "rdoInterval");
+            this.rdoInterval.Name = "rdoInterval";
+            this.rdoInterval.CheckedChanged += new System.EventHandler(this.RadioChanged);
+            // 
+            // numIntervalTime
+            // 
+            resources.ApplyResources(this.numIntervalTime, "numIntervalTime");
+            this.numIntervalTime.Maximum = new decimal(59);
+            this.numIntervalTime.Name = "numIntervalTime";
+            // 
+            // cmbIntervalTimeUnit
+            // 
+            this.cmbIntervalTimeUnit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.cmbIntervalTimeUnit, "cmbIntervalTimeUnit");
+            this.cmbIntervalTimeUnit.Name = "cmbIntervalTimeUnit";
+            // 
+            // EventIntervalControl
+            // 
+            this.Controls.Add(this.grpIntervalType);
+            this.Controls.Add(this.grpHighSpeed);
+            this.Controls.Add(this.grpNormal);
+            resources.ApplyResources(this, "$this");
+            this.Name = "EventIntervalControl";
+            this.grpIntervalType.ResumeLayout(false);
+            this.grpIntervalType.PerformLayout();
+            this.grpHighSpeed.ResumeLayout(false);
+            this.grpHighSpeed.PerformLayout();
+            this.grpNormal.ResumeLayout(false);
+            this.grpNormal.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
         public EventIntervalControl()
         {
-            this.SuspendLayout();
-            GroupBox grpType = Group("Interval", 8, 8, 2);
-            this.rdoHighSpeed = Radio(grpType, "HighSpeed", 0);
-            this.rdoNormal = Radio(grpType, "Normal", 1);
-            GroupBox grpHigh = Group("HighSpeed", 8, 76, 4);
-            this.rdoUnitScan = Radio(grpHigh, "Scan", 0);
-            this.rdoUnitMilliSecond = Radio(grpHigh, "ms", 1);
-            this.numMilliSecond = Number(grpHigh, 1, 1, 32767);
-            this.chkContinuous = new CheckBox();
-            this.chkContinuous.Text = "Continuous";
-            this.chkContinuous.Location = new Point(12, 20 + 3 * 24);
-            this.chkContinuous.AutoSize = true;
-            grpHigh.Controls.Add(this.chkContinuous);
-            GroupBox grpNormal = Group("Normal", 8, 192, 4);
-            this.rdoGeneralSecond = Radio(grpNormal, "Second", 0);
-            this.numSecond = Number(grpNormal, 1, 1, 32767);
-            this.rdoGeneralInterval = Radio(grpNormal, "Interval", 2);
-            this.numIntervalTime = Number(grpNormal, 3, 0, 59);
-            this.cmbIntervalTimeUnit = new ComboBox();
-            this.cmbIntervalTimeUnit.DropDownStyle = ComboBoxStyle.DropDownList;
+            InitializeComponent();
             foreach (object unit in Enum.GetValues(typeof(TimeUnitType)))
             {
                 this.cmbIntervalTimeUnit.Items.Add(unit);
             }
-            this.cmbIntervalTimeUnit.Location = new Point(260, 20 + 3 * 24);
-            grpNormal.Controls.Add(this.cmbIntervalTimeUnit);
-            foreach (RadioButton radio in new RadioButton[] { this.rdoHighSpeed, this.rdoNormal, this.rdoUnitScan, this.rdoUnitMilliSecond, this.rdoGeneralSecond, this.rdoGeneralInterval })
-            {
-                radio.CheckedChanged += delegate { RedrawControls(); this._isChanged = true; };
-            }
-            this.Size = new Size(440, 320);
-            this.ResumeLayout(false);
         }
 
-        private GroupBox Group(string text, int x, int y, int rows)
+        private void RadioChanged(object sender, EventArgs e)
         {
-            GroupBox group = new GroupBox();
-            group.Text = text;
-            group.Location = new Point(x, y);
-            group.Size = new Size(420, 24 + rows * 24);
-            this.Controls.Add(group);
-            return group;
-        }
-
-        private static RadioButton Radio(GroupBox group, string text, int row)
-        {
-            RadioButton radio = new RadioButton();
-            radio.Text = text;
-            radio.Location = new Point(12, 20 + row * 24);
-            radio.AutoSize = true;
-            group.Controls.Add(radio);
-            return radio;
-        }
-
-        private static NumericUpDown Number(GroupBox group, int row, int min, int max)
-        {
-            NumericUpDown number = new NumericUpDown();
-            number.Minimum = min;
-            number.Maximum = max;
-            number.Location = new Point(160, 20 + row * 24);
-            group.Controls.Add(number);
-            return number;
+            RedrawControls();
+            this._isChanged = true;
         }
 
         private static decimal Clamp(NumericUpDown number, int value)
@@ -117,12 +203,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             this.rdoHighSpeed.Checked = data.EventIntervalType == EventIntervalType.HighSpeed;
             this.rdoNormal.Checked = data.EventIntervalType == EventIntervalType.Normal;
-            this.rdoUnitScan.Checked = data.EventUnitType == EventUnitType.Scan;
-            this.rdoUnitMilliSecond.Checked = data.EventUnitType == EventUnitType.MilliSecond;
+            this.rdoScan.Checked = data.EventUnitType == EventUnitType.Scan;
+            this.rdoMilliSecond.Checked = data.EventUnitType == EventUnitType.MilliSecond;
             this.numMilliSecond.Value = Clamp(this.numMilliSecond, data.IMilliSecond);
             this.chkContinuous.Checked = data.BContinuous;
-            this.rdoGeneralSecond.Checked = data.EventGeneralUnitType == EventGeneralUnitType.Second;
-            this.rdoGeneralInterval.Checked = data.EventGeneralUnitType == EventGeneralUnitType.Interval;
+            this.rdoSecond.Checked = data.EventGeneralUnitType == EventGeneralUnitType.Second;
+            this.rdoInterval.Checked = data.EventGeneralUnitType == EventGeneralUnitType.Interval;
             this.numSecond.Value = Clamp(this.numSecond, data.ISecond);
             this.numIntervalTime.Value = Clamp(this.numIntervalTime, data.IIntervalTime);
             this.cmbIntervalTimeUnit.SelectedItem = data.IntervalTimeUnitType;
@@ -145,10 +231,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             EventIntervalData data = (EventIntervalData)setting.EventIntervalData.Clone();
             data.EventIntervalType = this.rdoHighSpeed.Checked ? EventIntervalType.HighSpeed : EventIntervalType.Normal;
-            data.EventUnitType = this.rdoUnitMilliSecond.Checked ? EventUnitType.MilliSecond : EventUnitType.Scan;
+            data.EventUnitType = this.rdoMilliSecond.Checked ? EventUnitType.MilliSecond : EventUnitType.Scan;
             data.IMilliSecond = (int)this.numMilliSecond.Value;
             data.BContinuous = this.chkContinuous.Checked;
-            data.EventGeneralUnitType = this.rdoGeneralInterval.Checked ? EventGeneralUnitType.Interval : EventGeneralUnitType.Second;
+            data.EventGeneralUnitType = this.rdoInterval.Checked ? EventGeneralUnitType.Interval : EventGeneralUnitType.Second;
             data.ISecond = (int)this.numSecond.Value;
             data.IIntervalTime = (int)this.numIntervalTime.Value;
             if (this.cmbIntervalTimeUnit.SelectedItem != null)
@@ -190,15 +276,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
         private void RedrawControls()
         {
             bool high = this.rdoHighSpeed.Checked;
-            this.rdoUnitScan.Enabled = high;
-            this.rdoUnitMilliSecond.Enabled = high;
-            this.numMilliSecond.Enabled = high && this.rdoUnitMilliSecond.Checked;
+            this.rdoScan.Enabled = high;
+            this.rdoMilliSecond.Enabled = high;
+            this.numMilliSecond.Enabled = high && this.rdoMilliSecond.Checked;
             this.chkContinuous.Enabled = high;
-            this.rdoGeneralSecond.Enabled = !high;
-            this.rdoGeneralInterval.Enabled = !high;
-            this.numSecond.Enabled = !high && this.rdoGeneralSecond.Checked;
-            this.numIntervalTime.Enabled = !high && this.rdoGeneralInterval.Checked;
-            this.cmbIntervalTimeUnit.Enabled = !high && this.rdoGeneralInterval.Checked;
+            this.rdoSecond.Enabled = !high;
+            this.rdoInterval.Enabled = !high;
+            this.numSecond.Enabled = !high && this.rdoSecond.Checked;
+            this.numIntervalTime.Enabled = !high && this.rdoInterval.Checked;
+            this.cmbIntervalTimeUnit.Enabled = !high && this.rdoInterval.Checked;
         }
     }
 

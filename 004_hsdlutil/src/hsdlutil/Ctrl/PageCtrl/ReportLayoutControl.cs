@@ -18,21 +18,38 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
         private Label lblTemplate;
         private Button btnLayout;
 
-        public ReportLayoutControl()
+        private void InitializeComponent()
         {
-            this.lblTemplate = new Label();
-            this.btnLayout = new Button();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReportLayoutControl));
+            this.lblTemplate = new System.Windows.Forms.Label();
+            this.btnLayout = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            this.lblTemplate.Location = new Point(12, 12);
-            this.lblTemplate.Size = new Size(400, 20);
-            this.btnLayout.Text = "Layout...";
-            this.btnLayout.Location = new Point(12, 40);
-            this.btnLayout.AutoSize = true;
-            this.btnLayout.Click += new EventHandler(this.btnLayout_Click);
+            // 
+            // lblTemplate
+            // 
+            resources.ApplyResources(this.lblTemplate, "lblTemplate");
+            this.lblTemplate.Name = "lblTemplate";
+            // 
+            // btnLayout
+            // 
+            resources.ApplyResources(this.btnLayout, "btnLayout");
+            this.btnLayout.Name = "btnLayout";
+            this.btnLayout.UseVisualStyleBackColor = true;
+            this.btnLayout.Click += new System.EventHandler(this.btnLayout_Click);
+            // 
+            // ReportLayoutControl
+            // 
             this.Controls.Add(this.lblTemplate);
             this.Controls.Add(this.btnLayout);
-            this.Size = new Size(440, 320);
+            resources.ApplyResources(this, "$this");
+            this.Name = "ReportLayoutControl";
             this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        public ReportLayoutControl()
+        {
+            InitializeComponent();
         }
 
         public override void EnterPage()

@@ -9,9 +9,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.UserCtrl
     /// <summary>
     /// スケール変換式の入力欄
     /// </summary>
-    public class ScaleTransformControl : UserControl
+    public partial class ScaleTransformControl : UserControl
     {
-        private CustomScaleTransformGridTextBox txtScaleTransform;
         private string scaleTransformName;
 
         /// <summary>入力内容が変わった</summary>
@@ -19,18 +18,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.UserCtrl
 
         public ScaleTransformControl()
         {
-            this.txtScaleTransform = new CustomScaleTransformGridTextBox();
-            this.txtScaleTransform.Dock = DockStyle.Fill;
-            this.txtScaleTransform.MaxLength = 64;
-            this.txtScaleTransform.TextChanged += delegate(object sender, EventArgs e)
+            InitializeComponent();
+        }
+
+        private void txtScaleTransform_TextChanged(object sender, EventArgs e)
+        {
+            if (ControlChanged != null)
             {
-                if (ControlChanged != null)
-                {
-                    ControlChanged(this, e);
-                }
-            };
-            this.Controls.Add(this.txtScaleTransform);
-            this.Height = this.txtScaleTransform.Height;
+                ControlChanged(this, e);
+            }
         }
 
         /// <summary>スケール変換式</summary>
