@@ -219,14 +219,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         }
     }
 
-    /// <summary>メール本文に付けるビットデバイス値の出力形式</summary>
-    public partial class OutputTypeMailContentBitForm : OutputTypeFormBase
+    /// <summary>メール本文に付けるビットデバイス値の出力形式（画面はビットデバイスの出力形式と同じ）</summary>
+    public class OutputTypeMailContentBitForm : OutputTypeBitForm
     {
-        public OutputTypeMailContentBitForm()
-        {
-            InitializeComponent();
-            SetUpControls();
-        }
     }
 
     /// <summary>メール本文に付けるワードデバイス値の出力形式</summary>
@@ -239,13 +234,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         }
     }
 
-    /// <summary>拡張イベントの数値出力形式</summary>
-    public partial class ExEventOutputTypeNumberForm : OutputTypeFormBase
+    /// <summary>拡張イベントの数値出力形式（画面はメール本文のワードデバイス値の出力形式と同じ）</summary>
+    public class ExEventOutputTypeNumberForm : OutputTypeMailContentForm
     {
-        public ExEventOutputTypeNumberForm()
-        {
-            InitializeComponent();
-            SetUpControls();
-        }
     }
 }
