@@ -16,6 +16,7 @@ namespace HSDL.Tests.P004
         /// <summary>Runs the job on a shown BaseForm (new project), then closes it answering "No" to saving.</summary>
         public static void Open(Ui ui, Action<BaseForm> job)
         {
+            DataManager.GetInstance().Initilize();
             AppManager.GetInstance().StrCommandLindArgs = new string[0];
             BaseForm form = new BaseForm();
             try
@@ -34,6 +35,7 @@ namespace HSDL.Tests.P004
                 form.Dispose();
                 // as after the program's own close: no page shown, the settings of a new project
                 AppManager.GetInstance().ActiveFormTypeData = new FormTypeData(FormType.None);
+                AppManager.GetInstance().CopyDataInfo = null;
                 DataManager.GetInstance().Initilize();
                 // the closed window stays subscribed to the AppManager singleton's events: drop it for the next test
                 foreach (FieldInfo f in typeof(AppManager).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))

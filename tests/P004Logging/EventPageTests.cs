@@ -40,7 +40,7 @@ namespace HSDL.Tests.P004Logging
                     });
                     ui.On<MailSummaryForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
                     ui.On<MailContentConfirmForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
-                    WithMainWindow(ui, f =>
+                    MainWindow.Open(ui, f =>
                     {
                         SelectNode(f, FormType.EventSummary);
                         Page<EventSummaryControl>(f);

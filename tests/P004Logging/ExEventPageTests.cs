@@ -46,7 +46,7 @@ namespace HSDL.Tests.P004Logging
                     AppBaseManager.GetInstance().IsExEventEnabled = true;
                     try
                     {
-                        WithMainWindow(ui, f =>
+                        MainWindow.Open(ui, f =>
                         {
                             DataManager.GetInstance().SettingData.SystemSettingData.OperationModeData.BExEventMode = true;
                             f.ShowTreePanel();

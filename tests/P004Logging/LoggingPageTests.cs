@@ -30,23 +30,6 @@ namespace HSDL.Tests.P004Logging
 
         internal static void Click(Control page, string button) { Ui.Get<Button>(page, button).PerformClick(); Application.DoEvents(); }
 
-        /// <summary>Runs the job on the main window (MainWindow.Open) on a new project; leaves AppManager and DataManager
-        /// as a new project.</summary>
-        internal static void WithMainWindow(Ui ui, Action<BaseForm> job)
-        {
-            DataManager.GetInstance().Initilize();
-            try
-            {
-                MainWindow.Open(ui, job);
-            }
-            finally
-            {
-                AppManager.GetInstance().ActiveFormTypeData = new FormTypeData(FormType.None);
-                AppManager.GetInstance().CopyDataInfo = null;
-                DataManager.GetInstance().Initilize();
-            }
-        }
-
         /// <summary>From the tree: the summary, a new logging setting in the tabbed editor, devices through the batch dialog
         /// (a device past its end is refused with the program's message), the Edit menu's device replacement and row
         /// copy/paste, the save page's dialogs, an empty name refused, and the written setting shown again after leaving
@@ -82,7 +65,7 @@ namespace HSDL.Tests.P004Logging
                     });
                     ui.On<SaveFileNameForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
                     ui.On<TransferForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
-                    WithMainWindow(ui, f =>
+                    MainWindow.Open(ui, f =>
                     {
                         SelectNode(f, FormType.LoggingSummary);
                         Page<LoggingSummaryControl>(f);

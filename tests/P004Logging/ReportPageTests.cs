@@ -37,7 +37,7 @@ namespace HSDL.Tests.P004Logging
                     });
                     ui.On<SaveFileNameForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
                     ui.On<TransferForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
-                    WithMainWindow(ui, f =>
+                    MainWindow.Open(ui, f =>
                     {
                         SelectNode(f, FormType.ReportSummary);
                         Page<ReportSummaryControl>(f);
