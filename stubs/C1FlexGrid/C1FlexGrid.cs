@@ -178,6 +178,9 @@ namespace C1.Win.C1FlexGrid
 				old.KeyDown -= Editor_KeyDown;
 				old.Leave -= Editor_Leave;
 				if (old is ComboBox) ((ComboBox)old).SelectedIndexChanged -= Editor_TextChanged;
+				// the old editor only held the key that started the edit: it has nothing to check on leaving
+				bool validates = old.CausesValidation;
+				old.CausesValidation = false;
 				old.Visible = false;
 				editor = value;
 				if (value.Parent != this) Controls.Add(value);
@@ -189,6 +192,7 @@ namespace C1.Win.C1FlexGrid
 				value.Visible = true;
 				value.BringToFront();
 				value.Focus();
+				old.CausesValidation = validates;
 				// typing goes on after the text the old editor had (the key that started the edit)
 				TextBoxBase box = value as TextBoxBase;
 				if (box != null) box.Select(box.Text.Length, 0);
@@ -427,6 +431,9 @@ namespace C1.Win.C1FlexGrid
 			Rectangle area = ScrollArea();
 			if (cell.Top < area.Top) vScroll.Value = Math.Max(0, vScroll.Value - (area.Top - cell.Top));
 			else if (cell.Bottom > area.Bottom) vScroll.Value = Clamp(vScroll.Value + cell.Bottom - area.Bottom, 0, Math.Max(0, vScroll.Maximum - vScroll.LargeChange + 1));
+			if (c < cols.Fixed) return;
+			if (cell.Left < area.Left) hScroll.Value = Math.Max(0, hScroll.Value - (area.Left - cell.Left));
+			else if (cell.Right > area.Right) hScroll.Value = Clamp(hScroll.Value + Math.Min(cell.Right - area.Right, cell.Left - area.Left), 0, Math.Max(0, hScroll.Maximum - hScroll.LargeChange + 1));
 		}
 		#endregion
 

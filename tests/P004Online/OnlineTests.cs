@@ -269,6 +269,37 @@ namespace HSDL.Tests.P004Online
             }
         }
 
+        /// <summary>Connection > Search as the form runs it: the search starts when the form shows, reads its time-out while
+        /// its wait dialog is up (under Mono that dialog has disabled the search form) and lists the unit. The form's own
+        /// worker code runs in the test-made "pc" namespace, once the wait dialog is up.</summary>
+        [Fact]
+        public void SearchReadsItsTimeOutWhileTheWaitDialogIsUpAndListsTheUnit()
+        {
+            using (NetnsPair net = new NetnsPair())
+            using (new UnitStandInProcess(NetnsPair.Unit, "--bind", "0.0.0.0"))
+            {
+                NewProject(null, 0);
+                List<string> messages = new List<string>();
+                object listed = null;
+                Show(() =>
+                {
+                    OnlineUnitSearch f = new OnlineUnitSearch();
+                    BackgroundWorker worker = Ui.Get<BackgroundWorker>(f, "reCommunicationWorker");
+                    Form wait = Ui.Get<Form>(f, "waitForm");
+                    DoWorkEventHandler search = (DoWorkEventHandler)Delegate.CreateDelegate(typeof(DoWorkEventHandler), f, "reCommunicationWorker_DoWork");
+                    worker.DoWork -= search;
+                    worker.DoWork += (s, e) => { System.Threading.SpinWait.SpinUntil(() => wait.Visible, 30000); net.RunInPc(() => search(s, e)); };
+                    return f;
+                }, messages, f =>
+                {
+                    C1.Win.C1FlexGrid.C1FlexGrid grid = Ui.Get<C1.Win.C1FlexGrid.C1FlexGrid>(f, "grdUnitList");
+                    listed = grid.Rows.Count > 1 ? grid[1, 1] : null;
+                });
+                Assert.Empty(messages);
+                Assert.Equal("10.206.0.2", Convert.ToString(listed));
+            }
+        }
+
         /// <summary>Unit search and Ethernet-direct mode broadcast: the forms' own worker code (the DoWork that their
         /// BackgroundWorker runs) runs on a thread inside the test-made "pc" namespace, the stand-in in its peer.</summary>
         [Fact]

@@ -99,8 +99,8 @@ namespace HSDL.Tests.P004Tools
             }
         }
 
-        /// <summary>The manual is the newest "ManualName1*.pdf" in the Manual folder under InstallPath, opened when a program
-        /// is associated with .pdf (here a script stands for the manual and is its own association).</summary>
+        /// <summary>The manual is the newest "ManualName1*.pdf" in the Manual folder under InstallPath, opened with the program
+        /// associated with .pdf (here a script registered as Excel's setup registers .xls).</summary>
         [Fact]
         public void ManualOpensTheFileTheRegistryNamesOrSaysThereIsNone()
         {
@@ -109,13 +109,17 @@ namespace HSDL.Tests.P004Tools
             {
                 SetValue(Registry.LocalMachine, CurrentVersionKey, "ManualName1", null);
                 Assert.Equal(new[] { FileMenuTests.Text("VIEWER_MANUAL_FILE_NONE") }, Click("menuOpenUsersManual"));
-                string manual = Script(Path.Combine(Dir, "Manual", "SH081234EN.pdf"));
+                Directory.CreateDirectory(Path.Combine(Dir, "Manual"));
+                File.WriteAllText(Path.Combine(Dir, "Manual", "SH081234A.pdf"), "%PDF");
+                string manual = Path.Combine(Dir, "Manual", "SH081234B.pdf");
+                File.WriteAllText(manual, "%PDF");
+                string viewer = Script(Path.Combine(Dir, "viewer", "pdfviewer.sh"));
                 SetValue(Registry.LocalMachine, CurrentVersionKey, "InstallPath", Dir + Path.DirectorySeparatorChar);
                 SetValue(Registry.LocalMachine, CurrentVersionKey, "ManualName1", "SH081234");
                 SetValue(Registry.ClassesRoot, ".pdf", "", "p004tools.manual");
-                SetValue(Registry.ClassesRoot, @"p004tools.manual\shell\open\command", "", manual + " %1");
+                SetValue(Registry.ClassesRoot, @"p004tools.manual\shell\open\command", "", "\"" + viewer + "\" \"%1\"");
                 Assert.Empty(Click("menuOpenUsersManual"));
-                Assert.Equal(manual, Started());
+                Assert.Equal(viewer + " " + manual, Started());
             }
             finally
             {

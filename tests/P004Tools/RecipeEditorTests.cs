@@ -104,7 +104,8 @@ namespace HSDL.Tests.P004Tools
         }
 
         /// <summary>A recipe file with an unknown data type and a value out of its type's range: opening it lists both
-        /// errors (RecipeOpenErrorForm), and "Cancel" keeps the recipe being edited (not saved: "No").</summary>
+        /// errors (RecipeOpenErrorForm) and Detail names their lines and columns in the file, and "Cancel" keeps the
+        /// recipe being edited (not saved: "No").</summary>
         [Fact]
         public void DamagedRecipeFileListsItsErrorsAndCancelKeepsTheEditedRecipe()
         {
@@ -113,14 +114,22 @@ namespace HSDL.Tests.P004Tools
             string path = Path.Combine(dir, "BAD.CSV");
             File.WriteAllText(path, "RECORD_COMMENT,,,,,\r\nRECORD_ATTRIBUTE,,,,,0\r\n1,D100,Long,1,,5\r\n2,D200,Word,1,,70000\r\n");
             string title = null, device = null;
+            string[][] details = null;
             Ui.Run(() =>
             {
                 using (Ui ui = new Ui().Answer(DialogResult.No))
                 {
                     ui.On("DialogForm", d => FileMenuTests.ChooseFile(d, path));
+                    ui.On<RecipeOpenErrorDetailForm>(d =>
+                    {
+                        CustomFlexGrid g = Ui.Get<CustomFlexGrid>(d, "grdErrorList");
+                        details = Enumerable.Range(g.Rows.Fixed, 2).Select(r => new[] { g.GetDataDisplay(r, 1), g.GetDataDisplay(r, 2) }).ToArray();
+                        Ui.Get<Button>(d, "btnClose").PerformClick();
+                    });
                     ui.On<RecipeOpenErrorForm>(f =>
                     {
                         title = Ui.Get<Label>(f, "lblRecipeOpenErrorTitle").Text;
+                        Ui.Get<Button>(f, "btnDetail").PerformClick();
                         Ui.Get<Button>(f, "btnCancel").PerformClick();
                     });
                     ui.On<RecipeForm>(form =>
@@ -137,6 +146,7 @@ namespace HSDL.Tests.P004Tools
                 }
             });
             Assert.Equal(string.Format(FileMenuTests.Text("RecipeOpenErrorFormTitleFormat"), 2), title);
+            Assert.Equal(new[] { new[] { "3", "3" }, new[] { "4", "6" } }, details);
             Assert.Equal("D300", device);
         }
     }

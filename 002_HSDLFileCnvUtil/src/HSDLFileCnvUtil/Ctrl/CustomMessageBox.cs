@@ -46,6 +46,9 @@ namespace GalleRex.QD81DL96.HSDLFileCnvUtil.Ctrl
 			label.Location = new Point(left, Size(Resources.CustomMessageBoxLabelAreaTop));
 			Controls.Add(label);
 			Size textSize = label.GetPreferredSize(label.MaximumSize);
+			// Mono の AutoSize は折り返した高さを取らない: 測った大きさにする
+			label.AutoSize = false;
+			label.Size = textSize;
 
 			List<Button> buttonList = new List<Button>();
 			foreach (DialogResult result in GetResults(buttons))

@@ -507,11 +507,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
 
             RecipeData data = new RecipeData();
             List<AppError> errors = new List<AppError>();
-            if (lines[0][0] != RECORD_COMMENT_KEY) errors.Add(new OpenRecipeFileFormatCheckRecordCommentKeyError(CLASS_CODE, 0, 1, 1, lines[0][0]));
+            if (lines[0][0] != RECORD_COMMENT_KEY) errors.Add(new OpenRecipeFileFormatCheckRecordCommentKeyError(CLASS_CODE, 0, 0, 0, lines[0][0]));
             int recordCount = lines[0].Length - RecipeData.COLUMN_RECORD_START_INDEX;
             if (recordCount < 1 || recordCount > RecipeData.MAX_RECIPE_RECORD_DATA_COUNT)
             {
-                errors.Add(new OpenRecipeFileFormatCheckRecordNumberError(CLASS_CODE, 0, 1, lines[0].Length, recordCount.ToString(CultureInfo.InvariantCulture)));
+                errors.Add(new OpenRecipeFileFormatCheckRecordNumberError(CLASS_CODE, 0, 0, lines[0].Length - 1, recordCount.ToString(CultureInfo.InvariantCulture)));
                 recordCount = Math.Max(1, Math.Min(recordCount, RecipeData.MAX_RECIPE_RECORD_DATA_COUNT));
             }
             data.IRecordCount = recordCount;
@@ -523,7 +523,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
                 if (attribute == "1") record.BAttributeNotSet = true;
                 else if (attribute == "2") record.BAttributeNotOverwritten = true;
                 else if (attribute != "0" || lines[1][0] != RECORD_ATTRIBUTE_KEY)
-                    errors.Add(new OpenRecipeFileFormatCheckRecordAttributeError(CLASS_CODE, 0, 2, RecipeData.COLUMN_RECORD_START_INDEX + j + 1, (j + 1).ToString(CultureInfo.InvariantCulture), attribute));
+                    errors.Add(new OpenRecipeFileFormatCheckRecordAttributeError(CLASS_CODE, 0, 1, RecipeData.COLUMN_RECORD_START_INDEX + j, (j + 1).ToString(CultureInfo.InvariantCulture), attribute));
             }
 
             int blockCount = 0, total = 0;
@@ -532,61 +532,61 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
             {
                 string[] line = lines[l];
                 if (line.Length == 1 && line[0].Length == 0) continue;
-                int lineNo = l + 1;
+                int lineNo = l;
                 string device = Cell(line, RecipeData.COLUMN_DEVICE_START_INDEX);
                 if (device.Length > 0 || rbd == null)
                 {
                     if (blockCount >= RecipeData.MAX_RECIPE_BLOCK_DATA_COUNT)
                     {
-                        errors.Add(new OpenRecipeFileFormatCheckBlockNumberError(CLASS_CODE, 0, lineNo, 1, (blockCount + 1).ToString(CultureInfo.InvariantCulture)));
+                        errors.Add(new OpenRecipeFileFormatCheckBlockNumberError(CLASS_CODE, 0, lineNo, 0, (blockCount + 1).ToString(CultureInfo.InvariantCulture)));
                         break;
                     }
                     rbd = data.RecipeBlockDataArray[blockCount++];
                     rbd.RecipeBlockRowDataList.Clear();
                     rbd.StrDeviceStart = device;
                     if (device.Length == 0 || DataManager.CheckDevice(device).IsError)
-                        errors.Add(new OpenRecipeFileFormatCheckDeviceError(CLASS_CODE, 0, lineNo, RecipeData.COLUMN_DEVICE_START_INDEX + 1, device, blockCount.ToString(CultureInfo.InvariantCulture)));
+                        errors.Add(new OpenRecipeFileFormatCheckDeviceError(CLASS_CODE, 0, lineNo, RecipeData.COLUMN_DEVICE_START_INDEX, device, blockCount.ToString(CultureInfo.InvariantCulture)));
                     string typeText = Cell(line, RecipeData.COLUMN_DATA_TYPE_INDEX);
                     DataType dataType;
                     if (Enum.TryParse(typeText, out dataType) && GetDataTypeMap(device).ContainsKey((int)dataType)) rbd.DataType = dataType;
-                    else errors.Add(new OpenRecipeFileFormatCheckDataTypeError(CLASS_CODE, 0, lineNo, RecipeData.COLUMN_DATA_TYPE_INDEX + 1, typeText, device));
+                    else errors.Add(new OpenRecipeFileFormatCheckDataTypeError(CLASS_CODE, 0, lineNo, RecipeData.COLUMN_DATA_TYPE_INDEX, typeText, device));
                     int count;
                     if (!int.TryParse(Cell(line, RecipeData.COLUMN_DATA_COUNT_INDEX), out count) || count < 1 || count > RecipeData.MAX_RECIPE_BLOCK_DATA_COUNT)
                     {
-                        errors.Add(new OpenRecipeFileFormatCheckDataCountError(CLASS_CODE, 0, lineNo, RecipeData.COLUMN_DATA_COUNT_INDEX + 1, Cell(line, RecipeData.COLUMN_DATA_COUNT_INDEX)));
+                        errors.Add(new OpenRecipeFileFormatCheckDataCountError(CLASS_CODE, 0, lineNo, RecipeData.COLUMN_DATA_COUNT_INDEX, Cell(line, RecipeData.COLUMN_DATA_COUNT_INDEX)));
                         count = 1;
                     }
                     else if (rbd.DataType == DataType.Bit && count != 1)
                     {
-                        errors.Add(new OpenRecipeFileFormatCheckDataCountBitError(CLASS_CODE, 0, lineNo, RecipeData.COLUMN_DATA_COUNT_INDEX + 1, count.ToString(CultureInfo.InvariantCulture)));
+                        errors.Add(new OpenRecipeFileFormatCheckDataCountBitError(CLASS_CODE, 0, lineNo, RecipeData.COLUMN_DATA_COUNT_INDEX, count.ToString(CultureInfo.InvariantCulture)));
                         count = 1;
                     }
                     rbd.IDataCount = count;
                 }
                 else if (rbd.RecipeBlockRowDataList.Count >= rbd.IDataCount)
                 {
-                    errors.Add(new OpenRecipeFileFormatCheckBlockDataGreaterError(CLASS_CODE, 0, lineNo, 1, blockCount.ToString(CultureInfo.InvariantCulture), rbd.IDataCount.ToString(CultureInfo.InvariantCulture)));
+                    errors.Add(new OpenRecipeFileFormatCheckBlockDataGreaterError(CLASS_CODE, 0, lineNo, 0, blockCount.ToString(CultureInfo.InvariantCulture), rbd.IDataCount.ToString(CultureInfo.InvariantCulture)));
                     continue;
                 }
                 if (++total > RecipeData.MAX_RECIPE_BLOCK_DATA_COUNT)
                 {
-                    errors.Add(new OpenRecipeFileFormatCheckDataCountMaxError(CLASS_CODE, 0, lineNo, RecipeData.COLUMN_DATA_COUNT_INDEX + 1));
+                    errors.Add(new OpenRecipeFileFormatCheckDataCountMaxError(CLASS_CODE, 0, lineNo, RecipeData.COLUMN_DATA_COUNT_INDEX));
                     break;
                 }
                 RecipeBlockRowData row = new RecipeBlockRowData();
                 row.StrDeviceComment = Cell(line, RecipeData.COLUMN_DEVICE_COMMENT_INDEX);
                 if (row.StrDeviceComment.Length > MAX_DEVICE_COMMENT_LENGTH)
-                    errors.Add(new OpenRecipeFileFormatCheckDeviceCommentMaxLengthError(CLASS_CODE, 0, lineNo, RecipeData.COLUMN_DEVICE_COMMENT_INDEX + 1, row.StrDeviceComment));
+                    errors.Add(new OpenRecipeFileFormatCheckDeviceCommentMaxLengthError(CLASS_CODE, 0, lineNo, RecipeData.COLUMN_DEVICE_COMMENT_INDEX, row.StrDeviceComment));
                 for (int j = 0; j < recordCount; j++)
                 {
                     string value = Cell(line, RecipeData.COLUMN_RECORD_START_INDEX + j);
                     if (value.Length > 0 && rbd.DataType != DataType.None && CheckValue(value, rbd.DataType) != null)
-                        errors.Add(new OpenRecipeFileFormatCheckDeviceValueError(CLASS_CODE, 0, lineNo, RecipeData.COLUMN_RECORD_START_INDEX + j + 1, value, rbd.DataType.ToString()));
+                        errors.Add(new OpenRecipeFileFormatCheckDeviceValueError(CLASS_CODE, 0, lineNo, RecipeData.COLUMN_RECORD_START_INDEX + j, value, rbd.DataType.ToString()));
                     else row.StrDeviceValueArray[j] = value;
                 }
                 rbd.RecipeBlockRowDataList.Add(row);
             }
-            if (blockCount == 0) errors.Add(new OpenRecipeFileFormatCheckFirstBlockError(CLASS_CODE, 0, 3, 1, string.Empty));
+            if (blockCount == 0) errors.Add(new OpenRecipeFileFormatCheckFirstBlockError(CLASS_CODE, 0, 2, 0, string.Empty));
             data.IBlockCount = Math.Max(blockCount, RecipeData.MIN_RECIPE_BLOCK_DATA_COUNT);
             OptimizeRecipe(data);
             recipeData = data;

@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
 
 using GalleRex.QD81DL96.HSDLUtil.Data.Error;
 
@@ -16,6 +18,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
 
         /// <summary>無効中に保持するテキスト(無効中は表示を空にする)</summary>
         protected string backupEnabled = "";
+
+        /// <summary>無効中(OnEnabledChanged で受けた状態。Mono の ShowDialog が親フォームを無効にした分は DialogForm が伝えない)</summary>
+        private bool isDisabled = false;
 
         /// <summary>最後にチェックを通ったテキスト</summary>
         private string backupText = "";
@@ -60,10 +65,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public string StringValue
         {
-            get { return Enabled ? Text : backupEnabled; }
+            get { return isDisabled ? backupEnabled : Text; }
             set
             {
-                if (Enabled)
+                if (!isDisabled)
                 {
                     Text = value;
                 }
@@ -144,7 +149,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
             if (result.IsError)
             {
                 result.ShowMessageBox(FindForm(), CLASS_CODE, 0);
-                Text = backupText;
+                // グリッドのエディタは編集中のセルの値(編集前の値)に戻す
+                C1FlexGrid grid = Parent as C1FlexGrid;
+                Text = grid != null ? Convert.ToString(grid[grid.Row, grid.Col], CultureInfo.CurrentCulture) : backupText;
                 SelectAll();
                 return false;
             }
@@ -172,6 +179,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
 
         protected override void OnEnabledChanged(EventArgs e)
         {
+            isDisabled = !Enabled;
             if (Enabled)
             {
                 Text = backupEnabled;

@@ -191,6 +191,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
     {
         public CustomPasswordTextBox()
         {
+            PasswordChar = '*';
         }
 
         public CustomPasswordTextBox(IContainer container)

@@ -691,7 +691,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
 
             //ドキュメントファイル表示
-            System.Diagnostics.Process.Start(assocPath);
+            System.Diagnostics.Process.Start(lpResult.ToString(), "\"" + assocPath + "\"");
         }
 
         /// <summary>
