@@ -2,7 +2,7 @@
 """Generates src/Properties/Resources.resx (and the properties of names read but not declared, in
 src/Properties/Resources.cs) from every Properties.Resources name that 004's code reads.
 Texts are plain English made from the names; format strings get the placeholders their callers fill;
-names that are registry keys, file names or paths get a working value (SPECIAL)."""
+names that are registry keys, file names, paths or defaults stored in the settings get a working value (SPECIAL)."""
 import os, re, glob, html
 here = os.path.dirname(os.path.abspath(__file__))
 src = os.path.join(here, '..', 'src')
@@ -26,15 +26,25 @@ SPECIAL = {
     'XlsFileName': 'QD81DL96.xls',
     'SettingDirectoryUnit': 'SYSTEM', 'SettingDirectoryUnit_Master': 'CFG',
     'SettingDirectoryUnit_Tmp': 'CFGTMP',
-    'SettingFilePathUnit': 'SYSTEM/CFGTMP/', 'SettingFilePathUnit_Unit': 'SYSTEM/CFG/',
-    'SettingFilePathUnit_FILELSTFILEname': 'FILES.LST',
+    # unit folders: searched as GetDirectories(pattern) under the drive (a trailing separator makes a missing folder throw)
+    # and joined as folder + name, the project file as folder + "/" + name; so folders end without a separator and
+    # the names under them begin with one (also as FILES.LST lists them)
+    'SettingFilePathUnit': 'SYSTEM/CFGTMP', 'SettingFilePathUnit_Unit': 'SYSTEM/CFG',
+    'SettingFilePathUnit_FILELSTFILEname': '/FILES.LST',
     'SettingFilePathUnit_ProjectFileName': 'QD81DL96.DLP', 'SettingFilePathUnit_ProjectFileNewName': 'PROJECT.DLP',
-    'SettingFileUnit_SYSTEMFILEname': 'SYSTEM.CFG', 'SettingFileUnit_LOGGINGDIRname': 'LOGGING/',
-    'SettingFileUnit_LOGGINGFILEname': 'LOGGING/LOG{0:00}.CFG', 'SettingFileUnit_EVENTDIRname': 'EVENT/',
-    'SettingFileUnit_EVENTFILEname': 'EVENT/EVT{0:00}.CFG', 'SettingFileUnit_EXEVENTDIRname': 'EXEVENT/',
-    'SettingFileUnit_EXEVENTFILEname': 'EXEVENT/EXEVT{0:00}.CFG', 'SettingFileUnit_REPORTDIRname': 'REPORT/',
-    'SettingFileUnit_REPORTFILEname': 'REPORT/REP{0:00}.CFG', 'SettingFileUnit_EXCELDIRname': 'EXCEL/',
-    'SettingFileUnit_EXCELFILEname': 'EXCEL/REP{0:00}.XLS',
+    'SettingFileUnit_SYSTEMFILEname': '/SYSTEM.CFG', 'SettingFileUnit_LOGGINGDIRname': '/LOGGING',
+    'SettingFileUnit_LOGGINGFILEname': '/LOGGING/LOG{0:00}.CFG', 'SettingFileUnit_EVENTDIRname': '/EVENT',
+    'SettingFileUnit_EVENTFILEname': '/EVENT/EVT{0:00}.CFG', 'SettingFileUnit_EXEVENTDIRname': '/EXEVENT',
+    'SettingFileUnit_EXEVENTFILEname': '/EXEVENT/EXEVT{0:00}.CFG', 'SettingFileUnit_REPORTDIRname': '/REPORT',
+    'SettingFileUnit_REPORTFILEname': '/REPORT/REP{0:00}.CFG', 'SettingFileUnit_EXCELDIRname': '/EXCEL',
+    'SettingFileUnit_EXCELFILEname': '/EXCEL/REP{0:00}.XLS',
+    # defaults stored in the settings: save-file (folder) and setting names (32-byte fields, no spaces), the number
+    # suffix of batch-made names, the CSV date column of a logging setting (program's date tags)
+    'LoggingSaveDataFileNameInitFormat': 'LOG{0:00}', 'EventSaveDataFileNameInitFormat': 'EVT{0:00}',
+    'ReportSaveDataFileNameInitFormat': 'REP{0:00}', 'ExEventSaveDataFileNameInitFormat': 'EXEVT{0:00}',
+    'AttachNameTextFormat': '{0}{1}', 'PasswordChar': '*',
+    'CsvDataDateTitleInit': 'TIME', 'CsvDataDateFormatInitHighSpeed': 'YYYY/MM/DD hh:mm:ss.ms',
+    'CsvDataDateFormatInitNormal': 'YYYY/MM/DD hh:mm:ss', 'CsvDataDateFormatInitNormalInterval': 'YYYY/MM/DD hh',
     'FileBrowseCfRootPath': '/CF/', 'FileBrowseRootPath': '/', 'FileBrowseRootErrorPath': '//',
     'FileBrowsePcRootPath': '\\', 'FileBrowsePcRootErrorPath': '\\\\',
     'OnlineDiagnosisErrorlogFilePath': '/CF/SYSTEM/ERRORLOG.BIN', 'OnlineDiagnosisErrorlogOldFilePath': '/CF/SYSTEM/ERRORLOG.OLD',
@@ -115,9 +125,14 @@ for f, t in code.items():
         if name in ('ResourceManager', 'Culture', 'resourceCulture', 'resourceMan'): continue
         read.add(name)
         before = t[:m.start()]
-        before = re.sub(r'(global::GalleRex\.QD81DL96\.HSDLUtil\.|HSDLUtil\.)?Properties\.$', '', before).rstrip()
+        before = re.sub(r'(global::)?(GalleRex\.QD81DL96\.)?(HSDLUtil\.)?Properties\.$', '', before).rstrip()
         if re.search(r'Format\(\s*([A-Za-z.]*Culture[A-Za-z.]*\s*,\s*)?$', before):
             nargs[name] = max(nargs.get(name, 0), count_args(t, m.end()))
+        # a variable given the text and passed as the format a few lines on (string f = Resources.X; ... Format(f, a, b))
+        var = re.search(r'\b([A-Za-z_][A-Za-z0-9_]*)\s*=\s*$', before)
+        use = var and re.search(r'Format\(\s*' + var.group(1) + r'\s*,', t[m.end():m.end() + 800])
+        if use:
+            nargs[name] = max(nargs.get(name, 0), count_args(t, m.end() + use.end()) + 1)
 names = sorted(read | defd)
 out = ['<?xml version="1.0" encoding="utf-8"?>', '<root>',
        '  <resheader name="resmimetype"><value>text/microsoft-resx</value></resheader>',

@@ -22,7 +22,28 @@ namespace HSDL.Tests.P004Files
             SettingData s = ProjectFileTests.Sample("C");
             s.SystemSettingData.FtpDataArray[1] = null;
             s.LoggingSettingDataArray[0].LoggingCsvData.BDateFormat = true; // the date format is written only when it is set
+            // devices as the editors make them: a bit with the default output (CSV), word, double word and real (binary)
+            Device(s.LoggingSettingDataArray[0], 1, "M10", DataType.Bit);
+            LoggingSettingData binary = s.LoggingSettingDataArray[1] = new LoggingSettingData();
+            // save-file and setting names as new settings get them (LoggingControl: the format with the setting's number)
+            for (int i = 0; i < 2; i++)
+                s.LoggingSettingDataArray[i].StrLoggingName = s.LoggingSettingDataArray[i].LoggingSaveData.StrFileName =
+                    string.Format(FileMenuTests.Text("LoggingSaveDataFileNameInitFormat"), i + 1);
+            binary.LoggingTypeData.FileTypeData.BCsv = false;
+            binary.LoggingTypeData.FileTypeData.BBinary = true;
+            Device(binary, 0, "D200", DataType.Word);
+            Device(binary, 1, "D300", DataType.DWord);
+            Device(binary, 2, "D400", DataType.Real);
             return s;
+        }
+
+        private static void Device(LoggingSettingData logging, int i, string device, DataType type)
+        {
+            DeviceData d = new DeviceData { StrDataName = device, StrDeviceStart = device, DataType = type, DeviceDataType = DeviceDataType.Logging };
+            if (logging.LoggingTypeData.FileTypeData.BCsv) DataManager.SetNumberCsvOutputTypeInit(d.OutputTypeData, type); // a binary setting's CSV output is not exported
+            else DataManager.SetNumberBinaryOutputTypeInit(d.OutputTypeData, false, type);
+            logging.DeviceDataArray[i] = d;
+            logging.LoggingDeviceData.IDeviceDataIndexArray[i] = i;
         }
 
         /// <summary>Answers Mono's folder dialog (its form is the dialog's DialogForm) with the folder.</summary>

@@ -41,12 +41,16 @@ namespace HSDL.Tests.P004Files
                 ProjectFileTests.Save(settings, project);
                 Ui.Run(() =>
                 {
-                    Ui ui = new Ui();
+                    Ui ui = new Ui().Answer(DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.Yes);
                     using (ui.On<UnsupportedFunctionExportForm>(f => f.DialogResult = DialogResult.OK)
                         .On<UnitFileExpoertForm>(f =>
                         {
-                            Ui.Get<Button>(f, "btnExport").PerformClick();
-                            Ui.WaitFor(() => !f.nowSettingDataCreateFlg && ui.Messages.LastOrDefault() == FileMenuTests.Text("UnitFileExportSuccessMessage"));
+                            for (int i = 0; i < 2; i++) // the second export onto the same drive asks to overwrite, then writes
+                            {
+                                int shown = ui.Messages.Count;
+                                Ui.Get<Button>(f, "btnExport").PerformClick();
+                                Ui.WaitFor(() => !f.nowSettingDataCreateFlg && ui.Messages.Count == shown + 2 + i);
+                            }
                             f.Close();
                         }))
                     {
@@ -55,7 +59,7 @@ namespace HSDL.Tests.P004Files
                             FileMenuTests.Drop(form, project);
                             Ui.Get<ToolStripMenuItem>(form, "menuExportUnitFile").PerformClick();
                         });
-                        Assert.Equal(FileMenuTests.Text("UnitFileExportSuccessMessage"), ui.Messages.Last());
+                        Assert.Equal(new[] { "UnitFileExportConfirmOverwriteMessage", "UnitFileExportSuccessMessage" }.Select(FileMenuTests.Text), ui.Messages.Skip(4));
                     }
                 });
                 string cfg = Path.Combine(disk, "SYSTEM", "CFG");

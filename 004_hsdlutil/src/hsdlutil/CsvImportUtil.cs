@@ -275,10 +275,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
         internal static AppCheckResult CheckHighSpeedLoggingTriggerCondition(LoggingSettingData loggingSettingData)
         {
-            if (loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Always)
+            if (loggingSettingData.LoggingTypeData.LoggingType == LoggingType.Trigger)
             {
                 var loggingTriggerData = loggingSettingData.LoggingTriggerData;
-                if (loggingTriggerData.ComplexType == ComplexType.Count)
+                if (loggingTriggerData.ComplexType == ComplexType.Compare)
                 {
                     var count = Array.FindAll(loggingTriggerData.ConditionCompareDataArray, delegate(TriggerConditionCompareData triggerConditionCompareData) { return triggerConditionCompareData != null; }).Length;
                     if (count > 4)

@@ -128,7 +128,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             //SNTPサイト1月日チェック
             //異常時：TimeForm.ConsistencyCheck
             //判定条件:SNTPサイトを設定する時、夏時間を日付指定で設定し、開始日付が不正
-            if (timeData.SynchronousType == SynchronousType.Cpu && timeData.BSummerTime == true &&
+            if (timeData.SynchronousType == SynchronousType.Sntp && timeData.BSummerTime == true &&
                 timeData.SummerTimeType == SummerTimeType.Date)
             {
                 AppCheckResult result = DataManager.CheckDate(timeData.DateSpecifyDataArray[0].MonthType,
@@ -462,7 +462,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 //異常時：LoggingForm_ConsistencyCheck
                 if (loggingSettingData.LoggingTypeData.FileTypeData.BCsv &&
                     deviceData.DataType == DataType.Bit &&
-                    deviceData.OutputTypeData.BitOutputType == BitOutputType.Default &&
+                    deviceData.OutputTypeData.BitOutputType == BitOutputType.Specify &&
                     deviceData.OutputTypeData.StrOn == deviceData.OutputTypeData.StrOff)
                 {
                     return new CsvImportResult(new List<CsvImportItemInfo>
@@ -480,14 +480,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     bool bOk16 = false;
                     bool bOk32 = false;
                     bool bScaleNoNeed = !string.IsNullOrEmpty(DataManager.GetScaleTransformText(deviceData.DataType, deviceData.ScaleTransform));
-                    if (deviceData.DataType == DataType.Int)
+                    if (deviceData.DataType == DataType.Bcd16)
                     {
                         if (bScaleNoNeed == false)
                         {
                             bOk16 = true;
                         }
                     }
-                    if (deviceData.DataType == DataType.DInt)
+                    if (deviceData.DataType == DataType.Bcd32)
                     {
                         if (bScaleNoNeed == false)
                         {
@@ -496,7 +496,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     }
                     if (bOk16 == false)
                     {
-                        if (deviceData.OutputTypeData.NumberBinaryOutputType == NumberBinaryOutputType.Word)
+                        if (deviceData.OutputTypeData.NumberBinaryOutputType == NumberBinaryOutputType.Bcd16)
                         {
                             return new CsvImportResult(new List<CsvImportItemInfo>
                             {
@@ -509,7 +509,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     }
                     if (bOk32 == false)
                     {
-                        if (deviceData.OutputTypeData.NumberBinaryOutputType == NumberBinaryOutputType.DWord)
+                        if (deviceData.OutputTypeData.NumberBinaryOutputType == NumberBinaryOutputType.Bcd32)
                         {
                             return new CsvImportResult(new List<CsvImportItemInfo>
                             {

@@ -305,7 +305,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 				if (triggerConditionCompareData != null)
 				{
 					// オンタイムの場合
-					if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Time)
+					if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Interval)
 					{
 						int intervalTime = triggerConditionCompareData.IIntervalTime;
 						TimeUnitType unitType = triggerConditionCompareData.IntervalTimeUnitType;
