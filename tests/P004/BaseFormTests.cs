@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -6,6 +7,8 @@ using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using static HSDL.Tests.P004Logging.LoggingPageTests;
 using Xunit;
 
 namespace HSDL.Tests.P004
@@ -43,6 +46,47 @@ namespace HSDL.Tests.P004
             Assert.Equal(4, nodes.Length);
             Assert.All(nodes, n => Assert.False(string.IsNullOrWhiteSpace(n)));
             Assert.False(closedOnCancel);
+        }
+
+        /// <summary>After an editor left with Cancel (a new report setting on its Interval or Layout page), a comment edit on the
+        /// Project page and Project > Save project: the saved file carries no assert record.</summary>
+        [Fact]
+        public void SaveProjectAfterAPageEditWritesNoAssertRecord()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "hsdl-save-" + Guid.NewGuid().ToString("N") + ".dlp");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (Ui ui = new Ui())
+                    {
+                        MainWindow.Open(ui, form =>
+                        {
+                            SelectNode(form, FormType.ReportSummary);
+                            foreach (string page in new[] { "Interval", "Layout" })
+                            {
+                                Ui.Get<ToolStripButton>(form, "btnAddItem").PerformClick();
+                                Control editor = Ui.Get<Control>(form, "activeForm");
+                                if (page == "Layout") Click(editor, "btnNext");
+                                Click(editor, "btnCancel");
+                            }
+                            SelectNode(form, FormType.Project);
+                            Ui.All(form).First(c => c.Name == "txtComment").Text = "line 7";
+                            AppManager.GetInstance().ProjectPath = path;
+                            Ui.Get<ToolStripMenuItem>(form, "menuSaveProject").PerformClick();
+                            Application.DoEvents();
+                        });
+                        SettingFileBinOut.GetInstance().ProjectFileOpen(path);
+                        Assert.Equal("line 7", DataManager.GetInstance().SettingData.StrComment);
+                        Assert.Equal(0, DataManager.GetInstance().AttachedData.AssertData.IAssertCount);
+                    }
+                });
+            }
+            finally
+            {
+                File.Delete(path);
+                DataManager.GetInstance().Initilize();
+            }
         }
 
         /// <summary>While five instances hold the start slots, a sixth start shows the program's own message and does not

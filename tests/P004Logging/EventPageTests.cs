@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using GalleRex.QD81DL96.HSDLUtil;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
@@ -80,6 +81,49 @@ namespace HSDL.Tests.P004Logging
                         SelectNode(f, FormType.Project);
                         SelectNode(f, FormType.EventSummary);
                         Assert.Equal("EventA", Ui.Get<CustomFlexGrid>(Page<EventSummaryControl>(f), "grdEventSummary")[2, 1]);
+                    });
+                }
+            });
+        }
+
+        /// <summary>An interval edit on a written event setting (1 s -> 0.7 s) is kept and makes the project changed,
+        /// so that Save project writes it and closing asks to save.</summary>
+        [Fact]
+        public void EventIntervalEditMakesTheProjectChanged()
+        {
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui())
+                {
+                    ui.On<EventConditionForm>(d =>
+                    {
+                        Ui.Get<CustomTextBox>(d, "txtEventName").StringValue = "E1";
+                        Ui.Get<CustomCharTextBox>(d, "txtObservedValue").StringValue = "10";
+                        Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
+                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D100";
+                        Ui.Get<Button>(d, "btnOk").PerformClick();
+                    });
+                    MainWindow.Open(ui, f =>
+                    {
+                        SelectNode(f, FormType.EventSummary);
+                        Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
+                        EventControl editor = Page<EventControl>(f);
+                        while (editor.ActivePageType != PageType.EventCondition) Click(editor, "btnNext");
+                        Control data = Ui.All(editor).First(c => c.Name == "ctrlEventData");
+                        Ui.Get<CustomFlexGrid>(data, "grdEventConditionList").Select(2, 1);
+                        Click(data, "btnEdit");
+                        while (editor.ActivePageType != PageType.EventComplete) Click(editor, "btnNext");
+                        Click(editor, "btnOk");
+                        AppManager.GetInstance().IsChanged = false;
+
+                        SelectNode(f, FormType.EventSetting, 0);
+                        editor = Page<EventControl>(f);
+                        Click(editor, "btnNext");
+                        Ui.All(editor).OfType<NumericUpDown>().First(c => c.Name == "numSecond").Value = 700;
+                        Click(editor, "btnOk");
+                        Page<EventSummaryControl>(f);
+                        Assert.Equal(700, DataManager.GetInstance().SettingData.EventSettingDataArray[0].EventIntervalData.ISecond);
+                        Assert.True(AppManager.GetInstance().IsChanged);
                     });
                 }
             });

@@ -9,6 +9,7 @@ using GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using HSDL.Tests.P004;
 using Xunit;
 
@@ -85,6 +86,7 @@ namespace HSDL.Tests.P004Logging
                         Ui.Get<ToolStripMenuItem>(f, "menuReplaceDevice").PerformClick();
                         Application.DoEvents();
                         Assert.Equal(3, ui.Messages.Count);
+                        Assert.Equal(string.Format(HSDL.Tests.P004Files.FileMenuTests.Text("ReplaceDeviceDataSettingCompleteMessageFormat"), 1), ui.Messages[2]);
                         Assert.Equal("D500", Ui.Get<CustomFlexGrid>(data, "grdLoggingData")[2, 2]);
 
                         // Edit menu: copy a device row, paste it into the empty row below
@@ -117,6 +119,93 @@ namespace HSDL.Tests.P004Logging
                         SelectNode(f, FormType.LoggingSummary);
                         Assert.Equal("LineA", Ui.Get<CustomFlexGrid>(Page<LoggingSummaryControl>(f), "grdLoggingSummary")[2, 1]);
                         Assert.Equal("D500", DataManager.GetInstance().SettingData.LoggingSettingDataArray[0].DeviceDataArray[0].StrDeviceStart);
+                    });
+                }
+            });
+        }
+
+        /// <summary>Cancel in the tabbed editors leaves the project as it was: Add, Next, Cancel leaves no new logging,
+        /// event or report setting; on a written logging setting an interval change, Next, Cancel (confirmed) keeps 2 s.</summary>
+        [Fact]
+        public void CancelInTheEditorsLeavesTheProjectAsItWas()
+        {
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui())
+                {
+                    ui.On<DeviceDataBatchForm>(d =>
+                    {
+                        Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
+                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D100";
+                        Ui.Get<Button>(d, "btnOk").PerformClick();
+                    });
+                    MainWindow.Open(ui, f =>
+                    {
+                        foreach (FormType summary in new[] { FormType.LoggingSummary, FormType.EventSummary, FormType.ReportSummary })
+                        {
+                            SelectNode(f, summary);
+                            Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
+                            SettingControl added = Ui.Get<SettingControl>(f, "activeForm");
+                            Click(added, "btnNext");
+                            Click(added, "btnCancel");
+                        }
+                        SettingData data = DataManager.GetInstance().SettingData;
+                        Assert.Equal(new object[] { null, null, null }, new object[] { data.LoggingSettingDataArray[0], data.EventSettingDataArray[0], data.ReportSettingDataArray[0] });
+
+                        SelectNode(f, FormType.LoggingSummary);
+                        Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
+                        LoggingControl editor = Page<LoggingControl>(f);
+                        Click(editor, "btnNext");
+                        CustomNormalLoggingTextBox second = Ui.All(editor).OfType<CustomNormalLoggingTextBox>().First(c => c.Name == "txtSecond");
+                        second.StringValue = "2";
+                        Click(editor, "btnNext");
+                        Click(Ui.All(editor).First(c => c.Name == "ctrlLoggingData"), "btnInsert");
+                        while (editor.ActivePageType != PageType.LoggingComplete) Click(editor, "btnNext");
+                        Click(editor, "btnOk");
+                        int written = DataManager.GetInstance().SettingData.LoggingSettingDataArray[0].LoggingIntervalData.ISecond;
+
+                        SelectNode(f, FormType.LoggingSetting, 0);
+                        editor = Page<LoggingControl>(f);
+                        Click(editor, "btnNext");
+                        second = Ui.All(editor).OfType<CustomNormalLoggingTextBox>().First(c => c.Name == "txtSecond");
+                        second.StringValue = "9";
+                        Click(editor, "btnNext");
+                        Click(editor, "btnCancel");
+                        Page<LoggingSummaryControl>(f);
+                        Assert.Equal(written, DataManager.GetInstance().SettingData.LoggingSettingDataArray[0].LoggingIntervalData.ISecond);
+                        Assert.Equal(DataManager.GetNormalLoggingValue("2"), written);
+                    });
+                }
+            });
+        }
+
+        /// <summary>A high-speed logging setting takes devices of the own station through Insert (device batch).</summary>
+        [Fact]
+        public void HighSpeedLoggingTakesDevicesThroughInsert()
+        {
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui())
+                {
+                    ui.On<DeviceDataBatchForm>(d =>
+                    {
+                        Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
+                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D100";
+                        Ui.Get<Button>(d, "btnOk").PerformClick();
+                        if (ui.Messages.Count > 0) d.DialogResult = DialogResult.Cancel;
+                    });
+                    MainWindow.Open(ui, f =>
+                    {
+                        SelectNode(f, FormType.LoggingSummary);
+                        Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
+                        LoggingControl editor = Page<LoggingControl>(f);
+                        Click(editor, "btnNext");
+                        Ui.All(editor).OfType<RadioButton>().First(c => c.Name == "rdoLoggingIntervalTypeHighSpeed").Checked = true;
+                        Click(editor, "btnNext");
+                        Control data = Ui.All(editor).First(c => c.Name == "ctrlLoggingData");
+                        Click(data, "btnInsert");
+                        Assert.Empty(ui.Messages);
+                        Assert.Equal("D100", Ui.Get<CustomFlexGrid>(data, "grdLoggingData")[2, 2]);
                     });
                 }
             });

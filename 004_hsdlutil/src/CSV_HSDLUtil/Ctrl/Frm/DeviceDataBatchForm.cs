@@ -603,7 +603,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if (DataManager.GetDeviceDataHighSpeed(_settingType, _settingIndex))
                 {
                     // 高速取得CPUは自局
-                    if (cmbAccessCpu.IntValue != (int)AccessCpuType.Own)
+                    if (cmbAccessCpu.IntValue != 0)
                     {
                         AppError error = new Common.CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Properties.Resources.IntervalTypeHighSpeedCheckAccessCpuErrorMessage);
                         error.ShowMessageBox();

@@ -102,11 +102,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             this.numMilliSecond.Maximum = new decimal(32767);
             this.numMilliSecond.Minimum = new decimal(1);
             this.numMilliSecond.Name = "numMilliSecond";
+            this.numMilliSecond.ValueChanged += new System.EventHandler(this.DataChanged);
             // 
             // chkContinuous
             // 
             resources.ApplyResources(this.chkContinuous, "chkContinuous");
             this.chkContinuous.Name = "chkContinuous";
+            this.chkContinuous.CheckedChanged += new System.EventHandler(this.DataChanged);
             // 
             // grpNormal
             // 
@@ -131,6 +133,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             this.numSecond.Maximum = new decimal(32767);
             this.numSecond.Minimum = new decimal(1);
             this.numSecond.Name = "numSecond";
+            this.numSecond.ValueChanged += new System.EventHandler(this.DataChanged);
             // 
             // rdoInterval
             // 
@@ -143,12 +146,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             resources.ApplyResources(this.numIntervalTime, "numIntervalTime");
             this.numIntervalTime.Maximum = new decimal(59);
             this.numIntervalTime.Name = "numIntervalTime";
+            this.numIntervalTime.ValueChanged += new System.EventHandler(this.DataChanged);
             // 
             // cmbIntervalTimeUnit
             // 
             this.cmbIntervalTimeUnit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             resources.ApplyResources(this.cmbIntervalTimeUnit, "cmbIntervalTimeUnit");
             this.cmbIntervalTimeUnit.Name = "cmbIntervalTimeUnit";
+            this.cmbIntervalTimeUnit.SelectedIndexChanged += new System.EventHandler(this.DataChanged);
             // 
             // EventIntervalControl
             // 
@@ -178,6 +183,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
         private void RadioChanged(object sender, EventArgs e)
         {
             RedrawControls();
+            this._isChanged = true;
+        }
+
+        private void DataChanged(object sender, EventArgs e)
+        {
             this._isChanged = true;
         }
 

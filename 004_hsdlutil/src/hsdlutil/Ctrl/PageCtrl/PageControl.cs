@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 {
@@ -60,10 +61,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
         }
 
         /// <summary>
-        /// ページの変更を取り消す
+        /// ページの変更を取り消す（ページ表示時に開始した変更を破棄する）
         /// </summary>
         public virtual void CancelPage()
         {
+            DataManager.GetInstance().Rollback();
             _isChanged = false;
         }
 

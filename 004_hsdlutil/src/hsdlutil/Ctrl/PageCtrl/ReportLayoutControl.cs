@@ -55,8 +55,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
         public override void EnterPage()
         {
             base.EnterPage();
+            DataManager.GetInstance().StartChange();
             RedrawTemplate();
             this._isChanged = false;
+        }
+
+        public override void LeavePage(ref bool isCanceled, bool isRequiredCheck)
+        {
+            base.LeavePage(ref isCanceled, isRequiredCheck);
+            DataManager.GetInstance().Commit();
         }
 
         private void RedrawTemplate()
