@@ -5,11 +5,15 @@ using System.Reflection;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Excel;
+using HSDL.Tests.P004Logging;
 using Xunit;
 
 namespace HSDL.Tests.P004Excel
@@ -178,6 +182,44 @@ namespace HSDL.Tests.P004Excel
             string cpu = Answers[6].Substring(4);                               // ConfigAccessCPU: the new setting's number
             Assert.Equal("Press2", DataManager.GetInstance().SettingData.SystemSettingData.AccessCpuDataArray[int.Parse(cpu)].StrAccessCpuName);
             Assert.Contains(cpu + " | Press2", Answers[7]);
+        }
+
+        [Fact]
+        public void LoggingDialogOpenedFromExcelKeepsANewSettingOnOkAndLeavesNoneOnCancel()
+        {
+            bool ok = true;    // the first dialog: a device, every page, the editor's OK; the second: its Cancel
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui().On<DeviceDataBatchForm>(d =>
+                {
+                    Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
+                    Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D200";
+                    Ui.Get<Button>(d, "btnOk").PerformClick();
+                }).On<LoggingForm>(f =>
+                {
+                    LoggingControl editor = Ui.Get<LoggingControl>(f, "ctrlLogging");
+                    if (ok)
+                    {
+                        LoggingPageTests.Click(editor, "btnNext");
+                        LoggingPageTests.Click(editor, "btnNext");
+                        LoggingPageTests.Click(Ui.All(editor).First(c => c.Name == "ctrlLoggingData"), "btnInsert");
+                        while (!Ui.Get<Button>(editor, "btnOk").Enabled) LoggingPageTests.Click(editor, "btnNext");
+                    }
+                    Ui.Get<Button>(editor, ok ? "btnOk" : "btnCancel").PerformClick();
+                    ok = false;
+                }))
+                {
+                    Assert.Equal("", Error(Configure("ConfigLoggingData\t1\t-1", "ConfigLoggingData\t1\t-1")));
+                    Assert.Empty(ui.Messages);
+                }
+            });
+
+            Assert.Equal(new[] { "< 0 1", "< 0 -1" }, Answers.Skip(6).Take(2));    // the new settings' numbers: 1, then none
+            LoggingSettingData[] settings = DataManager.GetInstance().SettingData.LoggingSettingDataArray;
+            Assert.Equal("D200", settings[1].DeviceDataArray[0].StrDeviceStart);
+            Assert.True(settings[1].LoggingTypeData.FileTypeData.BBinary);      // a report's logging is binary
+            Assert.Null(settings[2]);
+            Assert.Equal(DataManagerStatusType.Confirmed, DataManager.GetInstance().Status);
         }
 
         [Fact]

@@ -25,10 +25,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EventForm));
             this.ctrlEvent = new GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl.EventControl();
-            this.pnlButtons = new System.Windows.Forms.Panel();
-            this.btnOk = new System.Windows.Forms.Button();
-            this.btnCancel = new System.Windows.Forms.Button();
-            this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
             // 
             // ctrlEvent
@@ -36,38 +32,15 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             resources.ApplyResources(this.ctrlEvent, "ctrlEvent");
             this.ctrlEvent.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ctrlEvent.Name = "ctrlEvent";
-            // 
-            // pnlButtons
-            // 
-            resources.ApplyResources(this.pnlButtons, "pnlButtons");
-            this.pnlButtons.Controls.Add(this.btnOk);
-            this.pnlButtons.Controls.Add(this.btnCancel);
-            this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnlButtons.Name = "pnlButtons";
-            // 
-            // btnOk
-            // 
-            resources.ApplyResources(this.btnOk, "btnOk");
-            this.btnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.btnOk.Name = "btnOk";
-            // 
-            // btnCancel
-            // 
-            resources.ApplyResources(this.btnCancel, "btnCancel");
-            this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Name = "btnCancel";
+            this.ctrlEvent.ControlClose += new GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl.EventControl.ControlCloseHandler(this.settingControl_ControlClose);
             // 
             // EventForm
             // 
             resources.ApplyResources(this, "$this");
             this.Controls.Add(this.ctrlEvent);
-            this.Controls.Add(this.pnlButtons);
             this.Name = "EventForm";
             this.Shown += new System.EventHandler(this.form_Shown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.form_FormClosing);
-            this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -75,8 +48,5 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         #endregion
 
         private GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl.EventControl ctrlEvent;
-        private System.Windows.Forms.Panel pnlButtons;
-        private System.Windows.Forms.Button btnOk;
-        private System.Windows.Forms.Button btnCancel;
     }
 }
