@@ -2,9 +2,11 @@
 """Writes the plainest working .resx of every form, page and control of 004 that loads its layout with
 ComponentResourceManager, from its Designer code: every control that InitializeComponent passes to ApplyResources is
 placed in rows inside its parent (a label beside the field of the same name, wide controls on their own row, the
-buttons no field claims in the last row), sized by its kind and labelled from its name; the values the Designer code
-reads with GetObject get a working value (an empty selection list, blank images). Writes FormResources.props with each
-.resx's manifest name. usage: make_form_resx.py [CLASS ...]   (no class: all of them)"""
+buttons no field claims in the last row; controls the code shows in turn share one place), sized by its kind and
+labelled from its name; a dialog taller than the screen scrolls; a grid column that the grid's CellButtonClick handler
+serves gets the "..." button; the values the Designer code reads with GetObject get a working value (an empty selection
+list, blank images). Writes FormResources.props with each .resx's manifest name.
+usage: make_form_resx.py [CLASS ...]   (no class: all of them)"""
 import re, sys, os, base64, struct, zlib, glob
 here = os.path.dirname(os.path.abspath(__file__))
 part = os.path.normpath(os.path.join(here, '..'))
@@ -73,6 +75,7 @@ def kind(t):
     if t in classes or t.endswith('Control'): return 'user'
     return 'text'
 
+MAXH = 900
 S = 'System.Drawing.Size, System.Drawing'; P = 'System.Drawing.Point, System.Drawing'
 D = 'System.Windows.Forms.DockStyle, System.Windows.Forms'; B = 'System.Boolean, mscorlib'
 sizes = {}
@@ -95,6 +98,11 @@ def layout(name, width=640):
     top = set()
     for lst in re.findall(r'menuStrip\w*\.Items\.AddRange\(new[^{]*\{([^}]*)\}', code): top |= set(re.findall(r'(?:this\.)?(\w+)', lst))
     data, frame = [], []
+    # controls that the code shows one at a time (a run of X.Visible = ... statements setting both values)
+    alt, stacked = {}, set()
+    for run in re.findall(r'(?:(?:this\.)?\w+\.Visible\s*=\s*(?:true|false)\s*;\s*){2,}', whole[name]):
+        if 'true' in run and 'false' in run:
+            for n in re.findall(r'(\w+)\.Visible', run): alt.setdefault(n, set()).update(re.findall(r'(\w+)\.Visible', run))
     def put(c, prop, v, t=None):
         if c in keyof and (c, prop) not in direct: data.append((keyof[c] + '.' + prop, v, t))
     def size_of(c, w):
@@ -130,8 +138,12 @@ def layout(name, width=640):
                 put(c, 'Size', '900, 640', S); put(c, 'SplitterDistance', '220', 'System.Int32, mscorlib')
                 for pn in ('Panel1', 'Panel2'): place(c, pn, w, 'panel1')
             else: place(c, 'ContentPanel', w, 'content'); place(c, 'TopToolStripPanel', w, 'strip')
+        single = len(kids) == 1 and kind(types.get(kids[0], '')) in ('big', 'user', 'tab') and k in ('page', 'panel1', 'content')
+        # a page scrolls its controls; a page's own control keeps its size and the page scrolls it (a control scrolling
+        # itself jumps under Mono, which scrolls to a focused field by its place in its group box)
         if k == 'page': put(owner, 'AutoScroll', 'True', B)
-        if len(kids) == 1 and kind(types.get(kids[0], '')) in ('big', 'user', 'tab') and k in ('page', 'panel1', 'content'):
+        if single and k == 'page' and kind(types.get(kids[0], '')) == 'user': return size_of(kids[0], w)[1] + 8
+        if single:
             c = kids[0]; put(c, 'Dock', 'Fill', D)
             if kind(types.get(c, '')) == 'user': put(c, 'AutoScroll', 'True', B)
             return size_of(c, w)[1] + 8
@@ -160,7 +172,11 @@ def layout(name, width=640):
             else:
                 row = [c]
             row = [x for x in row if x not in used]
-            used |= set(row); rows.append(row)
+            used |= set(row)
+            # a control the code shows in turn with the ones of an earlier row takes their place
+            shared = [r for r in rows if len(row) == 1 and all(x in alt.get(row[0], ()) for x in r)]
+            if shared: shared[0].append(row[0]); stacked.add(id(shared[0]))
+            else: rows.append(row)
         if buttons: rows.append(buttons)
         labelcol = max([size_of(r[0], w)[0] for r in rows if len(r) > 1 and r[0] in labels] or [0])
         y = 20 if k == 'group' else 8
@@ -170,6 +186,7 @@ def layout(name, width=640):
                 x = max(8, w - 8 - sum(size_of(b, w)[0] + 6 for b in r))
             for i, c in enumerate(r):
                 cw, ch = size_of(c, w - 16)
+                if id(r) in stacked: x = 8
                 if i == 1 and r[0] in labels: x = max(x, 8 + labelcol + 6)
                 if x > 8 and x + cw > w - 8: y += h + 6; x, h = 8, 0
                 kc = kind(types.get(c, ''))
@@ -195,10 +212,13 @@ def layout(name, width=640):
     form = base.endswith('Form') or base.endswith('FormBase')
     h = place('this', None, width, 'form')
     if base.endswith('Form') or base.endswith('FormBase') or base.endswith('Control') or base == 'UserControl':
-        data.insert(0, ('$this.ClientSize', '900, 640' if frame else '%d, %d' % (width, max(h, 120)), S))
+        # a dialog taller than a 1024-pixel screen (title and task bar left) shows what fits and scrolls to the rest
+        tall = form and not frame and h > MAXH
+        data.insert(0, ('$this.ClientSize', '900, 640' if frame else '%d, %d' % (width + 20, MAXH) if tall else '%d, %d' % (width, max(h, 120)), S))
         if form:
             data.insert(1, ('$this.Text', words(re.sub(r'(Form|Control)$', '', name)), None))
             data.insert(2, ('$this.StartPosition', 'CenterScreen' if frame else 'CenterParent', 'System.Windows.Forms.FormStartPosition, System.Windows.Forms'))
+            if tall: data.insert(3, ('$this.AutoScroll', 'True', B))
     for k in sorted(set(re.findall(r'GetObject\("([^"]+)"\)', code))):
         if k.endswith('.ImageStream'):
             # 14 blank images: as many as the largest image list (the tree's) has names
@@ -214,8 +234,27 @@ def layout(name, width=640):
             idx += re.findall(g_ + r'\.(?:SetData|GetData|SetValue|GetValue|SetCellEnabled|GetCellEnabled|SetCellCheck|GetCellCheck|SetCellStyle|GetCellStyle|SetCellImage)\(\s*[^,()]+,\s*' + n + r'[,)]', whole[name])
             idx += re.findall(g_ + r'\.Rows\s*\[[^\[\]]+\]\s*\[\s*' + n + r'\]', whole[name])
             cols = [int(x) if x.isdigit() else int(consts[x]) for x in idx if x.isdigit() or x in consts]
+            # the columns whose "..." cell button the grid's CellButtonClick handler serves (e.Col == n, or a case of
+            # the enum that e.Col is cast to)
+            buttons = set()
+            for hn in re.findall(g_ + r'\.CellButtonClick\s*\+=\s*new\s+[\w.]+\(\s*(?:this\.)?(\w+)\s*\)', whole[name]):
+                hm = re.search(r'void\s+%s\s*\([^)]*RowColEventArgs\s+(\w+)\s*\)\s*\{' % hn, whole[name])
+                depth, j = 1, hm.end()
+                while depth: depth += {'{': 1, '}': -1}.get(whole[name][j], 0); j += 1
+                hb, ea = whole[name][hm.end():j], re.escape(hm.group(1))
+                names = [ea + r'\.Col'] + re.findall(r'(\w+)\s*=\s*' + ea + r'\.Col\b', hb)
+                buttons |= set(int(x) for x in re.findall(r'\b(?:%s)\s*==\s*(\d+)' % '|'.join(names), hb))
+                for et in re.findall(r'\(\s*(\w+)\s*\)\s*' + ea + r'\.Col\b', hb):
+                    members, v = {}, -1
+                    for mk, mv in re.findall(r'(\w+)\s*(?:=\s*(\d+)\s*)?,?', re.search(r'enum\s+%s\s*\{([^}]*)\}' % et, whole[name]).group(1)):
+                        v = int(mv) if mv else v + 1; members[mk] = v
+                    buttons |= set(members[x] for x in re.findall(r'case\s+%s\.(\w+)\s*:' % et, hb))
             if cols:
-                put(g, 'ColumnInfo', '%d,0,0,0,0,85,Columns:' % (max(cols) + 1) + ''.join('%d{Width:90;}\t' % i for i in range(max(cols) + 1)))
+                cols += buttons
+                put(g, 'ColumnInfo', '%d,0,0,0,0,85,Columns:' % (max(cols) + 1) + ''.join('%d{Width:90;%s}\t' % (i, 'ComboList:"...";' if i in buttons else '') for i in range(max(cols) + 1)))
+            elif buttons:
+                # columns the code counts by no number: C1's own 10 columns (1 fixed), the button columns only named
+                put(g, 'ColumnInfo', '10,1,0,0,0,85,Columns:' + ''.join('%d{ComboList:"...";}\t' % i for i in sorted(buttons)))
     sizes[name] = (width, h)
     return data
 

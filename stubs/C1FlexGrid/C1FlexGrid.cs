@@ -94,7 +94,8 @@ namespace C1.Win.C1FlexGrid
 		public AllowDraggingEnum AllowDragging { get; set; }
 		public AllowMergingEnum AllowMerging { get; set; }
 		public AllowSortingEnum AllowSorting { get; set; }
-		public AllowResizingEnum AllowResizing { get; set; }
+		/// <summary>As in C1, columns can be resized with the mouse unless the form says otherwise.</summary>
+		public AllowResizingEnum AllowResizing { get; set; } = AllowResizingEnum.Columns;
 		public bool AllowEditing { get; set; }
 		public bool AutoResize { get; set; }
 		public bool ExtendLastCol { get; set; }
@@ -513,6 +514,17 @@ namespace C1.Win.C1FlexGrid
 			Invalidate();
 		}
 
+		private bool enabledShown = true;
+
+		/// <summary>As on Windows, EnabledChanged comes when the grid's usable state changes; Mono raises it again when the
+		/// grid's own flag changes under a disabled parent (the grid would then take its blanked cells for its data).</summary>
+		protected override void OnEnabledChanged(EventArgs e)
+		{
+			if (Enabled == enabledShown) return;
+			enabledShown = Enabled;
+			base.OnEnabledChanged(e);
+		}
+
 		protected override void OnResize(EventArgs e)
 		{
 			base.OnResize(e);
@@ -559,10 +571,12 @@ namespace C1.Win.C1FlexGrid
 		{
 			if (!ClientArea().Contains(p)) return new HitTestInfo(-1, -1);
 			int hitRow = -1, hitCol = -1;
-			for (int r = 0; r < rows.Count && hitRow < 0; r++)
+			for (int r = 0, top = 0; r < rows.Count && hitRow < 0; r++)
 			{
-				if (rows[r].HeightDisplay == 0) continue;
-				Rectangle rect = GetCellRect(r, 0, false);
+				if (r == rows.Fixed) top -= vScroll.Value;
+				Rectangle rect = new Rectangle(0, top, 0, rows[r].HeightDisplay);
+				top += rect.Height;
+				if (rect.Height == 0) continue;
 				if (p.Y >= rect.Top && p.Y < rect.Bottom && (r < rows.Fixed || p.Y >= FixedHeight())) hitRow = r;
 			}
 			for (int c = 0; c < cols.Count && hitCol < 0; c++)
@@ -594,11 +608,16 @@ namespace C1.Win.C1FlexGrid
 		{
 			g.SetClip(clip);
 			HashSet<string> done = new HashSet<string>();
+			// rows go down the grid: their tops are summed as they come (a grid of 10000 rows paints at once)
+			int top = firstRow >= rows.Fixed ? -vScroll.Value : 0;
+			for (int r = 0; r < firstRow && r < rows.Count; r++) top += rows[r].HeightDisplay;
 			for (int r = firstRow; r < lastRow && r < rows.Count; r++)
 			{
-				if (rows[r].HeightDisplay == 0) continue;
-				Rectangle rowRect = GetCellRect(r, 0, false);
-				if (rowRect.Bottom < clip.Top || rowRect.Top > clip.Bottom) continue;
+				Rectangle rowRect = new Rectangle(0, top, 0, rows[r].HeightDisplay);
+				top += rowRect.Height;
+				if (rowRect.Height == 0) continue;
+				if (rowRect.Top > clip.Bottom) break;
+				if (rowRect.Bottom < clip.Top) continue;
 				for (int c = firstCol; c < lastCol && c < cols.Count; c++)
 				{
 					if (!cols[c].Visible) continue;

@@ -1,5 +1,6 @@
 using System;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Properties;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
 {
@@ -28,9 +29,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
         /// <summary>本文</summary>
         private string _strBody;
 
-        /// <summary>本文の概要</summary>
-        private string _strMailContentSummary;
-
         /// <summary>個別メールレイアウト情報</summary>
         private MailContentDetailData[] _mailContentDetailDataArray;
 
@@ -45,7 +43,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             _bTag = false;
             _strTitle = "";
             _strBody = "";
-            _strMailContentSummary = "";
             _mailContentDetailDataArray = new MailContentDetailData[AppConst.MAIL_CONTENT_DETAIL_DATA_MAX];
             for (int i = 0; i < _mailContentDetailDataArray.Length; i++)
             {
@@ -83,11 +80,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             set { _strBody = value; }
         }
 
-        /// <summary>本文の概要の値を取得・設定します。</summary>
+        /// <summary>本文の概要（本文種別、詳細なら件名）を取得します。</summary>
         public string StrMailContentSummary
         {
-            get { return _strMailContentSummary; }
-            set { _strMailContentSummary = value; }
+            get
+            {
+                if (_mailContentType == MailContentType.Detail)
+                {
+                    return string.Format(Resources.MailContentTypeDetailFormat, _strTitle);
+                }
+                return Resources.MailContentTypeSimpleText;
+            }
         }
 
         /// <summary>個別メールレイアウト情報の値を取得・設定します。</summary>
@@ -111,7 +114,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             cloneData.BTag = this._bTag;
             cloneData.StrTitle = this._strTitle;
             cloneData.StrBody = this._strBody;
-            cloneData.StrMailContentSummary = this._strMailContentSummary;
             cloneData.MailContentDetailDataArray = new MailContentDetailData[this._mailContentDetailDataArray.Length];
             for (int i = 0; i < this._mailContentDetailDataArray.Length; i++)
             {

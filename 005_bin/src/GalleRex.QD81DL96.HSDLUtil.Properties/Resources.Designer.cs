@@ -1919,6 +1919,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.Properties
             get { return ResourceManager.GetString("MailContentTagFormatCheckErrorFormat", resourceCulture); }
         }
 
+        internal static string MailContentTypeDetailFormat
+        {
+            get { return ResourceManager.GetString("MailContentTypeDetailFormat", resourceCulture); }
+        }
+
+        internal static string MailContentTypeSimpleText
+        {
+            get { return ResourceManager.GetString("MailContentTypeSimpleText", resourceCulture); }
+        }
+
         internal static string MailDetailTitleFormat
         {
             get { return ResourceManager.GetString("MailDetailTitleFormat", resourceCulture); }

@@ -145,7 +145,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
             else
             {
-                this.deviceDataType = (_settingType == SettingType.Event ? DeviceDataType.Event : _settingType == SettingType.Report ? DeviceDataType.Now : DeviceDataType.Logging);
+                this.deviceDataType = DeviceDataType.Condition;
             }
 
             if (deviceData == null)

@@ -605,7 +605,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 		{
 			// デバイス名テキスト
 			if (sender == this.txtDeviceStart 
-				&& this.labelRelationType == Data.Common.LabelRelationType.Comment
+				&& this.labelRelationType == Data.Common.LabelRelationType.None
 				)
 			{
 				this.txtDeviceName.Text = DataManager.GetDeviceText(this.txtDeviceStart.Text);

@@ -335,6 +335,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl {
 			this.cmbMailDetailData2.IntValue = mailData.IMailDetailDataIndex2;
 			this.cmbMailDetailData3.IntValue = mailData.IMailDetailDataIndex3;
 			this.chkTag.BoolValue = mailData.BTag;
+			this.RedrawGrid();
 			this.RedrawControls(null);
 
 			// データ変更判断を初期化します。
