@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
-using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
@@ -190,12 +189,7 @@ namespace HSDL.Tests.P004Excel
             bool ok = true;    // the first dialog: a device, every page, the editor's OK; the second: its Cancel
             Ui.Run(() =>
             {
-                using (Ui ui = new Ui().On<DeviceDataBatchForm>(d =>
-                {
-                    Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
-                    Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D200";
-                    Ui.Get<Button>(d, "btnOk").PerformClick();
-                }).On<LoggingForm>(f =>
+                using (Ui ui = new Ui().On<DeviceDataBatchForm>(d => LoggingPageTests.InsertInt(d, "D200")).On<LoggingForm>(f =>
                 {
                     LoggingControl editor = Ui.Get<LoggingControl>(f, "ctrlLogging");
                     if (ok)

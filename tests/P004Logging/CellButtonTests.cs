@@ -35,12 +35,7 @@ namespace HSDL.Tests.P004Logging
                 using (Ui ui = new Ui())
                 {
                     string triggerDevice = null;
-                    ui.On<DeviceDataBatchForm>(d =>
-                    {
-                        Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
-                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D100";
-                        Ui.Get<Button>(d, "btnOk").PerformClick();
-                    });
+                    ui.On<DeviceDataBatchForm>(d => InsertInt(d, "D100"));
                     ui.On<ScaleTransformForm>(d =>
                     {
                         CustomFlexGrid g = Ui.Get<CustomFlexGrid>(d, "grdScaleTransform");

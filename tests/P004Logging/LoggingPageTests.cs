@@ -31,6 +31,14 @@ namespace HSDL.Tests.P004Logging
 
         internal static void Click(Control page, string button) { Ui.Get<Button>(page, button).PerformClick(); Application.DoEvents(); }
 
+        /// <summary>Answers the device batch dialog (Insert): Int devices from the start device, OK.</summary>
+        internal static void InsertInt(DeviceDataBatchForm d, string device)
+        {
+            Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
+            Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = device;
+            Ui.Get<Button>(d, "btnOk").PerformClick();
+        }
+
         /// <summary>From the tree: the summary, a new logging setting in the tabbed editor, devices through the batch dialog
         /// (a device past its end is refused with the program's message), the Edit menu's device replacement and row
         /// copy/paste, the save page's dialogs, an empty name refused, and the written setting shown again after leaving
@@ -46,9 +54,7 @@ namespace HSDL.Tests.P004Logging
                     List<string> opened = new List<string>();
                     ui.On<DeviceDataBatchForm>(d =>
                     {
-                        Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
-                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D99999999";
-                        Ui.Get<Button>(d, "btnOk").PerformClick();
+                        InsertInt(d, "D99999999");
                         refused = d.Visible ? ui.Messages.Count : 0;
                         Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D100";
                         Ui.Get<Button>(d, "btnOk").PerformClick();
@@ -133,12 +139,7 @@ namespace HSDL.Tests.P004Logging
             {
                 using (Ui ui = new Ui())
                 {
-                    ui.On<DeviceDataBatchForm>(d =>
-                    {
-                        Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
-                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D100";
-                        Ui.Get<Button>(d, "btnOk").PerformClick();
-                    });
+                    ui.On<DeviceDataBatchForm>(d => InsertInt(d, "D100"));
                     MainWindow.Open(ui, f =>
                     {
                         foreach (FormType summary in new[] { FormType.LoggingSummary, FormType.EventSummary, FormType.ReportSummary })
@@ -189,9 +190,7 @@ namespace HSDL.Tests.P004Logging
                 {
                     ui.On<DeviceDataBatchForm>(d =>
                     {
-                        Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
-                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D100";
-                        Ui.Get<Button>(d, "btnOk").PerformClick();
+                        InsertInt(d, "D100");
                         if (ui.Messages.Count > 0) d.DialogResult = DialogResult.Cancel;
                     });
                     MainWindow.Open(ui, f =>
