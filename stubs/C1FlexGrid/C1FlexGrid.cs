@@ -983,6 +983,14 @@ namespace C1.Win.C1FlexGrid
 			else if (e.KeyCode == Keys.Escape) { FinishEditing(true); Focus(); e.Handled = true; }
 		}
 
+		// the editor takes Enter and Esc before the form's OK and Cancel buttons (dialog keys pass through the grid)
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			if (editor == null || (keyData != Keys.Enter && keyData != Keys.Escape)) return base.ProcessDialogKey(keyData);
+			Editor_KeyDown(editor, new KeyEventArgs(keyData));
+			return true;
+		}
+
 		private void Editor_Leave(object sender, EventArgs e)
 		{
 			FinishEditing(false);
