@@ -80,6 +80,14 @@ SPECIAL = {
     'OpenRecipeFileFormatCheckRecordNumberErrorMessageFormat': 'Open recipe file format check record number error {0}',
     'OpenRecipeFileFormatCheckDeviceValueErrorMessageFormat': 'Open recipe file format check device value error {0}, {1}',
     'RecipeDataCheckDeviceValueIntHexadecimalErrorMessageFormat': 'Recipe data check device value int hexadecimal error {0}',
+    # separators and titles the callers put between or above texts: setting paths of Verify and of the import's
+    # device use locations (part > part, number:name), the import messages' "->" path of quoted names, message box title
+    'PartString': ' > ', 'ImportText_Loc_Part_Text': ' > ', 'CompareText_colon': ':',
+    'ImportText_Loc_DataParts_Text': '{0}:{1}', 'ImportText_Loc_EventParts_Text': '{0}:{1}',
+    'ImportText_Loc_LayoutParts_Text': '{0}:{1}', 'ImportText_Loc_ConditionParts_Text': '{0}',
+    'LocationTextParts_JoinText': '->', 'LocationTextParts_MenuName': '"{0}"', 'LocationTextParts_TabName': '"{0}"',
+    'LocationTextParts_SettingName': '"{0}"',
+    'HSDL_UTL_TITLE': 'HSDL Utility',
 }
 WORD = re.compile(r'[A-Z]+(?![a-z])|[A-Z]?[a-z]+|[0-9]+')
 def text_of(name, nargs):
