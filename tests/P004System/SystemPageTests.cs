@@ -448,6 +448,24 @@ namespace HSDL.Tests.P004System
             });
         }
 
+        /// <summary>Time page: the summer-time week grid, below the page area of the window as it opens, is reached by
+        /// scrolling that area, whole.</summary>
+        [Fact]
+        public void SummerTimeWeekGridIsReachedByScrollingThePageArea()
+        {
+            WithPages((form, ui) =>
+            {
+                FormControl page = Open(form, FormType.SystemTime);
+                Control grid = Ui.Get<Control>(page, "grdWeekSpecify");
+                SplitterPanel area = Ui.Get<SplitContainer>(form, "splitContainer1").Panel2;
+                // the page area scrolled to its end, as dragging its scroll bar down does
+                area.AutoScrollPosition = new System.Drawing.Point(0, page.Height);
+                System.Drawing.Rectangle onScreen = grid.Parent.RectangleToScreen(grid.Bounds);
+                Assert.True(area.ClientRectangle.Contains(area.RectangleToClient(onScreen)), area.RectangleToClient(onScreen) + " in " + area.ClientRectangle);
+                Assert.True(page.ClientRectangle.Contains(page.RectangleToClient(onScreen)), page.RectangleToClient(onScreen) + " in " + page.ClientRectangle);
+            });
+        }
+
         /// <summary>Time page: a summer time starting on 30 February gives the program's February message and is not
         /// taken; 28 February is.</summary>
         [Fact]

@@ -193,6 +193,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             this.splitContainer1.Panel2.AccessibleDescription = null;
             this.splitContainer1.Panel2.AccessibleName = null;
             resources.ApplyResources(this.splitContainer1.Panel2, "splitContainer1.Panel2");
+            this.splitContainer1.Panel2.AutoScroll = true;
             this.splitContainer1.Panel2.BackgroundImage = null;
             this.splitContainer1.Panel2.Controls.Add(this.label1);
             this.splitContainer1.Panel2.Font = null;

@@ -220,6 +220,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         this.splitContainer1.Panel2.Controls.Clear();
 
         // 指定した画面を表示する
+        tmpForm.MinimumSize = tmpForm.Size;
         this.activeForm = tmpForm;
         this.splitContainer1.Panel2.Controls.Add(tmpForm);
 

@@ -270,20 +270,22 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 h = h - (this.splitContainer1.Panel2.Padding.Top + this.splitContainer1.Panel2.Padding.Bottom);
 
                 // 設定するサイズを求める
-                if (w >= this.widthBk && h < heightBk)
+                int widthBk = Math.Max(this.widthBk, form.MinimumSize.Width);
+                int heightBk = Math.Max(this.heightBk, form.MinimumSize.Height);
+                if (w >= widthBk && h < heightBk)
                 {
                     w -= SystemInformation.VerticalScrollBarWidth;
-                    h = this.heightBk;
+                    h = heightBk;
                 }
-                else if (w < this.widthBk && h >= heightBk)
+                else if (w < widthBk && h >= heightBk)
                 {
-                    w = this.widthBk;
+                    w = widthBk;
                     h -= SystemInformation.HorizontalScrollBarHeight;
                 }
-                else if (w < this.widthBk && h < heightBk)
+                else if (w < widthBk && h < heightBk)
                 {
-                    w = this.widthBk;
-                    h = this.heightBk;
+                    w = widthBk;
+                    h = heightBk;
                 }
 
                 // サイズを更新
