@@ -32,7 +32,7 @@ namespace HSDL.Tests
             timer.Start();
         }
 
-        /// <summary>Next answers to message boxes (OK when none is left).</summary>
+        /// <summary>Next answers to message boxes (Enter when none is left).</summary>
         public Ui Answer(params DialogResult[] results) { foreach (DialogResult r in results) answers.Enqueue(r); return this; }
 
         /// <summary>What to do with a modal form of type T when it opens.</summary>
@@ -64,8 +64,10 @@ namespace HSDL.Tests
             if (IsMessageBox(f))
             {
                 Messages.Add(All(f).OfType<Label>().First(l => l.Text.Trim() != "").Text.Trim());
-                DialogResult wanted = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
-                Button button = All(f).OfType<Button>().FirstOrDefault(b => b.DialogResult == wanted) ?? All(f).OfType<Button>().Last();
+                DialogResult wanted = answers.Count > 0 ? answers.Dequeue() : DialogResult.None;
+                // no answer queued: Enter, which presses the button that has the focus
+                Button button = wanted == DialogResult.None ? (Button)f.ActiveControl :
+                    All(f).OfType<Button>().FirstOrDefault(b => b.DialogResult == wanted) ?? All(f).OfType<Button>().Last();
                 button.PerformClick();
             }
             else

@@ -180,6 +180,39 @@ namespace HSDL.Tests.P004Logging
             });
         }
 
+        /// <summary>Issue 24.3: rows typed without a device start and data type make Next refuse with the program's
+        /// messages; Cancel, confirmed with Enter, still leaves the editor and drops the new setting.</summary>
+        [Fact]
+        public void CancelLeavesTheEditorWhenDeviceRowsLackADataType()
+        {
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui())
+                {
+                    MainWindow.Open(ui, f =>
+                    {
+                        SelectNode(f, FormType.LoggingSummary);
+                        Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
+                        LoggingControl editor = Page<LoggingControl>(f);
+                        while (editor.ActivePageType != PageType.LoggingData) Click(editor, "btnNext");
+                        CustomFlexGrid grid = Ui.Get<CustomFlexGrid>(Ui.All(editor).First(c => c.Name == "ctrlLoggingData"), "grdLoggingData");
+                        foreach (int row in new[] { 2, 3 })
+                        {
+                            Assert.True(grid.StartEditing(row, 1));
+                            grid.Editor.Text = "D" + (row - 1) + "00";
+                            grid.FinishEditing(false);
+                        }
+                        Click(editor, "btnNext");
+                        Assert.Equal(PageType.LoggingData, editor.ActivePageType);
+                        Assert.Contains(ui.Messages, m => m.Contains("[002:"));
+                        Click(editor, "btnCancel");
+                        Page<LoggingSummaryControl>(f);
+                        Assert.Null(DataManager.GetInstance().SettingData.LoggingSettingDataArray[0]);
+                    });
+                }
+            });
+        }
+
         /// <summary>A high-speed logging setting takes devices of the own station through Insert (device batch).</summary>
         [Fact]
         public void HighSpeedLoggingTakesDevicesThroughInsert()

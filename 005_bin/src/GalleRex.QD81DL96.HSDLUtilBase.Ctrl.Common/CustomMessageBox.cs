@@ -58,6 +58,7 @@ namespace GalleRex.QD81DL96.HSDLUtilBase.Ctrl.Common
                 Button button = new Button();
                 button.Text = results[i].ToString();
                 button.DialogResult = results[i];
+                button.TabIndex = i; // the first button has the focus, as in a message box
                 buttonPanel.Controls.Add(button);
                 if (i == 0)
                 {
