@@ -99,7 +99,7 @@ def layout(name, width=640):
     for lst in re.findall(r'menuStrip\w*\.Items\.AddRange\(new[^{]*\{([^}]*)\}', code): top |= set(re.findall(r'(?:this\.)?(\w+)', lst))
     data, frame = [], []
     # controls that the code shows one at a time (a run of X.Visible = ... statements setting both values)
-    alt, stacked = {}, set()
+    alt = {}
     for run in re.findall(r'(?:(?:this\.)?\w+\.Visible\s*=\s*(?:true|false)\s*;\s*){2,}', whole[name]):
         if 'true' in run and 'false' in run:
             for n in re.findall(r'(\w+)\.Visible', run): alt.setdefault(n, set()).update(re.findall(r'(\w+)\.Visible', run))
@@ -151,15 +151,23 @@ def layout(name, width=640):
             for c in kids: put(c, 'Location', '3, 0', P)
             return 25
         labels = [c for c in kids if kind(types.get(c, '')) == 'label']
+        # a label of the same name first, then one whose name begins the control's or the other way round; a box that
+        # no label names goes beside the label whose name starts with most of the same words
+        def lead(a, b): return len(os.path.commonprefix([words(a).lower().split(), words(b).lower().split()]))
         partner = {}
-        for c in kids:
-            if c in labels or kind(types.get(c, '')) in ('strip', 'column', 'tsitem'): continue
-            s = stem(c).lower()
-            for l in labels:
-                sl = stem(l).lower()
-                if l not in partner.values() and (sl == s or len(s) >= 4 and len(sl) >= 4 and (sl.startswith(s) or s.startswith(sl))):
-                    partner[c] = l; break
-        rows, buttons, used = [], [], set()
+        for step in range(3):
+            for c in kids:
+                if c in labels or c in partner or kind(types.get(c, '')) in ('strip', 'column', 'tsitem'): continue
+                s = stem(c).lower()
+                if step == 2:
+                    l = max(labels, key=lambda l: lead(l, c)) if labels and kind(types.get(c, '')) in ('text', 'combo', 'num') else None
+                    if l and lead(l, c): partner[c] = l
+                    continue
+                for l in labels:
+                    sl = stem(l).lower()
+                    if l not in partner.values() and (sl == s or step and len(s) >= 4 and len(sl) >= 4 and (sl.startswith(s) or s.startswith(sl))):
+                        partner[c] = l; break
+        rows, buttons, used, stacked = [], [], set(), set()
         for c in kids:
             if c in used: continue
             kc = kind(types.get(c, ''))
@@ -249,9 +257,12 @@ def layout(name, width=640):
                     for mk, mv in re.findall(r'(\w+)\s*(?:=\s*(\d+)\s*)?,?', re.search(r'enum\s+%s\s*\{([^}]*)\}' % et, whole[name]).group(1)):
                         v = int(mv) if mv else v + 1; members[mk] = v
                     buttons |= set(members[x] for x in re.findall(r'case\s+%s\.(\w+)\s*:' % et, hb))
+            # the columns the code reads or writes as bool hold bool values (C1 shows them as check boxes)
+            bools = set(int(x) for x in re.findall(r'\(bool\)\s*(?:this\.)?' + g_ + r'\s*\[[^\[\],]+,\s*(\d+)\s*\]', whole[name]) +
+                        re.findall(g_ + r'\s*\[[^\[\],]+,\s*(\d+)\s*\]\s*=\s*(?:true|false)\b', whole[name]))
             if cols:
                 cols += buttons
-                put(g, 'ColumnInfo', '%d,0,0,0,0,85,Columns:' % (max(cols) + 1) + ''.join('%d{Width:90;%s}\t' % (i, 'ComboList:"...";' if i in buttons else '') for i in range(max(cols) + 1)))
+                put(g, 'ColumnInfo', '%d,0,0,0,0,85,Columns:' % (max(cols) + 1) + ''.join('%d{Width:90;%s%s}\t' % (i, 'DataType:System.Boolean;' if i in bools else '', 'ComboList:"...";' if i in buttons else '') for i in range(max(cols) + 1)))
             elif buttons:
                 # columns the code counts by no number: C1's own 10 columns (1 fixed), the button columns only named
                 put(g, 'ColumnInfo', '10,1,0,0,0,85,Columns:' + ''.join('%d{ComboList:"...";}\t' % i for i in sorted(buttons)))

@@ -1,0 +1,76 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using GalleRex.QD81DL96.HSDLUtil;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using HSDL.Tests.P004;
+using Xunit;
+using static HSDL.Tests.P004Logging.LoggingPageTests;
+
+namespace HSDL.Tests.P004Logging
+{
+    /// <summary>The event editor's Mail page as BaseForm shows it.</summary>
+    public class EventMailTests
+    {
+        /// <summary>Mail send and Tag on, an attach row ticked in its check column (typed in its cell editor), its "..."
+        /// button's device dialog: the attachment is kept in the event's mail data and its device shown in the row.</summary>
+        [Fact]
+        public void TagAttachmentIsTickedAndItsDeviceComesBack()
+        {
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui())
+                {
+                    ui.On<EventConditionForm>(d =>
+                    {
+                        Ui.Get<CustomTextBox>(d, "txtEventName").StringValue = "E1";
+                        Ui.Get<CustomCharTextBox>(d, "txtObservedValue").StringValue = "10";
+                        Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
+                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D100";
+                        Ui.Get<Button>(d, "btnOk").PerformClick();
+                    });
+                    ui.On<DeviceDataForm>(d =>
+                    {
+                        Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
+                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D300";
+                        Ui.Get<Button>(d, "btnOk").PerformClick();
+                    });
+                    MainWindow.Open(ui, f =>
+                    {
+                        SelectNode(f, FormType.EventSummary);
+                        Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
+                        EventControl editor = Page<EventControl>(f);
+                        while (editor.ActivePageType != PageType.EventCondition) Click(editor, "btnNext");
+                        Control data = Ui.All(editor).First(c => c.Name == "ctrlEventData");
+                        Ui.Get<CustomFlexGrid>(data, "grdEventConditionList").Select(2, 1);
+                        Click(data, "btnEdit");
+                        while (editor.ActivePageType != PageType.EventMail) Click(editor, "btnNext");
+                        Control mail = Ui.All(editor).First(c => c.Name == "ctrlEventMail");
+                        Ui.Get<CustomCheckBox>(mail, "chkMailSend").Checked = true;
+                        Ui.Get<CustomCheckBox>(mail, "chkTag").Checked = true;
+
+                        CustomFlexGrid grid = Ui.Get<CustomFlexGrid>(mail, "grdAttachedData");
+                        grid.StartEditing(1, 0);
+                        grid.Editor.Text = "True";
+                        grid.FinishEditing(false);
+                        Rectangle cell = grid.GetCellRect(1, 4, true);
+                        MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.Right - 4, cell.Top + cell.Height / 2, 0);
+                        Ui.Call(grid, "OnMouseDown", click);
+                        Ui.Call(grid, "OnMouseUp", click);
+                        Application.DoEvents();
+
+                        var attached = DataManager.GetInstance().SettingData.EventSettingDataArray[0].EventMailData.MailContentDetailDataArray[0];
+                        Assert.True(attached.BAttached);
+                        Assert.NotEqual(-1, attached.IDeviceDataIndex);
+                        Assert.Contains("D300", (string)grid[1, 3]);
+                        Assert.Empty(ui.Messages);
+                    });
+                }
+            });
+        }
+    }
+}
