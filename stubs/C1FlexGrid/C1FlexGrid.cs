@@ -334,9 +334,11 @@ namespace C1.Win.C1FlexGrid
 			return shown;
 		}
 
+		/// <summary>The cell's check mark; a scrolling cell of a bool column shows its value as one, as in C1.</summary>
 		public CheckEnum GetCellCheck(int r, int c)
 		{
 			CheckEnum check;
+			if (r >= rows.Fixed && cols[c].DataType == typeof(bool)) return Equals(this[r, c], true) ? CheckEnum.Checked : CheckEnum.Unchecked;
 			return rows[r].checks.TryGetValue(cols[c], out check) ? check : CheckEnum.None;
 		}
 
@@ -694,7 +696,7 @@ namespace C1.Win.C1FlexGrid
 			TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix;
 			if (style.TextAlign == TextAlignEnum.RightCenter) flags |= TextFormatFlags.Right;
 			else if (style.TextAlign == TextAlignEnum.CenterCenter) flags |= TextFormatFlags.HorizontalCenter;
-			TextRenderer.DrawText(g, GetDataDisplay(r, c), style.Font, text, fore, flags);
+			TextRenderer.DrawText(g, isFixed || cols[c].DataType != typeof(bool) ? GetDataDisplay(r, c) : string.Empty, style.Font, text, fore, flags);
 			if (r == row && c == col && Focused && FocusRect != FocusRectEnum.None && !isFixed)
 				ControlPaint.DrawFocusRectangle(g, Rectangle.Inflate(rect, -1, -1));
 		}
@@ -811,16 +813,25 @@ namespace C1.Win.C1FlexGrid
 			}
 			CheckEnum check = GetCellCheck(hit.Row, hit.Column);
 			if (check != CheckEnum.None && CanEdit(hit.Row, hit.Column) && e.X < rect.Left + 2 + CheckSize + 2 + (hit.Column == tree.Column && rows[hit.Row].IsNode ? (rows[hit.Row].level + 1) * tree.Indent : 0))
+				ToggleCheck(hit.Row, hit.Column);
+		}
+
+		/// <summary>A click on a check box or Space on its cell: ticks or unticks it (a bool column's cell through its value).</summary>
+		private void ToggleCheck(int r, int c)
+		{
+			RowColEventArgs before = new RowColEventArgs(r, c);
+			if (BeforeEdit != null) BeforeEdit(this, before);
+			if (before.Cancel) return;
+			CheckEnum check = GetCellCheck(r, c);
+			bool on = check == CheckEnum.Checked || check == CheckEnum.TSChecked;
+			if (cols[c].DataType == typeof(bool)) this[r, c] = !on;
+			else
 			{
-				RowColEventArgs before = new RowColEventArgs(hit.Row, hit.Column);
-				if (BeforeEdit != null) BeforeEdit(this, before);
-				if (before.Cancel) return;
-				bool on = check == CheckEnum.Checked || check == CheckEnum.TSChecked;
-				SetCellCheck(hit.Row, hit.Column, check == CheckEnum.TSChecked || check == CheckEnum.TSUnchecked
+				SetCellCheck(r, c, check == CheckEnum.TSChecked || check == CheckEnum.TSUnchecked
 					? (on ? CheckEnum.TSUnchecked : CheckEnum.TSChecked) : (on ? CheckEnum.Unchecked : CheckEnum.Checked));
-				if (CellChanged != null) CellChanged(this, new RowColEventArgs(hit.Row, hit.Column));
-				if (AfterEdit != null) AfterEdit(this, new RowColEventArgs(hit.Row, hit.Column));
+				if (CellChanged != null) CellChanged(this, new RowColEventArgs(r, c));
 			}
+			if (AfterEdit != null) AfterEdit(this, new RowColEventArgs(r, c));
 		}
 
 		protected override void OnMouseUp(MouseEventArgs e)
@@ -897,7 +908,8 @@ namespace C1.Win.C1FlexGrid
 			base.OnKeyPress(e);
 			if (!e.Handled && !char.IsControl(e.KeyChar) && editor == null)
 			{
-				StartEditing(e.KeyChar.ToString());
+				if (e.KeyChar == ' ' && row >= 0 && col >= 0 && GetCellCheck(row, col) != CheckEnum.None && CanEdit(row, col)) ToggleCheck(row, col);
+				else StartEditing(e.KeyChar.ToString());
 				e.Handled = true;
 			}
 		}

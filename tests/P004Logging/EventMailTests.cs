@@ -16,7 +16,7 @@ namespace HSDL.Tests.P004Logging
     /// <summary>The event editor's Mail page as BaseForm shows it.</summary>
     public class EventMailTests
     {
-        /// <summary>Mail send and Tag on, an attach row ticked in its check column (typed in its cell editor), its "..."
+        /// <summary>Mail send and Tag on, an attach row ticked by a click on its check box, its "..."
         /// button's device dialog: the attachment is kept in the event's mail data and its device shown in the row.</summary>
         [Fact]
         public void TagAttachmentIsTickedAndItsDeviceComesBack()
@@ -54,14 +54,14 @@ namespace HSDL.Tests.P004Logging
                         Ui.Get<CustomCheckBox>(mail, "chkTag").Checked = true;
 
                         CustomFlexGrid grid = Ui.Get<CustomFlexGrid>(mail, "grdAttachedData");
-                        grid.StartEditing(1, 0);
-                        grid.Editor.Text = "True";
-                        grid.FinishEditing(false);
-                        Rectangle cell = grid.GetCellRect(1, 4, true);
-                        MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.Right - 4, cell.Top + cell.Height / 2, 0);
-                        Ui.Call(grid, "OnMouseDown", click);
-                        Ui.Call(grid, "OnMouseUp", click);
-                        Application.DoEvents();
+                        Rectangle check = grid.GetCellRect(1, 0, true), button = grid.GetCellRect(1, 4, true);
+                        foreach (Point at in new[] { new Point(check.Left + 8, check.Top + check.Height / 2), new Point(button.Right - 4, button.Top + button.Height / 2) })
+                        {
+                            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
+                            Ui.Call(grid, "OnMouseDown", click);
+                            Ui.Call(grid, "OnMouseUp", click);
+                            Application.DoEvents();
+                        }
 
                         var attached = DataManager.GetInstance().SettingData.EventSettingDataArray[0].EventMailData.MailContentDetailDataArray[0];
                         Assert.True(attached.BAttached);
