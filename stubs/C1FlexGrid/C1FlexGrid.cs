@@ -267,7 +267,9 @@ namespace C1.Win.C1FlexGrid
 			get
 			{
 				object value;
-				return rows[r].data.TryGetValue(cols[c], out value) ? value : null;
+				if (rows[r].data.TryGetValue(cols[c], out value) && value != null) return value;
+				// a scrolling cell of a bool column holds an unticked check box until it is set
+				return r >= rows.Fixed && cols[c].DataType == typeof(bool) ? (object)false : null;
 			}
 			set
 			{

@@ -4,9 +4,14 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using HSDL.Tests.P004;
+using HSDL.Tests.P004Logging;
 using Microsoft.Win32;
 using Xunit;
 
@@ -97,6 +102,44 @@ namespace HSDL.Tests.P004Files
                     // closing the window keeps the recent-file list in the registry
                     using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Text("UserDataRegistry") + Text("UserDataRecentFileListRegistryKey")))
                         Assert.Equal(path, key.GetValue(Text("UserDataRecentFileListRegistryKey_Value") + "0"));
+                }
+            });
+        }
+
+        /// <summary>An event mail with Tag and an attachment, saved and opened with File > Open: the event's Mail page shows
+        /// Mail send, Tag and the attached row with its device again.</summary>
+        [Fact]
+        public void OpenedEventMailShowsItsTagAndAttachment()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "p004files-mail.dlp");
+            SettingData s = ProjectFileTests.Sample("T");
+            s.SystemSettingData.MailData.StrSmtpServerName = "smtp.local";
+            s.SystemSettingData.MailData.MailDetailDataArray[0] = new MailDetailData { StrGroupName = "grp1", StrMailAddress = "op@local" };
+            EventSettingData ev = s.EventSettingDataArray[2];
+            ev.EventConditionDataArray[0] = new EventConditionData { StrEventName = "Alarm on" };
+            ev.EventConditionDataArray[0].SimpleConditionData.IDeviceDataIndex = 0;
+            ev.EventConditionDataArray[0].SimpleConditionData.BitObservedValueType = BitValueType.On;
+            ev.EventMailData = new EventMailData { BMailSend = true, IMailDetailDataIndex1 = 0, StrMailHeader = "<DATA1>", BTag = true };
+            ev.EventMailData.MailContentDetailDataArray[0] = new MailContentDetailData { BAttached = true, IDeviceDataIndex = 0 };
+            ProjectFileTests.Save(s, path);
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui().On("DialogForm", d => ChooseFile(d, path)))
+                {
+                    WithBaseForm(form =>
+                    {
+                        Ui.Get<ToolStripMenuItem>(form, "menuOpenProject").PerformClick();
+                        LoggingPageTests.SelectNode(form, FormType.EventSetting, 2);
+                        EventControl editor = LoggingPageTests.Page<EventControl>(form);
+                        while (editor.ActivePageType != PageType.EventMail) LoggingPageTests.Click(editor, "btnNext");
+                        Control mail = Ui.All(editor).First(c => c.Name == "ctrlEventMail");
+                        Assert.True(Ui.Get<CustomCheckBox>(mail, "chkMailSend").Checked);
+                        Assert.True(Ui.Get<CustomCheckBox>(mail, "chkTag").Checked);
+                        CustomFlexGrid grid = Ui.Get<CustomFlexGrid>(mail, "grdAttachedData");
+                        Assert.Equal(true, grid[1, 0]);
+                        Assert.Contains("Alarm", (string)grid[1, 3]); // the attached device's title
+                        Assert.DoesNotContain(ui.Messages, m => m != Text("NoExcelMessage") && m != Text("NoMacroMessage")); // the sample has a report
+                    });
                 }
             });
         }
