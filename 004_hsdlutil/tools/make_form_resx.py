@@ -154,6 +154,10 @@ def layout(name, width=640):
         # a label of the same name first, then one whose name begins the control's or the other way round; a box that
         # no label names goes beside the label whose name starts with most of the same words
         def lead(a, b): return len(os.path.commonprefix([words(a).lower().split(), words(b).lower().split()]))
+        # a label named after a field with "Unit" added stands after that field, where a label of the field's name leads it
+        unit = dict((c, l) for l in labels for c in kids if kind(types.get(c, '')) in ('text', 'combo', 'num') and
+                    stem(l).lower() == stem(c).lower() + 'unit' and any(stem(x).lower() == stem(c).lower() for x in labels))
+        labels = [l for l in labels if l not in unit.values()]
         partner = {}
         for step in range(3):
             for c in kids:
@@ -169,7 +173,7 @@ def layout(name, width=640):
                         partner[c] = l; break
         rows, buttons, used, stacked = [], [], set(), set()
         for c in kids:
-            if c in used: continue
+            if c in used or c in unit.values(): continue
             kc = kind(types.get(c, ''))
             if kc in ('strip', 'column', 'tsitem'): continue
             if kc == 'button' and c not in partner: buttons.append(c); used.add(c); continue
@@ -179,7 +183,7 @@ def layout(name, width=640):
                 row = [partner[c]] + [x for x in kids if partner.get(x) == partner[c]]
             else:
                 row = [c]
-            row = [x for x in row if x not in used]
+            row = [y for x in row if x not in used for y in [x] + ([unit[x]] if x in unit else [])]
             used |= set(row)
             # a control the code shows in turn with the ones of an earlier row takes their place
             shared = [r for r in rows if len(row) == 1 and all(x in alt.get(row[0], ()) for x in r)]
