@@ -133,6 +133,25 @@ namespace HSDL.Tests.P004Online
             }
         }
 
+        /// <summary>Verify names a logged row by the device its row points to: the setting's devices need not stand at
+        /// their rows' places (the first free device is taken).</summary>
+        [Fact]
+        public void VerifyNamesTheDeviceALoggedRowPointsTo()
+        {
+            SettingData[] projects = { HSDL.Tests.P004Files.ProjectFileTests.Sample("V"), HSDL.Tests.P004Files.ProjectFileTests.Sample("V") };
+            foreach (SettingData p in projects)
+            {
+                LoggingSettingData logging = p.LoggingSettingDataArray[0];
+                logging.DeviceDataArray[1] = logging.DeviceDataArray[0];
+                logging.DeviceDataArray[0] = null;
+                logging.LoggingDeviceData.IDeviceDataIndexArray[0] = 1;
+                p.ReportSettingDataArray[0] = null; // a report made in the editor has its workbook; the sample's has none
+            }
+            projects[1].LoggingSettingDataArray[0].DeviceDataArray[1].StrDeviceStart = "D200";
+            List<CompareErrorItem> items = new CompareSettingData(projects[0], projects[1]).CompareAll();
+            Assert.Contains(items, i => i.Message.Contains(Res("PartString") + "01" + Res("CompareText_colon") + "Temp" + Res("PartString")));
+        }
+
         /// <summary>Diagnostics shows the unit's operating state and a stop, then a start, from the unit information
         /// page changes it; each control ends with the program's result message.</summary>
         [Fact]

@@ -78,9 +78,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                     string spcifyDataName = null;
 
                     //ﾃﾞﾊﾞｲｽﾃﾞｰﾀのｲﾝﾃﾞｯｸｽ番号が将元の設定に設定されている時はそのﾃﾞﾊﾞｲｽﾃﾞｰﾀ名を取得
-                    if ((source[i] != -1) && (string.IsNullOrEmpty(this.sourceDeviceDataArray[i].StrDataName) == false))
+                    if ((source[i] != -1) && (string.IsNullOrEmpty(this.sourceDeviceDataArray[source[i]].StrDataName) == false))
                     {
-                        spcifyDataName = thisSettingName + Resources.PartString + string.Format("{0:D2}", i + 1) + Resources.CompareText_colon + this.sourceDeviceDataArray[i].StrDataName;
+                        spcifyDataName = thisSettingName + Resources.PartString + string.Format("{0:D2}", i + 1) + Resources.CompareText_colon + this.sourceDeviceDataArray[source[i]].StrDataName;
                     }
                     else  //将元に設定されていない、またはﾃﾞﾊﾞｲｽﾃﾞｰﾀ名が空の場合はﾃﾞﾊﾞｲｽﾃﾞｰﾀ名なし
                     {
