@@ -154,8 +154,9 @@ def layout(name, width=640):
         # a label of the same name first, then one whose name begins the control's or the other way round; a box that
         # no label names goes beside the label whose name starts with most of the same words
         def lead(a, b): return len(os.path.commonprefix([words(a).lower().split(), words(b).lower().split()]))
+        def box(c): return kind(types.get(c, '')) in ('text', 'combo', 'num')
         # a label named after a field with "Unit" added stands after that field, where a label of the field's name leads it
-        unit = dict((c, l) for l in labels for c in kids if kind(types.get(c, '')) in ('text', 'combo', 'num') and
+        unit = dict((c, l) for l in labels for c in kids if box(c) and
                     stem(l).lower() == stem(c).lower() + 'unit' and any(stem(x).lower() == stem(c).lower() for x in labels))
         labels = [l for l in labels if l not in unit.values()]
         partner = {}
@@ -164,7 +165,7 @@ def layout(name, width=640):
                 if c in labels or c in partner or kind(types.get(c, '')) in ('strip', 'column', 'tsitem'): continue
                 s = stem(c).lower()
                 if step == 2:
-                    l = max(labels, key=lambda l: lead(l, c)) if labels and kind(types.get(c, '')) in ('text', 'combo', 'num') else None
+                    l = max(labels, key=lambda l: lead(l, c)) if labels and box(c) else None
                     if l and lead(l, c): partner[c] = l
                     continue
                 for l in labels:

@@ -269,7 +269,7 @@ namespace C1.Win.C1FlexGrid
 				object value;
 				if (rows[r].data.TryGetValue(cols[c], out value) && value != null) return value;
 				// a scrolling cell of a bool column holds an unticked check box until it is set
-				return r >= rows.Fixed && cols[c].DataType == typeof(bool) ? (object)false : null;
+				return IsBoolCell(r, c) ? (object)false : null;
 			}
 			set
 			{
@@ -336,11 +336,17 @@ namespace C1.Win.C1FlexGrid
 			return shown;
 		}
 
+		/// <summary>A scrolling cell of a bool column: C1 shows its value as a check box.</summary>
+		private bool IsBoolCell(int r, int c)
+		{
+			return r >= rows.Fixed && cols[c].DataType == typeof(bool);
+		}
+
 		/// <summary>The cell's check mark; a scrolling cell of a bool column shows its value as one, as in C1.</summary>
 		public CheckEnum GetCellCheck(int r, int c)
 		{
 			CheckEnum check;
-			if (r >= rows.Fixed && cols[c].DataType == typeof(bool)) return Equals(this[r, c], true) ? CheckEnum.Checked : CheckEnum.Unchecked;
+			if (IsBoolCell(r, c)) return Equals(this[r, c], true) ? CheckEnum.Checked : CheckEnum.Unchecked;
 			return rows[r].checks.TryGetValue(cols[c], out check) ? check : CheckEnum.None;
 		}
 
@@ -698,7 +704,7 @@ namespace C1.Win.C1FlexGrid
 			TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix;
 			if (style.TextAlign == TextAlignEnum.RightCenter) flags |= TextFormatFlags.Right;
 			else if (style.TextAlign == TextAlignEnum.CenterCenter) flags |= TextFormatFlags.HorizontalCenter;
-			TextRenderer.DrawText(g, isFixed || cols[c].DataType != typeof(bool) ? GetDataDisplay(r, c) : string.Empty, style.Font, text, fore, flags);
+			TextRenderer.DrawText(g, isFixed || !IsBoolCell(r, c) ? GetDataDisplay(r, c) : string.Empty, style.Font, text, fore, flags);
 			if (r == row && c == col && Focused && FocusRect != FocusRectEnum.None && !isFixed)
 				ControlPaint.DrawFocusRectangle(g, Rectangle.Inflate(rect, -1, -1));
 		}
@@ -826,7 +832,7 @@ namespace C1.Win.C1FlexGrid
 			if (before.Cancel) return;
 			CheckEnum check = GetCellCheck(r, c);
 			bool on = check == CheckEnum.Checked || check == CheckEnum.TSChecked;
-			if (cols[c].DataType == typeof(bool)) this[r, c] = !on;
+			if (IsBoolCell(r, c)) this[r, c] = !on;
 			else
 			{
 				SetCellCheck(r, c, check == CheckEnum.TSChecked || check == CheckEnum.TSUnchecked
