@@ -25,14 +25,6 @@ namespace HSDL.Tests.P004Logging
             {
                 using (Ui ui = new Ui())
                 {
-                    ui.On<EventConditionForm>(d =>
-                    {
-                        Ui.Get<CustomTextBox>(d, "txtEventName").StringValue = "E1";
-                        Ui.Get<CustomCharTextBox>(d, "txtObservedValue").StringValue = "10";
-                        Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
-                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D100";
-                        Ui.Get<Button>(d, "btnOk").PerformClick();
-                    });
                     ui.On<DeviceDataForm>(d =>
                     {
                         Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
@@ -41,13 +33,7 @@ namespace HSDL.Tests.P004Logging
                     });
                     MainWindow.Open(ui, f =>
                     {
-                        SelectNode(f, FormType.EventSummary);
-                        Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
-                        EventControl editor = Page<EventControl>(f);
-                        while (editor.ActivePageType != PageType.EventCondition) Click(editor, "btnNext");
-                        Control data = Ui.All(editor).First(c => c.Name == "ctrlEventData");
-                        Ui.Get<CustomFlexGrid>(data, "grdEventConditionList").Select(2, 1);
-                        Click(data, "btnEdit");
+                        EventControl editor = EventPageTests.AddEventWithCondition(ui, f);
                         while (editor.ActivePageType != PageType.EventMail) Click(editor, "btnNext");
                         Control mail = Ui.All(editor).First(c => c.Name == "ctrlEventMail");
                         Ui.Get<CustomCheckBox>(mail, "chkMailSend").Checked = true;

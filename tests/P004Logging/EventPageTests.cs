@@ -95,23 +95,9 @@ namespace HSDL.Tests.P004Logging
             {
                 using (Ui ui = new Ui())
                 {
-                    ui.On<EventConditionForm>(d =>
-                    {
-                        Ui.Get<CustomTextBox>(d, "txtEventName").StringValue = "E1";
-                        Ui.Get<CustomCharTextBox>(d, "txtObservedValue").StringValue = "10";
-                        Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
-                        Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D100";
-                        Ui.Get<Button>(d, "btnOk").PerformClick();
-                    });
                     MainWindow.Open(ui, f =>
                     {
-                        SelectNode(f, FormType.EventSummary);
-                        Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
-                        EventControl editor = Page<EventControl>(f);
-                        while (editor.ActivePageType != PageType.EventCondition) Click(editor, "btnNext");
-                        Control data = Ui.All(editor).First(c => c.Name == "ctrlEventData");
-                        Ui.Get<CustomFlexGrid>(data, "grdEventConditionList").Select(2, 1);
-                        Click(data, "btnEdit");
+                        EventControl editor = AddEventWithCondition(ui, f);
                         while (editor.ActivePageType != PageType.EventComplete) Click(editor, "btnNext");
                         Click(editor, "btnOk");
                         AppManager.GetInstance().IsChanged = false;
@@ -127,6 +113,28 @@ namespace HSDL.Tests.P004Logging
                     });
                 }
             });
+        }
+
+        /// <summary>Adds an event setting from the tree and gives its first condition E1 (Int device D100, observed value
+        /// 10) through the condition dialog; returns the editor, on the condition page.</summary>
+        internal static EventControl AddEventWithCondition(Ui ui, BaseForm f)
+        {
+            ui.On<EventConditionForm>(d =>
+            {
+                Ui.Get<CustomTextBox>(d, "txtEventName").StringValue = "E1";
+                Ui.Get<CustomCharTextBox>(d, "txtObservedValue").StringValue = "10";
+                Ui.Get<CustomComboBox>(d, "cmbDataType").IntValue = (int)DataType.Int;
+                Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D100";
+                Ui.Get<Button>(d, "btnOk").PerformClick();
+            });
+            SelectNode(f, FormType.EventSummary);
+            Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
+            EventControl editor = Page<EventControl>(f);
+            while (editor.ActivePageType != PageType.EventCondition) Click(editor, "btnNext");
+            Control data = Ui.All(editor).First(c => c.Name == "ctrlEventData");
+            Ui.Get<CustomFlexGrid>(data, "grdEventConditionList").Select(2, 1);
+            Click(data, "btnEdit");
+            return editor;
         }
     }
 }
