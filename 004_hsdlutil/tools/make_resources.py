@@ -88,6 +88,14 @@ SPECIAL = {
     'LocationTextParts_JoinText': '->', 'LocationTextParts_MenuName': '"{0}"', 'LocationTextParts_TabName': '"{0}"',
     'LocationTextParts_SettingName': '"{0}"',
     'HSDL_UTL_TITLE': 'HSDL Utility',
+    # compare texts the condition summaries put between a data name and a name or value ("D400>D410", "X1=ON",
+    # "D100(Value changed)") and the compare combo lists show; a None text is the lists' blank entry
+    'CompareConditionTypeNoneText': '', 'CompareConditionTypeEqualText': '=', 'CompareConditionTypeNotEqualText': '<>',
+    'CompareConditionTypeGreaterThanOrEqualText': '>=', 'CompareConditionTypeGreaterThanText': '>',
+    'CompareConditionTypeLessThanOrEqualText': '<=', 'CompareConditionTypeLessThanText': '<',
+    'CompareConditionTypeValueChangedText': 'Value changed',
+    'BitValueTypeNoneText': '', 'BitValueTypeOnText': 'ON', 'BitValueTypeOffText': 'OFF',
+    'CompareTargetTypeNoneText': '', 'CompareTargetTypeDeviceDataText': 'Device data', 'CompareTargetTypeConstantText': 'Constant',
 }
 WORD = re.compile(r'[A-Z]+(?![a-z])|[A-Z]?[a-z]+|[0-9]+')
 def text_of(name, nargs):

@@ -213,6 +213,49 @@ namespace HSDL.Tests.P004Logging
             });
         }
 
+        /// <summary>Issue 27.1: a logging trigger D400 > D410 made through the condition dialog reads as a name, a sign
+        /// and a name in the trigger page's summary.</summary>
+        [Fact]
+        public void DeviceTriggerSummaryReadsNameSignName()
+        {
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui())
+                {
+                    ui.On<DeviceDataBatchForm>(d =>
+                    {
+                        Ui.Get<CustomCheckBox>(d, "chkInterval").Checked = false;
+                        Ui.Get<CustomIntegerTextBox>(d, "txtInterval").StringValue = "10";
+                        InsertInt(d, "D400");
+                    });
+                    ui.On<TriggerConditionCompareForm>(d =>
+                    {
+                        Ui.Get<CustomRadioButton>(d, "rdoTriggerConditionTypeDevice").Checked = true;
+                        CustomFlexGrid g = Ui.Get<CustomFlexGrid>(d, "grdDeviceData");
+                        g[1, 0] = 0;
+                        g[1, 2] = (sbyte)CompareConditionType.GreaterThan;
+                        g[1, 3] = (sbyte)CompareTargetType.DeviceData;
+                        g[1, 4] = 1;
+                        Ui.Get<Button>(d, "btnOk").PerformClick();
+                    });
+                    MainWindow.Open(ui, f =>
+                    {
+                        SelectNode(f, FormType.LoggingSummary);
+                        Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
+                        LoggingControl editor = Page<LoggingControl>(f);
+                        Ui.All(editor).OfType<RadioButton>().First(c => c.Name == "rdoLoggingTypeTrigger").Checked = true;
+                        while (editor.ActivePageType != PageType.LoggingData) Click(editor, "btnNext");
+                        Click(Ui.All(editor).First(c => c.Name == "ctrlLoggingData"), "btnInsert");
+                        while (editor.ActivePageType != PageType.LoggingTrigger) Click(editor, "btnNext");
+                        Control trigger = Ui.All(editor).First(c => c.Name == "ctrlLoggingTrigger");
+                        Click(trigger, "btnEditSimple");
+                        Assert.Empty(ui.Messages);
+                        Assert.EndsWith("(D400>D410)", (string)Ui.Get<CustomFlexGrid>(trigger, "grdSimple")[1, 1]);
+                    });
+                }
+            });
+        }
+
         /// <summary>A high-speed logging setting takes devices of the own station through Insert (device batch).</summary>
         [Fact]
         public void HighSpeedLoggingTakesDevicesThroughInsert()
