@@ -68,9 +68,10 @@ internal partial class Module1
     public static extern void Sleep(uint dwMilliseconds);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [DllImport("MSVCRT100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "_amsg_exit")]
-    public static extern void ThrowModuleLoadException(string message, Exception innerException);
+    public static void ThrowModuleLoadException(string message, Exception innerException)
+    {
+        throw new Exception(message, innerException);
+    }
 
     [DllImport("MSVCRT100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "_amsg_exit")]
     [SuppressUnmanagedCodeSecurity]
@@ -87,12 +88,13 @@ internal partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException);
 
-    [DllImport("MSVCRT100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "_amsg_exit")]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void RegisterModuleUninitializer(EventHandler handler);
+    public static void RegisterModuleUninitializer(EventHandler handler)
+    {
+        AppDomain.CurrentDomain.DomainUnload += handler;
+    }
 
-    [DllImport("MSVCRT100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "_amsg_exit")]
+    [DllImport("MSVCR100.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "_cexit")]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void _cexit();
@@ -502,7 +504,7 @@ internal partial class Module1
         if (num != 0)
         {
             IntPtr value = new IntPtr(num);
-            return (ValueType)GCHandle.FromIntPtr(value);
+            return (ValueType)GCHandle.FromIntPtr(value).Target;
         }
         return null;
     }
