@@ -49,7 +49,7 @@ internal partial class Module1
                     break;
             }
 
-            if (deviceData.DataType != DataType.Word)
+            if (deviceData != null)
             {
                 if (deviceData.DataType == DataType.String)
                 {
