@@ -97,14 +97,14 @@ namespace GalleRex.QD81DL96.HSDLFileCnvUtil.Info {
 				optionInfo.OutputFormatBitInfo = null;
 			}
 			optionInfo.OutputFormatNumberInfoMap.Clear();
-			optionInfo.OutputFormatNumberInfoMap.Add(DataType.Short, this._outputFormatNumberInfoMap[DataType.Short]);
-			optionInfo.OutputFormatNumberInfoMap.Add(DataType.Long, this._outputFormatNumberInfoMap[DataType.Long]);
-			optionInfo.OutputFormatNumberInfoMap.Add(DataType.UShort, this._outputFormatNumberInfoMap[DataType.UShort]);
-			optionInfo.OutputFormatNumberInfoMap.Add(DataType.ULong, this._outputFormatNumberInfoMap[DataType.ULong]);
-			optionInfo.OutputFormatNumberInfoMap.Add(DataType.Float, this._outputFormatNumberInfoMap[DataType.Float]);
-			optionInfo.OutputFormatNumberInfoMap.Add(DataType.Double, this._outputFormatNumberInfoMap[DataType.Double]);
-			optionInfo.OutputFormatNumberInfoMap.Add(DataType.Bcd16, this._outputFormatNumberInfoMap[DataType.Bcd16]);
-			optionInfo.OutputFormatNumberInfoMap.Add(DataType.Bcd32, this._outputFormatNumberInfoMap[DataType.Bcd32]);
+			optionInfo.OutputFormatNumberInfoMap.Add(DataType.Short, (OutputFormatNumberInfo)this._outputFormatNumberInfoMap[DataType.Short].Clone());
+			optionInfo.OutputFormatNumberInfoMap.Add(DataType.Long, (OutputFormatNumberInfo)this._outputFormatNumberInfoMap[DataType.Long].Clone());
+			optionInfo.OutputFormatNumberInfoMap.Add(DataType.UShort, (OutputFormatNumberInfo)this._outputFormatNumberInfoMap[DataType.UShort].Clone());
+			optionInfo.OutputFormatNumberInfoMap.Add(DataType.ULong, (OutputFormatNumberInfo)this._outputFormatNumberInfoMap[DataType.ULong].Clone());
+			optionInfo.OutputFormatNumberInfoMap.Add(DataType.Float, (OutputFormatNumberInfo)this._outputFormatNumberInfoMap[DataType.Float].Clone());
+			optionInfo.OutputFormatNumberInfoMap.Add(DataType.Double, (OutputFormatNumberInfo)this._outputFormatNumberInfoMap[DataType.Double].Clone());
+			optionInfo.OutputFormatNumberInfoMap.Add(DataType.Bcd16, (OutputFormatNumberInfo)this._outputFormatNumberInfoMap[DataType.Bcd16].Clone());
+			optionInfo.OutputFormatNumberInfoMap.Add(DataType.Bcd32, (OutputFormatNumberInfo)this._outputFormatNumberInfoMap[DataType.Bcd32].Clone());
 			optionInfo.DateName = this._dateName;
 			optionInfo.DateFormat = this._dateFormat;
 			optionInfo.TriggerName = this._triggerName;
