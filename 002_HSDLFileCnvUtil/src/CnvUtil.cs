@@ -1804,7 +1804,7 @@ namespace GalleRex.QD81DL96.HSDLFileCnvUtil.Util
 
             // Double型で受け取った文字列の範囲内でroundができるか判定
             decimal inputValue;
-            if (decimal.TryParse(rvalue, out inputValue) == false)
+            if (decimal.TryParse(rvalue, NumberStyles.Number, CultureInfo.InvariantCulture, out inputValue) == false)
             {
                 // 範囲外の値の場合はエラー
                 isError = true;
