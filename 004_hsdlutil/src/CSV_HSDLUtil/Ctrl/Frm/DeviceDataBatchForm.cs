@@ -683,9 +683,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 Array.Copy(tmpDeviceDataArray, oldDeviceDataArray, tmpDeviceDataArray.Length);
 
                 // 作成している間隔
-                int[] tmpDeviceDataIndexArray = manager.SettingData.LoggingSettingDataArray[_settingIndex].LoggingDeviceData.IDeviceDataIndexArray;
-                int[] oldDeviceDataIndexArray = new int[tmpDeviceDataIndexArray.Length];
-                Array.Copy(tmpDeviceDataIndexArray, oldDeviceDataIndexArray, tmpDeviceDataIndexArray.Length);
+                int[] oldDeviceDataIndexArray = null;
+                if (_settingType == SettingType.Logging)
+                {
+                    int[] tmpDeviceDataIndexArray = manager.SettingData.LoggingSettingDataArray[_settingIndex].LoggingDeviceData.IDeviceDataIndexArray;
+                    oldDeviceDataIndexArray = new int[tmpDeviceDataIndexArray.Length];
+                    Array.Copy(tmpDeviceDataIndexArray, oldDeviceDataIndexArray, tmpDeviceDataIndexArray.Length);
+                }
                 for (int i = 0; i < newDeviceDataList.Count; i++)
                 {
                     // 個数チェック
@@ -695,7 +699,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     {
                         result.ShowMessageBox(CLASS_CODE, 0);
                         DataManager.SetDeviceDataArray(_settingType, _settingIndex, oldDeviceDataArray);
-                        manager.SettingData.LoggingSettingDataArray[_settingIndex].LoggingDeviceData.IDeviceDataIndexArray = oldDeviceDataIndexArray;
+                        if (oldDeviceDataIndexArray != null)
+                        {
+                            manager.SettingData.LoggingSettingDataArray[_settingIndex].LoggingDeviceData.IDeviceDataIndexArray = oldDeviceDataIndexArray;
+                        }
                         e.Cancel = true;
                         return;
                     }
