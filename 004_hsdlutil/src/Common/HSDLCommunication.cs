@@ -159,13 +159,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 try
                 {
                     // Disconnect unit
-                    unitManageClient.Disconnect();
-                    unitManageClient.Dispose();
-                    unitManageClient = null;
+                    try { unitManageClient.Disconnect(); }
+                    finally { unitManageClient.Dispose(); }
                 }
                 catch (Exception)
                 {
                     // Ignore all exceptions
+                }
+                finally
+                {
+                    unitManageClient = null;
                 }
             }
         }
