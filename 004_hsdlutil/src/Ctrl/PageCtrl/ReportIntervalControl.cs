@@ -586,7 +586,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             if (sender == this.rdoCollectionGeneralUnitTypeInterval)
             {
-                if (this.rdoCollectionGeneralUnitTypeInterval.Checked)
+                if (this.rdoCollectionGeneralUnitTypeInterval.Checked && this.rdoCollectionIntervalTypNormal.Checked)
                 {
                     this.cmbIntervalTime.Enabled = true;
                     this.cmbIntervalTimeUnit.Enabled = true;
