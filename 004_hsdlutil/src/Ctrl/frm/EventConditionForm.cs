@@ -516,7 +516,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
                     for (int i = 0; i < copyCompareList.Count; i++) {
                         int iDest = i + (grdComplexCompare.SelectedTopRow - 
                                          grdComplexCompare.Rows.Fixed/* 貼り付け先表示開始行インデックス */);
-                        if (iDest < destConditionCompareArray.Length) {
+                        if (iDest < destConditionCompareArray.Length &&
+                            (!DataManager.GetDeviceDataHighSpeed(_settingType, _settingIndex) || iDest < 4/*高速整数行*/)) {
                             EventConditionCompareData destCondComp = destConditionCompareArray[iDest];
                             if (destCondComp != null && destCondComp.IDeviceDataIndex != -1) {
                                 pasteList.Add(destCondComp.IDeviceDataIndex);
