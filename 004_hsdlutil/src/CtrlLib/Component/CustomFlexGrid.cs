@@ -182,7 +182,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component {
                 return true;
             }
             // Styleが無効時のStyleでマッチするかチェック
-            if (this.GetCellStyle(row, col).Name == this.cellStyleDisabled.Name) {
+            if (this.cellStyleDisabled != null && this.GetCellStyle(row, col).Name == this.cellStyleDisabled.Name) {
                 return false;
             }
             return true;
@@ -316,18 +316,20 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component {
             Object ret = null;
 
             if (this.Enabled) {
-                ret = this[row, col];
+                ret = base[row, col];
             }
             else {
                 if (this.backupData != null) {
                     Int32 backupRow = row - this.Rows.Fixed;
                     Int32 backupCol = col - this.Cols.Fixed;
-                    ret = this.backupData[backupRow, backupCol];
+                    if (backupRow >= 0 && backupCol >= 0) {
+                        ret = this.backupData[backupRow, backupCol];
+                    }
                 }
             }
 
             // Dropdownのとき
-            if (this.Cols[col].DataMap != null && this.Cols[col].DataMap.Contains(Int32.MinValue)) {
+            if (this.Enabled && ret != null && this.Cols[col].DataMap != null && this.Cols[col].DataMap.Contains(Int32.MinValue)) {
                 ret = AppUtil.GetComboBoxSettingValue((int)ret);
             }
 
@@ -350,14 +352,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component {
             }
 
             if (this.Enabled) {
-                this[row, col] = val;
+                base[row, col] = val;
             }
             else {
                 if (this.backupData != null) {
                     Int32 backupRow = row - this.Rows.Fixed;
                     Int32 backupCol = col - this.Cols.Fixed;
                     if (backupRow >= 0 && backupCol >= 0) {
-                        this.backupData[backupRow, backupCol] = val;
+                        this.backupData[backupRow, backupCol] = value;
                     }
                 }
             }
