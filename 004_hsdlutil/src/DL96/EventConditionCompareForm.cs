@@ -242,6 +242,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					if (checkResult.IsError)
 					{
 						checkResult.ShowMessageBox(CLASS_CODE, 0);
+						e.Cancel = true;
 						return;
 					}
 
