@@ -241,6 +241,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
             {
                 List<TriggerConditionCompareData> triggerConditionCompareDataList = new List<TriggerConditionCompareData>();
                 List<ConditionData> conditionDataList = new List<ConditionData>();
+                List<string> csvArrayIndexList = new List<string>();
                 if (!loggingSaveData.BComplex)
                 {
                     TriggerConditionCompareData singleRecord = loggingSaveData.SimpleConditionData;
@@ -254,6 +255,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     if (singleRecord.TriggerConditionType == TriggerConditionType.Device)
                     {
                         conditionDataList.Add(singleRecord.ConditionData);
+                        csvArrayIndexList.Add("1");
                     }
                 }
                 else
@@ -276,6 +278,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                             if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Device)
                             {
                                 conditionDataList.Add(triggerConditionCompareData.ConditionData);
+                                csvArrayIndexList.Add(csvArrayIndex);
                             }
                             if (triggerConditionCompareData.TriggerConditionType != TriggerConditionType.Device ||
                                 triggerConditionCompareData.ConditionData.CompareType != CompareType.Compare)
@@ -293,7 +296,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 }
                 for (int i = 0; i < conditionDataList.Count; i++)
                 {
-                    string csvArrayIndex = string.Format("{0}", i + 1);
+                    string csvArrayIndex = csvArrayIndexList[i];
                     ConditionData conditionData = conditionDataList[i];
                     if (conditionData != null)
                     {
