@@ -466,7 +466,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 
         public bool IsDataSetPageAfterTabPage(TabPage tabPage)
         {
-            int tabIndex = listTabs.IndexOf(tabPage);
+            int tabIndex = this.TabControl.TabPages.IndexOf(tabPage);
             if (tabIndex == -1)
             {
                 return false;
