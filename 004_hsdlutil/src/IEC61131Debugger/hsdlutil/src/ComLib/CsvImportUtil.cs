@@ -49,9 +49,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     ExEventConditionMonitoringData monitoringData2 = exEventConditionData.MonitoringData2;
 
                     //////// デバイス種別-外部機器判定チェック処理 ////////
-                    ExDeviceInfo exDeviceInfo1 = DataManager.GetExDeviceInfo(monitoringData1.DeviceData.StrDeviceStart, ExEventDeviceType.Monitoring);
+                    ExDeviceInfo exDeviceInfo1 = (null != monitoringData1.DeviceData) ? DataManager.GetExDeviceInfo(monitoringData1.DeviceData.StrDeviceStart, ExEventDeviceType.Monitoring) : null;
                     // 判定値が外部機器だった場合
-                    if (exDeviceInfo1.DeviceType == DeviceType.ExternalDevice)
+                    if (null != exDeviceInfo1 && exDeviceInfo1.DeviceType == DeviceType.ExternalDevice)
                     {
                         // (左辺)比較条件種別がビットの場合
                         if (monitoringData1.CompareConditionType == CompareConditionType.Bit)
@@ -103,9 +103,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     }
 
 
-                    ExDeviceInfo exDeviceInfo2 = DataManager.GetExDeviceInfo(monitoringData2.DeviceData.StrDeviceStart, ExEventDeviceType.Monitoring);
+                    ExDeviceInfo exDeviceInfo2 = (null != monitoringData2.DeviceData) ? DataManager.GetExDeviceInfo(monitoringData2.DeviceData.StrDeviceStart, ExEventDeviceType.Monitoring) : null;
                     // 判定値が外部機器だった場合
-                    if (exDeviceInfo2.DeviceType == DeviceType.ExternalDevice)
+                    if (null != exDeviceInfo2 && exDeviceInfo2.DeviceType == DeviceType.ExternalDevice)
                     {
                         // (右辺)比較条件種別がビットの場合
                         if (monitoringData2.CompareConditionType == CompareConditionType.Bit)
