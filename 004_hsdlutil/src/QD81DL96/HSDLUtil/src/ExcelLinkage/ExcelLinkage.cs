@@ -487,18 +487,27 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
             errFile = errFile + ".err";
             if (File.Exists(errFile))
             {
-                System.IO.StreamReader cReader = new System.IO.StreamReader(errFile, Encoding.GetEncoding(932));
                 String line;
                 String message = "";
-                while ((line = cReader.ReadLine()) != null)
+                try
                 {
-                    if (message != "")
+                    using (System.IO.StreamReader cReader = new System.IO.StreamReader(errFile, Encoding.GetEncoding(932)))
                     {
-                        message += "\r\n";
+                        while ((line = cReader.ReadLine()) != null)
+                        {
+                            if (message != "")
+                            {
+                                message += "\r\n";
+                            }
+                            message += line;
+                        }
+                        cReader.Close();
                     }
-                    message += line;
                 }
-                cReader.Close();
+                catch (IOException)
+                {
+                    return;
+                }
 
                 AssertInfo assertInfo = new AssertInfo("ExcelLinkageServer",
                     "AssertExcelError", "", message);
