@@ -1100,7 +1100,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					try
 					{
 						FileAttributes attributes = File.GetAttributes(strPcPath);
-						if ( attributes == FileAttributes.Directory )
+						if ( (attributes & FileAttributes.Directory) == FileAttributes.Directory )
 						{
 							// フォルダが選択されたならドロップできない。
 							CtrlError error = new CtrlError(
