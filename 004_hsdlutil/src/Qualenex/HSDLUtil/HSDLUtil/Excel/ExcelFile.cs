@@ -753,7 +753,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel
         private void PatchCellString(int offsetRecord, PatchElement patchElement)
         {
             // 文字列情報がない場合は、破棄
-            if(patchElement._strValue.Length == 0)
+            if(string.IsNullOrEmpty(patchElement._strValue))
             {
                 return;
             }
