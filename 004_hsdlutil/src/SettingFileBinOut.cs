@@ -76,6 +76,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                 AssertInfo assertInfo =
                     new AssertInfo("SettingFileBinOut", "ProjectFileSave", "ProjectFileCreator", "ProjectFileCreatorError");
                 DataManager.GetInstance().AddAssertInfo(assertInfo);
+                throw new SettingFileBinOutException(
+                     new Error.SaveProjectFileError(
+                     new SettingFileBinOutErrorCode(CLASS_CODE, 0))
+                     , SettingFileBinOutErrorType.PROJECTFILE_SAVE_ERROR);
             }
             finally
             {
