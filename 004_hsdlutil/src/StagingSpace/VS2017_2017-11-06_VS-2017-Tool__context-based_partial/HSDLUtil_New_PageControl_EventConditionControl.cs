@@ -831,7 +831,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
               }
 
               DeviceData[] deviceDataArray = DataManager.GetDeviceDataArray(_settingControl.SettingType, _settingControl.SettingIndex);
-              DeviceData sourceDeviceData = deviceDataArray[eventConditionCompareData.IDeviceDataIndex];
+              DeviceData sourceDeviceData = backupDeviceArray[eventConditionCompareData.IDeviceDataIndex];
               if (sourceDeviceData == null)
               {
                 deviceDataArray[improperCount] = null;
@@ -867,7 +867,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                 }
 
                 DeviceData[] deviceDataArray = DataManager.GetDeviceDataArray(_settingControl.SettingType, _settingControl.SettingIndex);
-                DeviceData sourceDeviceData = deviceDataArray[eventConditionCompareData.IDeviceDataIndex];
+                DeviceData sourceDeviceData = backupDeviceArray[eventConditionCompareData.IDeviceDataIndex];
                 if (sourceDeviceData == null)
                 {
                   deviceDataArray[improperCount] = null;
