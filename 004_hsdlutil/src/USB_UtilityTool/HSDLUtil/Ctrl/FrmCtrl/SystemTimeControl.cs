@@ -1599,7 +1599,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             if (sender == this.chkSummerTime)
             {
                 // 週指定と日付指定の表示制御を行います。
-                if (this.chkSummerTime.Checked)
+                if (this.chkSummerTime.Checked && this.chkSummerTime.Enabled)
                 {
                     this.rdoSummerTimeWeek.Enabled = true;
                     this.rdoSummerTimeDate.Enabled = true;
