@@ -499,6 +499,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             {
                 ex.ShowMessageBox(CLASS_CODE, 0);
                 isCanceled = true;
+                return;
             }
            
             this.waitForm.Dispose();
@@ -2099,6 +2100,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
             else if (grdFtpSetting.Col == 2)
             {
                 data.StrLoginUserName = (string)grdFtpSetting[grdFtpSetting.Row, 2];
+            }
+            else if (grdFtpSetting.Col == 3)
+            {
+                data.StrLoginPassword = (string)grdFtpSetting[grdFtpSetting.Row, 3];
             }
             else if (grdFtpSetting.Col == 4)
             {
