@@ -29,7 +29,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 {
                     cfgList.Add("DATACOMP");
                 }
-                else if (tccd.ConditionData.CompareType == CompareType.Compare)
+                else if (tccd.ConditionData.CompareType == CompareType.ValueChanged)
                 {
                     cfgList.Add("DATACHANGE");
                 }
@@ -369,7 +369,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             {
                 cfgList.Add("DATACOMP");
             }
-            else if (cd.CompareType == CompareType.Compare)
+            else if (cd.CompareType == CompareType.ValueChanged)
             {
                 cfgList.Add("DATACHANGE");
             }
@@ -433,7 +433,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
             {
                 cfgList.Add("DATACOMP");
             }
-            else if (cod.ConditionData.CompareType == CompareType.Compare)
+            else if (cod.ConditionData.CompareType == CompareType.ValueChanged)
             {
                 cfgList.Add("DATACHANGE");
             }
@@ -801,7 +801,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
                 cfgList.Add("DATACOMP");
                 bData = true;
             }
-            else if (cd.CompareType == CompareType.Compare)
+            else if (cd.CompareType == CompareType.ValueChanged)
             {
                 cfgList.Add("DATACHANGE");
             }
