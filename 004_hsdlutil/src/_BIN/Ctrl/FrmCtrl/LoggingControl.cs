@@ -300,6 +300,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl {
                     catch (AppException e) {
                         e.ShowMessageBox(CLASS_CODE, 0);
                         isCanceled = true;
+                        this.leaveFormType = LeaveFormType.SelectTree;
+                        activePageCtrl.EnterPage();
+                        activePageCtrl.ActiveControlBackupText();
+                        return;
                     }
                 }
             }
