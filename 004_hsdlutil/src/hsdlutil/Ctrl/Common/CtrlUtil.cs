@@ -254,10 +254,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Common
                     sb.Append(ch);
                 }
 
-                //最終項目が"の場合は"を追加
+                //最終項目が"の場合は閉じ"として扱う
                 if (status == CSV_PARSE_STATUS.ESCAPE)
                 {
-                    sb.Append('\"');
+                    status = CSV_PARSE_STATUS.EDIT;
                 }
                 loadList[loadList.Count - 1].Add(sb.ToString());
                 if ((loadList[loadList.Count - 1].Count == 1) &&
