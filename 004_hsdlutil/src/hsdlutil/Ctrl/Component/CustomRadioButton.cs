@@ -118,13 +118,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
 
         /// <summary>
         /// 選択、非選択を返す。
-        /// ※一見Checkedと同じですが、EnableプロパティがFalseの場合はバックアップデータが返ります。
+        /// ※一見Checkedと同じですが、EnableプロパティがFalseの場合(リードオンリー時を除く)はバックアップデータが返ります。
         /// </summary>
         public Boolean BoolValue
         {
             get
             {
-                if (this.Enabled == true)
+                if (this.Enabled == true || this._readOnly == true)
                 {
                     return this.Checked;
                 }
@@ -135,7 +135,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component
             }
             set
             {
-                if (this.Enabled == true)
+                if (this.Enabled == true || this._readOnly == true)
                 {
                     this.Checked = value;
                 }
