@@ -135,6 +135,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                 }
                                 else
                                 {
+                                    bool bValueChanged = false;
+                                    AppManager.GetInstance().ChangeForm(oldFormType, ref bValueChanged);
                                     return;
                                 }
                             }
