@@ -135,7 +135,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             this.grdRecord.EndEdit();
             for (int row = 0; row < this.grdRecord.Rows.Count; row++)
             {
-                int index = this._recipeRecordIndexList[row];
+                int index = Convert.ToInt32(this.grdRecord[0, row].Value) - 1;
                 RecipeRecordData data = this._recipeRecordDataArray[index] ?? new RecipeRecordData();
                 data.StrRecordComment = Convert.ToString(this.grdRecord[1, row].Value) ?? "";
                 data.BAttributeNotSet = Convert.ToBoolean(this.grdRecord[2, row].Value);
