@@ -448,6 +448,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             //==========
 
+            this.isLoaded = false;
+
             //画面に展開
             //ラジオボタン
             this.rdoLoggingIntervalTypeHighSpeed.BoolValue = loggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed;
