@@ -317,7 +317,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
         /// <param name="e">接続ワーカー処理の起動</param>
         private void ConnectWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (((ConnectWorkerResult)e.Result).bError)
+            if (e.Error != null || ((ConnectWorkerResult)e.Result).bError)
             {
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
