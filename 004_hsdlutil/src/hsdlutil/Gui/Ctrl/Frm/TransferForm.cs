@@ -198,7 +198,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             /* SMTPサーバ名orメールアドレスが未入力でメール送信有りのチェック */
             DataManager DM = DataManager.GetInstance();
             MailData mailData = DM.SettingData.SystemSettingData.MailData;
-            if (chkMailSend.Checked && string.IsNullOrEmpty(mailData.StrSmtpServerName) && string.IsNullOrEmpty(mailData.StrMailAddress))
+            if (chkMailSend.Checked && (string.IsNullOrEmpty(mailData.StrSmtpServerName) || string.IsNullOrEmpty(mailData.StrMailAddress)))
             {
                 CtrlError exhandling = new CtrlError(
                 GuiIconIdType.Error, CLASS_CODE, 0, Resources.MailSmtpMailAddressRequiredErrorMessage);
