@@ -415,6 +415,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     this.SetExEventSettingDataArray(backupDataExEvent, backupDataExEventCondition);
 
 					ex.ShowMessageBox(CLASS_CODE, 0);
+					e.Cancel = true;
 					return;
 				}
 
