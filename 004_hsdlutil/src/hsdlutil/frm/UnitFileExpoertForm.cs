@@ -169,6 +169,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			{
 				AssertInfo assertInfo = new AssertInfo(this.Name, "btnExport_Click", ex.Source, ex.Message);
 				DataManager.GetInstance().AddAssertInfo(assertInfo);
+				CtrlError failedError = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, Resources.UnitFileExportFailedInDriveMessage, null, null);
+				failedError.ShowMessageBox((IWin32Window)this);
+				return;
 			}
 			finally
 			{
