@@ -443,11 +443,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     }
                     if (uiResult == 0)
                     {
-                        owpForm.DialogResult = DialogResult.OK;
+                        owpForm.TmpDialogResult = DialogResult.OK;
                     }
                     else
                     {
-                        owpForm.DialogResult = DialogResult.No;
+                        owpForm.TmpDialogResult = DialogResult.No;
                     }
                 }
             }
@@ -804,7 +804,35 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             WaitCursolFlg = true;
             btnCancel.Enabled = true;
             putFileRecipesIndexNow = 0;
-            ExecuteRecipe(putFileRecipesIndexNow);
+            try
+            {
+                ExecuteRecipe(putFileRecipesIndexNow);
+            }
+            catch (UnitManageClientException ex)
+            {
+                WaitCursolFlg = false;
+                //書き込みタイムアウトの除去
+                this.timTimeoutServer.Enabled = false;
+                //エラー処理
+                if (ex.ErrorCode == UnitManageClientError.UNIT_DISK_DISABLE)
+                {
+                    TmpCtrlError = new CtrlError(
+                    GuiIconIdType.Error, CLASS_CODE, (ushort)0,
+                    string.Format("{0}",
+                    UmceErrorCode2ErrorMessage(ex.ErrorCode)));
+                }
+                else
+                {
+                    TmpCtrlError = new CtrlError(
+                    GuiIconIdType.Error, CLASS_CODE, (ushort)0,
+                    string.Format("{0}\r\n{1}",
+                    UmceErrorCode2ErrorMessage(ex.ErrorCode),
+                    Resources.FailToOnlineWriteMessage));
+                }
+                ShowMessageBoxFlg = true;
+                TmpDialogResult = DialogResult.Cancel;
+                formCloseFlg = true;
+            }
         }
 
         /// <summary>
