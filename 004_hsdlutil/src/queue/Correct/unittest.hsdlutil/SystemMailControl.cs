@@ -154,6 +154,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl
 				// validateExceptionを表示
 				exception.ShowMessageBox(CLASS_CODE, 0);
 				isCanceled = true;
+				return;
 			}
 			waitForm.Dispose();
 		}
