@@ -2045,6 +2045,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				// ログインユーザー名
 				tempFtpData.StrLoginUserName = (string)grdFtpSetting[grdFtpSetting.Row, 2];
 			}
+			else if (grdFtpSetting.Col == 3)
+			{
+				// ログインパスワード
+				tempFtpData.StrLoginPassword = (string)grdFtpSetting[grdFtpSetting.Row, 3];
+			}
 			else if (grdFtpSetting.Col == 4)
 			{
 				// ディレクトリー
