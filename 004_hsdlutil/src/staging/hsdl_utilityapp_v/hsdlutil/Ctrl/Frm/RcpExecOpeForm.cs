@@ -438,7 +438,20 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         byteRecipeActType = EXE_TYPE_WRITE;
                     }
 
-                    usRecordNo = (ushort)int.Parse(txtRecordNum.Text);
+                    if (!ushort.TryParse(txtRecordNum.Text, out usRecordNo))
+                    {
+                        CtrlError numError = new CtrlError(
+                                GuiIconIdType.Error,
+                                CLASS_CODE,
+                                0,
+                                string.Format(Properties.Resources.RecipeExecOpeFormRecordNumInvlidMessage,
+                                    byteRecipeActType == EXE_TYPE_READ
+                                        ? Properties.Resources.RecipeExecOpeFormErrorReadingMessage
+                                        : Properties.Resources.RecipeExecOpeFormErrorWritingMessage)
+                                );
+                        numError.ShowMessageBox();
+                        return;
+                    }
 
                     //実行確認メッセージ
                     string strMsg = "";
@@ -2849,6 +2862,19 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                         e.Result = result;
                         return;
                     }
+                }
+                catch (UnitManageClientException uceXp)
+                {
+                    CtrlUnitManageClientError apError = new CtrlUnitManageClientError(
+                      uceXp,
+                      CLASS_CODE,
+                      0);
+                    result.bError = true;
+                    result.apError = apError;
+                    result.unitManageClientException = uceXp;
+                    result.iErrorcode = cmdcode;
+                    e.Result = result;
+                    return;
                 }
                 finally
                 {
