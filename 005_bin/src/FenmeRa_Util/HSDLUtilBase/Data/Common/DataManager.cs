@@ -47,7 +47,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             // 監視値
             DeviceData[] deviceDataArray  = GetDeviceDataArray(settingType, settingIndex);
-            if (compareData.IDeviceDataIndex != -1)
+            if (deviceDataArray != null && compareData.IDeviceDataIndex != -1
+                && deviceDataArray[compareData.IDeviceDataIndex] != null)
             {
                 DeviceData deviceData = deviceDataArray[compareData.IDeviceDataIndex];
                 if (GetDeviceType(deviceData.StrDeviceStart) == DeviceType.Bit)
