@@ -619,10 +619,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
             if (esd != null)
             {
                 EventSettingData[] esds = mgr.SettingData.EventSettingDataArray;
-                if (esds[settingIndex] != null)
+                if (esd != null)
                 {
                     #region シンプルモードトリガ条件
-                    TriggerConditionCompareData tccd = esds[settingIndex].EventSaveData.SimpleConditionData;
+                    TriggerConditionCompareData tccd = esd.SimpleConditionData;
 
                     if (tccd != null)
                     {
@@ -633,17 +633,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                             int index = cond.IDeviceDataIndex;
                             if (map.ContainsKey(index))
                             {
-                                esds[settingIndex].EventSaveData.SimpleConditionData.ConditionData.IDeviceDataIndex = map[index];
+                                cond.IDeviceDataIndex = map[index];
                             }
                             int indexTarget = cond.IDeviceDataTargetIndex;
                             if (map.ContainsKey(indexTarget))
                             {
-                                esds[settingIndex].EventSaveData.SimpleConditionData.ConditionData.IDeviceDataTargetIndex = map[indexTarget];
+                                cond.IDeviceDataTargetIndex = map[indexTarget];
                             }
                             int indexValueChanged = cond.IDeviceDataValueChangedIndex;
                             if (map.ContainsKey(indexValueChanged))
                             {
-                                esds[settingIndex].EventSaveData.SimpleConditionData.ConditionData.IDeviceDataValueChangedIndex = map[indexValueChanged];
+                                cond.IDeviceDataValueChangedIndex = map[indexValueChanged];
                             }
                         }
                     }
