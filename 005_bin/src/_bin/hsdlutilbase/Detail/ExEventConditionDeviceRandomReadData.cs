@@ -50,7 +50,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Detail
         {
             ExEventConditionDeviceRandomReadData data = new ExEventConditionDeviceRandomReadData();
             data.ExDeviceInfoList = new List<ExDeviceInfo>();
-            data.ExDeviceInfoList.AddRange(_exDeviceInfoList);
+            if (_exDeviceInfoList != null)
+            {
+                data.ExDeviceInfoList.AddRange(_exDeviceInfoList);
+            }
 
             return data;
         }
