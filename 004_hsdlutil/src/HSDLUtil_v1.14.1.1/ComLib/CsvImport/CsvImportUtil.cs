@@ -183,6 +183,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 
 			List<TriggerConditionCompareData> triggerConditionCompareDataList = new List<TriggerConditionCompareData>();
 			List<ConditionData> conditionDataList = new List<ConditionData>();
+			List<string> rowIndexList = new List<string>();
 			string arrayName = ARRAY_NAME_TRGCOND;
 			LoggingSettingData logginSettingData = DataManager.GetInstance().SettingData.LoggingSettingDataArray[settingIndex];
 			LoggingTriggerData logginTrigegrData = logginSettingData.LoggingTriggerData;
@@ -206,6 +207,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 				if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Device)
 				{
 					conditionDataList.Add(triggerConditionCompareData.ConditionData);
+					rowIndexList.Add("1");
 				}
 			}
 			// 複雑条件の場合
@@ -244,6 +246,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 							if (triggerConditionCompareData.TriggerConditionType == TriggerConditionType.Device)
 							{
 								conditionDataList.Add(triggerConditionCompareData.ConditionData);
+								rowIndexList.Add(rowIndexString);
 							}
 
 							// トリガー条件種別と比較結果の関係性が存在する組み合わせの場合
@@ -271,6 +274,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 					Array.ForEach(logginTrigegrData.ConditionCountDataArray, delegate(ConditionData conditionData)
 					{
 						conditionDataList.Add(conditionData);
+						rowIndexList.Add(string.Format("{0}", conditionDataList.Count));
 					});
 				}
 				// 順序条件を初め
@@ -291,6 +295,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 						if (conditionData != null)
 						{
 							conditionDataList.Add(conditionData.ConditionData);
+							rowIndexList.Add(string.Format("{0}", conditionDataList.Count));
 						}
 					});
 				}
@@ -339,7 +344,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
 			for (int i = 0; i < conditionDataList.Count; i++)
 			{
 				// 行番号
-				string rowIndexString = string.Format("{0}", i + 1);
+				string rowIndexString = rowIndexList[i];
 
 				// 条件データ取得
 				ConditionData conditionData = conditionDataList[i];
