@@ -106,6 +106,83 @@ namespace HSDL.Tests.P004Files
             }
         }
 
+        /// <summary>Exports the settings with CsvFileExport into a new folder and returns the folder.</summary>
+        private static string Export(SettingData settings, string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), name);
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            DataManager dm = DataManager.GetInstance();
+            dm.Initilize();
+            dm.StartChange();
+            dm.SettingData = settings;
+            dm.Commit();
+            new CsvFileExport(null, dir).ExportMain();
+            dm.Initilize();
+            return dir;
+        }
+
+        /// <summary>CsvImportUtil.Import of the folder: its return code and the settings read.</summary>
+        private static string Import(string dir, out SettingData imported)
+        {
+            object[] args = { dir, null };
+            object result = typeof(CsvFileExport).Assembly.GetType("GalleRex.QD81DL96.HSDLUtil.ComLib.CsvImportUtil")
+                .GetMethod("Import", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
+            imported = args[1] == null ? null : ((ProjectFileData)args[1]).SettingData;
+            return result.GetType().GetProperty("ReturnCode").GetValue(result).ToString();
+        }
+
+        /// <summary>A trigger logging whose trigger is a device's value change (DATACHANGE in the CSV).</summary>
+        private static SettingData ValueChangedTriggerSample()
+        {
+            SettingData s = Sample();
+            LoggingSettingData logging = s.LoggingSettingDataArray[0];
+            logging.LoggingTypeData.LoggingType = LoggingType.Trigger;
+            logging.LoggingTriggerData.SimpleConditionData = new TriggerConditionCompareData
+            {
+                TriggerConditionType = TriggerConditionType.Device,
+                ConditionData = new ConditionData { CompareType = CompareType.ValueChanged, IDeviceDataValueChangedIndex = 0 }
+            };
+            return s;
+        }
+
+        [Fact]
+        public void ValueChangedTriggerExportedAsCsvImportsToTheSameSettings()
+        {
+            string dir = Export(ValueChangedTriggerSample(), "p004files-trgcsv");
+            try
+            {
+                SettingData imported;
+                Assert.Equal("OK", Import(dir, out imported));
+                ProjectFileTests.AssertSame(ValueChangedTriggerSample().LoggingSettingDataArray, imported.LoggingSettingDataArray, "Logging");
+            }
+            finally
+            {
+                DataManager.GetInstance().Initilize();
+            }
+        }
+
+        /// <summary>A CSV file saved by another program: its last field quoted and no line end after it.</summary>
+        [Fact]
+        public void CsvFileEndingInAQuotedFieldImportsToTheSameSettings()
+        {
+            string dir = Export(Sample(), "p004files-quotedcsv");
+            try
+            {
+                string path = Path.Combine(dir, "NETWORK.csv");
+                string text = File.ReadAllText(path).TrimEnd('\r', '\n');
+                int last = text.LastIndexOf(',') + 1;
+                File.WriteAllText(path, text.Substring(0, last) + "\"" + text.Substring(last) + "\"");
+                SettingData imported;
+                Assert.Equal("OK", Import(dir, out imported));
+                ProjectFileTests.AssertSame(Sample().SystemSettingData.NetworkData, imported.SystemSettingData.NetworkData, "NetworkData");
+            }
+            finally
+            {
+                DataManager.GetInstance().Initilize();
+            }
+        }
+
         /// <summary>An extended-event project (the unit's extended event mode) through the same export and CsvImportUtil.Import.</summary>
         [Fact]
         public void ExEventProjectExportedAsCsvImportsToTheSameSettings()

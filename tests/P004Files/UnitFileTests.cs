@@ -71,5 +71,45 @@ namespace HSDL.Tests.P004Files
                 Run("umount", card);
             }
         }
+
+        /// <summary>A report never laid out has no workbook, so the files cannot be made: the form says the export failed.</summary>
+        [Fact]
+        public void ExportThatFailsSaysSoInsteadOfSuccess()
+        {
+            string card = Path.Combine(Path.GetTempPath(), "p004files-QD81DL96"), disk = Path.Combine(Path.GetTempPath(), "p004files-disk");
+            if (Directory.Exists(disk)) Directory.Delete(disk, true);
+            Directory.CreateDirectory(disk);
+            Directory.CreateDirectory(card);
+            Run("mount", "--bind " + disk + " " + card);
+            try
+            {
+                string project = Path.Combine(Path.GetTempPath(), "p004files-unitfail.dlp");
+                ProjectFileTests.Save(ProjectFileTests.Sample("F"), project);
+                Ui.Run(() =>
+                {
+                    Ui ui = new Ui().Answer(DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.OK);
+                    using (ui.On<UnsupportedFunctionExportForm>(f => f.DialogResult = DialogResult.OK)
+                        .On<UnitFileExpoertForm>(f =>
+                        {
+                            int shown = ui.Messages.Count;
+                            Ui.Get<Button>(f, "btnExport").PerformClick();
+                            Ui.WaitFor(() => !f.nowSettingDataCreateFlg && ui.Messages.Count == shown + 2); // the confirmation, then the result
+                            f.Close();
+                        }))
+                    {
+                        FileMenuTests.WithBaseForm(form =>
+                        {
+                            FileMenuTests.Drop(form, project);
+                            Ui.Get<ToolStripMenuItem>(form, "menuExportUnitFile").PerformClick();
+                        });
+                        Assert.Equal(FileMenuTests.Text("UnitFileExportFailedInDriveMessage"), ui.Messages.Last());
+                    }
+                });
+            }
+            finally
+            {
+                Run("umount", card);
+            }
+        }
     }
 }
