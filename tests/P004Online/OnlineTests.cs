@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil;
+using GalleRex.QD81DL96.HSDLUtil.Ctrl.Common;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
 using GalleRex.QD81DL96.HSDLUtil.Data.Compare;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
@@ -285,6 +286,96 @@ namespace HSDL.Tests.P004Online
                 Assert.Equal(4, msgs.Count);
                 Assert.Equal(string.Format(Res("RecipeExecOpeFormNoErrorMessage"), Res("RecipeExecOpeFormWritingMessage")), msgs[1]);
                 Assert.Equal(string.Format(Res("RecipeExecOpeFormNoSpecifyRecordMessage"), Res("RecipeExecOpeFormErrorWritingMessage")), msgs[3]);
+            }
+        }
+
+        /// <summary>Online write to a unit that has an error: the unit's nonzero status after the files are written makes the
+        /// program ask to clear the error (answered No: the update is not run), not report a plain completion.</summary>
+        [Fact]
+        public void WriteToAUnitWithAnErrorAsksToClearIt()
+        {
+            using (UnitStandInProcess unit = StartUnit("--error", "4097"))
+            {
+                List<string> msgs = new List<string>();
+                Ui.Run(() =>
+                {
+                    using (Ui ui = new Ui().Answer(DialogResult.Yes, DialogResult.No, DialogResult.OK))
+                    {
+                        HSDL.Tests.P004.MainWindow.Open(ui, form =>
+                        {
+                            NewProject(Project("A", true), Loopback);
+                            Ui.Get<ToolStripMenuItem>(form, "menuOnlineWrite").PerformClick();
+                        });
+                        msgs.AddRange(ui.Messages);
+                    }
+                });
+                Assert.Equal(new[] { Res("OnlineWriteConfirmMessage"), Res("OnlineWriteCompleatedErrorClearExecuteMessage"), Res("OnlineWriteSettingUpdateCancelMessage") }, msgs);
+                Assert.True(File.Exists(Path.Combine(unit.CfDir, "SYSTEM", "CFGTMP", "FILES.LST")));
+            }
+        }
+
+        /// <summary>Verify against a unit that refuses the login: answering No to opening the connection setting again
+        /// brings back the page shown before.</summary>
+        [Fact]
+        public void VerifyWithARefusedLoginShowsThePageAgainOnNo()
+        {
+            using (UnitStandInProcess unit = StartUnit("--user", "admin", "--password", "secret"))
+            {
+                List<string> msgs = new List<string>();
+                FormType before = FormType.None, after = FormType.None;
+                object page = null;
+                Ui.Run(() =>
+                {
+                    using (Ui ui = new Ui().Answer(DialogResult.No))
+                    {
+                        HSDL.Tests.P004.MainWindow.Open(ui, form =>
+                        {
+                            NewProject(null, Loopback);
+                            HSDL.Tests.P004Logging.LoggingPageTests.SelectNode(form, FormType.ReportSummary);
+                            before = AppManager.GetInstance().ActiveFormTypeData.FormType;
+                            Ui.Get<ToolStripMenuItem>(form, "menuOnlineCompare").PerformClick();
+                            after = AppManager.GetInstance().ActiveFormTypeData.FormType;
+                            page = Ui.Get<object>(form, "activeForm");
+                        });
+                        msgs.AddRange(ui.Messages);
+                    }
+                });
+                Assert.Single(msgs);
+                Assert.Contains(Res("DoYouOpenConnectSettingFormAgainMessage"), msgs[0]);
+                Assert.Equal(FormType.ReportSummary, before);
+                Assert.Equal(FormType.ReportSummary, after);
+                Assert.NotNull(page);
+            }
+        }
+
+        /// <summary>A folder dropped on the file browser is refused with the program's message, also a read-only one
+        /// (a folder with a further attribute), and nothing is sent to the unit.</summary>
+        [Fact]
+        public void FileBrowserRefusesADroppedReadOnlyFolder()
+        {
+            using (UnitStandInProcess unit = StartUnit())
+            {
+                string folder = Path.Combine(unit.CfDir + "-pc", "DATA");
+                Directory.CreateDirectory(folder);
+                File.SetAttributes(folder, File.GetAttributes(folder) | FileAttributes.ReadOnly);
+                NewProject(null, Loopback);
+                List<string> msgs = new List<string>();
+                try
+                {
+                    Show(() => new FileBrowseForm(), msgs, f =>
+                    {
+                        ListView list = Ui.Get<ListView>(f, "lsvFile");
+                        DataObject drop = new DataObject(DataFormats.FileDrop, new[] { folder });
+                        Ui.Call(f, "lsvFile_DragDrop", list, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                    }, DialogResult.OK);
+                }
+                finally
+                {
+                    File.SetAttributes(folder, FileAttributes.Directory);
+                    Directory.Delete(Path.GetDirectoryName(folder), true);
+                }
+                Assert.Equal(new[] { Res("FileBrowseSelectDirectoryMessage") }, msgs);
+                Assert.Empty(Directory.GetFileSystemEntries(unit.CfDir));
             }
         }
 
