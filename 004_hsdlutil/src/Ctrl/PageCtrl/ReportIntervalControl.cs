@@ -88,6 +88,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             Int32 index = this._settingControl.SettingIndex;
             ReportIntervalData data = dataManager.SettingData.ReportSettingDataArray[index].ReportIntervalData;
 
+            this.isLoaded = false;
+
             this.rdoCollectionIntervalTypHighSpeed.BoolValue = (data.CollectionIntervalType == CollectionIntervalType.HighSpeed);
             this.rdoCollectionIntervalTypNormal.BoolValue = (data.CollectionIntervalType == CollectionIntervalType.Normal);
             this.rdoCollectionUnitTypeScan.BoolValue = (data.CollectionUnitType == CollectionUnitType.Scan);

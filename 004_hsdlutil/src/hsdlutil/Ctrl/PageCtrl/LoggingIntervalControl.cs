@@ -1230,7 +1230,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             //記録間隔情報：汎用記録ユニット（時間）(ラジオボタン)
             if (sender == this.rdoLoggingGeneralUnitTypeInterval)
             {
-                if (this.rdoLoggingGeneralUnitTypeInterval.Checked)
+                if (this.rdoLoggingGeneralUnitTypeInterval.Checked && this.rdoLoggingIntervalTypeNormal.Checked)
                 {
                     this.cmbIntervalTime.Enabled = true;
                     this.cmbIntervalTimeUnit.Enabled = true;
