@@ -1,10 +1,12 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
+using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using HSDL.Tests.P004;
 using HSDL.Tests.P004Files;
 using Xunit;
@@ -148,6 +150,42 @@ namespace HSDL.Tests.P004Tools
             Assert.Equal(string.Format(FileMenuTests.Text("RecipeOpenErrorFormTitleFormat"), 2), title);
             Assert.Equal(new[] { new[] { "3", "3" }, new[] { "4", "6" } }, details);
             Assert.Equal("D300", device);
+        }
+
+        /// <summary>Record attributes of two records: the dialog's rows sorted by the comment column (as a click on its
+        /// header does) before OK, each comment and attribute still goes to its own record.</summary>
+        [Fact]
+        public void RecordAttributesSortedInTheDialogGoToTheirOwnRecords()
+        {
+            RecipeRecordData[] records = null;
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui().Answer(DialogResult.No))
+                {
+                    ui.On<RecipeRecordForm>(f =>
+                    {
+                        DataGridView grid = Ui.Get<DataGridView>(f, "grdRecord");
+                        grid[1, 0].Value = "first";
+                        grid[1, 1].Value = "another";
+                        grid[3, 1].Value = true;
+                        grid.Sort(grid.Columns[1], ListSortDirection.Ascending);
+                        Ui.All(f).OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
+                    });
+                    ui.On<RecipeForm>(form =>
+                    {
+                        CustomFlexGrid grid = Ui.Get<CustomFlexGrid>(form, "grdRecipe");
+                        Ui.Get<CustomNumericUpDown>(form, "txtRecordNumber").Value = 2;
+                        grid.Select(2, 5, 2, 6);
+                        Ui.Get<Button>(form, "btnRecordAttribute").PerformClick();
+                        FieldInfo recipe = typeof(RecipeForm).GetField("recipeData", BindingFlags.NonPublic | BindingFlags.Instance);
+                        records = ((RecipeData)recipe.GetValue(form)).RecipeRecordDataArray;
+                        form.Close();
+                    });
+                    MainWindow.Open(ui, main => Ui.Get<ToolStripMenuItem>(main, "menuRecipe").PerformClick());
+                }
+            });
+            Assert.Equal(new[] { "first", "another" }, records.Take(2).Select(r => r.StrRecordComment));
+            Assert.Equal(new[] { false, true }, records.Take(2).Select(r => r.BAttributeNotOverwritten));
         }
     }
 }
