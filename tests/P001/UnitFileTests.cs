@@ -63,6 +63,28 @@ namespace HSDL.Tests.P001
         }
 
         [Fact]
+        public void EventUnitFileKeepsTheObservedValueOfAWordDevice()
+        {
+            EventSettingData src = new EventSettingData();
+            src.StrEventName = "EVT01";
+            src.DeviceDataArray[3] = new DeviceData { StrDataName = "Level", StrDeviceStart = "D10", DataType = DataType.Word };
+            EventConditionData condition = new EventConditionData { StrEventName = "High" };
+            condition.SimpleConditionData.IDeviceDataIndex = 3;
+            condition.SimpleConditionData.CompareConditionType = CompareConditionType.GreaterThan;
+            condition.SimpleConditionData.StrObservedValue = "1234.5";
+            src.EventConditionDataArray[0] = condition;
+
+            byte[] bin = CSettingBinary.EventSettingDatatoBINForUnit(src, 2);
+
+            bool found = false;
+            for (int i = 0; i + 8 <= bin.Length && !found; i++)
+            {
+                found = BitConverter.ToDouble(bin, i) == 1234.5;
+            }
+            Assert.True(found);
+        }
+
+        [Fact]
         public void ReportUnitFileHasSizedBlock()
         {
             ReportSettingData src = new ReportSettingData();

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using GalleRex.QD81DL96.HSDLFileCnvUtil.App;
@@ -287,6 +289,44 @@ namespace HSDL.Tests.P002
             Assert.Equal("[EVENT],1,2,3,4", events[0]);
             Assert.Equal("TIME,NUMBER,EVENT,STATUS,COMMENT,VALUES", events[2]);
             Assert.Equal("2020/09/13 12:26:40.0,0,QD81DL96 Start,1,\"c,m\",TEMP=42", events[3]);
+        }
+
+        [Fact]
+        public void DecimalValuesKeepTheirPointUnderACommaCulture()
+        {
+            string data = Path_("data.BIN");
+            Bin.Data(data, 1);
+            CultureInfo culture = CultureInfo.DefaultThreadCurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    CultureInfo uiCulture = Thread.CurrentThread.CurrentCulture;
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                    try
+                    {
+                        using (Ui ui = new Ui())
+                        {
+                            WithMainForm(ui, form =>
+                            {
+                                Drop(form, data);
+                                Click(form, "exeButton");
+                                Assert.Equal(new[] { "Convert the files?", "All files were converted." }, ui.Messages);
+                            });
+                        }
+                    }
+                    finally
+                    {
+                        Thread.CurrentThread.CurrentCulture = uiCulture;
+                    }
+                });
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = culture;
+            }
+            Assert.Equal("2020/09/13 12:26:40.1,1,1,-5,1.500000,*", File.ReadAllLines(Path_("data.CSV"))[3]);
         }
 
         [Fact]

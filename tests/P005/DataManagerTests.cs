@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
 using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Data.Error;
@@ -150,6 +151,27 @@ namespace HSDL.Tests.P005
             DeviceContinuousCheckNotContinuousError error = Assert.IsType<DeviceContinuousCheckNotContinuousError>(Assert.Single(result.ErrorList));
             Assert.Equal(1, error.Index1);
             Assert.Equal(2, error.Index2);
+            dataManager.Rollback();
+        }
+
+        [Fact]
+        public void ReplacingDevicesRenumbersTheExEventSaveCondition()
+        {
+            DataManager dataManager = Fresh();
+            dataManager.StartChange();
+            SettingData settingData = dataManager.SettingData;
+            ExEventSettingData exEvent = new ExEventSettingData();
+            EventSaveData save = exEvent.EventSettingData.EventSaveData;
+            save.BFileChangeCondition = true;
+            save.SimpleConditionData = new TriggerConditionCompareData();
+            save.SimpleConditionData.ConditionData.CompareType = CompareType.Compare;
+            save.SimpleConditionData.ConditionData.IDeviceDataIndex = 2;
+            settingData.ExEventSettingDataArray[0] = exEvent;
+            dataManager.SettingData = settingData;
+
+            DataManager.ReplaceDeviceDataIndex(SettingType.ExEvent, 0, new Dictionary<int, int> { { 2, 0 } });
+
+            Assert.Equal(0, dataManager.SettingData.ExEventSettingDataArray[0].EventSettingData.EventSaveData.SimpleConditionData.ConditionData.IDeviceDataIndex);
             dataManager.Rollback();
         }
     }
