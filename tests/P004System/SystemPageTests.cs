@@ -527,5 +527,59 @@ namespace HSDL.Tests.P004System
                 Assert.Null(Data.SystemSettingData.AccessCpuDataArray[2]);
             });
         }
+
+        /// <summary>FTP page and the FTP summary dialog: a password typed into the grid's password cell is kept.</summary>
+        [Fact]
+        public void FtpPasswordTypedInTheGridIsKept()
+        {
+            WithPages((form, ui) =>
+            {
+                Open(form, FormType.SystemNetwork);
+                Data.SystemSettingData.FtpDataArray[0] = new FtpData { StrFtpServerName = "ftp.plant.local", StrLoginUserName = "logger", StrLoginPassword = "pw1" };
+                FormControl page = Open(form, FormType.SystemFtp);
+                GalleRex.QD81DL96.HSDLUtil.Ctrl.Component.CustomFlexGrid grid = Ui.Get<GalleRex.QD81DL96.HSDLUtil.Ctrl.Component.CustomFlexGrid>(page, "grdFtpSetting");
+                int row = grid.Rows.Fixed;
+                grid.Select(row, 3);
+                grid[row, 3] = "pw2";
+                Open(form, FormType.Project);
+                Assert.Equal("pw2", Data.SystemSettingData.FtpDataArray[0].StrLoginPassword);
+
+                ui.On<FtpSummaryForm>(d =>
+                {
+                    GalleRex.QD81DL96.HSDLUtil.Ctrl.Component.CustomFlexGrid summary = Ui.Get<GalleRex.QD81DL96.HSDLUtil.Ctrl.Component.CustomFlexGrid>(d, "grdFtpSetting");
+                    summary.Select(row, 3);
+                    summary[row, 3] = "pw3";
+                    Ui.Get<Button>(d, "btnOk").PerformClick();
+                });
+                using (FtpSummaryForm dialog = new FtpSummaryForm())
+                {
+                    Assert.Equal(DialogResult.OK, dialog.ShowDialog(form));
+                }
+                Assert.Equal("pw3", Data.SystemSettingData.FtpDataArray[0].StrLoginPassword);
+                Assert.Empty(ui.Messages);
+            });
+        }
+
+        /// <summary>Time page: week- or date-based summer time set under SNTP, then CPU synchronisation chosen: the
+        /// summer-time grids no longer apply, so their empty cells do not keep the page from being left.</summary>
+        [Theory]
+        [InlineData("rdoSummerTimeWeek")]
+        [InlineData("rdoSummerTimeDate")]
+        public void SummerTimeGridIsNotRequiredUnderCpuSynchronisation(string summerTimeType)
+        {
+            WithPages((form, ui) =>
+            {
+                FormControl page = Open(form, FormType.SystemTime);
+                Ui.Get<RadioButton>(page, "rdoSynchronousSntp").Checked = true;
+                Ui.Get<TextBox>(page, "txtSntpServer").Text = "192.168.3.40";
+                Ui.Get<CheckBox>(page, "chkSummerTime").Checked = true;
+                Ui.Get<RadioButton>(page, summerTimeType).Checked = true;
+                Ui.Get<RadioButton>(page, "rdoSynchronousCpu").Checked = true;
+                Open(form, FormType.Project);
+                Assert.NotSame(page, Ui.Get<FormControl>(form, "activeForm"));
+                Assert.Empty(ui.Messages);
+                Assert.Equal(SynchronousType.Cpu, Data.SystemSettingData.TimeData.SynchronousType);
+            });
+        }
     }
 }
