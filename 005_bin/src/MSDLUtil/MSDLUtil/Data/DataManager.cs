@@ -618,7 +618,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 
             if (esd != null)
             {
-                EventSettingData[] esds = mgr.SettingData.EventSettingDataArray;
                 if (esd != null)
                 {
                     #region シンプルモードトリガ条件
