@@ -448,6 +448,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
 
             //==========
 
+            this.isLoaded = false;
+
             //画面に展開
             //ラジオボタン
             this.rdoLoggingIntervalTypeHighSpeed.BoolValue = loggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed;
@@ -1228,7 +1230,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
             //記録間隔情報：汎用記録ユニット（時間）(ラジオボタン)
             if (sender == this.rdoLoggingGeneralUnitTypeInterval)
             {
-                if (this.rdoLoggingGeneralUnitTypeInterval.Checked)
+                if (this.rdoLoggingGeneralUnitTypeInterval.Checked && this.rdoLoggingIntervalTypeNormal.Checked)
                 {
                     this.cmbIntervalTime.Enabled = true;
                     this.cmbIntervalTimeUnit.Enabled = true;
