@@ -1,229 +1,503 @@
-using H = GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-using U_S = GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer1;
-using U_L = GalleRex.QD81DL96.HSDLUtil.Data.Common;
-using U_L_ = GalleRex.QD81DL96.HSDLUtil.Data.Detail;
-namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
+using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
+using GalleRex.QD81DL96.HSDLUtil.Code;
+using GalleRex.QD81DL96.HSDLUtil.StructureDefine.ProjectFileVer1;
 
-unsafe partial class Module1
+namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 {
-    internal static U_S._LOGGINGTRIGGERDATASTRUCT* us(U_S._LOGGINGTRIGGERDATASTRUCT *t, H.LoggingTriggerData src)
+    partial class Module1
     {
-      H.LoggingTriggerData _data = new H.LoggingTriggerData();
-      byte *p = (byte *)t;
-      *(sbyte *)p = (sbyte)(_data.BComplex ? 1 : 0);
-      *(sbyte *)(p + 1) = (sbyte)_data.ComplexType;
-      *(sbyte *)(p + 2) = 0;
-      *(sbyte *)(p + 71) = (sbyte)_data.CombinationType;
-      *(sbyte *)(p + 72) = (sbyte)_data.CountType;
-      *(sbyte *)(p + 73) = (sbyte)_data.CountConditionType;
-      *(int *)(p + 74) = _data.ICount;
-      *(sbyte *)(p + 78) = (sbyte)_data.OrderType;
-      *(sbyte *)(p + 79) = (sbyte)(_data.BTimeout ? 1 : 0);
+        #region 時刻データ取得
+        /// <summary>
+        /// バッファから構造体を取り出し、時刻データを作成します。
+        /// </summary>
+        /// <param name="t">構造体</param>
+        /// <returns>時刻データ</returns>
+        internal static unsafe TimeData ReadTimeData(tagTimeData* t)
+        {
+            TimeData dest = new TimeData();
 
-      for (int i = 0; i < 8; i++) {
-        SetTriggerConditionCompareStruct((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 80 + i * 69), _data.ConditionCompareDataArray[i]);
-      }
+            //曜日
+            WeekSpecifyData weekData;
 
-      for (int i = 0; i < 3; i++) {
-        SetConditionStruct((U_S._CONDITIONDATASTRUCT *)(p + 632 + i * 31), _data.ConditionCountDataArray[i]);
-      }
+            weekData = new WeekSpecifyData();
+            weekData.MonthType = (MonthType)t->MonthType;
+            weekData.WeekType = (WeekType)t->WeekType;
+            weekData.WeekdayType = (WeekdayType)t->WeekdayType;
+            weekData.TimeType = (TimeType)t->TimeType;
+            dest.WeekSpecifyDataArray[0] = weekData;
 
-      for (int i = 0; i < 4; i++) {
-        SetConditionOrderStruct((U_S._CONDITIONORDERDATASTRUCT *)(p + 725 + i * 36), _data.ConditionOrderDataArray[i]);
-      }
+            weekData = new WeekSpecifyData();
+            weekData.MonthType = (MonthType)t->MonthType1;
+            weekData.WeekType = (WeekType)t->WeekType1;
+            weekData.WeekdayType = (WeekdayType)t->WeekdayType1;
+            weekData.TimeType = (TimeType)t->TimeType1;
+            dest.WeekSpecifyDataArray[1] = weekData;
 
-      *(sbyte *)p = (sbyte)(src.BComplex ? 1 : 0);
+            //日付
+            DateSpecifyData dateData;
 
-      if (src.BComplex == false) {
-        SetTriggerConditionCompareStruct((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 2), src.SimpleConditionData);
-      } else {
-        *(sbyte *)(p + 1) = (sbyte)src.ComplexType;
+            dateData = new DateSpecifyData();
+            dateData.MonthType = (MonthType)t->MonthType2;
+            dateData.DayType = (DayType)t->Daytype;
+            dateData.TimeType = (TimeType)t->TimeType2;
+            dest.DateSpecifyDataArray[0] = dateData;
 
-        if (src.ComplexType == U_L.ComplexType.Compare) {
-          *(sbyte *)(p + 71) = (sbyte)src.CombinationType;
+            dateData = new DateSpecifyData();
+            dateData.MonthType = (MonthType)t->MonthType3;
+            dateData.DayType = (DayType)t->Daytype1;
+            dateData.TimeType = (TimeType)t->TimeType3;
+            dest.DateSpecifyDataArray[1] = dateData;
 
-          for (int i = 0; i < 8; i++) {
-            SetTriggerConditionCompareStruct((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 80 + i * 69), src.ConditionCompareDataArray[i]);
-          }
-        } else if (src.ComplexType == U_L.ComplexType.Count) {
-          *(sbyte *)(p + 72) = (sbyte)src.CountType;
-          *(sbyte *)(p + 73) = (sbyte)src.CountConditionType;
-          *(int *)(p + 74) = src.ICount;
+            //その他
+            dest.SynchronousType = (SynchronousType)t->Synchronous;
 
-          for (int i = 0; i < 3; i++) {
-            SetConditionStruct((U_S._CONDITIONDATASTRUCT *)(p + 632 + i * 31), src.ConditionCountDataArray[i]);
-          }
-        } else if (src.ComplexType == U_L.ComplexType.Order) {
-          *(sbyte *)(p + 78) = (sbyte)src.OrderType;
-          *(sbyte *)(p + 79) = (sbyte)(src.BTimeout ? 1 : 0);
+            IpAddressData ipAddressData = new IpAddressData();
+            ipAddressData.UiIpAddress = (uint)t->UiIpAddress;
+            ipAddressData.BEnabled = t->BEnabled == 0 ? false : true;
+            dest.SntpAddress = ipAddressData;
 
-          for (int i = 0; i < 4; i++) {
-            H.ConditionOrderData _data_ = src.ConditionOrderDataArray[i];
-            byte *_item = p + 725 + i * 36;
+            dest.TimeZoneType = (TimeZoneType)t->iTimeZone;
+            dest.BSummerTime = (t->bSummerTime == 0 ? false : true);
+            dest.SummerTimeType = (SummerTimeType)t->SummerTime;
 
-            if (_data_ != null) {
-              *(sbyte *)_item = 1;
-              SetConditionStruct((U_S._CONDITIONDATASTRUCT *)(_item + 1), _data_.ConditionData);
+            dest.SynchronousTimingType = (SynchronousTimingType)t->SynchronousTiming;
+            dest.IInterval = t->iInterval;
+            dest.HourType = (HourType)t->Hour;
+            dest.MinuteType = (MinuteType)t->Minute;
 
-              if (_data_.ConditionData == null) {
-                H.ConditionOrderData _default = new H.ConditionOrderData();
-                *(int *)(_item + 32) = _default.ITimeout;
-              } else {
-                *(int *)(_item + 32) = _data_.ITimeout;
-              }
-            } else {
-              *(sbyte *)_item = 0;
+            dest.BMonday = t->Monday == 0 ? false : true;
+            dest.BTuesday = t->Tuesday == 0 ? false : true;
+            dest.BWednesday = t->Wednesday == 0 ? false : true;
+            dest.BThursday = t->Thursday == 0 ? false : true;
+            dest.BFriday = t->Friday == 0 ? false : true;
+            dest.BSaturday = t->Saturday == 0 ? false : true;
+            dest.BSunday = t->Sunday == 0 ? false : true;
+
+            return dest;
+        }
+        #endregion
+
+        #region アクセスCPU構造体を作成
+        /// <summary>
+        /// バッファにアクセスCPU構造体を構築します。
+        /// </summary>
+        /// <param name="t">アクセスCPU構造体アドレス</param>
+        /// <param name="src">アクセスCPU情報</param>
+        /// <returns>アクセスCPU構造体アドレス</returns>
+        internal static unsafe tagAccessCpuData* WriteAccessCpuData(
+            tagAccessCpuData* t, AccessCpuData src)
+        {
+            if (src == null)
+            {
+                t->Data = 0;
+                return t;
             }
-          }
+            else
+            {
+                t->Data = 1;
+                AccessCpuData defSrc = new AccessCpuData();
 
-          H.ConditionOrderData _defaultOrder = new H.ConditionOrderData();
-          if (src.ConditionOrderDataArray[0] != null) {
-            *(int *)(p + 757) = _defaultOrder.ITimeout;
-          }
+                TextEncode.DataToStructStr(t->szAccessCpuName, defSrc.StrAccessCpuName);
+
+                t->iAccessCpuType = (sbyte)defSrc.AccessCpuType;
+                t->ePcSeriesType = (sbyte)defSrc.PcSeriesType;
+
+                t->iOwnUnitType = (sbyte)defSrc.OwnUnitType;
+                t->UiOwnUnitIo = (ushort)defSrc.UiOwnUnitIo;
+                t->IOwnUnitStationNo = (ushort)defSrc.IOwnUnitStationNo;
+
+                t->iOtherUnitType = (sbyte)defSrc.OtherUnitType;
+
+                tagIpAddressData* pIpa;
+
+                IpAddressData ip = defSrc.OtherUnitIpAddress;
+                pIpa = &(t->ipaddress);
+                pIpa->ipaddress = ip.UiIpAddress;
+                pIpa->bEnabled = (sbyte)(ip.BEnabled == true ? 1 : 0);
+
+                t->IOtherUnitNetworkNo = (ushort)defSrc.IOtherUnitNetworkNo;
+                t->IOtherUnitStationNo = (ushort)defSrc.IOtherUnitStationNo;
+
+                t->bRelay = (sbyte)(defSrc.BRelay == true ? 1 : 0);
+                t->DifferentNetworkUnitType = (sbyte)defSrc.DifferentNetworkUnitType;
+                t->UiDifferentNetworkUnitIo = (ushort)defSrc.UiDifferentNetworkUnitIo;
+                t->IDifferentNetworkUnitNetworkNo = (ushort)defSrc.IDifferentNetworkUnitNetworkNo;
+                t->IDifferentNetworkUnitStationNo = (ushort)defSrc.IDifferentNetworkUnitStationNo;
+
+                t->eMultiCpuType = (sbyte)defSrc.MultiCpuType;
+
+                TextEncode.DataToStructStr(t->szGxProjectPath, defSrc.StrGxProjectPath);
+
+                TextEncode.DataToStructStr(t->szAccessCpuName, src.StrAccessCpuName);
+                t->iAccessCpuType = (sbyte)src.AccessCpuType;
+
+                #region アクセスCPU種別 = 他ユニット
+                if (src.AccessCpuType == AccessCpuType.Other)
+                {
+                    t->iOwnUnitType = (sbyte)src.OwnUnitType;
+                    if (src.OwnUnitType == OwnUnitType.CclinkIe)
+                    {
+                        t->IOtherUnitNetworkNo = (ushort)src.IOtherUnitNetworkNo;
+                        t->IOtherUnitStationNo = (ushort)src.IOtherUnitStationNo;
+                    }
+                    else if (src.OwnUnitType == OwnUnitType.Melsecnet)
+                    {
+                        t->IOtherUnitNetworkNo = (ushort)src.IOtherUnitNetworkNo;
+                        t->IOtherUnitStationNo = (ushort)src.IOtherUnitStationNo;
+                    }
+                    else if (src.OwnUnitType == OwnUnitType.CclinkField)
+                    {
+                        t->IOtherUnitNetworkNo = (ushort)src.IOtherUnitNetworkNo;
+                        t->IOtherUnitStationNo = (ushort)src.IOtherUnitStationNo;
+                    }
+                    else if (src.OwnUnitType == OwnUnitType.Cclink)
+                    {
+                        t->UiOwnUnitIo = (ushort)src.UiOwnUnitIo;
+                        t->IOtherUnitStationNo = (ushort)src.IOtherUnitStationNo;
+                    }
+                    else if (src.OwnUnitType == OwnUnitType.Ethernet)
+                    {
+                        t->IOtherUnitNetworkNo = (ushort)src.IOtherUnitNetworkNo;
+                        t->IOtherUnitStationNo = (ushort)src.IOtherUnitStationNo;
+                    }
+                    else if (src.OwnUnitType == OwnUnitType.Serial)
+                    {
+                        t->UiOwnUnitIo = (ushort)src.UiOwnUnitIo;
+                        t->IOtherUnitStationNo = (ushort)src.IOtherUnitStationNo;
+                    }
+                    else if (src.OwnUnitType == OwnUnitType.InternalEthernet)
+                    {
+                        IpAddressData tdip;
+                        tdip = src.OtherUnitIpAddress;
+                        t->ipaddress.ipaddress = tdip.UiIpAddress;
+                        t->ipaddress.bEnabled = (sbyte)(tdip.BEnabled == true ? 1 : 0);
+
+                        t->iOtherUnitType = (sbyte)src.OtherUnitType;
+
+                        if (src.OtherUnitType == OtherUnitType.Ethernet)
+                        {
+                            t->IOwnUnitStationNo = (ushort)src.IOwnUnitStationNo;
+                            t->IOtherUnitNetworkNo = (ushort)src.IOtherUnitNetworkNo;
+                            t->IOtherUnitStationNo = (ushort)src.IOtherUnitStationNo;
+                        }
+                    }
+                    t->bRelay = (sbyte)(src.BRelay == true ? 1 : 0);
+
+                    if (src.BRelay == true)
+                    {
+                        t->DifferentNetworkUnitType = (sbyte)src.DifferentNetworkUnitType;
+                        if (src.DifferentNetworkUnitType == DifferentNetworkUnitType.Cclink
+                             || src.DifferentNetworkUnitType == DifferentNetworkUnitType.Serial)
+                        {
+                            t->UiDifferentNetworkUnitIo = (ushort)src.UiDifferentNetworkUnitIo;
+                        }
+                        else if (src.DifferentNetworkUnitType == DifferentNetworkUnitType.CclinkIe
+                                 || src.DifferentNetworkUnitType == DifferentNetworkUnitType.Melsecnet
+                                 || src.DifferentNetworkUnitType == DifferentNetworkUnitType.CclinkField
+                                 || src.DifferentNetworkUnitType == DifferentNetworkUnitType.Ethernet)
+                        {
+                            t->IDifferentNetworkUnitNetworkNo = (ushort)src.IDifferentNetworkUnitNetworkNo;
+                        }
+                        t->IDifferentNetworkUnitStationNo = (ushort)src.IDifferentNetworkUnitStationNo;
+                    }
+                }
+                #endregion
+
+                t->eMultiCpuType = (sbyte)src.MultiCpuType;
+                t->ePcSeriesType = (sbyte)src.PcSeriesType;
+
+                TextEncode.DataToStructStr(t->szGxProjectPath, src.StrGxProjectPath);
+            }
+
+            return t;
         }
-      }
+        #endregion
 
-      return t;
-    }
+        #region バッファからアクセスCPU情報を作成
+        /// <summary>
+        /// バッファからアクセスCPU構造体を取り出し、
+        /// アクセスCPU情報を作成します。
+        /// </summary>
+        /// <param name="t">アクセスCPU構造体アドレス</param>
+        /// <returns>アクセスCPU情報</returns>
+        internal static unsafe AccessCpuData ReadAccessCpuData(tagAccessCpuData* t)
+        {
+            if (t->Data == 0)
+            {
+                return null;
+            }
 
-    internal static U_L_.LoggingTriggerData ut(U_S._LOGGINGTRIGGERDATASTRUCT *t)
-    {
-      H.LoggingTriggerData _data = new H.LoggingTriggerData();
-      byte *p = (byte *)t;
-      bool _value = (*(sbyte *)p != 0);
-      _data.BComplex = _value;
-      _data.ComplexType = (U_L.ComplexType)(*(sbyte *)(p + 1));
-      _data.SimpleConditionData = GetTriggerConditionCompareData((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 2));
-      _data.CombinationType = (U_L.CombinationType)(*(sbyte *)(p + 71));
-      _data.CountType = (U_L.CountType)(*(sbyte *)(p + 72));
-      _data.CountConditionType = (U_L.CompareConditionType)(*(sbyte *)(p + 73));
-      _data.ICount = *(int *)(p + 74);
-      _data.OrderType = (U_L.OrderType)(*(sbyte *)(p + 78));
-      _data.BTimeout = (*(sbyte *)(p + 79) != 0);
+            AccessCpuData dest = new AccessCpuData();
 
-      for (int i = 0; i < 8; i++) {
-        _data.ConditionCompareDataArray[i] = GetTriggerConditionCompareData((U_S._TRIGGERCONDITIONCOMPAREDATASTRUCT *)(p + 80 + i * 69));
-      }
+            dest.StrAccessCpuName = TextEncode.StructStrToDataStr(t->szAccessCpuName);
 
-      for (int i = 0; i < 3; i++) {
-        _data.ConditionCountDataArray[i] = GetConditionData((U_S._CONDITIONDATASTRUCT *)(p + 632 + i * 31));
-      }
+            dest.AccessCpuType = (AccessCpuType)t->iAccessCpuType;
+            dest.PcSeriesType = (PcSeriesType)t->ePcSeriesType;
 
-      for (int i = 0; i < 4; i++) {
-        byte *_data_source = p + 725 + i * 36;
-        H.ConditionOrderData _data_ = (*(sbyte *)_data_source == 0) ? null : new H.ConditionOrderData();
+            dest.OwnUnitType = (OwnUnitType)t->iOwnUnitType;
+            dest.UiOwnUnitIo = t->UiOwnUnitIo;
+            dest.IOwnUnitStationNo = t->IOwnUnitStationNo;
 
-        if (*(sbyte *)_data_source != 0) {
-          _data_.ConditionData = GetConditionData((U_S._CONDITIONDATASTRUCT *)(_data_source + 1));
-          _data_.ITimeout = *(int *)(_data_source + 32);
+            dest.OtherUnitType = (OtherUnitType)t->iOtherUnitType;
+
+            IpAddressData ipAddressData = new IpAddressData();
+            ipAddressData.UiIpAddress = t->ipaddress.ipaddress;
+            ipAddressData.BEnabled = t->ipaddress.bEnabled == 0 ? false : true;
+            dest.OtherUnitIpAddress = ipAddressData;
+
+            dest.IOtherUnitNetworkNo = t->IOtherUnitNetworkNo;
+            dest.IOtherUnitStationNo = t->IOtherUnitStationNo;
+
+            dest.BRelay = (t->bRelay == 0 ? false : true);
+            dest.DifferentNetworkUnitType = (DifferentNetworkUnitType)t->DifferentNetworkUnitType;
+            dest.UiDifferentNetworkUnitIo = t->UiDifferentNetworkUnitIo;
+            dest.IDifferentNetworkUnitNetworkNo = t->IDifferentNetworkUnitNetworkNo;
+            dest.IDifferentNetworkUnitStationNo = t->IDifferentNetworkUnitStationNo;
+
+            dest.MultiCpuType = (MultiCpuType)t->eMultiCpuType;
+
+            dest.StrGxProjectPath = TextEncode.StructStrToDataStr(t->szGxProjectPath);
+
+            return dest;
         }
+        #endregion
 
-        _data.ConditionOrderDataArray[i] = _data_;
-      }
+        #region FTP構造体を作成
+        /// <summary>
+        /// バッファにFTP構造体を構築します。
+        /// </summary>
+        /// <param name="t">FTP構造体</param>
+        /// <param name="src">FTP情報</param>
+        /// <returns>FTP構造体</returns>
+        internal static unsafe tagFtpData* WriteFtpData(
+            tagFtpData* t, FtpData src)
+        {
+            if (src == null)
+            {
+                t->Data = 0;
+                return t;
+            }
+            else
+            {
+                t->Data = 1;
+                FtpData defSrc = new FtpData();
 
-      return _data;
+                TextEncode.DataToStructStr(t->szFtpServerName, defSrc.StrFtpServerName);
+                TextEncode.DataToStructStr(t->szLoginUserName, defSrc.StrLoginUserName);
+                TextEncode.DataToStructStr(t->szLoginPassword, defSrc.StrLoginPassword);
+                TextEncode.DataToStructStr(t->szDirectry, defSrc.StrDirectry);
+                t->eFtpModeType = (sbyte)defSrc.FtpModeType;
+
+                TextEncode.DataToStructStr(t->szFtpServerName, src.StrFtpServerName);
+                TextEncode.DataToStructStr(t->szLoginUserName, src.StrLoginUserName);
+                TextEncode.DataToStructStr(t->szLoginPassword, src.StrLoginPassword);
+                TextEncode.DataToStructStr(t->szDirectry, src.StrDirectry);
+                t->eFtpModeType = (sbyte)src.FtpModeType;
+            }
+
+            return (tagFtpData*)t;
+        }
+        #endregion
+
+        #region バッファからFTP情報を作成
+        /// <summary>
+        /// バッファからFTP構造体を取り出し、
+        /// FTP情報を作成します。
+        /// </summary>
+        /// <param name="t">FTP構造体</param>
+        /// <returns>FTP情報</returns>
+        internal static unsafe FtpData ReadFtpData(tagFtpData* t)
+        {
+            if (t->Data == 0)
+            {
+                return null;
+            }
+
+            FtpData dest = new FtpData();
+
+            dest.StrFtpServerName = TextEncode.StructStrToDataStr(t->szFtpServerName);
+            dest.StrLoginUserName = TextEncode.StructStrToDataStr(t->szLoginUserName);
+            dest.StrLoginPassword = TextEncode.StructStrToDataStr(t->szLoginPassword);
+            dest.StrDirectry = TextEncode.StructStrToDataStr(t->szDirectry);
+            dest.FtpModeType = (FtpModeType)t->eFtpModeType;
+
+            return dest;
+        }
+        #endregion
+
+        #region メール宛先情報→メール宛先構造体構築
+        /// <summary>
+        /// メール宛先構造体にメール宛先情報を作成します。
+        /// </summary>
+        /// <param name="t">構造体アドレス</param>
+        /// <param name="src">メール情報</param>
+        /// <returns>構造体アドレス</returns>
+        internal static unsafe tagMailDetailData* WriteMailDetailData(tagMailDetailData* t, MailDetailData src)
+        {
+            if (src == null)
+            {
+                t->Data = 0;
+                return t;
+            }
+
+            t->Data = 1;
+
+            MailDetailData defSrc = new MailDetailData();
+            TextEncode.DataToStructStr(t->szGroupName, defSrc.StrGroupName);
+            TextEncode.DataToStructStr(t->szMailAddress, defSrc.StrMailAddress);
+            TextEncode.DataToStructStr(t->szGroupName, src.StrGroupName);
+            TextEncode.DataToStructStr(t->szMailAddress, src.StrMailAddress);
+
+
+            return t;
+        }
+        #endregion
+
+        #region メール宛先情報生成
+        /// <summary>
+        /// メール宛先構造体からメール宛先情報を生成する
+        /// </summary>
+        /// <param name="t">tagメール宛先情報</param>
+        /// <returns>メール宛先情報</returns>
+        internal static unsafe MailDetailData ReadMailDetailData(tagMailDetailData* t)
+        {
+            if (t->Data == 0)
+            {
+                return null;
+            }
+
+            MailDetailData dest = new MailDetailData();
+            dest.StrGroupName = TextEncode.StructStrToDataStr(t->szGroupName);
+            dest.StrMailAddress = TextEncode.StructStrToDataStr(t->szMailAddress);
+
+            return dest;
+        }
+        #endregion
+
+        #region メール情報構造体を作成
+        /// <summary>
+        /// バッファにメール情報構造体を構築する。
+        /// </summary>
+        /// <param name="t">メール情報構造体のアドレス</param>
+        /// <param name="src">メール情報</param>
+        /// <returns>メール情報構造体のアドレス</returns>
+        internal static unsafe tagMailData* WriteMailData(
+            tagMailData* t, MailData src)
+        {
+            int i;
+
+            MailData defSrc = new MailData();
+            tagMailDetailData* td = (tagMailDetailData*)t;
+            for (i = 0; i < 16; i++)
+            {
+                WriteMailDetailData(td, defSrc.MailDetailDataArray[i]);
+                td++;
+            }
+
+            TextEncode.DataToStructStr(t->szSmtpServerName, defSrc.StrSmtpServerName);
+            t->iSmtpPortType = (sbyte)defSrc.ISmtpPortType;
+
+            t->iSmtpPortOther = defSrc.ISmtpPortOther;
+
+            TextEncode.DataToStructStr(t->szMailAddress, defSrc.StrMailAddress);
+            t->bAuthentication = (sbyte)(defSrc.BAuthentication == true ? 1 : 0);
+
+            t->iAuthenticationType = (sbyte)defSrc.AuthenticationType;
+
+            TextEncode.DataToStructStr(t->szUserName, defSrc.StrUserName);
+            TextEncode.DataToStructStr(t->szPassword, defSrc.StrPassword);
+            TextEncode.DataToStructStr(t->szPopServerName, defSrc.StrPopServerName);
+
+            t->iPopPortType = (sbyte)defSrc.IPopPortType;
+
+            t->iPopPortOther = defSrc.IPopPortOther;
+            td = (tagMailDetailData*)t;
+            for (i = 0; i < 16; i++)
+            {
+                WriteMailDetailData(td, src.MailDetailDataArray[i]);
+                td++;
+            }
+
+            TextEncode.DataToStructStr(t->szSmtpServerName, src.StrSmtpServerName);
+            t->iSmtpPortType = (sbyte)src.ISmtpPortType;
+            if (src.ISmtpPortType == SmtpPortType.Other)
+            {
+                t->iSmtpPortOther = src.ISmtpPortOther;
+            }
+            TextEncode.DataToStructStr(t->szMailAddress, src.StrMailAddress);
+            t->bAuthentication = (sbyte)(src.BAuthentication == true ? 1 : 0);
+            if (src.BAuthentication == true)
+            {
+                t->iAuthenticationType = (sbyte)src.AuthenticationType;
+                TextEncode.DataToStructStr(t->szUserName, src.StrUserName);
+                TextEncode.DataToStructStr(t->szPassword, src.StrPassword);
+                if (src.AuthenticationType == AuthenticationType.PopBeforSmtp)
+                {
+                    TextEncode.DataToStructStr(t->szPopServerName, src.StrPopServerName);
+                    t->iPopPortType = (sbyte)src.IPopPortType;
+                    if (src.IPopPortType == PopPortType.Other)
+                    {
+                        t->iPopPortOther = src.IPopPortOther;
+                    }
+                }
+            }
+
+            return t;
+        }
+        #endregion
+
+        #region バッファからメール情報構造体を作成
+        /// <summary>
+        /// バッファからメール情報構造体を取り出し、
+        /// メール情報を作成します。
+        /// </summary>
+        /// <param name="t">メール情報構造体</param>
+        /// <returns>メール情報</returns>
+        internal static unsafe MailData ReadMailData(tagMailData* t)
+        {
+            int i;
+            tagMailDetailData* td;
+            MailData dest = new MailData();
+
+            dest.StrSmtpServerName = TextEncode.StructStrToDataStr(t->szSmtpServerName);
+
+            td = (tagMailDetailData*)t;
+            for (i = 0; i < 16; i++)
+            {
+                if (td->Data == 0)
+                {
+                    dest.MailDetailDataArray[i] = null;
+                }
+                else
+                {
+                    MailDetailData mmdd;
+                    mmdd = new MailDetailData();
+
+                    mmdd.StrGroupName = TextEncode.StructStrToDataStr(td->szGroupName);
+                    mmdd.StrMailAddress = TextEncode.StructStrToDataStr(td->szMailAddress);
+                    dest.MailDetailDataArray[i] = mmdd;
+                }
+                td++;
+            }
+
+            dest.ISmtpPortType = (SmtpPortType)t->iSmtpPortType;
+            dest.ISmtpPortOther = t->iSmtpPortOther;
+
+            dest.StrMailAddress = TextEncode.StructStrToDataStr(t->szMailAddress);
+
+            dest.BAuthentication = t->bAuthentication == 0 ? false : true;
+
+            dest.AuthenticationType = (AuthenticationType)t->iAuthenticationType;
+            dest.StrUserName = TextEncode.StructStrToDataStr(t->szUserName);
+            dest.StrPassword = TextEncode.StructStrToDataStr(t->szPassword);
+            dest.StrPopServerName = TextEncode.StructStrToDataStr(t->szPopServerName);
+
+            dest.IPopPortType = (PopPortType)t->iPopPortType;
+
+            dest.IPopPortOther = t->iPopPortOther;
+            return dest;
+        }
+        #endregion
     }
-    internal static U_S._DATERANGEDATASTRUCT* uu(U_S._DATERANGEDATASTRUCT *t, H.DateRangeData src)
-    {
-      *(sbyte *)t = (sbyte)src.MonthType;
-      *((sbyte *)t + 1) = (sbyte)src.DayType;
-      return t;
-    }
-
-    internal static U_L_.DateRangeData uv(U_S._DATERANGEDATASTRUCT *t)
-    {
-      H.DateRangeData _data = new H.DateRangeData();
-      _data.MonthType = (U_L.MonthType)(*(sbyte *)t);
-      _data.DayType = (U_L.DayType)(*((sbyte *)t + 1));
-      return _data;
-    }
-    internal static U_S._TIMERANGEDATASTRUCT* uw(U_S._TIMERANGEDATASTRUCT *t, H.TimeRangeData src)
-    {
-      *(sbyte *)t = (sbyte)src.HourType;
-      *((sbyte *)t + 1) = (sbyte)src.MinuteType;
-      *((sbyte *)t + 2) = (sbyte)src.SecondType;
-      return t;
-    }
-
-    internal static U_L_.TimeRangeData ux(U_S._TIMERANGEDATASTRUCT *t)
-    {
-      H.TimeRangeData _data = new H.TimeRangeData();
-      _data.HourType = (U_L.HourType)(*(sbyte *)t);
-      _data.MinuteType = (U_L.MinuteType)(*((sbyte *)t + 1));
-      _data.SecondType = (U_L.SecondType)(*((sbyte *)t + 2));
-      return _data;
-    }
-    internal static U_S._FILTERDETAILDATASTRUCT* uy(U_S._FILTERDETAILDATASTRUCT *t, H.FilterDetailData src)
-    {
-      byte *p = (byte *)t;
-
-      if (src == null) {
-        *(sbyte *)p = 0;
-        return t;
-      }
-
-      *(sbyte *)p = 1;
-      H.FilterDetailData _data = new H.FilterDetailData();
-      *(sbyte *)(p + 1) = (sbyte)_data.FilterType;
-      SetConditionStruct((U_S._CONDITIONDATASTRUCT *)(p + 2), _data.ConditionData);
-      *(sbyte *)(p + 33) = (sbyte)(_data.BMonday ? 1 : 0);
-      *(sbyte *)(p + 34) = (sbyte)(_data.BTuesday ? 1 : 0);
-      *(sbyte *)(p + 35) = (sbyte)(_data.BWednesday ? 1 : 0);
-      *(sbyte *)(p + 36) = (sbyte)(_data.BThursday ? 1 : 0);
-      *(sbyte *)(p + 37) = (sbyte)(_data.BFriday ? 1 : 0);
-      *(sbyte *)(p + 38) = (sbyte)(_data.BSaturday ? 1 : 0);
-      *(sbyte *)(p + 39) = (sbyte)(_data.BSunday ? 1 : 0);
-      *(sbyte *)(p + 40) = (sbyte)(_data.BWeek ? 1 : 0);
-      *(sbyte *)(p + 41) = (sbyte)(_data.BWeek1 ? 1 : 0);
-      *(sbyte *)(p + 42) = (sbyte)(_data.BWeek2 ? 1 : 0);
-      *(sbyte *)(p + 43) = (sbyte)(_data.BWeek3 ? 1 : 0);
-      *(sbyte *)(p + 44) = (sbyte)(_data.BWeek4 ? 1 : 0);
-      *(sbyte *)(p + 45) = (sbyte)(_data.BWeek5 ? 1 : 0);
-
-      uu((U_S._DATERANGEDATASTRUCT *)(p + 46), _data.DateRangeDataArray[0]);
-      uu((U_S._DATERANGEDATASTRUCT *)(p + 48), _data.DateRangeDataArray[1]);
-      uw((U_S._TIMERANGEDATASTRUCT *)(p + 50), _data.TimeRangeDataArray[0]);
-      uw((U_S._TIMERANGEDATASTRUCT *)(p + 53), _data.TimeRangeDataArray[1]);
-
-      *(sbyte *)(p + 1) = (sbyte)src.FilterType;
-
-      switch (src.FilterType) {
-        case U_L.FilterType.Device:
-          SetConditionStruct((U_S._CONDITIONDATASTRUCT *)(p + 2), src.ConditionData);
-          break;
-
-        case U_L.FilterType.Date:
-          uu((U_S._DATERANGEDATASTRUCT *)(p + 46), src.DateRangeDataArray[0]);
-          uu((U_S._DATERANGEDATASTRUCT *)(p + 48), src.DateRangeDataArray[1]);
-          break;
-
-        case U_L.FilterType.Time:
-          uw((U_S._TIMERANGEDATASTRUCT *)(p + 50), src.TimeRangeDataArray[0]);
-          uw((U_S._TIMERANGEDATASTRUCT *)(p + 53), src.TimeRangeDataArray[1]);
-          break;
-
-        case U_L.FilterType.Week:
-          *(sbyte *)(p + 33) = (sbyte)(src.BMonday ? 1 : 0);
-          *(sbyte *)(p + 34) = (sbyte)(src.BTuesday ? 1 : 0);
-          *(sbyte *)(p + 35) = (sbyte)(src.BWednesday ? 1 : 0);
-          *(sbyte *)(p + 36) = (sbyte)(src.BThursday ? 1 : 0);
-          *(sbyte *)(p + 37) = (sbyte)(src.BFriday ? 1 : 0);
-          *(sbyte *)(p + 38) = (sbyte)(src.BSaturday ? 1 : 0);
-          *(sbyte *)(p + 39) = (sbyte)(src.BSunday ? 1 : 0);
-          *(sbyte *)(p + 40) = (sbyte)(src.BWeek ? 1 : 0);
-
-          if (src.BWeek) {
-            *(sbyte *)(p + 41) = (sbyte)(src.BWeek1 ? 1 : 0);
-            *(sbyte *)(p + 42) = (sbyte)(src.BWeek2 ? 1 : 0);
-            *(sbyte *)(p + 43) = (sbyte)(src.BWeek3 ? 1 : 0);
-            *(sbyte *)(p + 44) = (sbyte)(src.BWeek4 ? 1 : 0);
-            *(sbyte *)(p + 45) = (sbyte)(src.BWeek5 ? 1 : 0);
-          }
-
-          break;
-      }
-
-      return t;
-    }
-}
 }

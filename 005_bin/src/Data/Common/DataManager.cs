@@ -1,952 +1,908 @@
+using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
+using GalleRex.QD81DL96.HSDLUtil.Properties;
 using System;
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
-
-using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using GalleRex.QD81DL96.HSDLUtil.Data.Error;
 
 namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
 {
+    /// <summary>
+    /// データ管理クラス。シングルトンで使用すること。
+    /// </summary>
     public partial class DataManager
     {
-        #region プロパティ
+        #region 確認メソッド
+
+        #region FTPデータ
+
+        #region FTPデータインデックス削除確認
+
+        /// <summary>
+        /// FTPデータインデックス削除確認メソッド
+        /// </summary>
+        /// <param name="indexList">FTPデータのインデックスリスト</param>
+        public static DataManagerCheckResult CheckDeleteFtpDataIndex(List<int> indexList)
+        {
+            DataManager dataManager = GetInstance();
+
+            List<int> useIndexList = new List<int>();
+
+            foreach (LoggingSettingData loggingSettingData in dataManager.SettingData.LoggingSettingDataArray)
+            {
+                if (loggingSettingData == null) continue;
+
+                LoggingTransferData loggingTransferData = loggingSettingData.LoggingTransferData;
+
+                if (!loggingTransferData.BFtpTransfer) continue;
+
+                int ftpIndex1 = loggingTransferData.IFtpDataIndex1;
+                if (ftpIndex1 != -1)
+                {
+                    useIndexList.Add(ftpIndex1);
+                }
+                int ftpIndex2 = loggingTransferData.IFtpDataIndex2;
+                if (ftpIndex2 != -1)
+                {
+                    useIndexList.Add(ftpIndex2);
+                }
+                int ftpIndex3 = loggingTransferData.IFtpDataIndex3;
+                if (ftpIndex3 != -1)
+                {
+                    useIndexList.Add(ftpIndex3);
+                }
+            }
+
+            {
+                List<AppError> errorList = new List<AppError>();
+
+                foreach (int index in indexList)
+                {
+                    if (useIndexList.Contains(index))
+                    {
+                        FtpData[] ftpDataArray = dataManager.SettingData.SystemSettingData.FtpDataArray;
+                        String strErrorFtpTitle = String.Format(Resources.FtpTitleFormat, index + 1, ftpDataArray[index].StrFtpServerName);
+
+                        errorList.Add(new DeleteFtpDataIndexCheckLoggingError(new DataManagerErrorCode(4097, 0), strErrorFtpTitle));
+                    }
+                }
+
+                if (errorList.Count > 0)
+                {
+                    return new DataManagerCheckResult(errorList);
+                }
+            }
+
+            useIndexList = new List<int>();
+
+            foreach (EventSettingData eventSettingData in dataManager.SettingData.EventSettingDataArray)
+            {
+                if (eventSettingData == null) continue;
+
+                EventTransferData eventTransferData = eventSettingData.EventTransferData;
+
+                if (!eventTransferData.BFtpTransfer) continue;
+
+                int ftpIndex1 = eventTransferData.IFtpDataIndex1;
+                if (ftpIndex1 != -1)
+                {
+                    useIndexList.Add(ftpIndex1);
+                }
+                int ftpIndex2 = eventTransferData.IFtpDataIndex2;
+                if (ftpIndex2 != -1)
+                {
+                    useIndexList.Add(ftpIndex2);
+                }
+                int ftpIndex3 = eventTransferData.IFtpDataIndex3;
+                if (ftpIndex3 != -1)
+                {
+                    useIndexList.Add(ftpIndex3);
+                }
+            }
+
+            {
+                List<AppError> errorList = new List<AppError>();
+
+                foreach (int index in indexList)
+                {
+                    if (useIndexList.Contains(index))
+                    {
+                        FtpData[] ftpDataArray = dataManager.SettingData.SystemSettingData.FtpDataArray;
+                        String strErrorFtpTitle = String.Format(Resources.FtpTitleFormat, index + 1, ftpDataArray[index].StrFtpServerName);
+
+                        errorList.Add(new DeleteFtpDataIndexCheckEventError(new DataManagerErrorCode(4097, 0), strErrorFtpTitle));
+                    }
+                }
+
+                if (errorList.Count > 0)
+                {
+                    return new DataManagerCheckResult(errorList);
+                }
+            }
+
+            useIndexList = new List<int>();
+
+            foreach (ReportSettingData reportSettingData in dataManager.SettingData.ReportSettingDataArray)
+            {
+                if (reportSettingData == null) continue;
+
+                ReportTransferData reportTransferData = reportSettingData.ReportTransferData;
+
+                if (!reportTransferData.BFtpTransfer) continue;
+
+                int ftpIndex1 = reportTransferData.IFtpDataIndex1;
+                if (ftpIndex1 != -1)
+                {
+                    useIndexList.Add(ftpIndex1);
+                }
+                int ftpIndex2 = reportTransferData.IFtpDataIndex2;
+                if (ftpIndex2 != -1)
+                {
+                    useIndexList.Add(ftpIndex2);
+                }
+                int ftpIndex3 = reportTransferData.IFtpDataIndex3;
+                if (ftpIndex3 != -1)
+                {
+                    useIndexList.Add(ftpIndex3);
+                }
+            }
+
+            {
+                List<AppError> errorList = new List<AppError>();
+
+                foreach (int index in indexList)
+                {
+                    if (useIndexList.Contains(index))
+                    {
+                        FtpData[] ftpDataArray = dataManager.SettingData.SystemSettingData.FtpDataArray;
+                        String strErrorFtpTitle = String.Format(Resources.FtpTitleFormat, index + 1, ftpDataArray[index].StrFtpServerName);
+
+                        errorList.Add(new DeleteFtpDataIndexCheckReportError(new DataManagerErrorCode(4097, 0), strErrorFtpTitle));
+                    }
+                }
+
+                if (errorList.Count > 0)
+                {
+                    return new DataManagerCheckResult(errorList);
+                }
+            }
+
+            useIndexList = new List<int>();
+
+            foreach (ExEventSettingData exEventSettingData in dataManager.SettingData.ExEventSettingDataArray)
+            {
+                if (exEventSettingData == null) continue;
+
+                EventTransferData eventTransferData = exEventSettingData.EventSettingData.EventTransferData;
+
+                if (!eventTransferData.BFtpTransfer) continue;
+
+                int ftpIndex1 = eventTransferData.IFtpDataIndex1;
+                if (ftpIndex1 != -1)
+                {
+                    useIndexList.Add(ftpIndex1);
+                }
+                int ftpIndex2 = eventTransferData.IFtpDataIndex2;
+                if (ftpIndex2 != -1)
+                {
+                    useIndexList.Add(ftpIndex2);
+                }
+                int ftpIndex3 = eventTransferData.IFtpDataIndex3;
+                if (ftpIndex3 != -1)
+                {
+                    useIndexList.Add(ftpIndex3);
+                }
+            }
+
+            {
+                List<AppError> errorList = new List<AppError>();
+
+                foreach (int index in indexList)
+                {
+                    if (useIndexList.Contains(index))
+                    {
+                        FtpData[] ftpDataArray = dataManager.SettingData.SystemSettingData.FtpDataArray;
+                        String strErrorFtpTitle = String.Format(Resources.FtpTitleFormat, index + 1, ftpDataArray[index].StrFtpServerName);
+
+                        errorList.Add(new DeleteFtpDataIndexCheckExEventError(new DataManagerErrorCode(4097, 0), strErrorFtpTitle));
+                    }
+                }
+
+                if (errorList.Count > 0)
+                {
+                    return new DataManagerCheckResult(errorList);
+                }
+            }
+
+            return new DataManagerCheckResult();
+        }
+
         #endregion
 
-        #region 入力チェック
+        #endregion
 
-        private static DataManagerCheckResult CheckDevicePcSeriesType(string deviceNameEx, string deviceName, PcSeriesType pcSeriesType)
-        {
-            // 機種（Q/QnA）の場合
-            if (pcSeriesType == PcSeriesType.QCpuQ || pcSeriesType == PcSeriesType.QnaCpu)
-            {
-                // デバイス種類入力不正チェック
-                if ((deviceNameEx == "" && deviceName == "S") ||
-                    (deviceNameEx == "ER" && deviceName == "R"))
-                {
-                    return new DataManagerCheckResult(new DeviceCheckError(new DataManagerErrorCode(4097, 0)));
-                }
-            }
-            // 機種（A/ACPU）の場合
-            else if (pcSeriesType == PcSeriesType.QCpuA || pcSeriesType == PcSeriesType.ACpu)
-            {
-                // デバイス種類入力不正チェック
-                if ((deviceNameEx == "" && deviceName == "SM") ||
-                    (deviceNameEx == "" && deviceName == "SD") ||
-                    (deviceNameEx == "" && deviceName == "V") ||
-                    (deviceNameEx == "" && deviceName == "SS") ||
-                    (deviceNameEx == "" && deviceName == "SC") ||
-                    (deviceNameEx == "" && deviceName == "ST") ||
-                    (deviceNameEx == "" && deviceName == "SN") ||
-                    (deviceNameEx == "" && deviceName == "SB") ||
-                    (deviceNameEx == "" && deviceName == "SW") ||
-                    (deviceNameEx == "" && deviceName == "Z") ||
-                    (deviceNameEx == "" && deviceName == "ZR") ||
-                    (deviceNameEx == "J" && deviceName == "X") ||
-                    (deviceNameEx == "J" && deviceName == "Y") ||
-                    (deviceNameEx == "J" && deviceName == "B") ||
-                    (deviceNameEx == "J" && deviceName == "SB") ||
-                    (deviceNameEx == "J" && deviceName == "W") ||
-                    (deviceNameEx == "J" && deviceName == "SW") ||
-                    (deviceNameEx == "U" && deviceName == "G"))
-                {
-                    return new DataManagerCheckResult(new DeviceCheckError(new DataManagerErrorCode(4097, 0)));
-                }
-            }
+        #region 収集定義情報
 
-            return new DataManagerCheckResult();
-        }
-
-        public static DataManagerCheckResult CheckScaleTransformValue(string text, out long value)
-        {
-            decimal decimalScaleTransformValue = 0;
-            value = 0;
-
-            if (string.IsNullOrEmpty(text))
-            {
-                return new DataManagerCheckResult();
-            }
-
-            if (text.Length > (9 + 1)) // ★９以内＋小数点
-            {
-                return new DataManagerCheckResult(new ScaleTransformValueCheckError(new DataManagerErrorCode(4097, 0)));
-            }
-
-            if (!Regex.IsMatch(text, @"^(-?[0-9]+(\.[0-9]+)?)$"))
-            {
-                return new DataManagerCheckResult(new ScaleTransformValueCheckError(new DataManagerErrorCode(4097, 0)));
-            }
-
-            try
-            {
-                decimalScaleTransformValue = decimal.Parse(text);
-            }
-            catch (Exception)
-            {
-                return new DataManagerCheckResult(new ScaleTransformValueCheckError(new DataManagerErrorCode(4097, 0)));
-            }
-
-            value = (long)(decimalScaleTransformValue * 100000000);
-
-            return new DataManagerCheckResult();
-        }
-
-        public static DataManagerCheckResult CheckScaleTransform(string expression)
-        {
-            ScaleTransform scaleTransform;
-            return CheckScaleTransform(expression, out scaleTransform);
-        }
-
-        public static DataManagerCheckResult CheckScaleTransform(string expression, out ScaleTransform scaleTransform)
-        {
-            OperatorType Operator1 = OperatorType.None;
-            OperatorType Operator2 = OperatorType.None;
-            scaleTransform = new ScaleTransform();
-
-            if (string.IsNullOrEmpty(expression))
-            {
-                return new DataManagerCheckResult();
-            }
-
-            if (!Regex.IsMatch(expression, @"^([*/][-]?[0-9]+(\.[0-9]+)?)?([+\-][-]?[0-9]+(\.[0-9]+)?)?$"))
-            {
-                scaleTransform = null;
-                return new DataManagerCheckResult(new ScaleTransformCheckError(new DataManagerErrorCode(4097, 0)));
-            }
-
-            switch (expression.ToCharArray()[0])
-            {
-                case '*':
-                    Operator1 = OperatorType.Multiplication;
-                    break;
-                case '/':
-                    Operator1 = OperatorType.Division;
-                    break;
-                case '%':
-                    Operator1 = OperatorType.Remainder;
-                    break;
-                case '+':
-                    Operator2 = OperatorType.Plus;
-                    break;
-                case '-':
-                    Operator2 = OperatorType.Minus;
-                    break;
-            }
-
-            if (Operator1 != OperatorType.None)
-            {
-                int i = expression.IndexOfAny(new char[] { '+', '-' }, 2);
-                if (i != -1)
-                {
-                    // 両方
-                    string left = expression.Substring(1, i - 1);
-                    string right = expression.Substring(i + 1);
-
-                    if (left.Length > (9 + 1) || right.Length > (9 + 1)) // ★９以内＋小数点
-                    {
-                        scaleTransform = null;
-                        return new DataManagerCheckResult(new ScaleTransformCheckValueMaxLengthError(new DataManagerErrorCode(4097, 0)));
-                    }
-
-                    switch (expression.Substring(i, 1).ToCharArray()[0])
-                    {
-                        case '+':
-                            Operator2 = OperatorType.Plus;
-                            break;
-                        case '-':
-                            Operator2 = OperatorType.Minus;
-                            break;
-                    }
-
-                    scaleTransform.Operator1 = Operator1;
-                    scaleTransform.LValue1 = GetScaleTransformValue(left);
-                    scaleTransform.Operator2 = Operator2;
-                    scaleTransform.LValue2 = GetScaleTransformValue(right);
-                }
-                else
-                {
-                    string left = expression.Substring(1);
-
-                    if (left.Length > (9 + 1)) // ★９以内＋小数点
-                    {
-                        scaleTransform = null;
-                        return new DataManagerCheckResult(new ScaleTransformCheckValueMaxLengthError(new DataManagerErrorCode(4097, 0)));
-                    }
-
-                    scaleTransform.Operator1 = Operator1;
-                    scaleTransform.LValue1 = GetScaleTransformValue(left);
-                }
-            }
-            else if (Operator2 != OperatorType.None)
-            {
-                string right = expression.Substring(1);
-
-                if (right.Length > (9 + 1)) // ★９以内＋小数点
-                {
-                    scaleTransform = null;
-                    return new DataManagerCheckResult(new ScaleTransformCheckValueMaxLengthError(new DataManagerErrorCode(4097, 0)));
-                }
-
-                scaleTransform.Operator2 = Operator2;
-                scaleTransform.LValue2 = GetScaleTransformValue(right);
-            }
-
-            // 0除算チェック
-            if (scaleTransform.Operator1 == OperatorType.Division || scaleTransform.Operator1 == OperatorType.Remainder)
-            {
-                if (scaleTransform.LValue1 == 0)
-                {
-                    return new DataManagerCheckResult(new ScaleTransformCheckZeroDivideError(new DataManagerErrorCode(4097, 0)));
-                }
-            }
-
-            return new DataManagerCheckResult();
-        }
+        #region メール設定情報インデックス削除確認
 
         /// <summary>
-        /// アクセスＣＰＵ設定数をチェック
+        /// メール設定情報インデックス削除確認メソッド
         /// </summary>
-        /// <returns>入力チェック結果</returns>
-        public static DataManagerCheckResult CheckAddAccessCpuSettingCount(out int accessCpuIndex)
+        /// <param name="indexList">メール設定情報のインデックスリスト</param>
+        public static DataManagerCheckResult CheckDeleteMailDetailDataIndex(List<int> indexList)
         {
-            int count = 0;
-            accessCpuIndex = -1;
+            DataManager dataManager = GetInstance();
 
-            DataManager instance = DataManager.GetInstance();
-            AccessCpuData[] accessCpuDataArray = instance.SettingData.SystemSettingData.AccessCpuDataArray;
+            List<int> useIndexList = new List<int>();
 
-            for (int i = 0; i < accessCpuDataArray.Length; i++)
+            foreach (EventSettingData eventSettingData in dataManager.SettingData.EventSettingDataArray)
             {
-                if (accessCpuDataArray[i] != null)
+                if (eventSettingData == null) continue;
+
+                EventMailData eventMailData = eventSettingData.EventMailData;
+
+                if (!eventMailData.BMailSend) continue;
+
+                int mailDetailIndex1 = eventMailData.IMailDetailDataIndex1;
+                if (mailDetailIndex1 != -1)
                 {
-                    count++;
+                    useIndexList.Add(mailDetailIndex1);
                 }
-                else if (accessCpuIndex == -1)
+                int mailDetailIndex2 = eventMailData.IMailDetailDataIndex2;
+                if (mailDetailIndex2 != -1)
                 {
-                    accessCpuIndex = i;
+                    useIndexList.Add(mailDetailIndex2);
                 }
-            }
-
-            if (count >= 64)
-            {
-                return new DataManagerCheckResult(new AccessCpuMaxCheckError(new DataManagerErrorCode(4097, 0)));
-            }
-
-            return new DataManagerCheckResult();
-        }
-
-        /// <summary>
-        /// 各設定の総数チェック
-        /// </summary>
-        /// <returns>入力チェック結果</returns>
-        public static DataManagerCheckResult CheckSettingCount()
-        {
-            int count = 0;
-
-            DataManager instance = DataManager.GetInstance();
-            foreach (LoggingSettingData loggingSettingData in instance.SettingData.LoggingSettingDataArray)
-            {
-                if (loggingSettingData != null)
+                int mailDetailIndex3 = eventMailData.IMailDetailDataIndex3;
+                if (mailDetailIndex3 != -1)
                 {
-                    count++;
-                }
-            }
-            foreach (EventSettingData eventSettingData in instance.SettingData.EventSettingDataArray)
-            {
-                if (eventSettingData != null)
-                {
-                    count++;
-                }
-            }
-            foreach (ReportSettingData reportSettingData in instance.SettingData.ReportSettingDataArray)
-            {
-                if (reportSettingData != null)
-                {
-                    count++;
+                    useIndexList.Add(mailDetailIndex3);
                 }
             }
 
-            if (count > 64)
             {
-                return new DataManagerCheckResult(new SettingMaxCheckError(new DataManagerErrorCode(4097, 0)));
-            }
+                List<AppError> errorList = new List<AppError>();
 
-            return new DataManagerCheckResult();
-        }
-
-        /// <summary>
-        /// 各設定の毎設定数チェック
-        /// </summary>
-        /// <param name="settingType">設定種類</param>
-        /// <param name="settingIndex">格納場所</param>
-        /// <returns>入力チェック結果</returns>
-        public static DataManagerCheckResult CheckAddSettingCount(SettingType settingType, out int settingIndex)
-        {
-            int count = 0;
-            int indexLogging = -1;
-            int indexEvent = -1;
-            int indexReport = -1;
-            settingIndex = -1;
-
-            DataManager instance = DataManager.GetInstance();
-            LoggingSettingData[] loggingSettingDataArray = instance.SettingData.LoggingSettingDataArray;
-
-            for (int i = 0; i < loggingSettingDataArray.Length; i++)
-            {
-                if (loggingSettingDataArray[i] != null)
+                foreach (int index in indexList)
                 {
-                    count++;
+                    if (useIndexList.Contains(index))
+                    {
+                        MailDetailData[] mailDetailDataArray = dataManager.SettingData.SystemSettingData.MailData.MailDetailDataArray;
+                        String strErrorMailDetailTitle = String.Format(Resources.MailDetailTitleFormat, index + 1, mailDetailDataArray[index].StrGroupName);
+
+                        errorList.Add(new DeleteMailDetailDataIndexCheckEventError(new DataManagerErrorCode(4097, 0), strErrorMailDetailTitle));
+                    }
                 }
-                else if (indexLogging == -1)
+
+                if (errorList.Count > 0)
                 {
-                    indexLogging = i;
+                    return new DataManagerCheckResult(errorList);
                 }
             }
+
+            useIndexList = new List<int>();
+
+            foreach (LoggingSettingData loggingSettingData in dataManager.SettingData.LoggingSettingDataArray)
+            {
+                if (loggingSettingData == null) continue;
+
+                LoggingTransferData loggingTransferData = loggingSettingData.LoggingTransferData;
+
+                if (!loggingTransferData.BMailSend) continue;
+
+                int mailDetailIndex1 = loggingTransferData.IMailDetailDataIndex1;
+                if (mailDetailIndex1 != -1)
+                {
+                    useIndexList.Add(mailDetailIndex1);
+                }
+                int mailDetailIndex2 = loggingTransferData.IMailDetailDataIndex2;
+                if (mailDetailIndex2 != -1)
+                {
+                    useIndexList.Add(mailDetailIndex2);
+                }
+                int mailDetailIndex3 = loggingTransferData.IMailDetailDataIndex3;
+                if (mailDetailIndex3 != -1)
+                {
+                    useIndexList.Add(mailDetailIndex3);
+                }
+            }
+
+            {
+                List<AppError> errorList = new List<AppError>();
+
+                foreach (int index in indexList)
+                {
+                    if (useIndexList.Contains(index))
+                    {
+                        MailDetailData[] mailDetailDataArray = dataManager.SettingData.SystemSettingData.MailData.MailDetailDataArray;
+                        String strErrorMailDetailTitle = String.Format(Resources.MailDetailTitleFormat, index + 1, mailDetailDataArray[index].StrGroupName);
+
+                        errorList.Add(new DeleteMailDetailDataIndexCheckLoggingError(new DataManagerErrorCode(4097, 0), strErrorMailDetailTitle));
+                    }
+                }
+
+                if (errorList.Count > 0)
+                {
+                    return new DataManagerCheckResult(errorList);
+                }
+            }
+
+            useIndexList = new List<int>();
             
-            EventSettingData[] eventSettingDataArray = instance.SettingData.EventSettingDataArray;
-            for (int i = 0; i < eventSettingDataArray.Length; i++)
+            foreach (EventSettingData eventSettingData in dataManager.SettingData.EventSettingDataArray)
             {
-                if (eventSettingDataArray[i] != null)
+                if (eventSettingData == null) continue;
+
+                EventTransferData eventTransferData = eventSettingData.EventTransferData;
+
+                if (!eventTransferData.BMailSend) continue;
+
+                int mailDetailIndex1 = eventTransferData.IMailDetailDataIndex1;
+                if (mailDetailIndex1 != -1)
                 {
-                    count++;
+                    useIndexList.Add(mailDetailIndex1);
                 }
-                else if (indexEvent == -1)
+                int mailDetailIndex2 = eventTransferData.IMailDetailDataIndex2;
+                if (mailDetailIndex2 != -1)
                 {
-                    indexEvent = i;
+                    useIndexList.Add(mailDetailIndex2);
                 }
-            }
-            ReportSettingData[] reportSettingDataArray = instance.SettingData.ReportSettingDataArray;
-            for (int i = 0; i < reportSettingDataArray.Length; i++)
-            {
-                if (reportSettingDataArray[i] != null)
+                int mailDetailIndex3 = eventTransferData.IMailDetailDataIndex3;
+                if (mailDetailIndex3 != -1)
                 {
-                    count++;
-                }
-                else if (indexReport == -1)
-                {
-                    indexReport = i;
-                }
-            }
-            if (count >= 64)
-            {
-                return new DataManagerCheckResult(new SettingMaxCheckError(new DataManagerErrorCode(4097, 0)));
-            }
-
-            switch (settingType)
-            {
-                case SettingType.Logging:
-                    settingIndex = indexLogging;
-                    break;
-                case SettingType.Event:
-                    settingIndex = indexEvent;
-                    break;
-                case SettingType.Report:
-                    settingIndex = indexReport;
-                    break;
-            }
-
-            return new DataManagerCheckResult();
-        }
-
-        public static DataManagerCheckResult CheckAddDeviceDataCount(SettingType settingType, int settingIndex, out int deviceIndex)
-        {
-            int count = 0;
-            DeviceData[] deviceDataArray = null;
-            deviceIndex = -1;
-
-            DataManager instance = DataManager.GetInstance();
-
-            switch (settingType)
-            {
-                case SettingType.Logging:
-                    deviceDataArray = instance.SettingData.LoggingSettingDataArray[settingIndex].DeviceDataArray;
-                    break;
-
-                case SettingType.Event:
-                    deviceDataArray = instance.SettingData.EventSettingDataArray[settingIndex].DeviceDataArray;
-                    break;
-
-                case SettingType.Report:
-                    deviceDataArray = instance.SettingData.ReportSettingDataArray[settingIndex].DeviceDataArray;
-                    break;
-
-                case SettingType.ExEvent:
-                    deviceDataArray = instance.SettingData.ExEventSettingDataArray[settingIndex].EventSettingData.DeviceDataArray;
-                    break;
-
-                default:
-                    return new DataManagerCheckResult();
-            }
-            for (int i = 0; i < deviceDataArray.Length; i++)
-            {
-                if (deviceDataArray[i] != null)
-                {
-                    count++;
-                }
-                else if (deviceIndex == -1)
-                {
-                    deviceIndex = i;
-                }
-            }
-            if (count >= 256)
-            {
-                return new DataManagerCheckResult(new DeviceDataMaxCheckError(new DataManagerErrorCode(4097, 0)));
-            }
-            return new DataManagerCheckResult();
-        }
-
-        public static DataManagerCheckResult CheckAddLoggingDeviceDataCount(SettingType settingType, int settingIndex, out int loggingDeviceDataIndex)
-        {
-            int count = 0;
-            loggingDeviceDataIndex = -1;
-
-            DataManager instance = DataManager.GetInstance();
-            int[] iDeviceDataIndexArray = instance.SettingData.LoggingSettingDataArray[settingIndex].LoggingDeviceData.IDeviceDataIndexArray;
-
-            for (int i = 0; i < iDeviceDataIndexArray.Length; i++)
-            {
-                if (iDeviceDataIndexArray[i] != -1)
-                {
-                    count++;
-                }
-                else if (loggingDeviceDataIndex == -1)
-                {
-                    loggingDeviceDataIndex = i;
+                    useIndexList.Add(mailDetailIndex3);
                 }
             }
 
-            if (count >= 256)
             {
-                return new DataManagerCheckResult(new DeviceDataMaxCheckError(new DataManagerErrorCode(4097, 0)));
-            }
+                List<AppError> errorList = new List<AppError>();
 
-            return new DataManagerCheckResult();
-        }
-
-        public static DataManagerCheckResult CheckAddEventConditionDataCount(SettingType settingType, int settingIndex, out int conditionIndex)
-        {
-            int count = 0;
-            conditionIndex = -1;
-
-            DataManager instance = DataManager.GetInstance();
-            EventConditionData[] eventConditionDataArray = instance.SettingData.EventSettingDataArray[settingIndex].EventConditionDataArray;
-            for (int i = 0; i < eventConditionDataArray.Length; i++)
-            {
-                if (eventConditionDataArray[i] != null)
+                foreach (int index in indexList)
                 {
-                    count++;
-                }
-                else if (conditionIndex == -1)
-                {
-                    conditionIndex = i;
-                }
-            }
-            if (count >= 64)
-            {
-                return new DataManagerCheckResult(new EventConditionDataMaxCheckError(new DataManagerErrorCode(4097, 0)));
-            }
-            return new DataManagerCheckResult();
-        }
-
-        /// <summary>
-        /// ログ／イベント／吸い上げ収集演算デバイス点数チェック
-        /// レポート計算デバイス／レポート入力デバイス／レポート出力デバイス点数チェック
-        /// </summary>
-        /// <param name="settingType">設定種類</param>
-        /// <param name="settingIndex">格納場所</param>
-        /// <returns>入力チェック結果</returns>
-        public static DataManagerCheckResult CheckDeviceDataPoints(SettingType settingType, int settingIndex)
-        {
-            int deviceDataPoints = 0;
-
-            if (settingType != SettingType.Report)
-            {
-                deviceDataPoints = GetSettingDataPoints(settingType, settingIndex);
-                if (deviceDataPoints > 4096)
-                {
-                    return new DataManagerCheckResult(new DeviceDataPointsCheckError(new DataManagerErrorCode(4097, 0)));
-                }
-            }
-            else
-            {
-                deviceDataPoints = GetReportSettingSynchronousDataPoints(settingIndex);
-                if (deviceDataPoints > 4096)
-                {
-                    return new DataManagerCheckResult(new DeviceDataPointsCheckError(new DataManagerErrorCode(4097, 0)));
-                }
-                deviceDataPoints = GetSettingDataPoints(settingType, settingIndex);
-                if (deviceDataPoints > 65535)
-                {
-                    return new DataManagerCheckResult(new DeviceDataPointsCheckReportError(new DataManagerErrorCode(4097, 0)));
-                }
-            }
-            return new DataManagerCheckResult();
-        }
-
-        /// <summary>
-        /// 集約データファイル名重複チェック
-        /// </summary>
-        /// <param name="settingType">設定種類</param>
-        /// <returns>入力チェック結果</returns>
-        public static DataManagerCheckResult CheckSaveDataFileNameDuplicate(SettingType settingType)
-        {
-            return CheckSaveDataFileNameDuplicate(settingType, null);
-        }
-
-        /// <summary>
-        /// 集約データファイル名重複チェック
-        /// </summary>
-        /// <param name="settingType">設定種類</param>
-        /// <param name="text">チェック用ファイル名</param>
-        /// <returns>入力チェック結果</returns>
-        public static DataManagerCheckResult CheckSaveDataFileNameDuplicate(SettingType settingType, string text)
-        {
-            DataManager instance = DataManager.GetInstance();
-            List<string> fileNameList = new List<string>();
-
-            if (text != null)
-            {
-                fileNameList.Add(text.ToUpper());
-            }
-
-            switch (settingType)
-            {
-                case SettingType.Logging:
-
-                    foreach (LoggingSettingData loggingSettingData in instance.SettingData.LoggingSettingDataArray)
+                    if (useIndexList.Contains(index))
                     {
-                        if (loggingSettingData != null)
-                        {
-                            string fileName = loggingSettingData.LoggingSaveData.StrFileName.ToUpper();
-                            if (!string.IsNullOrEmpty(fileName))
-                            {
-                                if (fileNameList.Contains(fileName))
-                                {
-                                    return new DataManagerCheckResult(new SaveDataFileNameDuplicateCheckError(new DataManagerErrorCode(4097, 0)));
-                                }
-                                fileNameList.Add(fileName);
-                            }
-                        }
-                    }
-                    break;
+                        MailDetailData[] mailDetailDataArray = dataManager.SettingData.SystemSettingData.MailData.MailDetailDataArray;
+                        String strErrorMailDetailTitle = String.Format(Resources.MailDetailTitleFormat, index + 1, mailDetailDataArray[index].StrGroupName);
 
-                case SettingType.Event:
-                    foreach (EventSettingData eventSettingData in instance.SettingData.EventSettingDataArray)
-                    {
-                        if (eventSettingData != null)
-                        {
-                            string fileName = eventSettingData.EventSaveData.StrFileName.ToUpper();
-                            if (!string.IsNullOrEmpty(fileName))
-                            {
-                                if (fileNameList.Contains(fileName))
-                                {
-                                    return new DataManagerCheckResult(new SaveDataFileNameDuplicateCheckError(new DataManagerErrorCode(4097, 0)));
-                                }
-                                fileNameList.Add(fileName);
-                            }
-                        }
-                    }
-                    break;
-
-                case SettingType.Report:
-                    foreach (ReportSettingData reportSettingData in instance.SettingData.ReportSettingDataArray)
-                    {
-                        if (reportSettingData != null)
-                        {
-                            string fileName = reportSettingData.ReportSaveData.StrFileName.ToUpper();
-                            if (!string.IsNullOrEmpty(fileName))
-                            {
-                                if (fileNameList.Contains(fileName))
-                                {
-                                    return new DataManagerCheckResult(new SaveDataFileNameDuplicateCheckError(new DataManagerErrorCode(4097, 0)));
-                                }
-                                fileNameList.Add(fileName);
-                            }
-                        }
-                    }
-                    break;
-
-                default:
-                    return new DataManagerCheckResult();
-            }
-
-            return new DataManagerCheckResult();
-        }
-
-        /// <summary>
-        /// 設定名重複チェック
-        /// </summary>
-        /// <param name="settingType">ロギング／イベント／レポート設定フラグ</param>
-        /// <returns>入力チェック結果</returns>
-        public static DataManagerCheckResult CheckSettingNameDuplicate(SettingType settingType)
-        {
-            return CheckSettingNameDuplicate(settingType, null);
-        }
-
-        /// <summary>
-        /// 設定名重複チェック
-        /// </summary>
-        /// <param name="settingType">ロギング／イベント／レポート設定フラグ</param>
-        /// <param name="text">チェック用設定名</param>
-        /// <returns>入力チェック結果</returns>
-        public static DataManagerCheckResult CheckSettingNameDuplicate(SettingType settingType, string text)
-        {
-            DataManager instance = DataManager.GetInstance();
-            List<string> fileNameList = new List<string>();
-
-            if (text != null)
-            {
-                fileNameList.Add(text);
-            }
-
-            switch (settingType)
-            {
-                case SettingType.Logging:
-
-                    foreach (LoggingSettingData loggingSettingData in instance.SettingData.LoggingSettingDataArray)
-                    {
-                        if (loggingSettingData != null)
-                        {
-                            string fileName = loggingSettingData.StrLoggingName;
-                            if (!string.IsNullOrEmpty(fileName))
-                            {
-                                if (fileNameList.Contains(fileName))
-                                {
-                                    return new DataManagerCheckResult(new SettingNameDuplicateCheckError(new DataManagerErrorCode(4097, 0), settingType));
-                                }
-                                fileNameList.Add(fileName);
-                            }
-                        }
-                    }
-                    break;
-
-                case SettingType.Event:
-                    foreach (EventSettingData eventSettingData in instance.SettingData.EventSettingDataArray)
-                    {
-                        if (eventSettingData != null)
-                        {
-                            string fileName = eventSettingData.StrEventName;
-                            if (!string.IsNullOrEmpty(fileName))
-                            {
-                                if (fileNameList.Contains(fileName))
-                                {
-                                    return new DataManagerCheckResult(new SettingNameDuplicateCheckError(new DataManagerErrorCode(4097, 0), settingType));
-                                }
-                                fileNameList.Add(fileName);
-                            }
-                        }
-                    }
-                    break;
-
-                case SettingType.Report:
-                    foreach (ReportSettingData reportSettingData in instance.SettingData.ReportSettingDataArray)
-                    {
-                        if (reportSettingData != null)
-                        {
-                            string fileName = reportSettingData.StrReportName;
-                            if (!string.IsNullOrEmpty(fileName))
-                            {
-                                if (fileNameList.Contains(fileName))
-                                {
-                                    return new DataManagerCheckResult(new SettingNameDuplicateCheckError(new DataManagerErrorCode(4097, 0), settingType));
-                                }
-                                fileNameList.Add(fileName);
-                            }
-                        }
-                    }
-                    break;
-
-                default:
-                    return new DataManagerCheckResult();
-            }
-
-            return new DataManagerCheckResult();
-        }
-
-        /// <summary>
-        /// アカウント設定ユーザー名重複チェック
-        /// </summary>
-        /// <returns>入力チェック結果</returns>
-        public static DataManagerCheckResult CheckAccountUserNameDuplicate()
-        {
-            return CheckAccountUserNameDuplicate(null);
-        }
-
-        /// <summary>
-        /// アカウント設定ユーザー名重複チェック
-        /// </summary>
-        /// <param name="text">チェック用ユーザー名</param>
-        /// <returns>入力チェック結果</returns>
-        public static DataManagerCheckResult CheckAccountUserNameDuplicate(string text)
-        {
-            DataManager instance = DataManager.GetInstance();
-            List<string> userNameList = new List<string>();
-
-            if (text != null)
-            {
-                userNameList.Add(text);
-            }
-
-            foreach (AccountDetailData account in instance.SettingData.SystemSettingData.AccountData.AccountDetailDataArray)
-            {
-                if (account != null)
-                {
-                    string userName = account.StrUserName;
-                    if (!string.IsNullOrEmpty(userName))
-                    {
-                        if (userNameList.Contains(userName))
-                        {
-                            return new DataManagerCheckResult(new AccountUserNameDuplicateCheckError(new DataManagerErrorCode(4097, 0)));
-                        }
-                        userNameList.Add(userName);
+                        errorList.Add(new DeleteMailDetailDataIndexCheckEventError(new DataManagerErrorCode(4097, 0), strErrorMailDetailTitle));
                     }
                 }
+
+                if (errorList.Count > 0)
+                {
+                    return new DataManagerCheckResult(errorList);
+                }
             }
 
-            return new DataManagerCheckResult();
-        }
-
-        /// <summary>
-        /// メール設定グループ名重複チェック
-        /// </summary>
-        /// <returns>入力チェック結果</returns>
-        public static DataManagerCheckResult CheckMailGroupNameDuplicate()
-        {
-            DataManager instance = DataManager.GetInstance();
-            List<string> groupNameList = new List<string>();
-
-            foreach (MailDetailData mail in instance.SettingData.SystemSettingData.MailData.MailDetailDataArray)
+            useIndexList = new List<int>();
+            
+            foreach (ReportSettingData reportSettingData in dataManager.SettingData.ReportSettingDataArray)
             {
-                if (mail != null)
+                if (reportSettingData == null) continue;
+
+                ReportTransferData reportTransferData = reportSettingData.ReportTransferData;
+
+                if (!reportTransferData.BMailSend) continue;
+
+                int mailDetailIndex1 = reportTransferData.IMailDetailDataIndex1;
+                if (mailDetailIndex1 != -1)
                 {
-                    string userName = mail.StrGroupName;
-                    if (!string.IsNullOrEmpty(userName))
+                    useIndexList.Add(mailDetailIndex1);
+                }
+                int mailDetailIndex2 = reportTransferData.IMailDetailDataIndex2;
+                if (mailDetailIndex2 != -1)
+                {
+                    useIndexList.Add(mailDetailIndex2);
+                }
+                int mailDetailIndex3 = reportTransferData.IMailDetailDataIndex3;
+                if (mailDetailIndex3 != -1)
+                {
+                    useIndexList.Add(mailDetailIndex3);
+                }
+            }
+
+            {
+                List<AppError> errorList = new List<AppError>();
+
+                foreach (int index in indexList)
+                {
+                    if (useIndexList.Contains(index))
                     {
-                        if (groupNameList.Contains(userName))
-                        {
-                            return new DataManagerCheckResult(new MailGroupNameDuplicateCheckError(new DataManagerErrorCode(4097, 0)));
-                        }
-                        groupNameList.Add(userName);
+                        MailDetailData[] mailDetailDataArray = dataManager.SettingData.SystemSettingData.MailData.MailDetailDataArray;
+                        String strErrorMailDetailTitle = String.Format(Resources.MailDetailTitleFormat, index + 1, mailDetailDataArray[index].StrGroupName);
+
+                        errorList.Add(new DeleteMailDetailDataIndexCheckReportError(new DataManagerErrorCode(4097, 0), strErrorMailDetailTitle));
                     }
+                }
+
+                if (errorList.Count > 0)
+                {
+                    return new DataManagerCheckResult(errorList);
                 }
             }
 
             return new DataManagerCheckResult();
         }
 
+        #endregion
+
+        #region 収集定義設定インデックス削除確認
+
         /// <summary>
-        /// デバイス設定とデバイスデータ数から最終デバイスを算出エラーチェック
+        /// 収集定義設定インデックス削除確認メソッド
         /// </summary>
-        /// <param name="device">デバイス設定</param>
-        /// <param name="dataType">データ型</param>
-        public static DataManagerCheckResult CheckDeviceEnd(string device, DataType dataType, int size, int accessCpuIndex, out string deviceEnd)
+        /// <param name="indexList">収集定義設定のインデックスリスト</param>
+        public static DataManagerCheckResult CheckDeleteLoggingSettingDataIndex(List<int> indexList)
         {
-            return CheckDeviceEnd(device, dataType, size, 1, accessCpuIndex, out deviceEnd);
-        }
+            DataManager dataManager = GetInstance();
 
-        public static DataManagerCheckResult CheckDeviceEnd(string device, DataType dataType, int size, int count, int accessCpuIndex, out string deviceEnd)
-        {
-            deviceEnd = null;
+            List<int> useIndexList = new List<int>();
 
-            if (string.IsNullOrEmpty(device))
+            foreach (ReportSettingData reportSettingData in dataManager.SettingData.ReportSettingDataArray)
             {
-                return new DataManagerCheckResult(new DeviceCheckError(new DataManagerErrorCode(4097, 0)));
-            }
+                if (reportSettingData == null) continue;
 
-            if (dataType == DataType.None)
-            {
-                return new DataManagerCheckResult(new DeviceCheckError(new DataManagerErrorCode(4097, 0)));
-            }
-
-            if (size < 0)
-            {
-                return new DataManagerCheckResult(new DeviceCheckError(new DataManagerErrorCode(4097, 0)));
-            }
-
-            if (count < 0)
-            {
-                return new DataManagerCheckResult(new DeviceCheckError(new DataManagerErrorCode(4097, 0)));
-            }
-
-            if (accessCpuIndex < 0 || accessCpuIndex >= 64)
-            {
-                return new DataManagerCheckResult(new DeviceCheckError(new DataManagerErrorCode(4097, 0)));
-            }
-
-            DataManager instance = DataManager.GetInstance();
-
-            PcSeriesType pcSeriesType = PcSeriesType.QCpuQ;
-            AccessCpuData accessCpuData = instance.SettingData.SystemSettingData.AccessCpuDataArray[accessCpuIndex];
-            if (accessCpuData != null)
-            {
-                pcSeriesType = accessCpuData.PcSeriesType;
-            }
-
-            int offset = DataManager.GetDeviceDataPoints(device, dataType, size) * count;
-            if (offset <= 0)
-            {
-                return new DataManagerCheckResult(new DeviceCheckError(new DataManagerErrorCode(4097, 0)));
-            }
-
-            // データ型入力不正チェック
-            DataManagerCheckResult DataManagerCheckResult = DataManager.CheckDeviceDataType(device, dataType);
-            if (DataManagerCheckResult.IsError)
-            {
-                return DataManagerCheckResult;
-            }
-
-            DeviceInfo deviceInfo;
-            DataManager.GetDeviceInfo(device, out deviceInfo);
-            if (deviceInfo.IDeviceDegit != 0)
-            {
-                offset = deviceInfo.IDeviceDegit * count;
-            }
-
-            // デバイス入力エラーチェック
-            DataManagerCheckResult = DataManager.CheckDevice(device, offset, pcSeriesType, out deviceEnd, out deviceInfo);
-            if (DataManagerCheckResult.IsError)
-            {
-                return DataManagerCheckResult;
-            }
-
-            if (deviceInfo.IDeviceDegit != 0)
-            {
-                deviceEnd = "-";
-            }
-
-            return new DataManagerCheckResult();
-        }
-
-
-        public static DataManagerCheckResult CheckReportLayoutDeviceEnd(string device, DataType dataType, int size, int count, int accessCpuIndex, out string deviceEnd)
-        {
-            deviceEnd = null;
-
-            DeviceInfo deviceInfo;
-            DataManager.GetDeviceInfo(device, out deviceInfo);
-
-            // 10進数指定の場合はエラー
-            if (deviceInfo.IDeviceDegit > 0)
-            {
-                return new DataManagerCheckResult(new ReportLayoutDeviceCheckDigitSpecificationError(new DataManagerErrorCode(4097, 0)));
-            }
-
-            // ビット指定の場合はエラー
-            if (deviceInfo.BBitExpression == true)
-            {
-                return new DataManagerCheckResult(new ReportLayoutDeviceCheckBitSpecificationError(new DataManagerErrorCode(4097, 0)));
-            }
-
-            return CheckDeviceEnd(device, dataType, size, count, accessCpuIndex, out deviceEnd);
-        }
-
-        public static DataManagerCheckResult CheckDeviceDataType(string device, DataType dataType)
-        {
-            DeviceType deviceType = DataManager.GetDeviceType(device);
-
-            if (deviceType == DeviceType.Bit && dataType != DataType.Bit)
-            {
-                return new DataManagerCheckResult(new DeviceDataTypeCheckBitError(new DataManagerErrorCode(4097, 0)));
-            }
-            if (deviceType != DeviceType.Bit && dataType == DataType.Bit)
-            {
-                return new DataManagerCheckResult(new DeviceDataTypeCheckWordError(new DataManagerErrorCode(4097, 0)));
-            }
-            return new DataManagerCheckResult();
-        }
-
-        public static DataManagerCheckResult CheckDeleteAccessCpuDataIndex(List<int> indexList)
-        {
-            DataManager instance = DataManager.GetInstance();
-
-            for (int loggingIndex = 0; loggingIndex < instance.SettingData.LoggingSettingDataArray.Length; loggingIndex++)
-            {
-                List<int> accessCpuIndexList = new List<int>();
-                LoggingSettingData loggingSettingData = instance.SettingData.LoggingSettingDataArray[loggingIndex];
-                if (loggingSettingData != null)
+                for (int reportLayoutIndex = 0; reportLayoutIndex < reportSettingData.ReportLayoutDataArray.Length; reportLayoutIndex++)
                 {
-                    foreach (DeviceData deviceData in loggingSettingData.DeviceDataArray)
+                    ReportLayoutData reportLayoutData = reportSettingData.ReportLayoutDataArray[reportLayoutIndex];
+
+                    if (reportLayoutData == null) continue;
+
+                    if (reportLayoutData.ReportSettingType != ReportSettingType.Logging) continue;
+
+                    useIndexList.Add(reportLayoutData.LoggingLayoutData.ILoggingNum);
+                }
+            }
+
+            for (int triggerSettingType = 0; triggerSettingType < 64; triggerSettingType++)
+            {
+                List<TriggerConditionCompareData> compareDataList = GetTriggerConditionCompareDataList(SettingType.Report, triggerSettingType);
+                for (int index = 0; index < compareDataList.Count; index++)
+                {
+                    TriggerConditionCompareData compareData = compareDataList[index];
+                    if (compareData == null) continue;
+
+                    if (compareData.TriggerConditionType != TriggerConditionType.Logging) continue;
+
+                    useIndexList.Add(compareData.ILoggingSettingDataIndex);
+                }
+            }
+
+            {
+                List<AppError> errorList = new List<AppError>();
+
+                foreach (int index in indexList)
+                {
+                    if (useIndexList.Contains(index))
                     {
-                        if (deviceData != null)
-                        {
-                            accessCpuIndexList.Add(deviceData.IAccessCpuIndex);
-                        }
+                        String strSettingTitle = GetSettingDataTitle(SettingType.Logging, index);
+
+                        errorList.Add(new DeleteLoggingSettingDataIndexCheckError(new DataManagerErrorCode(4097, 0), strSettingTitle));
                     }
-                    List<AppError> appErrorList = new List<AppError>();
+                }
+
+                return new DataManagerCheckResult(errorList);
+            }
+        }
+
+        #endregion
+
+        #region イベント監視設定インデックス削除確認
+
+        /// <summary>
+        /// イベント監視設定インデックス削除確認メソッド
+        /// </summary>
+        /// <param name="indexList">イベント監視設定のインデックスリスト</param>
+        public static DataManagerCheckResult CheckDeleteEventSettingDataIndex(List<int> indexList)
+        {
+            DataManager dataManager = GetInstance();
+
+            List<int> useIndexList = new List<int>();
+
+            foreach (ReportSettingData reportSettingData in dataManager.SettingData.ReportSettingDataArray)
+            {
+                if (reportSettingData == null) continue;
+
+                for (int reportLayoutIndex = 0; reportLayoutIndex < reportSettingData.ReportLayoutDataArray.Length; reportLayoutIndex++)
+                {
+                    ReportLayoutData reportLayoutData = reportSettingData.ReportLayoutDataArray[reportLayoutIndex];
+
+                    if (reportLayoutData == null) continue;
+
+                    if (reportLayoutData.ReportSettingType != ReportSettingType.Event) continue;
+
+                    useIndexList.Add(reportLayoutData.LoggingLayoutData.ILoggingNum);
+                }
+            }
+
+            for (int triggerSettingType = 0; triggerSettingType < 64; triggerSettingType++)
+            {
+                List<TriggerConditionCompareData> compareDataList = GetTriggerConditionCompareDataList(SettingType.Logging, triggerSettingType);
+                for (int index = 0; index < compareDataList.Count; index++)
+                {
+                    TriggerConditionCompareData compareData = compareDataList[index];
+                    if (compareData == null) continue;
+
+                    if (compareData.TriggerConditionType != TriggerConditionType.Event) continue;
+
+                    useIndexList.Add(compareData.IEventSettingDataIndex);
+                }
+            }
+
+            for (int triggerSettingType = 0; triggerSettingType < 64; triggerSettingType++)
+            {
+                List<TriggerConditionCompareData> compareDataList = GetTriggerConditionCompareDataList(SettingType.Report, triggerSettingType);
+                for (int index = 0; index < compareDataList.Count; index++)
+                {
+                    TriggerConditionCompareData compareData = compareDataList[index];
+                    if (compareData == null) continue;
+
+                    if (compareData.TriggerConditionType != TriggerConditionType.Event) continue;
+
+                    useIndexList.Add(compareData.IEventSettingDataIndex);
+                }
+            }
+
+            {
+                List<AppError> errorList = new List<AppError>();
+
+                foreach (int index in indexList)
+                {
+                    if (useIndexList.Contains(index))
+                    {
+                        String strSettingTitle = GetSettingDataTitle(SettingType.Event, index);
+
+                        errorList.Add(new DeleteEventSettingDataIndexCheckError(new DataManagerErrorCode(4097, 0), strSettingTitle));
+                    }
+                }
+
+                return new DataManagerCheckResult(errorList);
+            }           
+        }
+
+        #endregion
+
+        #region イベント監視条件データインデックス削除確認
+
+        /// <summary>
+        /// イベント監視条件データインデックス削除確認メソッド
+        /// </summary>
+        /// <param name="settingIndex">設定インデックス</param>
+        /// <param name="indexList">イベント監視条件データのインデックスリスト</param>
+        public static DataManagerCheckResult CheckDeleteEventConditionDataIndex(int settingIndex, List<int> indexList)
+        {
+            DataManager dataManager = GetInstance();
+
+            List<int> useIndexList = new List<int>();
+
+            for (int triggerSettingType = 0; triggerSettingType < 64; triggerSettingType++)
+            {
+                List<TriggerConditionCompareData> compareDataList = GetTriggerConditionCompareDataList(SettingType.Logging, triggerSettingType);
+                for (int index = 0; index < compareDataList.Count; index++)
+                {
+                    TriggerConditionCompareData compareData = compareDataList[index];
+                    if (compareData == null) continue;
+
+                    if (compareData.TriggerConditionType != TriggerConditionType.Event) continue;
+                    if (compareData.IEventSettingDataIndex != settingIndex) continue;
+
+                    useIndexList.Add(compareData.IEventConditionDataIndex);
+                }
+            }
+
+            for (int triggerSettingType = 0; triggerSettingType < 64; triggerSettingType++)
+            {
+                List<TriggerConditionCompareData> compareDataList = GetTriggerConditionCompareDataList(SettingType.Report, triggerSettingType);
+                for (int index = 0; index < compareDataList.Count; index++)
+                {
+                    TriggerConditionCompareData compareData = compareDataList[index];
+                    if (compareData == null) continue;
+
+                    if (compareData.TriggerConditionType != TriggerConditionType.Event) continue;
+                    if (compareData.IEventSettingDataIndex != settingIndex) continue;
+
+                    useIndexList.Add(compareData.IEventConditionDataIndex);
+                }
+            }
+
+            {
+                List<AppError> errorList = new List<AppError>();
+
+                EventConditionData[] eventConditionDataArray = dataManager.SettingData.EventSettingDataArray[settingIndex].EventConditionDataArray;
+
+                foreach (int index in indexList)
+                {
+                    if (useIndexList.Contains(index))
+                    {
+                        String strEventTitle = String.Format(Resources.EventConditionTitleFormat, index + 1, eventConditionDataArray[index].StrEventName);
+
+                        errorList.Add(new DeleteEventConditionDataIndexCheckError(new DataManagerErrorCode(4097, 0), strEventTitle));
+                    }
+                }
+
+                {
+                    EventConditionData[] eventConditionDataArray2 = dataManager.SettingData.EventSettingDataArray[settingIndex].EventConditionDataArray;
+
                     foreach (int index in indexList)
                     {
-                        if (accessCpuIndexList.Contains(index))
+                        EventConditionData eventConditionData = eventConditionDataArray2[index];
+
+                        if (eventConditionData == null) continue;
+
+                        List<int> deviceDataIndexList = new List<int>();
+
+                        if (eventConditionData.BComplex == false)
                         {
-                            string accessCpuName = GetAccessCpuName(index);
-                            appErrorList.Add(new DeleteAccessCpuDataIndexCheckLoggingError(new DataManagerErrorCode(4097, 0), accessCpuName));
+                            // 単純条件
+                            if (eventConditionData.SimpleConditionData != null)
+                            {
+                                int deviceDataIndex = eventConditionData.SimpleConditionData.IDeviceDataIndex;
+                                if (deviceDataIndex != -1)
+                                {
+                                    deviceDataIndexList.Add(deviceDataIndex);
+                                }
+                            }
+                        }
+                        else
+                        {
+                            if (eventConditionData.ComplexType == ComplexType.Compare)
+                            {
+                                // 比較条件
+                                foreach (EventConditionCompareData conditionCompareData in eventConditionData.ConditionCompareDataArray)
+                                {
+                                    if (conditionCompareData == null) continue;
+
+                                    int deviceDataIndex = conditionCompareData.IDeviceDataIndex;
+                                    if (deviceDataIndex != -1)
+                                    {
+                                        deviceDataIndexList.Add(deviceDataIndex);
+                                    }
+                                }                            
+                            }
+                        }
+
+                        {
+                            DataManagerCheckResult result = CheckDeleteDeviceDataIndex(SettingType.Event, settingIndex, deviceDataIndexList);
+
+                            if (result.IsError)
+                            {
+                                foreach (AppError error in result.ErrorList)
+                                {
+                                    errorList.Add(error);
+                                }
+                            }
                         }
                     }
-                    if (appErrorList.Count > 0)
+                }
+
+                return new DataManagerCheckResult(errorList);
+            }
+
+        }
+
+        #endregion
+
+        #region デバイスデータインデックス削除確認
+
+        /// <summary>
+        /// デバイスデータインデックス削除確認メソッド
+        /// </summary>
+        /// <param name="settingType">ロギング/イベント/レポートのいずれか</param>
+        /// <param name="settingIndex">ロギング/イベント/レポートのインデックス</param>
+        /// <param name="indexList">デバイスデータのインデックスリスト</param>
+        public static DataManagerCheckResult CheckDeleteDeviceDataIndex(SettingType settingType, int settingIndex, List<int> indexList)
+        {
+            DataManager dataManager = GetInstance();
+
+            List<int> useIndexList = new List<int>();
+
+            List<ConditionData> conditionDataList = new List<ConditionData>();
+            conditionDataList.AddRange(GetTriggerConditionDataList(settingType, settingIndex));
+            conditionDataList.AddRange(GetFilterConditionDataList(settingType, settingIndex));
+            conditionDataList.AddRange(GetSaveConditionDataList(settingType, settingIndex));
+
+            if (settingType == SettingType.Event)
+            {
+                EventConditionData[] eventConditionDataArray = dataManager.SettingData.EventSettingDataArray[settingIndex].EventConditionDataArray;
+
+                if (eventConditionDataArray != null)
+                {
+                    for (int eventConditionDataIndex = 0; eventConditionDataIndex < eventConditionDataArray.Length; eventConditionDataIndex++)
                     {
-                        return new DataManagerCheckResult(appErrorList);
+                        EventConditionData eventConditionData = eventConditionDataArray[eventConditionDataIndex];
+
+                        if (eventConditionData != null)
+                        {
+                            if (eventConditionData.BComplex)
+                            {
+                                if (eventConditionData.ComplexType == ComplexType.Count)
+                                {
+                                    for (int conditionCountDataIndex = 0; conditionCountDataIndex < eventConditionData.ConditionCountDataArray.Length; conditionCountDataIndex++)
+                                    {
+                                        ConditionData conditionCountData = eventConditionData.ConditionCountDataArray[conditionCountDataIndex];
+
+                                        if (conditionCountData != null)
+                                        {
+                                            conditionDataList.Add(conditionCountData);
+                                        }
+                                    }
+                                }
+                                else if (eventConditionData.ComplexType == ComplexType.Order)
+                                {
+                                    for (int conditionOrderDataIndex = 0; conditionOrderDataIndex < eventConditionData.ConditionOrderDataArray.Length; conditionOrderDataIndex++)
+                                    {
+                                        ConditionOrderData conditionOrderData = eventConditionData.ConditionOrderDataArray[conditionOrderDataIndex];
+
+                                        if (conditionOrderData != null)
+                                        {
+                                            conditionDataList.Add(conditionOrderData.ConditionData);
+                                        }
+                                    }
+                                }
+                            }
+                        }
                     }
                 }
             }
 
-            for (int eventIndex = 0; eventIndex < instance.SettingData.EventSettingDataArray.Length; eventIndex++)
+            for (int index = 0; index < conditionDataList.Count; index++)
             {
-                List<int> accessCpuIndexList = new List<int>();
-                EventSettingData eventSettingData = instance.SettingData.EventSettingDataArray[eventIndex];
-                if (eventSettingData != null)
+                ConditionData conditionData = conditionDataList[index];
+
+                if (conditionData == null) continue;
+
+                if (conditionData.CompareType == CompareType.Compare)
                 {
-                    foreach (DeviceData deviceData in eventSettingData.DeviceDataArray)
+                    int deviceDataIndex = conditionData.IDeviceDataIndex;
+                    if (deviceDataIndex != -1)
                     {
-                        if (deviceData != null)
+                        useIndexList.Add(deviceDataIndex);
+                    }
+                    if (conditionData.CompareTargetType == CompareTargetType.DeviceData)
+                    {
+                        int deviceDataTargetIndex = conditionData.IDeviceDataTargetIndex;
+                        if (deviceDataTargetIndex != -1)
                         {
-                            accessCpuIndexList.Add(deviceData.IAccessCpuIndex);
+                            useIndexList.Add(deviceDataTargetIndex);
                         }
                     }
-                    List<AppError> appErrorList = new List<AppError>();
-                    foreach (int index in indexList)
+                }
+                else if (conditionData.CompareType == CompareType.ValueChanged)
+                {
+                    int deviceDataValueChangedIndex = conditionData.IDeviceDataValueChangedIndex;
+                    if (deviceDataValueChangedIndex != -1)
                     {
-                        if (accessCpuIndexList.Contains(index))
-                        {
-                            string accessCpuName = GetAccessCpuName(index);
-                            appErrorList.Add(new DeleteAccessCpuDataIndexCheckEventError(new DataManagerErrorCode(4097, 0), accessCpuName));
-                        }
-                    }
-                    if (appErrorList.Count > 0)
-                    {
-                        return new DataManagerCheckResult(appErrorList);
+                        useIndexList.Add(deviceDataValueChangedIndex);
                     }
                 }
             }
 
-            for (int reportIndex = 0; reportIndex < instance.SettingData.ReportSettingDataArray.Length; reportIndex++)
             {
-                List<int> accessCpuIndexList = new List<int>();
-                ReportSettingData reportSettingData = instance.SettingData.ReportSettingDataArray[reportIndex];
-                if (reportSettingData != null)
+                List<AppError> errorList = new List<AppError>();
+
+                foreach (int index in indexList)
                 {
-                    foreach (DeviceData deviceData in reportSettingData.DeviceDataArray)
+                    if (useIndexList.Contains(index))
                     {
-                        if (deviceData != null)
+                        String strErrorDataTitle = GetDeviceDataTitle(settingType, settingIndex, index);
+
+                        switch (settingType)
                         {
-                            accessCpuIndexList.Add(deviceData.IAccessCpuIndex);
+                            case SettingType.Logging:
+                            default:
+                                errorList.Add(new DeleteDeviceDataIndexCheckLoggingError(new DataManagerErrorCode(4097, 0), strErrorDataTitle));
+                                break;
+                            case SettingType.Event:
+                                errorList.Add(new DeleteDeviceDataIndexCheckEventError(new DataManagerErrorCode(4097, 0), strErrorDataTitle));
+                                break;
+                            case SettingType.Report:
+                                errorList.Add(new DeleteDeviceDataIndexCheckReportError(new DataManagerErrorCode(4097, 0), strErrorDataTitle));
+                                break;
                         }
-                    }
-                    List<AppError> appErrorList = new List<AppError>();
-                    foreach (int index in indexList)
-                    {
-                        if (accessCpuIndexList.Contains(index))
-                        {
-                            string accessCpuName = GetAccessCpuName(index);
-                            appErrorList.Add(new DeleteAccessCpuDataIndexCheckReportError(new DataManagerErrorCode(4097, 0), accessCpuName));
-                        }
-                    }
-                    if (appErrorList.Count > 0)
-                    {
-                        return new DataManagerCheckResult(appErrorList);
                     }
                 }
+
+                if (errorList.Count == 0)
+                {
+                    foreach (ReportSettingData reportSettingData in dataManager.SettingData.ReportSettingDataArray)
+                    {
+                        if (reportSettingData == null) continue;
+
+                        foreach (ReportLayoutData reportLayoutData in reportSettingData.ReportLayoutDataArray)
+                        {
+                            if (reportLayoutData == null) continue;
+
+                            if ((settingType == SettingType.Logging && reportLayoutData.ReportSettingType == ReportSettingType.Logging) ||
+                                (settingType == SettingType.Event && reportLayoutData.ReportSettingType == ReportSettingType.Event))
+                            {
+                                if (settingIndex == reportLayoutData.LoggingLayoutData.ILoggingNum)
+                                {
+                                    foreach (int deviceDataIndex in reportLayoutData.LoggingLayoutData.OutputDeviceDataList)
+                                    {
+                                        if (deviceDataIndex >= 0)
+                                        {
+                                            useIndexList.Add(deviceDataIndex);
+                                        }
+                                    }
+                                }
+                            }                            
+                        }
+                    }
+
+                    foreach (int index in indexList)
+                    {
+                        if (useIndexList.Contains(index))
+                        {
+                            String strErrorDataTitle = GetDeviceDataTitle(settingType, settingIndex, index);
+
+                            errorList.Add(new DeleteDeviceDataIndexCheckReportError(new DataManagerErrorCode(4097, 0), strErrorDataTitle));
+                        }
+                    }
+                }
+
+                return new DataManagerCheckResult(errorList);
+            }
+        }
+
+        #endregion
+
+        #endregion
+
+        #region データチェック
+
+        /// <summary>
+        /// 高速設定個数チェック
+        /// </summary>
+        public static DataManagerCheckResult CheckHighSpeedSettingCount()
+        {
+            DataManager dataManager = GetInstance();
+
+            int iHighSpeedCount = 0;
+
+            foreach (LoggingSettingData loggingSettingData in dataManager.SettingData.LoggingSettingDataArray)
+            {
+                if (loggingSettingData == null) continue;
+
+                LoggingIntervalData loggingIntervalData = loggingSettingData.LoggingIntervalData;
+
+                if (loggingIntervalData.LoggingIntervalType == LoggingIntervalType.HighSpeed)
+                {
+                    iHighSpeedCount++;
+                }
+            }
+
+            foreach (EventSettingData eventSettingData in dataManager.SettingData.EventSettingDataArray)
+            {
+                if (eventSettingData == null) continue;
+
+                EventIntervalData eventIntervalData = eventSettingData.EventIntervalData;
+
+                if (eventIntervalData.EventIntervalType == EventIntervalType.HighSpeed)
+                {
+                    iHighSpeedCount++;
+                }
+            }
+
+            foreach (ReportSettingData reportSettingData in dataManager.SettingData.ReportSettingDataArray)
+            {
+                if (reportSettingData == null) continue;
+
+                ReportIntervalData reportIntervalData = reportSettingData.ReportIntervalData;
+
+                if (reportIntervalData.CollectionIntervalType == CollectionIntervalType.HighSpeed)
+                {
+                    iHighSpeedCount++;
+                }
+            }
+
+            if (iHighSpeedCount > 32)
+            {
+                return new DataManagerCheckResult(new HighSpeedSettingCountError(new DataManagerErrorCode(4097, 0)));
             }
 
             return new DataManagerCheckResult();
         }
+
+        #endregion
 
         #endregion
 
