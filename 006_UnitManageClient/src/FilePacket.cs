@@ -129,7 +129,7 @@ namespace GalleRex.HsDataLoggerUnit
 			PutUShort(buf,2,0);
 			//
 			PutLong(buf,  4, fileSize);
-			int nameLen	= PutStr(buf, 12, fileName);
+			int nameLen	= PutStr(buf, PUTFILE_REQ_FILENAME, fileName);
 			//
 			nameLen		+= PaddingBy4(buf, PUTFILE_REQ_FILENAME + nameLen);
 			//

@@ -491,7 +491,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						}
 						catch (AppException ex)
 						{
-							ex.ShowMessageBox(768, 0);
+							ex.ShowMessageBox(CLASS_CODE, 0);
 							e.Cancel = true;
 						}
 					}
@@ -499,7 +499,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			}
 			else if (isChanged)
 			{
-				CtrlError ctrlError = new CtrlError(GuiIconIdType.Question, 768, 0, global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.DialogCancelConfirmMessage);
+				CtrlError ctrlError = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.DialogCancelConfirmMessage);
 				if (ctrlError.ShowMessageBox() != DialogResult.OK)
 				{
 					e.Cancel = true;
@@ -527,77 +527,77 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					if (grdDeviceData[1, 0] == null || (int)grdDeviceData[1, 0] == -1 || (int)grdDeviceData[1, 0] == int.MaxValue)
 					{
 						string strItemDisplayName = $"{grdDeviceData.ItemName}[{Properties.Resources.DeviceDataGridColDeviceDataIndexText}]";
-						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName));
+						list.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, strItemDisplayName));
 					}
 					if (grdDeviceData[1, 2] == null || (CompareConditionType)grdDeviceData[1, 2] == CompareConditionType.None)
 					{
 						string strItemDisplayName2 = $"{grdDeviceData.ItemName}[{Properties.Resources.DeviceDataGridColCompareConditionTypeText}]";
-						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName2));
+						list.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, strItemDisplayName2));
 					}
 					if (grdDeviceData[1, 3] == null || (CompareTargetType)grdDeviceData[1, 3] == CompareTargetType.None)
 					{
 						string strItemDisplayName3 = $"{grdDeviceData.ItemName}[{Properties.Resources.DeviceDataGridColCompareTargetTypeText}]";
-						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName3));
+						list.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, strItemDisplayName3));
 					}
 					if (grdDeviceData.Cols[4].Visible && (grdDeviceData[1, 4] == null || (int)grdDeviceData[1, 4] == -1 || (int)grdDeviceData[1, 4] == int.MaxValue))
 					{
 						string strItemDisplayName4 = $"{grdDeviceData.ItemName}[{Properties.Resources.DeviceDataGridColDeviceDataTargetIndexText}]";
-						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName4));
+						list.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, strItemDisplayName4));
 					}
 					if (grdDeviceData.Cols[6].Visible && (grdDeviceData[1, 6] == null || (BitValueType)grdDeviceData[1, 6] == BitValueType.None))
 					{
 						string strItemDisplayName5 = $"{grdDeviceData.ItemName}[{Properties.Resources.DeviceDataGridColDeviceDataTargetIndexText}]";
-						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName5));
+						list.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, strItemDisplayName5));
 					}
 					if (grdDeviceData.Cols[7].Visible && string.IsNullOrEmpty((string)grdDeviceData[1, 7]))
 					{
 						string strItemDisplayName6 = $"{grdDeviceData.ItemName}[{Properties.Resources.DeviceDataGridColDeviceDataTargetIndexText}]";
-						list.Add(new DataRequiredError(768, 0, strItemDisplayName6));
+						list.Add(new DataRequiredError(CLASS_CODE, 0, strItemDisplayName6));
 					}
 				}
 				if (grdValueChanged.Enabled && (grdValueChanged[1, 0] == null || (int)grdValueChanged[1, 0] == -1 || (int)grdValueChanged[1, 0] == int.MaxValue))
 				{
 					string strItemDisplayName7 = $"{grdValueChanged.ItemName}[{Properties.Resources.ValueChangedGridColDeviceDataIndexText}]";
-					list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName7));
+					list.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, strItemDisplayName7));
 				}
 				if (txtConstantInterval.Enabled && string.IsNullOrEmpty(txtConstantInterval.Text))
 				{
-					list.Add(new DataRequiredError(768, 0, txtConstantInterval.ItemName));
+					list.Add(new DataRequiredError(CLASS_CODE, 0, txtConstantInterval.ItemName));
 				}
 				if (cmbIntervalTime.Enabled && cmbIntervalTime.IntValue == 0)
 				{
-					list.Add(new DataRequiredError(768, 0, cmbIntervalTime.ItemName));
+					list.Add(new DataRequiredError(CLASS_CODE, 0, cmbIntervalTime.ItemName));
 				}
 				if (cmbIntervalTimeUnit.Enabled && cmbIntervalTimeUnit.IntValue == 0)
 				{
-					list.Add(new DataRequiredError(768, 0, cmbIntervalTimeUnit.ItemName));
+					list.Add(new DataRequiredError(CLASS_CODE, 0, cmbIntervalTimeUnit.ItemName));
 				}
 				if (grdTimeSpecify.Enabled)
 				{
 					if (grdTimeSpecify[1, 0] == null || (MonthType)grdTimeSpecify[1, 0] == MonthType.None)
 					{
 						string strItemDisplayName8 = $"{grdTimeSpecify.ItemName}[{Properties.Resources.TimeSpecifyGridColMonthTypeText}]";
-						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName8));
+						list.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, strItemDisplayName8));
 					}
 					if (grdTimeSpecify[1, 1] == null || (DayType)grdTimeSpecify[1, 1] == DayType.None)
 					{
 						string strItemDisplayName9 = $"{grdTimeSpecify.ItemName}[{Properties.Resources.TimeSpecifyGridColDayTypeText}]";
-						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName9));
+						list.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, strItemDisplayName9));
 					}
 					if (grdTimeSpecify[1, 2] == null || (HourType)grdTimeSpecify[1, 2] == HourType.None)
 					{
 						string strItemDisplayName10 = $"{grdTimeSpecify.ItemName}[{Properties.Resources.TimeSpecifyGridColHourTypeText}]";
-						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName10));
+						list.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, strItemDisplayName10));
 					}
 					if (grdTimeSpecify[1, 3] == null || (MinuteType)grdTimeSpecify[1, 3] == MinuteType.None)
 					{
 						string strItemDisplayName11 = $"{grdTimeSpecify.ItemName}[{Properties.Resources.TimeSpecifyGridColMinuteTypeText}]";
-						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName11));
+						list.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, strItemDisplayName11));
 					}
 					if (grdTimeSpecify[1, 4] == null || (SecondType)grdTimeSpecify[1, 4] == SecondType.None)
 					{
 						string strItemDisplayName12 = $"{grdTimeSpecify.ItemName}[{Properties.Resources.TimeSpecifyGridColSecondTypeText}]";
-						list.Add(new DataRequiredComboBoxError(768, 0, strItemDisplayName12));
+						list.Add(new DataRequiredComboBoxError(CLASS_CODE, 0, strItemDisplayName12));
 					}
 				}
 			}
@@ -615,13 +615,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				}
 				if (num == 0)
 				{
-					list.Add(new DataRequiredError(768, 0, grdComplexCompare.ItemName));
+					list.Add(new DataRequiredError(CLASS_CODE, 0, grdComplexCompare.ItemName));
 				}
 			}
 			AppCheckResult appCheckResult = new AppCheckResult(list);
 			if (appCheckResult.IsError)
 			{
-				appCheckResult.ShowMessageBox(768, 0);
+				appCheckResult.ShowMessageBox(CLASS_CODE, 0);
 				return false;
 			}
 			return true;
@@ -640,7 +640,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					AppCheckResult appCheckResult = DataManager.CheckConditionData(conditionData, _settingType, _settingIndex);
 					if (appCheckResult.IsError)
 					{
-						appCheckResult.ShowMessageBox(768, 0);
+						appCheckResult.ShowMessageBox(CLASS_CODE, 0);
 						return false;
 					}
 				}
@@ -654,7 +654,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						{
 							text = string.Format(global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.FebCheckTrgErrorMessage, grdTimeSpecify.ItemName, grdTimeSpecify.GetDataDisplay(1, 0).ToString(), grdTimeSpecify.GetDataDisplay(1, 1).ToString());
 						}
-						CtrlError ctrlError = new CtrlError(GuiIconIdType.Warning, 768, 0, text);
+						CtrlError ctrlError = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, text);
 						ctrlError.ShowMessageBox(this);
 						return false;
 					}
@@ -662,7 +662,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				AppCheckResult appCheckResult3 = DataManager.CheckTriggerConditionCompareDataRange(simpleConditionData);
 				if (appCheckResult3.IsError)
 				{
-					appCheckResult3.ShowMessageBox(768, 0);
+					appCheckResult3.ShowMessageBox(CLASS_CODE, 0);
 					return false;
 				}
 				if (simpleConditionData.TriggerConditionType == TriggerConditionType.Interval)
@@ -673,7 +673,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					AppCheckResult appCheckResult4 = DataManager.CheckIntervalTime(intervalTime, intervalTimeUnitType, out errorMessage);
 					if (appCheckResult4.IsError)
 					{
-						appCheckResult4.ShowMessageBox(768, 0);
+						appCheckResult4.ShowMessageBox(CLASS_CODE, 0);
 						return false;
 					}
 				}
@@ -688,7 +688,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			{
 				rdoTriggerTypeSimple.Checked = true;
 				rdoTriggerTypeSimple.Select();
-				CtrlError ctrlError = new CtrlError(GuiIconIdType.Warning, 768, 0, global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.DeviceContinuousCheckComplexLoggingErrorMessage);
+				CtrlError ctrlError = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.DeviceContinuousCheckComplexLoggingErrorMessage);
 				ctrlError.ShowMessageBox();
 			}
 			else
@@ -968,14 +968,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						{
 							if (_settingType != SettingType.Report && DataManager.GetDeviceDataContinuous(_settingType, _settingIndex))
 							{
-								CtrlError ctrlError = new ConditionDeviceError(768, 0, _settingType);
+								CtrlError ctrlError = new ConditionDeviceError(CLASS_CODE, 0, _settingType);
 								ctrlError.ShowMessageBox();
 								return;
 							}
 							AppCheckResult appCheckResult = DataManager.CheckAddDeviceDataCount(_settingType, _settingIndex, out num);
 							if (appCheckResult.IsError)
 							{
-								appCheckResult.ShowMessageBox(768, 0);
+								appCheckResult.ShowMessageBox(CLASS_CODE, 0);
 								return;
 							}
 						}
@@ -1009,14 +1009,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					{
 						if (_settingType != SettingType.Report && DataManager.GetDeviceDataContinuous(_settingType, _settingIndex))
 						{
-							CtrlError ctrlError2 = new ConditionDeviceError(768, 0, _settingType);
+							CtrlError ctrlError2 = new ConditionDeviceError(CLASS_CODE, 0, _settingType);
 							ctrlError2.ShowMessageBox();
 							return;
 						}
 						AppCheckResult appCheckResult2 = DataManager.CheckAddDeviceDataCount(_settingType, _settingIndex, out num2);
 						if (appCheckResult2.IsError)
 						{
-							appCheckResult2.ShowMessageBox(768, 0);
+							appCheckResult2.ShowMessageBox(CLASS_CODE, 0);
 							return;
 						}
 					}
@@ -1051,14 +1051,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					{
 						if (_settingType != SettingType.Report && DataManager.GetDeviceDataContinuous(_settingType, _settingIndex))
 						{
-							CtrlError ctrlError = new ConditionDeviceError(768, 0, _settingType);
+							CtrlError ctrlError = new ConditionDeviceError(CLASS_CODE, 0, _settingType);
 							ctrlError.ShowMessageBox();
 							return;
 						}
 						AppCheckResult appCheckResult = DataManager.CheckAddDeviceDataCount(_settingType, _settingIndex, out num);
 						if (appCheckResult.IsError)
 						{
-							appCheckResult.ShowMessageBox(768, 0);
+							appCheckResult.ShowMessageBox(CLASS_CODE, 0);
 							return;
 						}
 					}
@@ -1360,12 +1360,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				}
 				if (num == 0)
 				{
-					CtrlError ctrlError = new DeleteDataNoneError(768, 0);
+					CtrlError ctrlError = new DeleteDataNoneError(CLASS_CODE, 0);
 					ctrlError.ShowMessageBox();
 				}
 				else
 				{
-					CtrlError ctrlError2 = new CtrlError(GuiIconIdType.Question, 768, 0, global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.DeleteConfirmMessage);
+					CtrlError ctrlError2 = new CtrlError(GuiIconIdType.Question, CLASS_CODE, 0, global::GalleRex.QD81DL96.HSDLUtil.Properties.Resources.DeleteConfirmMessage);
 					DialogResult dialogResult = ctrlError2.ShowMessageBox();
 					if (dialogResult == DialogResult.OK)
 					{

@@ -65,7 +65,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
           string errorString = string.Format(Resources.ImportText_ImportFailed_AccessCpuNotFoundMessage,
                       sourceDestinationSettingName, destinationSettingName, lastMessage);
           CtrlError err = new CtrlError(GuiIconIdType.Error,
-                                                  768, 0, errorString);
+                                                  CLASS_CODE, 0, errorString);
           err.ShowMessageBox(owner);
 
           result = false;
@@ -102,7 +102,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
               string errorString = string.Format(Resources.ImportText_ImportFailed_FtpDestNotFoundMessage,
                                           GetSettingLocationText(buffer));
               CtrlError err = new CtrlError(GuiIconIdType.Error,
-                                                      768, 0, errorString);
+                                                      CLASS_CODE, 0, errorString);
               err.ShowMessageBox(owner);
               result = false;
             }
@@ -134,7 +134,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
               string errorString = string.Format(Resources.ImportText_ImportFailed_FtpDestNotFoundMessage,
                                           GetSettingLocationText(buffer));
               CtrlError err = new CtrlError(GuiIconIdType.Error,
-                                                      768, 0, errorString);
+                                                      CLASS_CODE, 0, errorString);
               err.ShowMessageBox(owner);
               result = false;
             }
@@ -166,7 +166,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
               string errorString = string.Format(Resources.ImportText_ImportFailed_FtpDestNotFoundMessage,
                                           GetSettingLocationText(buffer));
               CtrlError err = new CtrlError(GuiIconIdType.Error,
-                                                      768, 0, errorString);
+                                                      CLASS_CODE, 0, errorString);
               err.ShowMessageBox(owner);
               result = false;
             }
@@ -221,7 +221,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
               string errorString = string.Format(Resources.ImportText_ImportFailed_MailAddressNotFoundMessage,
                           sourceDestinationSettingName, destinationSettingName, lastMessage);
               CtrlError err = new CtrlError(GuiIconIdType.Error,
-                                                      768, 0, errorString);
+                                                      CLASS_CODE, 0, errorString);
               err.ShowMessageBox(owner);
 
               result = false;
@@ -270,7 +270,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
               string errorString = string.Format(Resources.ImportText_ImportFailed_MailAddressNotFoundMessage,
                           sourceDestinationSettingName, destinationSettingName, lastMessage);
               CtrlError err = new CtrlError(GuiIconIdType.Error,
-                                                      768, 0, errorString);
+                                                      CLASS_CODE, 0, errorString);
               err.ShowMessageBox(owner);
 
               result = false;
@@ -319,7 +319,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
               string errorString = string.Format(Resources.ImportText_ImportFailed_MailAddressNotFoundMessage,
                           sourceDestinationSettingName, destinationSettingName, lastMessage);
               CtrlError err = new CtrlError(GuiIconIdType.Error,
-                                                      768, 0, errorString);
+                                                      CLASS_CODE, 0, errorString);
               err.ShowMessageBox(owner);
 
               result = false;

@@ -143,7 +143,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 						= String.Format(Resources.ImportText_ImportFailed_HighSpeedSamp32OverMessage,
 										setting_count,
 										32);
-					CtrlError ctrl_error = new CtrlError(GuiIconIdType.Warning, 768, 0, strMessage);
+					CtrlError ctrl_error = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, strMessage);
 					ctrl_error.ShowMessageBox(owner);
 					bRet = false;
 				}
@@ -195,7 +195,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 						= String.Format(Resources.ImportText_ImportFailed_HighSpeedSampAndRand5OverMessage,
 										setting_count,
 										5);
-					CtrlError ctrl_error = new CtrlError(GuiIconIdType.Warning, 768, 0, strMessage);
+					CtrlError ctrl_error = new CtrlError(GuiIconIdType.Warning, CLASS_CODE, 0, strMessage);
 					ctrl_error.ShowMessageBox(owner);
 					bRet = false;
 				}

@@ -43,7 +43,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 									DataManager.GetInstance().AddAssertInfo(new AssertInfo(ToString(), "CheckEventSettingForAll", "Saved file name overlap", "The saved file name overlaps though both of the target imports are done. "));
 								}
 								string msg = string.Format(Resources.ImportText_ImportFailed_SavedFileNameOverlapOfEventMessage, info1, info2);
-								CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+								CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 								error.ShowMessageBox(owner);
 								ret = false;
 								break;
@@ -65,7 +65,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 								// どちらかが設定済ならチェックを行わない
 								string info = string.Format("{0:d2}:{1}", settingIndex + 1, eventSetting.StrEventName);
 								string msg = string.Format(Resources.ImportText_ImportFailed_MailSettingUndefinedForEventMessage, info);
-								CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+								CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 								error.ShowMessageBox(owner);
 								ret = false;
 							}
@@ -86,7 +86,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 								// どちらかが設定済ならチェックを行わない
 								string info = string.Format("{0:d2}:{1}", settingIndex + 1, eventSetting.StrEventName);
 								string msg = string.Format(Resources.ImportText_ImportFailed_MailSettingUndefinedForEventMailNotifyMessage, info);
-								CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+								CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 								error.ShowMessageBox(owner);
 								ret = false;
 							}
@@ -130,7 +130,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
 											string msgFormat = Resources.ImportText_ImportFailed_LayoutRefLoggingNotBinDataLoggingImportMessage;
 											string msg = string.Format(msgFormat, info1, info2, info3, info4);
-											CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+											CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 											error.ShowMessageBox(owner);
 											ret = false;
 											break;
@@ -145,7 +145,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
 											string msgFormat = Resources.ImportText_ImportFailed_LayoutRefLoggingNotBinReportImportMessage;
 											string msg = string.Format(msgFormat, info1, info2, info3, info4, info5);
-											CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+											CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 											error.ShowMessageBox(owner);
 											ret = false;
 											break;
@@ -186,7 +186,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
 													string msgFormat = Resources.ImportText_ImportFailed_LayoutOutputDataNotFoundDataLoggingImportMessage;
 													string msg = string.Format(msgFormat, info1, info2, info3, info4);
-													CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+													CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 													error.ShowMessageBox(owner);
 													ret = false;
 													break;
@@ -201,7 +201,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
 													string msgFormat = Resources.ImportText_ImportFailed_LayoutOutputDataNotFoundReportImportMessage;
 													string msg = string.Format(msgFormat, info1, info2, info3, info4, info5);
-													CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+													CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 													error.ShowMessageBox(owner);
 													ret = false;
 													break;
@@ -246,7 +246,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
 												string msgFormat = Resources.ImportText_ImportFailed_LayoutOutputDataTimeNotFoundDataLoggingImportMessage;
 												string msg = string.Format(msgFormat, info1, info2, info3, info4);
-												CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+												CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 												error.ShowMessageBox(owner);
 												ret = false;
 												break;
@@ -261,7 +261,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
 												string msgFormat = Resources.ImportText_ImportFailed_LayoutOutputDataTimeNotFoundReportImportMessage;
 												string msg = string.Format(msgFormat, info1, info2, info3, info4, info5);
-												CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+												CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 												error.ShowMessageBox(owner);
 												ret = false;
 												break;
@@ -307,7 +307,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
 												string msgFormat = Resources.ImportText_ImportFailed_LayoutOutputDataIndexNotFoundDataLoggingImportMessage;
 												string msg = string.Format(msgFormat, info1, info2, info3, info4);
-												CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+												CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 												error.ShowMessageBox(owner);
 												ret = false;
 												break;
@@ -322,7 +322,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 
 												string msgFormat = Resources.ImportText_ImportFailed_LayoutOutputDataIndexNotFoundReportImportMessage;
 												string msg = string.Format(msgFormat, info1, info2, info3, info4, info5);
-												CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+												CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 												error.ShowMessageBox(owner);
 												ret = false;
 												break;
@@ -368,7 +368,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 										DataManager.GetInstance().AddAssertInfo(new AssertInfo(ToString(), "CheckReportSettingForAll", "Saved file name overlap", "The saved file name overlaps though both of the target imports are done. "));
 									}
 									string msg = string.Format(Resources.ImportText_ImportFailed_SavedFileNameOverlapOfReportMessage, info1, info2);
-									CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+									CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 									error.ShowMessageBox(owner);
 									ret = false;
 									break;
@@ -390,7 +390,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 				{
 					//[メール添付生成情報の総データサイズが%dKBを超えています。]
 					string msg = string.Format(Resources.ImportText_ImportFailed_LayoutFileSize10OverMessage, 10240);
-					CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+					CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 					error.ShowMessageBox(owner);
 					ret = false;
 				}
@@ -419,7 +419,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 								info = string.Format(Resources.ImportText_ImportFailed_LayoutFileSizeMail512OverNotReportMessage, info1, 512);
 							}
 							string msg = info;
-							CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+							CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 							error.ShowMessageBox(owner);
 							ret = false;
 						}
@@ -439,7 +439,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Import
 								// どちらかが設定済ならチェックを行わない
 								string info = string.Format("{0:d2}:{1}", settingIndex + 1, reportSetting.StrReportName);
 								string msg = string.Format(Resources.ImportText_ImportFailed_MailSettingUndefinedForReportMessage, info);
-								CtrlError error = new CtrlError(GuiIconIdType.Error, 768, 0, msg);
+								CtrlError error = new CtrlError(GuiIconIdType.Error, CLASS_CODE, 0, msg);
 								error.ShowMessageBox(owner);
 								ret = false;
 							}
