@@ -180,7 +180,7 @@ namespace HSDL.Tests.P004Logging
             });
         }
 
-        /// <summary>Issue 24.3: rows typed without a device start and data type make Next refuse with the program's
+        /// <summary>Rows typed without a device start and data type make Next refuse with the program's
         /// messages; Cancel, confirmed with Enter, still leaves the editor and drops the new setting.</summary>
         [Fact]
         public void CancelLeavesTheEditorWhenDeviceRowsLackADataType()
@@ -213,7 +213,7 @@ namespace HSDL.Tests.P004Logging
             });
         }
 
-        /// <summary>Issue 27.1: a logging trigger D400 > D410 made through the condition dialog reads as a name, a sign
+        /// <summary>A logging trigger D400 > D410 made through the condition dialog reads as a name, a sign
         /// and a name in the trigger page's summary.</summary>
         [Fact]
         public void DeviceTriggerSummaryReadsNameSignName()

@@ -245,7 +245,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Component {
                         // 値を退避
                         this.backupData[row, col] = this[num_row, num_col];
 
-                        // コンボのキーを格納する際はnullを入れるとエラーとなるため、値があれば格納する(#1246)
+                        // コンボのキーを格納する際はnullを入れるとエラーとなるため、値があれば格納する
                         if (this.Cols[num_col].DataMap != null &&
                              this.Cols[num_col].DataMap is SortedList<Int32, String> &&
                              this.Cols[num_col].DataMap.Keys.Count > 0) {

@@ -397,7 +397,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                                 // At the time of editing overwrite
                                 bool isChange = false;
 
-                                //Save the setting for follow-up (#216)
+                                //Save the setting for follow-up
                                 ConnectSettingData connectSettingData = data.AttachedData.ConnectSettingData;
 
                                 // setting data

@@ -859,7 +859,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                     if ((this.rdoLoggingIntervalTypeHighSpeed.Checked == true) &&
                         (this.loggingIntervalTypeBk == LoggingIntervalType.Normal))
                     {
-                        //#Bug34187　対応 修正開始
 
                         // 記録形式：高速に変更した場合
 
@@ -928,7 +927,6 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.PageCtrl
                             }
                         }
 
-                        //#Bug34187　対応 修正終了
 
                         //csv日付タイトルまたはcsv日付書式を操作したかどうか
                         if ((loggingCsvData.BDateOutput == false) || (loggingCsvData.BDateFormat == false))
