@@ -113,148 +113,148 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                     {
                         return new CsvImportResult(new List<CsvImportItemInfo> { item }, HSDLCommunicationReturnCode.CSV_IMPORT_ITEM_NOT_FOUND_ERROR);
                     }
-                    string text2 = GetCsvText(csvTextMap, itemName);
+                    string itemText = GetCsvText(csvTextMap, itemName);
                     switch (itemName)
                     {
                         case HEAD_NAME_NO:
                             break;
 
                         case HEAD_NAME_NAME:
-                            check = CheckTextValue(text2, item, 1, 32);
+                            check = CheckTextValue(itemText, item, 1, 32);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
-                            accessCpuData.StrAccessCpuName = text2;
+                            accessCpuData.StrAccessCpuName = itemText;
                             break;
 
                         case HEAD_NAME_OTHETYPE:
                             AccessCpuType accessCpuType;
-                            check = CheckEnumValue(text2, item, GetAccessCpuTypeMap(), out accessCpuType);
+                            check = CheckEnumValue(itemText, item, GetAccessCpuTypeMap(), out accessCpuType);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.AccessCpuType = accessCpuType;
                             break;
                         
                         case HEAD_NAME_NT1MOD1:
                             OwnUnitType ownUnitType;
-                            check = CheckEnumValue(text2, item, GetOwnUnitTypeMap(), out ownUnitType);
+                            check = CheckEnumValue(itemText, item, GetOwnUnitTypeMap(), out ownUnitType);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.OwnUnitType = ownUnitType;
                             break;
 
                         case HEAD_NAME_NT1MOD1IO:
                             uint ioNumber;
-                            check = CheckIoNumberValue(text2, item, 0, 4064, out ioNumber);
+                            check = CheckIoNumberValue(itemText, item, 0, 4064, out ioNumber);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.UiOwnUnitIo = ioNumber;
                             break;
 
                         case HEAD_NAME_NT1MOD1STNO:
                             int ownUnitStationNo;
-                            check = CheckNumberValue(text2, item, 1, 64, out ownUnitStationNo);
+                            check = CheckNumberValue(itemText, item, 1, 64, out ownUnitStationNo);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.IOwnUnitStationNo = ownUnitStationNo;
                             break;
 
                         case HEAD_NAME_NT1MOD2:
                             OtherUnitType otherUnitType;
-                            check = CheckEnumValue(text2, item, GetOtherUnitTypeMap(), out otherUnitType);
+                            check = CheckEnumValue(itemText, item, GetOtherUnitTypeMap(), out otherUnitType);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.OtherUnitType = otherUnitType;
                             break;
 
                         case HEAD_NAME_NT1MOD2ADRS:
                             IpAddressData ipAddress;
-                            check = CheckIpAddressValue(text2, item, IPAddressCheckType.IPAddress, true, out ipAddress);
+                            check = CheckIpAddressValue(itemText, item, IPAddressCheckType.IPAddress, true, out ipAddress);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.OtherUnitIpAddress = ipAddress;
                             break;
 
                         case HEAD_NAME_NT1MOD2NETNO:
                             int networkNo;
-                            check = CheckNumberValue(text2, item, 1, 239, out networkNo);
+                            check = CheckNumberValue(itemText, item, 1, 239, out networkNo);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.IOtherUnitNetworkNo = networkNo;
                             break;
 
                         case HEAD_NAME_NT1MOD2STNO:
                             int stationNo;
-                            check = CheckNumberValue(text2, item, 0, 120, out stationNo);
+                            check = CheckNumberValue(itemText, item, 0, 120, out stationNo);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.IOtherUnitStationNo = stationNo;
                             break;
 
                         case HEAD_NAME_NT1USECO:
                             bool relay;
-                            check = CheckBoolValue(text2, item, out relay);
+                            check = CheckBoolValue(itemText, item, out relay);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.BRelay = relay;
                             break;
 
                         case HEAD_NAME_NT2MOD1:
                             DifferentNetworkUnitType dnwType;
-                            check = CheckEnumValue(text2, item, GetDifferentNetworkUnitTypeMap(), out dnwType);
+                            check = CheckEnumValue(itemText, item, GetDifferentNetworkUnitTypeMap(), out dnwType);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.DifferentNetworkUnitType = dnwType;
                             break;
 
                         case HEAD_NAME_NT2MOD1IO:
                             uint ioNumber2;
-                            check = CheckIoNumberValue(text2, item, 0, 4064, out ioNumber2);
+                            check = CheckIoNumberValue(itemText, item, 0, 4064, out ioNumber2);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.UiDifferentNetworkUnitIo = ioNumber2;
                             break;
 
                         case HEAD_NAME_NT2MOD1NETNO:
                             int diffNetworkNo;
-                            check = CheckNumberValue(text2, item, 1, 239, out diffNetworkNo);
+                            check = CheckNumberValue(itemText, item, 1, 239, out diffNetworkNo);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.IDifferentNetworkUnitNetworkNo = diffNetworkNo;
                             break;
 
                         case HEAD_NAME_NT2MOD1STNO:
                             int diffStationNo;
-                            check = CheckNumberValue(text2, item, 0, 120, out diffStationNo);
+                            check = CheckNumberValue(itemText, item, 0, 120, out diffStationNo);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.IDifferentNetworkUnitStationNo = diffStationNo;
                             break;
 
                         case HEAD_NAME_MLTCPU:
                             MultiCpuType multiCpuType;
-                            check = CheckEnumValue(text2, item, GetMultiCpuTypeMap(), out multiCpuType);
+                            check = CheckEnumValue(itemText, item, GetMultiCpuTypeMap(), out multiCpuType);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.MultiCpuType = multiCpuType;
                             break;
 
                         case HEAD_NAME_CMPGLABL:
                             bool isLabel;
-                            check = CheckBoolValue(text2, item, out isLabel);
+                            check = CheckBoolValue(itemText, item, out isLabel);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.AccessCpuLabelRelationData.BLabel = isLabel;
                             break;
 
                         case HEAD_NAME_CMPGLABLPATH:
-                            check = CheckTextValue(text2, item, 1, 200);
+                            check = CheckTextValue(itemText, item, 1, 200);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
-                            accessCpuData.AccessCpuLabelRelationData.StrLabelGd2ProjectPath = text2;
+                            accessCpuData.AccessCpuLabelRelationData.StrLabelGd2ProjectPath = itemText;
                             break;
 
                         case HEAD_NAME_CMPDCMNT:
                             bool isComment;
-                            check = CheckBoolValue(text2, item, out isComment);
+                            check = CheckBoolValue(itemText, item, out isComment);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.AccessCpuLabelRelationData.BComment = isComment;
                             break;
 
                         case HEAD_NAME_CMPDCMNTIMPTYPE:
                             CommentProjectType imptype;
-                            check = CheckEnumValue(text2, item, GetCommentProjectTypeMap(), out imptype);
+                            check = CheckEnumValue(itemText, item, GetCommentProjectTypeMap(), out imptype);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             accessCpuData.AccessCpuLabelRelationData.CommentProjectType = imptype;
                             break;
 
                         case HEAD_NAME_CMPDCMNTPATH:
-                            check = CheckTextValue(text2, item, 1, 200);
+                            check = CheckTextValue(itemText, item, 1, 200);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
-                            accessCpuData.AccessCpuLabelRelationData.StrCommentGd1ProjectPath = text2;
-                            accessCpuData.AccessCpuLabelRelationData.StrCommentGd2ProjectPath = text2;
+                            accessCpuData.AccessCpuLabelRelationData.StrCommentGd1ProjectPath = itemText;
+                            accessCpuData.AccessCpuLabelRelationData.StrCommentGd2ProjectPath = itemText;
                             break;
 
                         default:
@@ -442,39 +442,39 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                         return new CsvImportResult(new List<CsvImportItemInfo> { item }, HSDLCommunicationReturnCode.CSV_IMPORT_ITEM_NOT_FOUND_ERROR);
                     }
 
-                    string text2 = GetCsvText(csvTextMap, itemName);
+                    string itemText = GetCsvText(csvTextMap, itemName);
                     switch (itemName)
                     {
                         case HEAD_NAME_NO:
                             break;
 
                         case HEAD_NAME_SRVNAME:
-                            check = CheckTextValue(text2, item, 1, 64);
+                            check = CheckTextValue(itemText, item, 1, 64);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
-                            ftpData.StrFtpServerName = text2;
+                            ftpData.StrFtpServerName = itemText;
                             break;
 
                         case HEAD_NAME_USRNAME:
-                            check = CheckTextValue(text2, item, 1, 32);
+                            check = CheckTextValue(itemText, item, 1, 32);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
-                            ftpData.StrLoginUserName = text2;
+                            ftpData.StrLoginUserName = itemText;
                             break;
 
                         case HEAD_NAME_PSWD:
-                            check = CheckTextValue(text2, item, 8, 16);
+                            check = CheckTextValue(itemText, item, 8, 16);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
-                            ftpData.StrLoginPassword = text2;
+                            ftpData.StrLoginPassword = itemText;
                             break;
 
                         case HEAD_NAME_DIRPASS:
-                            check = CheckDirectory(text2, item);
+                            check = CheckDirectory(itemText, item);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
-                            ftpData.StrDirectry = text2;
+                            ftpData.StrDirectry = itemText;
                             break;
 
                         case HEAD_NAME_TRNMODE:
                             FtpModeType ftpModeType;
-                            check = CheckEnumValue(text2, item, GetFtpModeTypeMap(), out ftpModeType);
+                            check = CheckEnumValue(itemText, item, GetFtpModeTypeMap(), out ftpModeType);
                             if (check.ReturnCode != HSDLCommunicationReturnCode.OK) { return check; }
                             ftpData.FtpModeType = ftpModeType;
                             break;

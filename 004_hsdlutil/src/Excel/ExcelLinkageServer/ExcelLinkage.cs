@@ -97,8 +97,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Excel.ExcelLinkageServer
                 return result;
             }
 
-            int result2 = FindExecutable(templateXlsFullPath, null, SB);
-            if (result2 > 32)
+            int instance = FindExecutable(templateXlsFullPath, null, SB);
+            if (instance > 32)
             {
                 AppCheckResult result = new AppCheckResult();
                 return result;
