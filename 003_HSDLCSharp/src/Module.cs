@@ -219,7 +219,7 @@ internal partial class Module
 	public static extern unsafe int jr(CDZClientManager* _P0, stObjID* _P1, _stDZProjectParameter_WRAP* _P2);
 
 	[SpecialName]
-	public static unsafe STOBJECTID* ez(STOBJECTID* pThis)
+	public static unsafe STOBJECTID* StObjectIdInit(STOBJECTID* pThis)
 	{
 		*(long*)pThis = 0L;
 		*(int*)((byte*)pThis + 8) = 0;
@@ -236,24 +236,24 @@ internal partial class Module
 	}
 
 	[SpecialName]
-	public static unsafe STOBJECTID* ez(STOBJECTID* pThis, STOBJECTID* stInputObjectID)
+	public static unsafe STOBJECTID* StObjectIdCopyInit(STOBJECTID* pThis, STOBJECTID* stInputObjectID)
 	{
-		fc(pThis, (stObjID*)stInputObjectID);
+		StObjectIdAssign(pThis, (stObjID*)stInputObjectID);
 		return pThis;
 	}
 
-	public static unsafe int fa(STOBJECTID* pThis, stObjID* stInputObjectID)
+	public static unsafe int StObjectIdEquals(STOBJECTID* pThis, stObjID* stInputObjectID)
 	{
 		int result = ((*(long*)pThis == *(long*)stInputObjectID && *(int*)((byte*)pThis + 8) == *(int*)((byte*)stInputObjectID + 8) && *(int*)((byte*)pThis + 12) == *(int*)((byte*)stInputObjectID + 12) && *(int*)((byte*)pThis + 16) == *(int*)((byte*)stInputObjectID + 16) && *(int*)((byte*)pThis + 20) == *(int*)((byte*)stInputObjectID + 20) && *(int*)((byte*)pThis + 24) == *(int*)((byte*)stInputObjectID + 24) && *(int*)((byte*)pThis + 28) == *(int*)((byte*)stInputObjectID + 28) && *(int*)((byte*)pThis + 32) == *(int*)((byte*)stInputObjectID + 32) && *(int*)((byte*)pThis + 36) == *(int*)((byte*)stInputObjectID + 36) && *(int*)((byte*)pThis + 40) == *(int*)((byte*)stInputObjectID + 40) && *(int*)((byte*)pThis + 44) == *(int*)((byte*)stInputObjectID + 44)) ? 1 : 0);
 		return result;
 	}
 
-	public static unsafe int fa(STOBJECTID* pThis, STOBJECTID* stInputObjectID)
+	public static unsafe int StObjectIdEquals(STOBJECTID* pThis, STOBJECTID* stInputObjectID)
 	{
 		int result2;
 		if (stInputObjectID != pThis)
 		{
-			int result = fa(pThis, (stObjID*)stInputObjectID);
+			int result = StObjectIdEquals(pThis, (stObjID*)stInputObjectID);
 			result2 = ((result == 0) ? 0 : 1);
 		}
 		else
@@ -263,12 +263,12 @@ internal partial class Module
 		return result2;
 	}
 
-	public static unsafe int fb(STOBJECTID* pThis, STOBJECTID* stInputObjectID)
+	public static unsafe int StObjectIdNotEquals(STOBJECTID* pThis, STOBJECTID* stInputObjectID)
 	{
 		int equal;
 		if (stInputObjectID != pThis)
 		{
-			int result = fa(pThis, (stObjID*)stInputObjectID);
+			int result = StObjectIdEquals(pThis, (stObjID*)stInputObjectID);
 			equal = ((result == 0) ? 0 : 1);
 		}
 		else
@@ -278,7 +278,7 @@ internal partial class Module
 		return (equal == 0) ? 1 : 0;
 	}
 
-	public static unsafe STOBJECTID* fc(STOBJECTID* pThis, stObjID* stInputObjectID)
+	public static unsafe STOBJECTID* StObjectIdAssign(STOBJECTID* pThis, stObjID* stInputObjectID)
 	{
 		if (pThis != stInputObjectID)
 		{
@@ -297,12 +297,12 @@ internal partial class Module
 		return pThis;
 	}
 
-	public static unsafe STOBJECTID* fc(STOBJECTID* pThis, STOBJECTID* stInputObjectID)
+	public static unsafe STOBJECTID* StObjectIdAssign(STOBJECTID* pThis, STOBJECTID* stInputObjectID)
 	{
-		return fc(pThis, (stObjID*)stInputObjectID);
+		return StObjectIdAssign(pThis, (stObjID*)stInputObjectID);
 	}
 
-	public static unsafe stVersionEx* fg(stVersionEx* pThis, stVersionEx* st)
+	public static unsafe stVersionEx* StVersionExAssign(stVersionEx* pThis, stVersionEx* st)
 	{
 		if (pThis != st)
 		{
@@ -320,7 +320,7 @@ internal partial class Module
 	}
 
 	[SpecialName]
-	public static unsafe _ST_INTELLI_TREE_SELECTED_DATA_WRAP* fk(_ST_INTELLI_TREE_SELECTED_DATA_WRAP* pThis, _ST_INTELLI_TREE_SELECTED_DATA_WRAP* stSrc)
+	public static unsafe _ST_INTELLI_TREE_SELECTED_DATA_WRAP* IntelliTreeSelectedDataCopyInit(_ST_INTELLI_TREE_SELECTED_DATA_WRAP* pThis, _ST_INTELLI_TREE_SELECTED_DATA_WRAP* stSrc)
 	{
 		*(int*)pThis = 0;
 		*(int*)((byte*)pThis + 4) = 0;
@@ -332,14 +332,14 @@ internal partial class Module
 		return pThis;
 	}
 
-	public static unsafe void fl(_ST_INTELLI_TREE_SELECTED_DATA_WRAP* pThis, _ST_INTELLI_TREE_SELECTED_DATA_WRAP* stSrc)
+	public static unsafe void IntelliTreeSelectedDataCopy(_ST_INTELLI_TREE_SELECTED_DATA_WRAP* pThis, _ST_INTELLI_TREE_SELECTED_DATA_WRAP* stSrc)
 	{
 		*(int*)pThis = *(int*)stSrc;
 		*(int*)((byte*)pThis + 4) = (int)SysAllocString((char*)*(int*)((byte*)stSrc + 4));
 		fm(pThis, *(int*)((byte*)stSrc + 8), *(int*)((byte*)stSrc + 12));
 	}
 
-	public static unsafe ST_DZ_DATAABS_SHOWDLG_INFO_WRAP* fo(ST_DZ_DATAABS_SHOWDLG_INFO_WRAP* pThis, ST_DZ_DATAABS_SHOWDLG_INFO_WRAP* info)
+	public static unsafe ST_DZ_DATAABS_SHOWDLG_INFO_WRAP* DataAbsShowDlgInfoAssign(ST_DZ_DATAABS_SHOWDLG_INFO_WRAP* pThis, ST_DZ_DATAABS_SHOWDLG_INFO_WRAP* info)
 	{
 		if (pThis == info)
 		{
@@ -409,7 +409,7 @@ internal partial class Module
 		return pThis;
 	}
 
-	public static unsafe ST_DZ_DATAABS_SHOWPLCDLG_INFO_WRAP* fq(ST_DZ_DATAABS_SHOWPLCDLG_INFO_WRAP* pThis, ST_DZ_DATAABS_SHOWPLCDLG_INFO_WRAP* info)
+	public static unsafe ST_DZ_DATAABS_SHOWPLCDLG_INFO_WRAP* DataAbsShowPlcDlgInfoAssign(ST_DZ_DATAABS_SHOWPLCDLG_INFO_WRAP* pThis, ST_DZ_DATAABS_SHOWPLCDLG_INFO_WRAP* info)
 	{
 		if (pThis == info)
 		{
@@ -474,59 +474,59 @@ internal partial class Module
 	}
 
 	[SpecialName]
-	public static unsafe _stDZApplicationParameter_WRAP3* fs(_stDZApplicationParameter_WRAP3* pThis)
+	public static unsafe _stDZApplicationParameter_WRAP3* ApplicationParameterInit(_stDZApplicationParameter_WRAP3* pThis)
 	{
 		io((CComBSTR*)((byte*)pThis + 4));
 		return pThis;
 	}
 
-	public static unsafe void ft(_stDZApplicationParameter_WRAP3* pThis)
+	public static unsafe void ApplicationParameterRelease(_stDZApplicationParameter_WRAP3* pThis)
 	{
 		ir((CComBSTR*)((byte*)pThis + 4));
 	}
 
 	[SpecialName]
-	public static unsafe stDZDBWorkspaceWrap* fw(stDZDBWorkspaceWrap* pThis)
+	public static unsafe stDZDBWorkspaceWrap* DbWorkspaceInit(stDZDBWorkspaceWrap* pThis)
 	{
 		io((CComBSTR*)((byte*)pThis + 4));
 		return pThis;
 	}
 
-	public static unsafe void fx(stDZDBWorkspaceWrap* pThis)
+	public static unsafe void DbWorkspaceRelease(stDZDBWorkspaceWrap* pThis)
 	{
 		ir((CComBSTR*)((byte*)pThis + 4));
 	}
 
 	[SpecialName]
-	public static unsafe _stRetrievalKeyWWrap* gg(_stRetrievalKeyWWrap* pThis)
+	public static unsafe _stRetrievalKeyWWrap* RetrievalKeyInit(_stRetrievalKeyWWrap* pThis)
 	{
 		io((CComBSTR*)((byte*)pThis + 1));
 		return pThis;
 	}
 
-	public static unsafe void gh(_stRetrievalKeyWWrap* pThis)
+	public static unsafe void RetrievalKeyRelease(_stRetrievalKeyWWrap* pThis)
 	{
 		ir((CComBSTR*)((byte*)pThis + 1));
 	}
 
-	public static unsafe void gj(_STDEVCMNTDATAWRAP* pThis)
+	public static unsafe void DeviceCommentDataRelease(_STDEVCMNTDATAWRAP* pThis)
 	{
 		ir((CComBSTR*)pThis);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool gk(CComBSTR* str1, CComBSTR* str2)
+	public static unsafe bool BstrEquals(CComBSTR* str1, CComBSTR* str2)
 	{
 		int result = ((iw(str1, iv((CSimpleStringT*)str2)) == 0) ? 0 : 1);
 		return (byte)result != 0;
 	}
 
-	public static unsafe int gm(CSimpleArray_STOBJECTID* pThis)
+	public static unsafe int ObjectIdArrayGetSize(CSimpleArray_STOBJECTID* pThis)
 	{
 		return *(int*)((byte*)pThis + 8);
 	}
 
-	public static unsafe STOBJECTID* gn(CSimpleArray_STOBJECTID* pThis, int nIndex)
+	public static unsafe STOBJECTID* ObjectIdArrayGetAt(CSimpleArray_STOBJECTID* pThis, int nIndex)
 	{
 		if (nIndex >= 0 && nIndex < *(int*)((byte*)pThis + 8))
 		{
@@ -536,7 +536,7 @@ internal partial class Module
 		return null;
 	}
 
-	public static unsafe void gp(CSimpleArray_STOBJECTID* pThis, CArchive* archive)
+	public static unsafe void ObjectIdArraySerialize(CSimpleArray_STOBJECTID* pThis, CArchive* archive)
 	{
 		if ((*(int*)((byte*)archive + 24) & 1) != 0)
 		{
@@ -547,15 +547,15 @@ internal partial class Module
 		{
 			iz(archive, (uint)(*(int*)((byte*)pThis + 8)));
 		}
-		hn(archive, (STOBJECTID*)*(int*)((byte*)pThis + 4), *(int*)((byte*)pThis + 8));
+		SerializeObjectIdElements(archive, (STOBJECTID*)*(int*)((byte*)pThis + 4), *(int*)((byte*)pThis + 8));
 	}
 
-	public static unsafe int gs(CSimpleArray__STDZGLOBALVARIABLEELEMENTDATA2WRAP* pThis)
+	public static unsafe int GlobalVariableElementArrayGetSize(CSimpleArray__STDZGLOBALVARIABLEELEMENTDATA2WRAP* pThis)
 	{
 		return *(int*)((byte*)pThis + 8);
 	}
 
-	public static unsafe _STDZGLOBALVARIABLEELEMENTDATA2WRAP* gt(CSimpleArray__STDZGLOBALVARIABLEELEMENTDATA2WRAP* pThis, int nIndex)
+	public static unsafe _STDZGLOBALVARIABLEELEMENTDATA2WRAP* GlobalVariableElementArrayGetAt(CSimpleArray__STDZGLOBALVARIABLEELEMENTDATA2WRAP* pThis, int nIndex)
 	{
 		if (nIndex >= 0 && nIndex < *(int*)((byte*)pThis + 8))
 		{
@@ -565,7 +565,7 @@ internal partial class Module
 		return null;
 	}
 
-	public static unsafe void gv(CSimpleArray__STDZGLOBALVARIABLEELEMENTDATA2WRAP* pThis, CArchive* archive)
+	public static unsafe void GlobalVariableElementArraySerialize(CSimpleArray__STDZGLOBALVARIABLEELEMENTDATA2WRAP* pThis, CArchive* archive)
 	{
 		if ((*(int*)((byte*)archive + 24) & 1) != 0)
 		{
@@ -576,10 +576,10 @@ internal partial class Module
 		{
 			iz(archive, (uint)(*(int*)((byte*)pThis + 8)));
 		}
-		hp(archive, (_STDZGLOBALVARIABLEELEMENTDATA2WRAP*)*(int*)((byte*)pThis + 4), *(int*)((byte*)pThis + 8));
+		SerializeGlobalVariableElements(archive, (_STDZGLOBALVARIABLEELEMENTDATA2WRAP*)*(int*)((byte*)pThis + 4), *(int*)((byte*)pThis + 8));
 	}
 
-	public static unsafe void gz(CSimpleArray__stRetrievalKeyWWrap* pThis, CArchive* archive)
+	public static unsafe void RetrievalKeyArraySerialize(CSimpleArray__stRetrievalKeyWWrap* pThis, CArchive* archive)
 	{
 		if ((*(int*)((byte*)archive + 24) & 1) != 0)
 		{
@@ -590,15 +590,15 @@ internal partial class Module
 		{
 			iz(archive, (uint)(*(int*)((byte*)pThis + 8)));
 		}
-		hs(archive, (_stRetrievalKeyWWrap*)*(int*)((byte*)pThis + 4), *(int*)((byte*)pThis + 8));
+		SerializeRetrievalKeyElements(archive, (_stRetrievalKeyWWrap*)*(int*)((byte*)pThis + 4), *(int*)((byte*)pThis + 8));
 	}
 
-	public static unsafe int hb(CSimpleArray__STDEVASGNDATAWRAP* pThis)
+	public static unsafe int DeviceAssignmentArrayGetSize(CSimpleArray__STDEVASGNDATAWRAP* pThis)
 	{
 		return *(int*)((byte*)pThis + 8);
 	}
 
-	public static unsafe _stDeviceAssignmentDataWrap* hc(CSimpleArray__STDEVASGNDATAWRAP* pThis, int nIndex)
+	public static unsafe _stDeviceAssignmentDataWrap* DeviceAssignmentArrayGetAt(CSimpleArray__STDEVASGNDATAWRAP* pThis, int nIndex)
 	{
 		if (nIndex >= 0 && nIndex < *(int*)((byte*)pThis + 8))
 		{
@@ -608,7 +608,7 @@ internal partial class Module
 		return null;
 	}
 
-	public static unsafe void he(CSimpleArray__STDEVASGNDATAWRAP* pThis, CArchive* archive)
+	public static unsafe void DeviceAssignmentArraySerialize(CSimpleArray__STDEVASGNDATAWRAP* pThis, CArchive* archive)
 	{
 		if ((*(int*)((byte*)archive + 24) & 1) != 0)
 		{
@@ -619,12 +619,12 @@ internal partial class Module
 		{
 			iz(archive, (uint)(*(int*)((byte*)pThis + 8)));
 		}
-		hu(archive, (_stDeviceAssignmentDataWrap*)*(int*)((byte*)pThis + 4), *(int*)((byte*)pThis + 8));
+		SerializeDeviceAssignmentElements(archive, (_stDeviceAssignmentDataWrap*)*(int*)((byte*)pThis + 4), *(int*)((byte*)pThis + 8));
 	}
 
-	public static unsafe void* hi(_stRetrievalKeyWWrap* pThis, uint flags)
+	public static unsafe void* RetrievalKeyDeletingRelease(_stRetrievalKeyWWrap* pThis, uint flags)
 	{
-		gh(pThis);
+		RetrievalKeyRelease(pThis);
 		if ((flags & 1) != 0)
 		{
 			delete(pThis);
@@ -632,7 +632,7 @@ internal partial class Module
 		return pThis;
 	}
 
-	public static unsafe void hn(CArchive* ar, STOBJECTID* pElements, int nCount)
+	public static unsafe void SerializeObjectIdElements(CArchive* ar, STOBJECTID* pElements, int nCount)
 	{
 		if ((*(int*)((byte*)ar + 24) & 1) == 0)
 		{
@@ -670,7 +670,7 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe void hp(CArchive* ar, _STDZGLOBALVARIABLEELEMENTDATA2WRAP* pElements, int nCount)
+	public static unsafe void SerializeGlobalVariableElements(CArchive* ar, _STDZGLOBALVARIABLEELEMENTDATA2WRAP* pElements, int nCount)
 	{
 		if ((*(int*)((byte*)ar + 24) & 1) == 0)
 		{
@@ -708,7 +708,7 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe void hs(CArchive* ar, _stRetrievalKeyWWrap* pElements, int nCount)
+	public static unsafe void SerializeRetrievalKeyElements(CArchive* ar, _stRetrievalKeyWWrap* pElements, int nCount)
 	{
 		if ((*(int*)((byte*)ar + 24) & 1) == 0)
 		{
@@ -746,7 +746,7 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe void hu(CArchive* ar, _stDeviceAssignmentDataWrap* pElements, int nCount)
+	public static unsafe void SerializeDeviceAssignmentElements(CArchive* ar, _stDeviceAssignmentDataWrap* pElements, int nCount)
 	{
 		if ((*(int*)((byte*)ar + 24) & 1) == 0)
 		{
@@ -784,7 +784,7 @@ internal partial class Module
 		}
 	}
 
-	public static unsafe _stRetrievalKeyWWrap* hw(_stRetrievalKeyWWrap* pThis, _stRetrievalKeyWWrap* s)
+	public static unsafe _stRetrievalKeyWWrap* RetrievalKeyAssign(_stRetrievalKeyWWrap* pThis, _stRetrievalKeyWWrap* s)
 	{
 		*(byte*)pThis = *(byte*)s;
 		im((CComBSTR*)((byte*)pThis + 1), (CComBSTR*)((byte*)s + 1));
@@ -808,12 +808,12 @@ internal partial class Module
 		return _P;
 	}
 
-	public static unsafe IAtlStringMgr* ia()
+	public static unsafe IAtlStringMgr* GetDefaultStringManager()
 	{
 		return AfxGetStringManager();
 	}
 
-	public static unsafe void* ib(uint nSize)
+	public static unsafe void* Allocate(uint nSize)
 	{
 		void* result = @new(nSize);
 		return result;
@@ -835,32 +835,32 @@ internal partial class Module
 	}
 
 	[SpecialName]
-	public static unsafe CObject* ih(CObject* pThis)
+	public static unsafe CObject* CObjectInit(CObject* pThis)
 	{
 		return pThis;
 	}
 
-	public static unsafe void ii(void* pointer)
+	public static unsafe void Deallocate(void* pointer)
 	{
 		delete(pointer);
 	}
 
 	[SpecialName]
-	public static unsafe CFileTimeSpan* ij(CFileTimeSpan* pThis, CFileTimeSpan* span)
+	public static unsafe CFileTimeSpan* FileTimeSpanCopyInit(CFileTimeSpan* pThis, CFileTimeSpan* span)
 	{
 		*(long*)pThis = *(long*)span;
 		return pThis;
 	}
 
 	[SpecialName]
-	public static unsafe CArchive* ik(CArchive* pThis, CArchive* arSrc)
+	public static unsafe CArchive* ArchiveCopyInit(CArchive* pThis, CArchive* arSrc)
 	{
 		io((CComBSTR*)((byte*)pThis + 20));
 		return pThis;
 	}
 
 	[SpecialName]
-	public static unsafe CDumpContext* il(CDumpContext* pThis, CDumpContext* dcSrc)
+	public static unsafe CDumpContext* DumpContextCopyInit(CDumpContext* pThis, CDumpContext* dcSrc)
 	{
 		return pThis;
 	}
