@@ -96,7 +96,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             byte[] bin = NewBlock(ver1, sizeof(ProjectFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX), version);
             fixed (byte* p = bin)
             {
-                Module1.vm((ProjectFileVer1._LOGGINGSETTINGDATASTRUCT*)p, src);
+                Module1.WriteLoggingSettingData((ProjectFileVer1._LOGGINGSETTINGDATASTRUCT*)p, src);
                 if (src != null && bin.Length > ver1)
                 {
                     Module1.LoggingSettingDataConvert((ProjectFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(p + ver1), src);
@@ -111,7 +111,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             int ver1 = sizeof(ProjectFileVer1._LOGGINGSETTINGDATASTRUCT);
             fixed (byte* p = bin)
             {
-                LoggingSettingData dst = Module1.vn((ProjectFileVer1._LOGGINGSETTINGDATASTRUCT*)p);
+                LoggingSettingData dst = Module1.ReadLoggingSettingData((ProjectFileVer1._LOGGINGSETTINGDATASTRUCT*)p);
                 if (dst != null && HasVer2(bin, ver1, sizeof(ProjectFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX), version))
                 {
                     ProjectFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX* ex = (ProjectFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(p + ver1);
@@ -141,7 +141,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             byte[] bin = NewBlock(ver1, sizeof(ProjectFileVer2.tag_EVENTSETTINGDATASTRUCTEX), version);
             fixed (byte* p = bin)
             {
-                Module1.wg((ProjectFileVer1._EVENTSETTINGDATASTRUCT*)p, src);
+                Module1.WriteEventSettingData((ProjectFileVer1._EVENTSETTINGDATASTRUCT*)p, src);
                 if (src != null && bin.Length > ver1)
                 {
                     Module1.EventSettingDataConvert((ProjectFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(p + ver1), src);
@@ -156,7 +156,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             int ver1 = sizeof(ProjectFileVer1._EVENTSETTINGDATASTRUCT);
             fixed (byte* p = bin)
             {
-                EventSettingData dst = Module1.wh((ProjectFileVer1._EVENTSETTINGDATASTRUCT*)p);
+                EventSettingData dst = Module1.ReadEventSettingData((ProjectFileVer1._EVENTSETTINGDATASTRUCT*)p);
                 if (dst != null && HasVer2(bin, ver1, sizeof(ProjectFileVer2.tag_EVENTSETTINGDATASTRUCTEX), version))
                 {
                     ProjectFileVer2.tag_EVENTSETTINGDATASTRUCTEX* ex = (ProjectFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(p + ver1);
@@ -295,7 +295,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             byte[] bin = NewBlock(sizeof(UnitFileVer1._LOGGINGSETTINGDATASTRUCT), sizeof(UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX), version);
             fixed (byte* p = bin)
             {
-                Module1.acz((UnitFileVer1._LOGGINGSETTINGDATASTRUCT*)p, src);
+                Module1.WriteLoggingSettingData((UnitFileVer1._LOGGINGSETTINGDATASTRUCT*)p, src);
                 if (bin.Length > sizeof(UnitFileVer1._LOGGINGSETTINGDATASTRUCT))
                     Module1.ConvertLoggingSetting((UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(p + sizeof(UnitFileVer1._LOGGINGSETTINGDATASTRUCT)), src);
             }
@@ -309,7 +309,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             byte[] bin = NewBlock(sizeof(UnitFileVer1._EVENTSETTINGDATASTRUCT), sizeof(UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX), version);
             fixed (byte* p = bin)
             {
-                Module1.adk((UnitFileVer1._EVENTSETTINGDATASTRUCT*)p, src);
+                Module1.WriteEventSettingData((UnitFileVer1._EVENTSETTINGDATASTRUCT*)p, src);
                 if (bin.Length > sizeof(UnitFileVer1._EVENTSETTINGDATASTRUCT))
                     Module1.ConvertEventSetting((UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(p + sizeof(UnitFileVer1._EVENTSETTINGDATASTRUCT)), src);
             }
@@ -323,7 +323,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             byte[] bin = NewBlock(sizeof(UnitFileVer1._REPORTSETTINGDATASTRUCT), sizeof(UnitFileVer2.tag_REPORTSETTINGDATASTRUCTEX), version);
             fixed (byte* p = bin)
             {
-                Module1.adv((UnitFileVer1._REPORTSETTINGDATASTRUCT*)p, src);
+                Module1.WriteReportSettingData((UnitFileVer1._REPORTSETTINGDATASTRUCT*)p, src);
                 if (bin.Length > sizeof(UnitFileVer1._REPORTSETTINGDATASTRUCT))
                     Module1.SetReportSettingStruct((UnitFileVer2.tag_REPORTSETTINGDATASTRUCTEX*)(p + sizeof(UnitFileVer1._REPORTSETTINGDATASTRUCT)), src);
             }
@@ -346,11 +346,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
                 byte* q = p + eventBin.Length;
                 for (int i = 0; i < src.ExEventConditionDataArray.Length; i++, q += conditionSize)
                 {
-                    Module1.aee((UnitFileVer2.tag_EXEVENTCONDITIONSTRUCT*)q, src.ExEventConditionDataArray[i]);
+                    Module1.WriteExEventConditionData((UnitFileVer2.tag_EXEVENTCONDITIONSTRUCT*)q, src.ExEventConditionDataArray[i]);
                 }
                 for (int i = 0; i < src.ExEventBatchReadDataArray.Length; i++, q += batchReadSize)
                 {
-                    Module1.aeg((UnitFileVer2.tag_EXEVENTCONDITIONDEVICEBATCHREADSTRUCT*)q, src.ExEventBatchReadDataArray[i]);
+                    Module1.WriteExEventConditionDeviceBatchReadData((UnitFileVer2.tag_EXEVENTCONDITIONDEVICEBATCHREADSTRUCT*)q, src.ExEventBatchReadDataArray[i]);
                 }
             }
             return bin;

@@ -22,7 +22,7 @@ internal unsafe partial class Module1
     #region 1.1.4.0 1.1.19.0 1.1.21.0
 
     //条件データ転送
-    internal unsafe static EVENTCONDTIONDATASTRUCT* vs(EVENTCONDTIONDATASTRUCT* t, EventConditionData src)
+    internal unsafe static EVENTCONDTIONDATASTRUCT* WriteEventConditionData(EVENTCONDTIONDATASTRUCT* t, EventConditionData src)
     {
         if (src == null)
         {
@@ -38,7 +38,7 @@ internal unsafe partial class Module1
         ((sbyte*)t)[97] = (sbyte)(data.BOutput ? 1 : 0);
         ((sbyte*)t)[98] = (sbyte)(data.BComplex ? 1 : 0);
         //転送失敗はありえないので戻り値はチェックしない
-        vq((EVENTCONDITIONCOMPAREDATASTRUCT*)((sbyte*)t + 99), data.SimpleConditionData);
+        WriteEventConditionCompareData((EVENTCONDITIONCOMPAREDATASTRUCT*)((sbyte*)t + 99), data.SimpleConditionData);
         ((sbyte*)t)[137] = (sbyte)data.ComplexType;
         ((sbyte*)t)[138] = (sbyte)data.CombinationType;
         ((sbyte*)t)[139] = (sbyte)data.CountType;
@@ -51,7 +51,7 @@ internal unsafe partial class Module1
 
         for (int i = 0; i < 4; ++i)
         {
-            vq(pt, data.ConditionCompareDataArray[i]);
+            WriteEventConditionCompareData(pt, data.ConditionCompareDataArray[i]);
             pt = (EVENTCONDITIONCOMPAREDATASTRUCT*)((sbyte*)pt + 38);
         }
 
@@ -75,7 +75,7 @@ internal unsafe partial class Module1
         ((sbyte*)t)[98] = (sbyte)(src.BComplex ? 1 : 0);
         if (!src.BComplex)
         {
-            vq((EVENTCONDITIONCOMPAREDATASTRUCT*)((sbyte*)t + 99), src.SimpleConditionData);
+            WriteEventConditionCompareData((EVENTCONDITIONCOMPAREDATASTRUCT*)((sbyte*)t + 99), src.SimpleConditionData);
         }
         else
         {
@@ -86,7 +86,7 @@ internal unsafe partial class Module1
                     ((sbyte*)t)[138] = (sbyte)src.CombinationType;
                     for (int i = 0; i < 4; ++i)
                     {
-                        vq((EVENTCONDITIONCOMPAREDATASTRUCT*)((sbyte*)t + 147 + (38 * i)), src.ConditionCompareDataArray[i]);
+                        WriteEventConditionCompareData((EVENTCONDITIONCOMPAREDATASTRUCT*)((sbyte*)t + 147 + (38 * i)), src.ConditionCompareDataArray[i]);
                     }
                     break;
                 case ComplexType.Count:
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
     }
 
     //条件データ受取
-    internal unsafe static EventConditionData vt(EVENTCONDTIONDATASTRUCT* t)
+    internal unsafe static EventConditionData ReadEventConditionData(EVENTCONDTIONDATASTRUCT* t)
     {
         //有効データ無し
         if (((sbyte*)t)[0] == 0)
@@ -133,7 +133,7 @@ internal unsafe partial class Module1
         dat.StrRestorationComment = xj((hg*)((sbyte*)t + 65));
         dat.BOutput = (((sbyte*)t)[97] == 0 ? 0 : 1) != 0;
         dat.BComplex = (((sbyte*)t)[98] == 0 ? 0 : 1) != 0;
-        dat.SimpleConditionData = vr((EVENTCONDITIONCOMPAREDATASTRUCT*)((sbyte*)t + 99));
+        dat.SimpleConditionData = ReadEventConditionCompareData((EVENTCONDITIONCOMPAREDATASTRUCT*)((sbyte*)t + 99));
         dat.ComplexType = (ComplexType)((sbyte*)t)[137];
         dat.CombinationType = (CombinationType)((sbyte*)t)[138];
         dat.CountType = (CountType)((sbyte*)t)[139];
@@ -146,7 +146,7 @@ internal unsafe partial class Module1
 
         for (int i = 0; i < 4; ++i)
         {
-            dat.ConditionCompareDataArray[i] = vr(pt);
+            dat.ConditionCompareDataArray[i] = ReadEventConditionCompareData(pt);
             pt = (EVENTCONDITIONCOMPAREDATASTRUCT*)((sbyte*)pt + 38);
         }
 
@@ -179,7 +179,7 @@ internal unsafe partial class Module1
     }
 
     //イベント機能
-    internal unsafe static EVENTFILTERDATASTRUCT* vu(EVENTFILTERDATASTRUCT* t, EventFilterData src)
+    internal unsafe static EVENTFILTERDATASTRUCT* WriteEventFilterData(EVENTFILTERDATASTRUCT* t, EventFilterData src)
     {
         EventFilterData event_tmp = new EventFilterData();
         ((sbyte*)t)[0] = (sbyte)event_tmp.ExeType;
@@ -188,7 +188,7 @@ internal unsafe partial class Module1
         sbyte* pt = (sbyte*)t + 2;
         for (int i = 0; i < 8; i++)
         {
-            uy((FILTERDETAILDATASTRUCT*)(pt + 56 * i), event_tmp.FilterDetailDataArray[i]);
+            WriteFilterDetailData((FILTERDETAILDATASTRUCT*)(pt + 56 * i), event_tmp.FilterDetailDataArray[i]);
         }
 
         if (src.BFilter)
@@ -215,7 +215,7 @@ internal unsafe partial class Module1
             pt = (sbyte*)t + 2;
             for (int i = 0; i < 8; i++)
             {
-                uy((FILTERDETAILDATASTRUCT*)(pt + 56 * i), src.FilterDetailDataArray[i]);
+                WriteFilterDetailData((FILTERDETAILDATASTRUCT*)(pt + 56 * i), src.FilterDetailDataArray[i]);
             }
         }
         else
@@ -227,7 +227,7 @@ internal unsafe partial class Module1
     }
 
     //イベント機能
-    internal unsafe static EventFilterData vv(EVENTFILTERDATASTRUCT* t)
+    internal unsafe static EventFilterData ReadEventFilterData(EVENTFILTERDATASTRUCT* t)
     {
         EventFilterData dat = new EventFilterData();
 
@@ -262,7 +262,7 @@ internal unsafe partial class Module1
     #region *.1.1 転送
 
     //EVENTCSVDATASTRUCT
-    internal unsafe static EVENTCSVDATASTRUCT* vw(EVENTCSVDATASTRUCT* t, EventCsvData src)
+    internal unsafe static EVENTCSVDATASTRUCT* WriteEventCsvData(EVENTCSVDATASTRUCT* t, EventCsvData src)
     {
         EventCsvData event_tmp = new EventCsvData();
         ((sbyte*)t)[0] = (sbyte)(event_tmp.BDateFormat ? 1 : 0);
@@ -299,7 +299,7 @@ internal unsafe partial class Module1
     }
 
     //EVENTCSVDATASTRUCT
-    internal unsafe static EventCsvData vx(EVENTCSVDATASTRUCT* t)
+    internal unsafe static EventCsvData ReadEventCsvData(EVENTCSVDATASTRUCT* t)
     {
         EventCsvData dat = new EventCsvData();
 
@@ -314,7 +314,7 @@ internal unsafe partial class Module1
     }
 
     //EVENTBINARYDATA
-    internal unsafe static EVENTBINARYDATASTRUCT* vy(EVENTBINARYDATASTRUCT* t, EventBinaryData src)
+    internal unsafe static EVENTBINARYDATASTRUCT* WriteEventBinaryData(EVENTBINARYDATASTRUCT* t, EventBinaryData src)
     {
         ((sbyte*)t)[0] = (sbyte)(src.BHeaderEventNameOutput ? 1 : 0);
         ((sbyte*)t)[1] = (sbyte)(src.BRecordEventNameOutput ? 1 : 0);
@@ -325,7 +325,7 @@ internal unsafe partial class Module1
     }
 
     //EventBinaryData
-    internal unsafe static EventBinaryData vz(EVENTBINARYDATASTRUCT* t)
+    internal unsafe static EventBinaryData ReadEventBinaryData(EVENTBINARYDATASTRUCT* t)
     {
         EventBinaryData dat = new EventBinaryData();
 
@@ -338,7 +338,7 @@ internal unsafe partial class Module1
     }
 
     //EVENTSAVEDATASTRUCT
-    internal unsafe static EVENTSAVEDATASTRUCT* wa(EVENTSAVEDATASTRUCT* t, EventSaveData src)
+    internal unsafe static EVENTSAVEDATASTRUCT* WriteEventSaveData(EVENTSAVEDATASTRUCT* t, EventSaveData src)
     {
         EventSaveData event_tmp = new EventSaveData();
 
@@ -390,7 +390,7 @@ internal unsafe partial class Module1
     }
 
     //EventSaveData
-    internal unsafe static EventSaveData wb(EVENTSAVEDATASTRUCT* t)
+    internal unsafe static EventSaveData ReadEventSaveData(EVENTSAVEDATASTRUCT* t)
     {
         EventSaveData dat = new EventSaveData();
 

@@ -11,7 +11,7 @@ internal partial class Module1
     // これより
     // {EventTransferDataを返す処理}
 
-    internal static unsafe _EVENTTRANSFERDATASTRUCT* wc(_EVENTTRANSFERDATASTRUCT* t, EventTransferData src)
+    internal static unsafe _EVENTTRANSFERDATASTRUCT* WriteEventTransferData(_EVENTTRANSFERDATASTRUCT* t, EventTransferData src)
     {
         var nullData = new EventTransferData();
 
@@ -42,7 +42,7 @@ internal partial class Module1
         return t;
     }
 
-    internal static unsafe EventTransferData wd(_EVENTTRANSFERDATASTRUCT* t)
+    internal static unsafe EventTransferData ReadEventTransferData(_EVENTTRANSFERDATASTRUCT* t)
     {
         var ret = new EventTransferData();
 
@@ -65,7 +65,7 @@ internal partial class Module1
     // これより
     // {EventMailDataを返す処理}
 
-    internal static unsafe _EVENTMAILDATASTRUCT* we(_EVENTMAILDATASTRUCT* t, EventMailData src)
+    internal static unsafe _EVENTMAILDATASTRUCT* WriteEventMailData(_EVENTMAILDATASTRUCT* t, EventMailData src)
     {
         var nullData = new EventMailData();
 
@@ -93,7 +93,7 @@ internal partial class Module1
         return t;
     }
 
-    internal static unsafe EventMailData wf(_EVENTMAILDATASTRUCT* t)
+    internal static unsafe EventMailData ReadEventMailData(_EVENTMAILDATASTRUCT* t)
     {
         var ret = new EventMailData();
 
@@ -120,7 +120,7 @@ internal partial class Module1
     // これより
     // {EventSettingDataを返す処理}
 
-    internal static unsafe _EVENTSETTINGDATASTRUCT* wg(_EVENTSETTINGDATASTRUCT* t, EventSettingData src)
+    internal static unsafe _EVENTSETTINGDATASTRUCT* WriteEventSettingData(_EVENTSETTINGDATASTRUCT* t, EventSettingData src)
     {
         // NULLの場合。(そのまま出力)
         if ((object)src == null)
@@ -147,17 +147,17 @@ internal partial class Module1
         var ftData = nullData.FileTypeData;
         *((sbyte*)ft + 0) = (sbyte) (ftData.BCsv    ? 1 : 0);
         *((sbyte*)ft + 1) = (sbyte) (ftData.BBinary ? 1 : 0);
-        vo((_EVENTINTERVALDATASTRUCT*)((byte*)t + 28455), nullData.EventIntervalData);
+        WriteEventIntervalData((_EVENTINTERVALDATASTRUCT*)((byte*)t + 28455), nullData.EventIntervalData);
 
         byte* ec = (byte*)t + 28467;
         for (int loopCounter = 0; loopCounter < 64; loopCounter++)
         {
-            vs((_EVENTCONDTIONDATASTRUCT*)ec, nullData.EventConditionDataArray[loopCounter]);
+            WriteEventConditionData((_EVENTCONDTIONDATASTRUCT*)ec, nullData.EventConditionDataArray[loopCounter]);
             ec += 536;
         }
 
-        vu((_EVENTFILTERDATASTRUCT*)((byte*)t + 62771), nullData.EventFilterData);
-        vw((_EVENTCSVDATASTRUCT*)((byte*)t + 63221), nullData.EventCsvData);
+        WriteEventFilterData((_EVENTFILTERDATASTRUCT*)((byte*)t + 62771), nullData.EventFilterData);
+        WriteEventCsvData((_EVENTCSVDATASTRUCT*)((byte*)t + 63221), nullData.EventCsvData);
         var ebd = nullData.EventBinaryData;
         _EVENTBINARYDATASTRUCT* ebdt = (_EVENTBINARYDATASTRUCT*)((byte*)t + 63288);
         *((sbyte*)ebdt + 0) = (sbyte)(ebd.BHeaderEventNameOutput ? 1 : 0);
@@ -166,9 +166,9 @@ internal partial class Module1
         *((sbyte*)ebdt + 3) = (sbyte)(ebd.BCommentOutput ? 1 : 0);
         *((sbyte*)ebdt + 4) = (sbyte)ebd.UnitType;
 
-        wa((_EVENTSAVEDATASTRUCT*)((byte*)t + 63293), nullData.EventSaveData);
-        wc((_EVENTTRANSFERDATASTRUCT*)((byte*)t + 63411), nullData.EventTransferData);
-        we((_EVENTMAILDATASTRUCT*)((byte*)t + 63437), nullData.EventMailData);
+        WriteEventSaveData((_EVENTSAVEDATASTRUCT*)((byte*)t + 63293), nullData.EventSaveData);
+        WriteEventTransferData((_EVENTTRANSFERDATASTRUCT*)((byte*)t + 63411), nullData.EventTransferData);
+        WriteEventMailData((_EVENTMAILDATASTRUCT*)((byte*)t + 63437), nullData.EventMailData);
 
         // これより
         // {値入力時の処理}
@@ -233,20 +233,20 @@ internal partial class Module1
         ft = (_FILETYPEDATASTRUCT*)((byte*)t + 28453);
         *((sbyte*)ft + 0) = (sbyte)(ftData1.BCsv    ? 1 : 0);
         *((sbyte*)ft + 1) = (sbyte)(ftData1.BBinary ? 1 : 0);
-        vo((_EVENTINTERVALDATASTRUCT*)((byte*)t + 28455), src.EventIntervalData);
+        WriteEventIntervalData((_EVENTINTERVALDATASTRUCT*)((byte*)t + 28455), src.EventIntervalData);
 
         ec = (byte*)t + 28467;
         for (int loopCounter = 0; loopCounter < 64; loopCounter++)
         {
-            vs((_EVENTCONDTIONDATASTRUCT*)ec, src.EventConditionDataArray[loopCounter]);
+            WriteEventConditionData((_EVENTCONDTIONDATASTRUCT*)ec, src.EventConditionDataArray[loopCounter]);
             ec += 536;
         }
 
-        vu((_EVENTFILTERDATASTRUCT*)((byte*)t + 62771), src.EventFilterData);
+        WriteEventFilterData((_EVENTFILTERDATASTRUCT*)((byte*)t + 62771), src.EventFilterData);
 
         if (src.FileTypeData.BCsv)
         {
-            vw((_EVENTCSVDATASTRUCT*)((byte*)t + 63221), src.EventCsvData);
+            WriteEventCsvData((_EVENTCSVDATASTRUCT*)((byte*)t + 63221), src.EventCsvData);
         }
 
         if (src.FileTypeData.BBinary)
@@ -260,9 +260,9 @@ internal partial class Module1
             *((sbyte*)ebdt1 + 4) = (sbyte)ebddata.UnitType;
         }
 
-        wa((_EVENTSAVEDATASTRUCT*)((byte*)t + 63293), src.EventSaveData);
-        wc((_EVENTTRANSFERDATASTRUCT*)((byte*)t + 63411), src.EventTransferData);
-        we((_EVENTMAILDATASTRUCT*)((byte*)t + 63437), src.EventMailData);
+        WriteEventSaveData((_EVENTSAVEDATASTRUCT*)((byte*)t + 63293), src.EventSaveData);
+        WriteEventTransferData((_EVENTTRANSFERDATASTRUCT*)((byte*)t + 63411), src.EventTransferData);
+        WriteEventMailData((_EVENTMAILDATASTRUCT*)((byte*)t + 63437), src.EventMailData);
 
         // これまで
         // {値入力時の処理}
@@ -270,7 +270,7 @@ internal partial class Module1
         return t;
     }
 
-    internal static unsafe EventSettingData wh(_EVENTSETTINGDATASTRUCT* t)
+    internal static unsafe EventSettingData ReadEventSettingData(_EVENTSETTINGDATASTRUCT* t)
     {
         // NULLの場合。
         if (*(sbyte*)t == 0)
@@ -294,21 +294,21 @@ internal partial class Module1
         ret.FileTypeData          = new FileTypeData();
         ret.FileTypeData.BCsv     = *((sbyte*)t + 28453) != 0;
         ret.FileTypeData.BBinary  = *((sbyte*)t + 28453 + 1) != 0;
-        ret.EventIntervalData     = vp((_EVENTINTERVALDATASTRUCT*)((byte*)t + 28455));
+        ret.EventIntervalData     = ReadEventIntervalData((_EVENTINTERVALDATASTRUCT*)((byte*)t + 28455));
 
         byte* ec = (byte*)t + 28467;
         for (int loopCounter = 0; loopCounter < 64; loopCounter++)
         {
-            ret.EventConditionDataArray[loopCounter] = vt((_EVENTCONDTIONDATASTRUCT*)ec);
+            ret.EventConditionDataArray[loopCounter] = ReadEventConditionData((_EVENTCONDTIONDATASTRUCT*)ec);
             ec += 536;
         }
 
-        ret.EventFilterData = vv((_EVENTFILTERDATASTRUCT*)((byte*)t + 62771));
-        ret.EventCsvData    = vx((_EVENTCSVDATASTRUCT*)((byte*)t + 63221));
-        ret.EventBinaryData = vz((_EVENTBINARYDATASTRUCT*)((byte*)t + 63288));
-        ret.EventSaveData   = wb((_EVENTSAVEDATASTRUCT*)((byte*)t + 63293));
-        ret.EventTransferData = wd((_EVENTTRANSFERDATASTRUCT*)((byte*)t + 63411));
-        ret.EventMailData = wf((_EVENTMAILDATASTRUCT*)((byte*)t + 63437));
+        ret.EventFilterData = ReadEventFilterData((_EVENTFILTERDATASTRUCT*)((byte*)t + 62771));
+        ret.EventCsvData    = ReadEventCsvData((_EVENTCSVDATASTRUCT*)((byte*)t + 63221));
+        ret.EventBinaryData = ReadEventBinaryData((_EVENTBINARYDATASTRUCT*)((byte*)t + 63288));
+        ret.EventSaveData   = ReadEventSaveData((_EVENTSAVEDATASTRUCT*)((byte*)t + 63293));
+        ret.EventTransferData = ReadEventTransferData((_EVENTTRANSFERDATASTRUCT*)((byte*)t + 63411));
+        ret.EventMailData = ReadEventMailData((_EVENTMAILDATASTRUCT*)((byte*)t + 63437));
 
         return ret;
     }
@@ -320,7 +320,7 @@ internal partial class Module1
     // これより
     // {ReportIntervalDataを返す処理}
 
-    internal static unsafe _REPORTINTERVALDATASTRUCT* wi(_REPORTINTERVALDATASTRUCT* t, ReportIntervalData src)
+    internal static unsafe _REPORTINTERVALDATASTRUCT* WriteReportIntervalData(_REPORTINTERVALDATASTRUCT* t, ReportIntervalData src)
     {
         var nullData = new ReportIntervalData();
 
@@ -353,7 +353,7 @@ internal partial class Module1
         return t;
     }
 
-    internal static unsafe ReportIntervalData wj(_REPORTINTERVALDATASTRUCT* t)
+    internal static unsafe ReportIntervalData ReadReportIntervalData(_REPORTINTERVALDATASTRUCT* t)
     {
         var ret = new ReportIntervalData();
 
@@ -373,7 +373,7 @@ internal partial class Module1
     // これより
     // {LoggingLayoutDataを返す処理}
 
-    internal static unsafe LoggingLayoutData wl(_LOGGINGLAYOUTDATASTRUCT* t)
+    internal static unsafe LoggingLayoutData ReadLoggingLayoutData(_LOGGINGLAYOUTDATASTRUCT* t)
     {
         var ret = new LoggingLayoutData();
 
@@ -418,7 +418,7 @@ internal partial class Module1
     // これより
     // {PresentDataLayoutDataを返す処理}
 
-    internal static unsafe _PRESENTDATALAYOUTDATASTRUCT* wm(_PRESENTDATALAYOUTDATASTRUCT* t, PresentDataLayoutData src)
+    internal static unsafe _PRESENTDATALAYOUTDATASTRUCT* WritePresentDataLayoutData(_PRESENTDATALAYOUTDATASTRUCT* t, PresentDataLayoutData src)
     {
         *(int*)((byte*)t + 0) = src.IDeviceDataIndex;
         *((sbyte*)t + 4) = (sbyte)src.OutputDirectionType;
@@ -427,7 +427,7 @@ internal partial class Module1
         return t;
     }
 
-    internal static unsafe PresentDataLayoutData wn(_PRESENTDATALAYOUTDATASTRUCT* t)
+    internal static unsafe PresentDataLayoutData ReadPresentDataLayoutData(_PRESENTDATALAYOUTDATASTRUCT* t)
     {
         var ret = new PresentDataLayoutData();
 

@@ -7,7 +7,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 internal partial class Module1
 {
     //======================================================================================
-    internal static unsafe UnitFileVer1._EVENTCONDITIONCOMPAREDATASTRUCT* adb(UnitFileVer1._EVENTCONDITIONCOMPAREDATASTRUCT* t, EventConditionCompareData  src)
+    internal static unsafe UnitFileVer1._EVENTCONDITIONCOMPAREDATASTRUCT* WriteEventConditionCompareData(UnitFileVer1._EVENTCONDITIONCOMPAREDATASTRUCT* t, EventConditionCompareData  src)
     {
         CSettingBinary binReports = null;
         CSettingBinary binEvents = null;
@@ -149,7 +149,7 @@ internal partial class Module1
     }
 
     //======================================================================================
-    internal static unsafe UnitFileVer1._EVENTCONDTIONDATASTRUCT* adc(UnitFileVer1._EVENTCONDTIONDATASTRUCT* t, EventConditionData  src)
+    internal static unsafe UnitFileVer1._EVENTCONDTIONDATASTRUCT* WriteEventConditionData(UnitFileVer1._EVENTCONDTIONDATASTRUCT* t, EventConditionData  src)
     {
         if (src == null)
         {
@@ -182,7 +182,7 @@ internal partial class Module1
                 case ComplexType.Compare:
                     for (int i = 0; i < 4; ++i)
                     {
-                        adb(((UnitFileVer1._EVENTCONDITIONCOMPAREDATASTRUCT*)t->conditionCompareDataArray + i), src.ConditionCompareDataArray[i]);
+                        WriteEventConditionCompareData(((UnitFileVer1._EVENTCONDITIONCOMPAREDATASTRUCT*)t->conditionCompareDataArray + i), src.ConditionCompareDataArray[i]);
                     }
                     break;
                 case ComplexType.Count:
@@ -201,20 +201,20 @@ internal partial class Module1
         }
         else
         {
-            adb(&t->EventConditionCompareData.simpleConditionCompareData, src.SimpleConditionData);
+            WriteEventConditionCompareData(&t->EventConditionCompareData.simpleConditionCompareData, src.SimpleConditionData);
         }
         return t;
     }
 
     //======================================================================================
-    internal static unsafe UnitFileVer1._EVENTFILTERDATASTRUCT* ade(UnitFileVer1._EVENTFILTERDATASTRUCT* t, EventFilterData  src)
+    internal static unsafe UnitFileVer1._EVENTFILTERDATASTRUCT* WriteEventFilterData(UnitFileVer1._EVENTFILTERDATASTRUCT* t, EventFilterData  src)
     {
         EventFilterData eventFilterData = new EventFilterData();
         t->nExeType = (sbyte)eventFilterData.ExeType;
         t->nFilterCombinationType = (sbyte)eventFilterData.FilterCombinationType;
         for (int i = 0; i < 8; ++i)
         {
-            acs(((UnitFileVer1._FILTERDETAILDATASTRUCT*)t->filterDetailDataArray + i), eventFilterData.FilterDetailDataArray[i]);
+            WriteFilterDetailData(((UnitFileVer1._FILTERDETAILDATASTRUCT*)t->filterDetailDataArray + i), eventFilterData.FilterDetailDataArray[i]);
         }
 
         if (src.BFilter)
@@ -240,7 +240,7 @@ internal partial class Module1
                 t->nFilterCombinationType = (sbyte)src.FilterCombinationType;
                 for (int i = 0; i < 8; ++i)
                 {
-                    acs(((UnitFileVer1._FILTERDETAILDATASTRUCT*)t->filterDetailDataArray + i), src.FilterDetailDataArray[i]);
+                    WriteFilterDetailData(((UnitFileVer1._FILTERDETAILDATASTRUCT*)t->filterDetailDataArray + i), src.FilterDetailDataArray[i]);
                 }
             }
         }
@@ -253,7 +253,7 @@ internal partial class Module1
     }
 
     //======================================================================================
-    internal static unsafe UnitFileVer1._EVENTCSVDATASTRUCT* adf(UnitFileVer1._EVENTCSVDATASTRUCT* t, EventCsvData  src)
+    internal static unsafe UnitFileVer1._EVENTCSVDATASTRUCT* WriteEventCsvData(UnitFileVer1._EVENTCSVDATASTRUCT* t, EventCsvData  src)
     {
         t->bDateFormat = (sbyte)(src.BDateFormat ? 1 : 0);
         if (src.BDateFormat)
@@ -308,7 +308,7 @@ internal partial class Module1
     }
 
     //======================================================================================
-    internal static unsafe UnitFileVer1._EVENTBINARYDATASTRUCT* adg(UnitFileVer1._EVENTBINARYDATASTRUCT* t, EventBinaryData  src)
+    internal static unsafe UnitFileVer1._EVENTBINARYDATASTRUCT* WriteEventBinaryData(UnitFileVer1._EVENTBINARYDATASTRUCT* t, EventBinaryData  src)
     {
         t->bHeaderEventNameOutput = (sbyte)(src.BHeaderEventNameOutput ? 1 : 0);
         t->bRecordEventNameOutput = (sbyte)(src.BRecordEventNameOutput ? 1 : 0);
@@ -321,7 +321,7 @@ internal partial class Module1
     }
 
     //======================================================================================
-    internal static unsafe UnitFileVer1._EVENTSAVEDATASTRUCT* adh(UnitFileVer1._EVENTSAVEDATASTRUCT* t, EventSaveData  src)
+    internal static unsafe UnitFileVer1._EVENTSAVEDATASTRUCT* WriteEventSaveData(UnitFileVer1._EVENTSAVEDATASTRUCT* t, EventSaveData  src)
     {
         ModBuf.SetString(t->strFileName, src.StrFileName);
 
@@ -355,7 +355,7 @@ internal partial class Module1
     }
 
     //======================================================================================
-    internal static unsafe UnitFileVer1._EVENTTRANSFERDATASTRUCT* adi(UnitFileVer1._EVENTTRANSFERDATASTRUCT* t, EventTransferData  src)
+    internal static unsafe UnitFileVer1._EVENTTRANSFERDATASTRUCT* WriteEventTransferData(UnitFileVer1._EVENTTRANSFERDATASTRUCT* t, EventTransferData  src)
     {
         t->bFtpTransfer = (sbyte)(src.BFtpTransfer ? 1 : 0);
         t->iFtpDataIndex1 = src.IFtpDataIndex1;
@@ -370,7 +370,7 @@ internal partial class Module1
     }
 
     //======================================================================================
-    internal static unsafe UnitFileVer1._EVENTMAILDATASTRUCT* adj(UnitFileVer1._EVENTMAILDATASTRUCT* t, EventMailData  src)
+    internal static unsafe UnitFileVer1._EVENTMAILDATASTRUCT* WriteEventMailData(UnitFileVer1._EVENTMAILDATASTRUCT* t, EventMailData  src)
     {
         t->bMailSend = (sbyte)(src.BMailSend ? 1 : 0);
 
@@ -385,7 +385,7 @@ internal partial class Module1
     }
 
     //======================================================================================
-    internal static unsafe UnitFileVer1._EVENTSETTINGDATASTRUCT* adk(UnitFileVer1._EVENTSETTINGDATASTRUCT* t, EventSettingData  src)
+    internal static unsafe UnitFileVer1._EVENTSETTINGDATASTRUCT* WriteEventSettingData(UnitFileVer1._EVENTSETTINGDATASTRUCT* t, EventSettingData  src)
     {
         if (src == null)
         {
@@ -418,11 +418,11 @@ internal partial class Module1
 
         for (int i = 0; i < 64; ++i)
         {
-            adc(((UnitFileVer1._EVENTCONDTIONDATASTRUCT*)t->eventConditionDataArray + i), src.EventConditionDataArray[i]);
+            WriteEventConditionData(((UnitFileVer1._EVENTCONDTIONDATASTRUCT*)t->eventConditionDataArray + i), src.EventConditionDataArray[i]);
         }
 
-        ade(&t->eventFilterData, src.EventFilterData);
-        adf(&t->eventCsvData, src.EventCsvData);
+        WriteEventFilterData(&t->eventFilterData, src.EventFilterData);
+        WriteEventCsvData(&t->eventCsvData, src.EventCsvData);
 
         EventBinaryData eventBinaryData = src.EventBinaryData;
         t->bHeaderEventNameOutput = (sbyte)(eventBinaryData.BHeaderEventNameOutput ? 1 : 0);
@@ -431,17 +431,17 @@ internal partial class Module1
         t->bCommentOutput = (sbyte)(eventBinaryData.BCommentOutput ? 1 : 0);
         t->nBinaryUnitType = (sbyte)eventBinaryData.UnitType;
 
-        adh(&t->eventSaveData, src.EventSaveData);
+        WriteEventSaveData(&t->eventSaveData, src.EventSaveData);
 
-        adi(&t->eventTransferData, src.EventTransferData);
+        WriteEventTransferData(&t->eventTransferData, src.EventTransferData);
 
-        adj(&t->eventMailData, src.EventMailData);
+        WriteEventMailData(&t->eventMailData, src.EventMailData);
 
         return t;
     }
 
     //======================================================================================
-    internal static unsafe UnitFileVer1._REPORTINTERVALDATASTRUCT* adl(UnitFileVer1._REPORTINTERVALDATASTRUCT* t, ReportIntervalData  src)
+    internal static unsafe UnitFileVer1._REPORTINTERVALDATASTRUCT* WriteReportIntervalData(UnitFileVer1._REPORTINTERVALDATASTRUCT* t, ReportIntervalData  src)
     {
         t->nCollectionIntervalType = (sbyte)src.CollectionIntervalType;
         t->nCheckIntervalType = (sbyte)src.CheckIntervalType;
@@ -455,7 +455,7 @@ internal partial class Module1
     }
 
     //======================================================================================
-    internal static unsafe UnitFileVer1._PRESENTDATALAYOUTDATASTRUCT* adn(UnitFileVer1._PRESENTDATALAYOUTDATASTRUCT* t, PresentDataLayoutData  src)
+    internal static unsafe UnitFileVer1._PRESENTDATALAYOUTDATASTRUCT* WritePresentDataLayoutData(UnitFileVer1._PRESENTDATALAYOUTDATASTRUCT* t, PresentDataLayoutData  src)
     {
         t->iDeviceDataIndex = src.IDeviceDataIndex;
         t->nOutputDirectionType = (sbyte)src.OutputDirectionType;
@@ -465,7 +465,7 @@ internal partial class Module1
     }
 
     //======================================================================================
-    internal static unsafe UnitFileVer1._REPORTLAYOUTDATASTRUCT* ado(UnitFileVer1._REPORTLAYOUTDATASTRUCT* t, ReportLayoutData  src)
+    internal static unsafe UnitFileVer1._REPORTLAYOUTDATASTRUCT* WriteReportLayoutData(UnitFileVer1._REPORTLAYOUTDATASTRUCT* t, ReportLayoutData  src)
     {
         if (src == null)
         {
@@ -475,7 +475,7 @@ internal partial class Module1
 
         t->bSomeMessage = 1;
 
-        adm(&t->loggingLayoutData, src.LoggingLayoutData);
+        WriteLoggingLayoutData(&t->loggingLayoutData, src.LoggingLayoutData);
 
         PresentDataLayoutData reportPresentDataLayoutData = src.PresentDataLayoutData;
         t->presentData.iDeviceDataIndex = reportPresentDataLayoutData.IDeviceDataIndex;

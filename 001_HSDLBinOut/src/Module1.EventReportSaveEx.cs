@@ -8,7 +8,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 internal partial class Module1
 {
     // LoggingSaveData = LOGGINGSAVEDATA
-    unsafe internal static LoggingSaveData zt(tag_LOGGINGSAVEDATACONDITIONEX* t, LoggingSaveData src)
+    unsafe internal static LoggingSaveData ReadLoggingSaveData(tag_LOGGINGSAVEDATACONDITIONEX* t, LoggingSaveData src)
     {
         if (src.BFileChangeCondition)
         {
@@ -49,7 +49,7 @@ internal partial class Module1
     }
 
     // Writes over the entire  t
-    unsafe internal static tag_EVENTINTERVALDATESTRUCT* zu(tag_EVENTINTERVALDATESTRUCT* t, EventIntervalData src)
+    unsafe internal static tag_EVENTINTERVALDATESTRUCT* WriteEventIntervalData(tag_EVENTINTERVALDATESTRUCT* t, EventIntervalData src)
     {
         byte* p = (byte*)t;
         *(int*)p = 15;
@@ -75,7 +75,7 @@ internal partial class Module1
     }
 
     // EventIntervalData = EVENTINTERVALDATA
-    unsafe internal static EventIntervalData zv(tag_EVENTINTERVALDATESTRUCT* t, EventIntervalData src)
+    unsafe internal static EventIntervalData ReadEventIntervalData(tag_EVENTINTERVALDATESTRUCT* t, EventIntervalData src)
     {
         byte* p = (byte*)t;
         src.EventGeneralUnitType = (EventGeneralUnitType)(*(sbyte*)(p + 4));
@@ -85,7 +85,7 @@ internal partial class Module1
     }
 
     // Writes over the entire  t
-    unsafe internal static tag_EVENTSAVEDATASTRUCTEX* zw(tag_EVENTSAVEDATASTRUCTEX* t, EventSaveData src)
+    unsafe internal static tag_EVENTSAVEDATASTRUCTEX* WriteEventSaveData(tag_EVENTSAVEDATASTRUCTEX* t, EventSaveData src)
     {
         byte* p = (byte*)t;
         *(int*)p = 684;
@@ -118,7 +118,7 @@ internal partial class Module1
     }
 
     // EventSaveData = EVENTSAVEDATA
-    unsafe internal static EventSaveData zx(tag_EVENTSAVEDATASTRUCTEX* t, EventSaveData src)
+    unsafe internal static EventSaveData ReadEventSaveData(tag_EVENTSAVEDATASTRUCTEX* t, EventSaveData src)
     {
         if (src.BFileChangeCondition)
         {
@@ -159,28 +159,28 @@ internal partial class Module1
     }
 
     // Writes over the entire  t
-    unsafe internal static tag_EVENTTRANSFERDATASTRUCTEX* zy(tag_EVENTTRANSFERDATASTRUCTEX* t, EventTransferData src)
+    unsafe internal static tag_EVENTTRANSFERDATASTRUCTEX* WriteEventTransferData(tag_EVENTTRANSFERDATASTRUCTEX* t, EventTransferData src)
     {
         *(int*)t = 2352;
         EventTransferData eventTransferData = new EventTransferData();
         tag_MAILDATASTRUCTEX* ptr = (tag_MAILDATASTRUCTEX*)((byte*)t + 4);
-        zi(ptr, eventTransferData.MailContentData);
+        WriteMailContentData(ptr, eventTransferData.MailContentData);
         if (src.BMailSend)
         {
-            zi(ptr, src.MailContentData);
+            WriteMailContentData(ptr, src.MailContentData);
         }
         return t;
     }
 
     // EventTransferData = EVENTTRANSFERDATA
-    unsafe internal static EventTransferData zz(tag_EVENTTRANSFERDATASTRUCTEX* t, EventTransferData src)
+    unsafe internal static EventTransferData ReadEventTransferData(tag_EVENTTRANSFERDATASTRUCTEX* t, EventTransferData src)
     {
         src.MailContentData = FromProjectFile((tag_MAILDATASTRUCTEX*)((byte*)t + 4), src.MailContentData);
         return src;
     }
 
     // Writes over the entire  t
-    unsafe internal static tag_EVENTMAILDATASTRUCTEX* aaa(tag_EVENTMAILDATASTRUCTEX* t, EventMailData src)
+    unsafe internal static tag_EVENTMAILDATASTRUCTEX* WriteEventMailData(tag_EVENTMAILDATASTRUCTEX* t, EventMailData src)
     {
         byte* p = (byte*)t;
         *(int*)p = 25;
@@ -205,7 +205,7 @@ internal partial class Module1
     }
 
     // EventMailData = EVENTMAILDATA
-    unsafe internal static EventMailData aab(tag_EVENTMAILDATASTRUCTEX* t, EventMailData src)
+    unsafe internal static EventMailData ReadEventMailData(tag_EVENTMAILDATASTRUCTEX* t, EventMailData src)
     {
         byte* p = (byte*)t;
         src.BTag = *(sbyte*)(p + 4) != 0;
@@ -223,7 +223,7 @@ internal partial class Module1
     }
 
     // Writes over the entire  t
-    unsafe internal static tag_REPORTINTERVALDATESTRUCT* aac(tag_REPORTINTERVALDATESTRUCT* t, ReportIntervalData src)
+    unsafe internal static tag_REPORTINTERVALDATESTRUCT* WriteReportIntervalData(tag_REPORTINTERVALDATESTRUCT* t, ReportIntervalData src)
     {
         byte* p = (byte*)t;
         *(int*)p = 15;
@@ -249,7 +249,7 @@ internal partial class Module1
     }
 
     // ReportIntervalData = REPORTINTERVALDATA
-    unsafe internal static ReportIntervalData aad(tag_REPORTINTERVALDATESTRUCT* t, ReportIntervalData src)
+    unsafe internal static ReportIntervalData ReadReportIntervalData(tag_REPORTINTERVALDATESTRUCT* t, ReportIntervalData src)
     {
         byte* p = (byte*)t;
         src.CollectionGeneralUnitType = (CollectionGeneralUnitType)(*(sbyte*)(p + 4));
@@ -259,7 +259,7 @@ internal partial class Module1
     }
 
     // Writes over the entire  t
-    unsafe internal static tag_REPORTTRIGGERDATASTRUCTEX* aae(tag_REPORTTRIGGERDATASTRUCTEX* t, ReportTriggerData src)
+    unsafe internal static tag_REPORTTRIGGERDATASTRUCTEX* WriteReportTriggerData(tag_REPORTTRIGGERDATASTRUCTEX* t, ReportTriggerData src)
     {
         byte* p = (byte*)t;
         *(int*)p = 130;
@@ -293,7 +293,7 @@ internal partial class Module1
     }
 
     // ReportTriggerData = REPORTTRIGGERDATA
-    unsafe internal static ReportTriggerData aaf(tag_REPORTTRIGGERDATASTRUCTEX* t, ReportTriggerData src)
+    unsafe internal static ReportTriggerData ReadReportTriggerData(tag_REPORTTRIGGERDATASTRUCTEX* t, ReportTriggerData src)
     {
         byte* p = (byte*)t;
         if (src.SimpleConditionData != null)

@@ -12,7 +12,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
         {
             CSettingBinary.eventSettingData = src.EventSettingData;
             CSettingBinary._setttingType = SettingType.Event;
-            wg((Ver1._EVENTSETTINGDATASTRUCT*)T, src.EventSettingData);
+            WriteEventSettingData((Ver1._EVENTSETTINGDATASTRUCT*)T, src.EventSettingData);
             CSettingBinary._setttingType = SettingType.ExEvent;
             Ver2.tag_EXEVENTCONDITIONSTRUCT* p = (Ver2.tag_EXEVENTCONDITIONSTRUCT*)((byte*)T + sizeof(Ver1._EVENTSETTINGDATASTRUCT));
             for (int i = 0; i < src.ExEventConditionDataArray.Length; i++, p++)
@@ -26,7 +26,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
         internal static unsafe ExEventSettingData structToExEventSettingData(Ver2.tag_EXEVENTSETTINGDATASTRUCT* T)
         {
             ExEventSettingData r = new ExEventSettingData();
-            r.EventSettingData = wh((Ver1._EVENTSETTINGDATASTRUCT*)T);
+            r.EventSettingData = ReadEventSettingData((Ver1._EVENTSETTINGDATASTRUCT*)T);
             Ver2.tag_EXEVENTCONDITIONSTRUCT* p = (Ver2.tag_EXEVENTCONDITIONSTRUCT*)((byte*)T + sizeof(Ver1._EVENTSETTINGDATASTRUCT));
             for (int i = 0; i < r.ExEventConditionDataArray.Length; i++, p++)
             {

@@ -82,7 +82,7 @@ internal partial class Module1
         _LOGGINGFILTERDATASTRUCTPointer = (_LOGGINGFILTERDATASTRUCT*)((byte*)t + 2);
         do
         {
-            uy((_FILTERDETAILDATASTRUCT*)_LOGGINGFILTERDATASTRUCTPointer, loggingFilterDatum.FilterDetailDataArray[num]);
+            WriteFilterDetailData((_FILTERDETAILDATASTRUCT*)_LOGGINGFILTERDATASTRUCTPointer, loggingFilterDatum.FilterDetailDataArray[num]);
             num++;
             _LOGGINGFILTERDATASTRUCTPointer = (_LOGGINGFILTERDATASTRUCT*)((byte*)_LOGGINGFILTERDATASTRUCTPointer + 56);
         }
@@ -111,7 +111,7 @@ internal partial class Module1
                 _LOGGINGFILTERDATASTRUCTPointer = (_LOGGINGFILTERDATASTRUCT*)((byte*)t + 2);
                 while (true)
                 {
-                    uy((_FILTERDETAILDATASTRUCT*)_LOGGINGFILTERDATASTRUCTPointer, src.FilterDetailDataArray[num2]);
+                    WriteFilterDetailData((_FILTERDETAILDATASTRUCT*)_LOGGINGFILTERDATASTRUCTPointer, src.FilterDetailDataArray[num2]);
                     num2++;
                     _LOGGINGFILTERDATASTRUCTPointer = (_LOGGINGFILTERDATASTRUCT*)((byte*)_LOGGINGFILTERDATASTRUCTPointer + 56);
                     if (num2 >= 8)

@@ -7,8 +7,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 {
     internal partial class Module1
     {
-        // ロギングレイアウトデータを構造体へ (読出し wl と同じ配置)
-        internal static unsafe _LOGGINGLAYOUTDATASTRUCT* wk(_LOGGINGLAYOUTDATASTRUCT* t, LoggingLayoutData src)
+        // ロギングレイアウトデータを構造体へ (読出し ReadLoggingLayoutData と同じ配置)
+        internal static unsafe _LOGGINGLAYOUTDATASTRUCT* WriteLoggingLayoutData(_LOGGINGLAYOUTDATASTRUCT* t, LoggingLayoutData src)
         {
             *((sbyte*)t + 0) = (sbyte)src.LoggingDirectionType;
             *((sbyte*)t + 1) = (sbyte)src.OutputDirectionType;
@@ -37,8 +37,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             return t;
         }
 
-        // ロギングレイアウトデータをユニット設定構造体へ (wk と同じ並び, 出力デバイス数は構造体の大きさまで)
-        internal static unsafe UnitFileVer1._LOGGINGLAYOUTDATASTRUCT* adm(UnitFileVer1._LOGGINGLAYOUTDATASTRUCT* t, LoggingLayoutData src)
+        // ロギングレイアウトデータをユニット設定構造体へ (WriteLoggingLayoutData と同じ並び, 出力デバイス数は構造体の大きさまで)
+        internal static unsafe UnitFileVer1._LOGGINGLAYOUTDATASTRUCT* WriteLoggingLayoutData(UnitFileVer1._LOGGINGLAYOUTDATASTRUCT* t, LoggingLayoutData src)
         {
             *((sbyte*)t + 0) = (sbyte)src.LoggingDirectionType;
             *((sbyte*)t + 1) = (sbyte)src.OutputDirectionType;

@@ -6,7 +6,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal unsafe partial class Module1
 {
-    internal static _LOGGINGTRIGGERDATASTRUCT* acp(_LOGGINGTRIGGERDATASTRUCT* t, LoggingTriggerData src)
+    internal static _LOGGINGTRIGGERDATASTRUCT* WriteLoggingTriggerData(_LOGGINGTRIGGERDATASTRUCT* t, LoggingTriggerData src)
     {
         t->BComplex = src.BComplex ? 1 : 0;
         t->ComplexType = (sbyte)src.ComplexType;
@@ -80,7 +80,7 @@ internal unsafe partial class Module1
     }
 
     // 2014/06/12  日付設定変更対応
-    internal static _DATERANGEDATASTRUCT* acq(_DATERANGEDATASTRUCT* t, DateRangeData src)
+    internal static _DATERANGEDATASTRUCT* WriteDateRangeData(_DATERANGEDATASTRUCT* t, DateRangeData src)
     {
         t->MonthType = (sbyte)src.MonthType;
         t->DayType = (sbyte)src.DayType;
@@ -88,7 +88,7 @@ internal unsafe partial class Module1
         return t;
     }
     // 2014/06/12  日付設定変更対応
-    internal static _TIMERANGEDATASTRUCT* acr(_TIMERANGEDATASTRUCT* t, TimeRangeData src)
+    internal static _TIMERANGEDATASTRUCT* WriteTimeRangeData(_TIMERANGEDATASTRUCT* t, TimeRangeData src)
     {
         t->HourType = (sbyte)src.HourType;
         t->MinuteType = (sbyte)src.MinuteType;
@@ -96,7 +96,7 @@ internal unsafe partial class Module1
 
         return t;
     }
-    internal static _FILTERDETAILDATASTRUCT* acs(_FILTERDETAILDATASTRUCT* t, FilterDetailData src)
+    internal static _FILTERDETAILDATASTRUCT* WriteFilterDetailData(_FILTERDETAILDATASTRUCT* t, FilterDetailData src)
     {
         if (src == null)
         {
@@ -152,7 +152,7 @@ internal unsafe partial class Module1
     }
 
     // UNIT出力
-    internal static _LOGGINGFILTERDATASTRUCT* act(_LOGGINGFILTERDATASTRUCT* t, LoggingFilterData src)
+    internal static _LOGGINGFILTERDATASTRUCT* WriteLoggingFilterData(_LOGGINGFILTERDATASTRUCT* t, LoggingFilterData src)
     {
         int i;
         LoggingFilterData tempFilterData = new LoggingFilterData();
@@ -162,7 +162,7 @@ internal unsafe partial class Module1
         _FILTERDETAILDATASTRUCT* temp = (_FILTERDETAILDATASTRUCT*)((byte*)t + 2);
         for (i = 0; i < 8; i++)
         {
-            acs(temp, tempFilterData.FilterDetailDataArray[i]);
+            WriteFilterDetailData(temp, tempFilterData.FilterDetailDataArray[i]);
             temp++;
         }
 
@@ -190,7 +190,7 @@ internal unsafe partial class Module1
                 _FILTERDETAILDATASTRUCT* temp2 = (_FILTERDETAILDATASTRUCT*)((byte*)t + 2);
                 for (i = 0; i < 8; i++)
                 {
-                    acs(temp2, src.FilterDetailDataArray[i]);
+                    WriteFilterDetailData(temp2, src.FilterDetailDataArray[i]);
                     temp2++;
                 }
             }
@@ -203,7 +203,7 @@ internal unsafe partial class Module1
         return t;
     }
 
-    internal static _LOGGINGLINEDATASTRUCT* acu(_LOGGINGLINEDATASTRUCT* t, LoggingLineData src)
+    internal static _LOGGINGLINEDATASTRUCT* WriteLoggingLineData(_LOGGINGLINEDATASTRUCT* t, LoggingLineData src)
     {
         t->BAfterCancel = src.BAfterCancel ? 1 : 0;
         t->IBufferSize = src.IBufferSize;
@@ -215,7 +215,7 @@ internal unsafe partial class Module1
     }
 
     // UNIT出力
-    internal static _LOGGINGCSVDATASTRUCT* acv(_LOGGINGCSVDATASTRUCT* t, LoggingCsvData src)
+    internal static _LOGGINGCSVDATASTRUCT* WriteLoggingCsvData(_LOGGINGCSVDATASTRUCT* t, LoggingCsvData src)
     {
         t->BDateOutput = src.BDateOutput ? 1 : 0;
         t->BDateFormat = src.BDateFormat ? 1 : 0;
@@ -295,7 +295,7 @@ internal unsafe partial class Module1
         return t;
     }
 
-    internal static _LOGGINGBINARYDATASTRUCT* acw(_LOGGINGBINARYDATASTRUCT* t, LoggingBinaryData src)
+    internal static _LOGGINGBINARYDATASTRUCT* WriteLoggingBinaryData(_LOGGINGBINARYDATASTRUCT* t, LoggingBinaryData src)
     {
         t->BDateOutput = src.BDateOutput ? 1 : 0;
         t->UnitType = (sbyte)src.UnitType;
@@ -323,7 +323,7 @@ internal unsafe partial class Module1
     }
 
     // 2014/06/12  日付設定変更対応
-    internal static _LOGGINGSAVEDATASTRUCT* acx(_LOGGINGSAVEDATASTRUCT* t, LoggingSaveData src)
+    internal static _LOGGINGSAVEDATASTRUCT* WriteLoggingSaveData(_LOGGINGSAVEDATASTRUCT* t, LoggingSaveData src)
     {
         xi((hg*)t->StrFileName, src.StrFileName);
 
@@ -359,7 +359,7 @@ internal unsafe partial class Module1
         return t;
     }
 
-    internal static _LOGGINGTRANSFERDATASTRUCT* acy(_LOGGINGTRANSFERDATASTRUCT* t, LoggingTransferData src)
+    internal static _LOGGINGTRANSFERDATASTRUCT* WriteLoggingTransferData(_LOGGINGTRANSFERDATASTRUCT* t, LoggingTransferData src)
     {
         t->BFtpTransfer = src.BFtpTransfer ? 1 : 0;
         t->IFtpDataIndex1 = src.IFtpDataIndex1;
@@ -373,7 +373,7 @@ internal unsafe partial class Module1
         return t;
     }
 
-    internal static _LOGGINGSETTINGDATASTRUCT* acz(_LOGGINGSETTINGDATASTRUCT* t, LoggingSettingData src)
+    internal static _LOGGINGSETTINGDATASTRUCT* WriteLoggingSettingData(_LOGGINGSETTINGDATASTRUCT* t, LoggingSettingData src)
     {
         if (src == null)
         {
@@ -411,23 +411,23 @@ internal unsafe partial class Module1
         {
             p[i] = tempDevice.IDeviceDataIndexArray[i];
         }
-        acp(&t->LoggingTriggerData, src.LoggingTriggerData);
-        act(&t->LoggingFilterData, src.LoggingFilterData);
+        WriteLoggingTriggerData(&t->LoggingTriggerData, src.LoggingTriggerData);
+        WriteLoggingFilterData(&t->LoggingFilterData, src.LoggingFilterData);
         LoggingLineData tempLine = src.LoggingLineData;
         t->LoggingLineData.BAfterCancel = tempLine.BAfterCancel ? 1 : 0;
         t->LoggingLineData.IBufferSize = tempLine.IBufferSize;
         t->LoggingLineData.IBeforeTrigger = tempLine.IBeforeTrigger;
         t->LoggingLineData.IAfterTirgger = tempLine.IAfterTirgger;
         t->LoggingLineData.IAfterCancel = tempLine.IAfterCancel;
-        acv(&t->LoggingCsvData, src.LoggingCsvData);
-        acw(&t->LoggingBinaryData, src.LoggingBinaryData);
-        acx(&t->LoggingSaveData, src.LoggingSaveData);
-        acy(&t->LoggingTransferData, src.LoggingTransferData);
+        WriteLoggingCsvData(&t->LoggingCsvData, src.LoggingCsvData);
+        WriteLoggingBinaryData(&t->LoggingBinaryData, src.LoggingBinaryData);
+        WriteLoggingSaveData(&t->LoggingSaveData, src.LoggingSaveData);
+        WriteLoggingTransferData(&t->LoggingTransferData, src.LoggingTransferData);
 
         return t;
     }
 
-    internal static _EVENTINTERVALDATASTRUCT* ada(_EVENTINTERVALDATASTRUCT* t, EventIntervalData src)
+    internal static _EVENTINTERVALDATASTRUCT* WriteEventIntervalData(_EVENTINTERVALDATASTRUCT* t, EventIntervalData src)
     {
         t->EventIntervalType = (sbyte)src.EventIntervalType;
         t->CheckIntervalType = (sbyte)src.CheckIntervalType;

@@ -6,7 +6,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 unsafe partial class Module1
 {
-    internal static U_S._LOGGINGTRIGGERDATASTRUCT* us(U_S._LOGGINGTRIGGERDATASTRUCT *t, H.LoggingTriggerData src)
+    internal static U_S._LOGGINGTRIGGERDATASTRUCT* WriteLoggingTriggerData(U_S._LOGGINGTRIGGERDATASTRUCT *t, H.LoggingTriggerData src)
     {
       H.LoggingTriggerData _data = new H.LoggingTriggerData();
       byte *p = (byte *)t;
@@ -86,7 +86,7 @@ unsafe partial class Module1
       return t;
     }
 
-    internal static U_L_.LoggingTriggerData ut(U_S._LOGGINGTRIGGERDATASTRUCT *t)
+    internal static U_L_.LoggingTriggerData ReadLoggingTriggerData(U_S._LOGGINGTRIGGERDATASTRUCT *t)
     {
       H.LoggingTriggerData _data = new H.LoggingTriggerData();
       byte *p = (byte *)t;
@@ -123,21 +123,21 @@ unsafe partial class Module1
 
       return _data;
     }
-    internal static U_S._DATERANGEDATASTRUCT* uu(U_S._DATERANGEDATASTRUCT *t, H.DateRangeData src)
+    internal static U_S._DATERANGEDATASTRUCT* WriteDateRangeData(U_S._DATERANGEDATASTRUCT *t, H.DateRangeData src)
     {
       *(sbyte *)t = (sbyte)src.MonthType;
       *((sbyte *)t + 1) = (sbyte)src.DayType;
       return t;
     }
 
-    internal static U_L_.DateRangeData uv(U_S._DATERANGEDATASTRUCT *t)
+    internal static U_L_.DateRangeData ReadDateRangeData(U_S._DATERANGEDATASTRUCT *t)
     {
       H.DateRangeData _data = new H.DateRangeData();
       _data.MonthType = (U_L.MonthType)(*(sbyte *)t);
       _data.DayType = (U_L.DayType)(*((sbyte *)t + 1));
       return _data;
     }
-    internal static U_S._TIMERANGEDATASTRUCT* uw(U_S._TIMERANGEDATASTRUCT *t, H.TimeRangeData src)
+    internal static U_S._TIMERANGEDATASTRUCT* WriteTimeRangeData(U_S._TIMERANGEDATASTRUCT *t, H.TimeRangeData src)
     {
       *(sbyte *)t = (sbyte)src.HourType;
       *((sbyte *)t + 1) = (sbyte)src.MinuteType;
@@ -145,7 +145,7 @@ unsafe partial class Module1
       return t;
     }
 
-    internal static U_L_.TimeRangeData ux(U_S._TIMERANGEDATASTRUCT *t)
+    internal static U_L_.TimeRangeData ReadTimeRangeData(U_S._TIMERANGEDATASTRUCT *t)
     {
       H.TimeRangeData _data = new H.TimeRangeData();
       _data.HourType = (U_L.HourType)(*(sbyte *)t);
@@ -153,7 +153,7 @@ unsafe partial class Module1
       _data.SecondType = (U_L.SecondType)(*((sbyte *)t + 2));
       return _data;
     }
-    internal static U_S._FILTERDETAILDATASTRUCT* uy(U_S._FILTERDETAILDATASTRUCT *t, H.FilterDetailData src)
+    internal static U_S._FILTERDETAILDATASTRUCT* WriteFilterDetailData(U_S._FILTERDETAILDATASTRUCT *t, H.FilterDetailData src)
     {
       byte *p = (byte *)t;
 
@@ -180,10 +180,10 @@ unsafe partial class Module1
       *(sbyte *)(p + 44) = (sbyte)(_data.BWeek4 ? 1 : 0);
       *(sbyte *)(p + 45) = (sbyte)(_data.BWeek5 ? 1 : 0);
 
-      uu((U_S._DATERANGEDATASTRUCT *)(p + 46), _data.DateRangeDataArray[0]);
-      uu((U_S._DATERANGEDATASTRUCT *)(p + 48), _data.DateRangeDataArray[1]);
-      uw((U_S._TIMERANGEDATASTRUCT *)(p + 50), _data.TimeRangeDataArray[0]);
-      uw((U_S._TIMERANGEDATASTRUCT *)(p + 53), _data.TimeRangeDataArray[1]);
+      WriteDateRangeData((U_S._DATERANGEDATASTRUCT *)(p + 46), _data.DateRangeDataArray[0]);
+      WriteDateRangeData((U_S._DATERANGEDATASTRUCT *)(p + 48), _data.DateRangeDataArray[1]);
+      WriteTimeRangeData((U_S._TIMERANGEDATASTRUCT *)(p + 50), _data.TimeRangeDataArray[0]);
+      WriteTimeRangeData((U_S._TIMERANGEDATASTRUCT *)(p + 53), _data.TimeRangeDataArray[1]);
 
       *(sbyte *)(p + 1) = (sbyte)src.FilterType;
 
@@ -193,13 +193,13 @@ unsafe partial class Module1
           break;
 
         case U_L.FilterType.Date:
-          uu((U_S._DATERANGEDATASTRUCT *)(p + 46), src.DateRangeDataArray[0]);
-          uu((U_S._DATERANGEDATASTRUCT *)(p + 48), src.DateRangeDataArray[1]);
+          WriteDateRangeData((U_S._DATERANGEDATASTRUCT *)(p + 46), src.DateRangeDataArray[0]);
+          WriteDateRangeData((U_S._DATERANGEDATASTRUCT *)(p + 48), src.DateRangeDataArray[1]);
           break;
 
         case U_L.FilterType.Time:
-          uw((U_S._TIMERANGEDATASTRUCT *)(p + 50), src.TimeRangeDataArray[0]);
-          uw((U_S._TIMERANGEDATASTRUCT *)(p + 53), src.TimeRangeDataArray[1]);
+          WriteTimeRangeData((U_S._TIMERANGEDATASTRUCT *)(p + 50), src.TimeRangeDataArray[0]);
+          WriteTimeRangeData((U_S._TIMERANGEDATASTRUCT *)(p + 53), src.TimeRangeDataArray[1]);
           break;
 
         case U_L.FilterType.Week:

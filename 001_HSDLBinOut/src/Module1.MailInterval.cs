@@ -136,7 +136,7 @@ unsafe partial class Module1
         loggingCriterionData.SimpleConditionData.IIntervalTimeOffset = src.IIntervalTimeOffset;
         unchecked
         {
-            acp((&(*t).stTriggerData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData)(loggingCriterionData)));
+            WriteLoggingTriggerData((&(*t).stTriggerData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData)(loggingCriterionData)));
         }
     }
 
@@ -154,7 +154,7 @@ unsafe partial class Module1
         loggingCriterionData.SimpleConditionData.IIntervalTimeOffset = src.IIntervalTimeOffset;
         unchecked
         {
-            acp((&(*t).stTriggerData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData)(loggingCriterionData)));
+            WriteLoggingTriggerData((&(*t).stTriggerData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData)(loggingCriterionData)));
         }
     }
 
@@ -172,7 +172,7 @@ unsafe partial class Module1
         loggingCriterionData.SimpleConditionData.IIntervalTimeOffset = src.IIntervalTimeOffset;
         unchecked
         {
-            acp((&(*t).stTriggerData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData)(loggingCriterionData)));
+            WriteLoggingTriggerData((&(*t).stTriggerData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData)(loggingCriterionData)));
         }
     }
 
@@ -203,7 +203,7 @@ unsafe partial class Module1
         }
         unchecked
         {
-            acp((&(*t).stTriggerData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData)(loggingCriterionData)));
+            WriteLoggingTriggerData((&(*t).stTriggerData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData)(loggingCriterionData)));
         }
     }
 
@@ -228,7 +228,7 @@ unsafe partial class Module1
         }
         unchecked
         {
-            acp((&(*t).stTriggerData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData)(loggingCriterionData)));
+            WriteLoggingTriggerData((&(*t).stTriggerData), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.LoggingTriggerData)(loggingCriterionData)));
         }
     }
 
@@ -245,7 +245,7 @@ unsafe partial class Module1
                 for (; ( idx < 256 ); ++idx)
                 {
                     global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.DeviceData deviceData = global::System.Linq.Enumerable.ElementAt(src.DeviceDataArray, idx);
-                    afh((((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_DEVICEDATASTRUCTEX*)(&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stDeviceData)) + idx), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.DeviceData)(deviceData)));
+                    WriteDeviceData((((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_DEVICEDATASTRUCTEX*)(&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stDeviceData)) + idx), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.DeviceData)(deviceData)));
                 }
             }
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX*)(t))).stLoggingTransferData.uSize = ((global::System.Int32)(2984));
@@ -297,7 +297,7 @@ unsafe partial class Module1
                 for (; ( idx < 256 ); ++idx)
                 {
                     global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.DeviceData deviceData = global::System.Linq.Enumerable.ElementAt(src.DeviceDataArray, idx);
-                    afh((((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_DEVICEDATASTRUCTEX*)(&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stDeviceData)) + idx), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.DeviceData)(deviceData)));
+                    WriteDeviceData((((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_DEVICEDATASTRUCTEX*)(&(*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stDeviceData)) + idx), ((global::GalleRex.QD81DL96.HSDLUtil.Data.Detail.DeviceData)(deviceData)));
                 }
             }
             (*((global::GalleRex.QD81DL96.HSDLUtil.StructureDefine.UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX*)(t))).stEventTransferData.uSize = ((global::System.Int32)(2984));

@@ -404,10 +404,10 @@ internal partial class Module1
 		*(int*)p = 2352;
 		LoggingTransferData data = new LoggingTransferData();
 		tag_MAILDATASTRUCTEX* pMail = (tag_MAILDATASTRUCTEX*)(p + 4);
-		zi(pMail, data.MailContentData);
+		WriteMailContentData(pMail, data.MailContentData);
 		if (src.BMailSend)
 		{
-			zi(pMail, src.MailContentData);
+			WriteMailContentData(pMail, src.MailContentData);
 		}
 
 		return t;

@@ -5,7 +5,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 unsafe partial class Module1
 {
-    internal static LoggingTransferData vl(ProjectFileVer1._LOGGINGTRANSFERDATASTRUCT* t)
+    internal static LoggingTransferData ReadLoggingTransferData(ProjectFileVer1._LOGGINGTRANSFERDATASTRUCT* t)
     {
         LoggingTransferData loggingTransferData = new LoggingTransferData();
         loggingTransferData.BFtpTransfer = ((*(sbyte*)t)) != 0;
@@ -18,7 +18,7 @@ unsafe partial class Module1
         loggingTransferData.IMailDetailDataIndex3 = *(int*)((byte*)t + 22);
         return loggingTransferData;
     }
-    internal static ProjectFileVer1._LOGGINGSETTINGDATASTRUCT* vm(ProjectFileVer1._LOGGINGSETTINGDATASTRUCT* t, LoggingSettingData src)
+    internal static ProjectFileVer1._LOGGINGSETTINGDATASTRUCT* WriteLoggingSettingData(ProjectFileVer1._LOGGINGSETTINGDATASTRUCT* t, LoggingSettingData src)
     {
         if (((object)(src)) == null)
         {
@@ -50,7 +50,7 @@ unsafe partial class Module1
         {
             defaultIndexPtr[i] = defaultDeviceData.IDeviceDataIndexArray[i];
         }
-        us((ProjectFileVer1._LOGGINGTRIGGERDATASTRUCT*)((byte*)t + 29493), loggingSettingData.LoggingTriggerData);
+        WriteLoggingTriggerData((ProjectFileVer1._LOGGINGTRIGGERDATASTRUCT*)((byte*)t + 29493), loggingSettingData.LoggingTriggerData);
         WriteLoggingFilterData((ProjectFileVer1._LOGGINGFILTERDATASTRUCT*)((byte*)t + 30362), loggingSettingData.LoggingFilterData);
         WriteLoggingLineData((ProjectFileVer1._LOGGINGLINEDATASTRUCT*)((byte*)t + 30812), loggingSettingData.LoggingLineData);
         WriteLoggingCsvData((ProjectFileVer1._LOGGINGCSVDATASTRUCT*)((byte*)t + 30829), loggingSettingData.LoggingCsvData);
@@ -103,7 +103,7 @@ unsafe partial class Module1
         }
         if (src.LoggingTypeData.LoggingType == LoggingType.Trigger)
         {
-            us((ProjectFileVer1._LOGGINGTRIGGERDATASTRUCT*)((byte*)t + 29493), src.LoggingTriggerData);
+            WriteLoggingTriggerData((ProjectFileVer1._LOGGINGTRIGGERDATASTRUCT*)((byte*)t + 29493), src.LoggingTriggerData);
         }
         WriteLoggingFilterData((ProjectFileVer1._LOGGINGFILTERDATASTRUCT*)((byte*)t + 30362), src.LoggingFilterData);
         if (src.LoggingTypeData.LoggingType == LoggingType.Trigger)
@@ -122,7 +122,7 @@ unsafe partial class Module1
         WriteLoggingTransferData((ProjectFileVer1._LOGGINGTRANSFERDATASTRUCT*)((byte*)t + 31117), src.LoggingTransferData);
         return t;
     }
-    internal static LoggingSettingData vn(ProjectFileVer1._LOGGINGSETTINGDATASTRUCT* t)
+    internal static LoggingSettingData ReadLoggingSettingData(ProjectFileVer1._LOGGINGSETTINGDATASTRUCT* t)
     {
         if (((*(sbyte*)t)) == 0) return null;
         LoggingSettingData loggingSettingData = new LoggingSettingData();
@@ -142,7 +142,7 @@ unsafe partial class Module1
             loggingDeviceData.IDeviceDataIndexArray[i] = *(int*)((byte*)t + 28469 + 4 * i);
         }
         loggingSettingData.LoggingDeviceData = loggingDeviceData;
-        loggingSettingData.LoggingTriggerData = ut(((ProjectFileVer1._LOGGINGTRIGGERDATASTRUCT*)((byte*)t + 29493)));
+        loggingSettingData.LoggingTriggerData = ReadLoggingTriggerData(((ProjectFileVer1._LOGGINGTRIGGERDATASTRUCT*)((byte*)t + 29493)));
         loggingSettingData.LoggingFilterData = ReadLoggingFilterData(((ProjectFileVer1._LOGGINGFILTERDATASTRUCT*)((byte*)t + 30362)));
         LoggingLineData loggingLineData = new LoggingLineData();
         byte flag2 = ((((*(sbyte*)((byte*)t + 30812))) != 0) ? (byte)1 : (byte)0);
@@ -155,10 +155,10 @@ unsafe partial class Module1
         loggingSettingData.LoggingCsvData = ReadLoggingCsvData(((ProjectFileVer1._LOGGINGCSVDATASTRUCT*)((byte*)t + 30829)));
         loggingSettingData.LoggingBinaryData = ReadLoggingBinaryData(((ProjectFileVer1._LOGGINGBINARYDATASTRUCT*)((byte*)t + 30995)));
         loggingSettingData.LoggingSaveData = ReadLoggingSaveData(((ProjectFileVer1._LOGGINGSAVEDATASTRUCT*)((byte*)t + 30999)));
-        loggingSettingData.LoggingTransferData = vl(((ProjectFileVer1._LOGGINGTRANSFERDATASTRUCT*)((byte*)t + 31117)));
+        loggingSettingData.LoggingTransferData = ReadLoggingTransferData(((ProjectFileVer1._LOGGINGTRANSFERDATASTRUCT*)((byte*)t + 31117)));
         return loggingSettingData;
     }
-    internal static ProjectFileVer1._EVENTINTERVALDATASTRUCT* vo(ProjectFileVer1._EVENTINTERVALDATASTRUCT* t, EventIntervalData src)
+    internal static ProjectFileVer1._EVENTINTERVALDATASTRUCT* WriteEventIntervalData(ProjectFileVer1._EVENTINTERVALDATASTRUCT* t, EventIntervalData src)
     {
         EventIntervalData eventIntervalData = new EventIntervalData();
         *(sbyte*)t = (sbyte)eventIntervalData.EventIntervalType;
@@ -184,7 +184,7 @@ unsafe partial class Module1
         *(sbyte*)((byte*)t + 1 + 1 + 4 + 1 + 4) = (sbyte)src.CheckIntervalType;
         return t;
     }
-    internal static EventIntervalData vp(ProjectFileVer1._EVENTINTERVALDATASTRUCT* t)
+    internal static EventIntervalData ReadEventIntervalData(ProjectFileVer1._EVENTINTERVALDATASTRUCT* t)
     {
         EventIntervalData eventIntervalData = new EventIntervalData();
         eventIntervalData.EventIntervalType = (EventIntervalType)((*(sbyte*)t));
@@ -196,7 +196,7 @@ unsafe partial class Module1
         eventIntervalData.CheckIntervalType = (CheckIntervalType)((*(sbyte*)((byte*)t + 1 + 1 + 4 + 1 + 4)));
         return eventIntervalData;
     }
-    internal static ProjectFileVer1._EVENTCONDITIONCOMPAREDATASTRUCT* vq(ProjectFileVer1._EVENTCONDITIONCOMPAREDATASTRUCT* t, EventConditionCompareData src)
+    internal static ProjectFileVer1._EVENTCONDITIONCOMPAREDATASTRUCT* WriteEventConditionCompareData(ProjectFileVer1._EVENTCONDITIONCOMPAREDATASTRUCT* t, EventConditionCompareData src)
     {
         CSettingBinary cSettingBinary;
         CSettingBinary cSettingBinary2;
@@ -269,7 +269,7 @@ unsafe partial class Module1
         }
         return t;
     }
-    internal static EventConditionCompareData vr(ProjectFileVer1._EVENTCONDITIONCOMPAREDATASTRUCT* t)
+    internal static EventConditionCompareData ReadEventConditionCompareData(ProjectFileVer1._EVENTCONDITIONCOMPAREDATASTRUCT* t)
     {
         if (((*(sbyte*)t)) == 0) return null;
         EventConditionCompareData eventConditionCompareData = new EventConditionCompareData();

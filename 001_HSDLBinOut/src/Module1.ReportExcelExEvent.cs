@@ -10,8 +10,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 internal partial class Module1
 {
-    #region ADP_REPORTTRIGGERDATA
-    internal unsafe static _REPORTTRIGGERDATASTRUCT* adp(_REPORTTRIGGERDATASTRUCT* t, ReportTriggerData src)
+    #region REPORTTRIGGERDATA
+    internal unsafe static _REPORTTRIGGERDATASTRUCT* WriteReportTriggerData(_REPORTTRIGGERDATASTRUCT* t, ReportTriggerData src)
     {
         t->_BSYNCHRONOUS = src.BSynchronous ? (sbyte)1 : (sbyte)0;
         t->_BCOMPLEX = src.BComplex ? (sbyte)1 : (sbyte)0;
@@ -24,13 +24,13 @@ internal partial class Module1
         t->_IRESERVE3 = src.BTimeout ? (sbyte)1 : (sbyte)0;
         if (!src.BComplex)
         {
-            #region ADP_REPORTTRIGGERDATA_SIMPLE
+            #region REPORTTRIGGERDATA_SIMPLE
             ConvertTriggerConditionCompareData(&t->SC, src.SimpleConditionData);
             #endregion
         }
         else
         {
-            #region ADP_REPORTTRIGGERDATA_COMPLEX
+            #region REPORTTRIGGERDATA_COMPLEX
             switch (src.ComplexType)
             {
                 case ComplexType.Compare:
@@ -94,8 +94,8 @@ internal partial class Module1
     }
     #endregion
 
-    #region ADQ_REPORTFILTERDATA
-    internal unsafe static _REPORTFILTERDATASTRUCT* adq(_REPORTFILTERDATASTRUCT* t, ReportFilterData src)
+    #region REPORTFILTERDATA
+    internal unsafe static _REPORTFILTERDATASTRUCT* WriteReportFilterData(_REPORTFILTERDATASTRUCT* t, ReportFilterData src)
     {
         ReportFilterData defData = new ReportFilterData();
         t->_IEXETYPE = (sbyte)defData.ExeType;
@@ -103,7 +103,7 @@ internal partial class Module1
         for (int i = 0; i < 8; i++)
         {
             _FILTERDETAILDATASTRUCT* ptrFltDtl = (_FILTERDETAILDATASTRUCT*)((byte*)&t->_DETAIL + (i * 52));
-            acs(ptrFltDtl, defData.FilterDetailDataArray[i]);
+            WriteFilterDetailData(ptrFltDtl, defData.FilterDetailDataArray[i]);
         }
         if (src.BFilter)
         {
@@ -129,7 +129,7 @@ internal partial class Module1
                 for (int i = 0; i < 8; i++)
                 {
                     _FILTERDETAILDATASTRUCT* ptrFltDtl = (_FILTERDETAILDATASTRUCT*)((byte*)&t->_DETAIL+(i*52));
-                    acs(ptrFltDtl,src.FilterDetailDataArray[i]);
+                    WriteFilterDetailData(ptrFltDtl,src.FilterDetailDataArray[i]);
                 }
 
             }
@@ -142,8 +142,8 @@ internal partial class Module1
     }
     #endregion
 
-    #region ADR_REPORTSAVEDATA
-    internal unsafe static _REPORTSAVEDATASTRUCT* adr(_REPORTSAVEDATASTRUCT* t, ReportSaveData src)
+    #region REPORTSAVEDATA
+    internal unsafe static _REPORTSAVEDATASTRUCT* WriteReportSaveData(_REPORTSAVEDATASTRUCT* t, ReportSaveData src)
     {
         xi((hg*)t->_SZFILENAME, src.StrFileName);
 
@@ -156,8 +156,8 @@ internal partial class Module1
     }
     #endregion
 
-    #region ADS_REPORTTRANSFERDATA
-    internal unsafe static _REPORTTRANSFERDATASTRUCT* ads(_REPORTTRANSFERDATASTRUCT* t, ReportTransferData src)
+    #region REPORTTRANSFERDATA
+    internal unsafe static _REPORTTRANSFERDATASTRUCT* WriteReportTransferData(_REPORTTRANSFERDATASTRUCT* t, ReportTransferData src)
     {
         t->_BFTPTRANSFER = src.BFtpTransfer ? (sbyte)1 : (sbyte)0;
         t->_IFTPDATAINDEX1 = src.IFtpDataIndex1;
@@ -171,8 +171,8 @@ internal partial class Module1
     }
     #endregion
 
-    #region  ADT_REPORTEXCELINFO
-    internal unsafe static _REPORTEXCELINFOSTRUCT* adt(_REPORTEXCELINFOSTRUCT* t, ReportExcelInfo src)
+    #region  REPORTEXCELINFO
+    internal unsafe static _REPORTEXCELINFOSTRUCT* WriteReportExcelInfo(_REPORTEXCELINFOSTRUCT* t, ReportExcelInfo src)
     {
         t->_B1904DATE = src.B1904Date ? (sbyte)1 : (sbyte)0;
         t->_ISSTOFFSET = src.ISSTOffet;
@@ -186,21 +186,21 @@ internal partial class Module1
     }
     #endregion
 
-    #region ADU_REPORTEXCELDATA
-    internal unsafe static _REPORTEXCELDATASTRUCT* adu(_REPORTEXCELDATASTRUCT* t, ReportExcelData src)
+    #region REPORTEXCELDATA
+    internal unsafe static _REPORTEXCELDATASTRUCT* WriteReportExcelData(_REPORTEXCELDATASTRUCT* t, ReportExcelData src)
     {
         for (int i = 0; i < 64; i++)
         {
             t->_FILEOFFSET_ARRAY[i] = src.IFileOffsetArray[i];
         }
-        adt(&t->_EXCELINFO, src.ReportExcelInfo);
+        WriteReportExcelInfo(&t->_EXCELINFO, src.ReportExcelInfo);
 
         return t;
     }
     #endregion
 
-    #region ADV_REPORTSETTINGDATA
-    internal unsafe static _REPORTSETTINGDATASTRUCT* adv(_REPORTSETTINGDATASTRUCT* t, ReportSettingData src)
+    #region REPORTSETTINGDATA
+    internal unsafe static _REPORTSETTINGDATASTRUCT* WriteReportSettingData(_REPORTSETTINGDATASTRUCT* t, ReportSettingData src)
     {
         xi((hg*)t->_SZREPORTNAME, src.StrReportName);
         t->_ISAMETIMEFORWARDGROUPNO = src.ISameTimeForwardGroupNo;
@@ -222,25 +222,25 @@ internal partial class Module1
         for (int i = 0; i < 64; i++)
         {
             _REPORTLAYOUTDATASTRUCT* opt = (_REPORTLAYOUTDATASTRUCT*)((byte*)&t->_REPORTLAYOUT_ARRAY + (i * 566));
-            ado(opt, src.ReportLayoutDataArray[i]);
+            WriteReportLayoutData(opt, src.ReportLayoutDataArray[i]);
         }
 
-        adp(&t->_REPORTTRIGGERDATA, src.ReportTriggerData);
+        WriteReportTriggerData(&t->_REPORTTRIGGERDATA, src.ReportTriggerData);
 
-        adq(&t->_REPORTFILTERDATA, src.ReportFilterData);
+        WriteReportFilterData(&t->_REPORTFILTERDATA, src.ReportFilterData);
 
-        adr(&t->_REPORTSAVEDATA, src.ReportSaveData);
+        WriteReportSaveData(&t->_REPORTSAVEDATA, src.ReportSaveData);
 
-        ads(&t->_REPORTTRANSFERDATA, src.ReportTransferData);
+        WriteReportTransferData(&t->_REPORTTRANSFERDATA, src.ReportTransferData);
 
-        adu(&t->_REPORTEXCELDATA, src.ReportExcelData);
+        WriteReportExcelData(&t->_REPORTEXCELDATA, src.ReportExcelData);
 
         return t;
     }
     #endregion
 
-    #region ADW_OPERATIONMODEDATASTRUCT
-    internal unsafe static tag_OPERATIONMODEDATASTRUCT* adw(tag_OPERATIONMODEDATASTRUCT* t, OperationModeData src)
+    #region OPERATIONMODEDATASTRUCT
+    internal unsafe static tag_OPERATIONMODEDATASTRUCT* WriteOperationModeData(tag_OPERATIONMODEDATASTRUCT* t, OperationModeData src)
     {
         t->_ISIZE = (sizeof(tag_OPERATIONMODEDATASTRUCT));
         OperationModeData def = new OperationModeData();
@@ -250,8 +250,8 @@ internal partial class Module1
     }
     #endregion
 
-    #region ADX_OPERATIONMODEDATASTRUCT_DEF
-    internal unsafe static void adx(tag_OPERATIONMODEDATASTRUCT* t)
+    #region OPERATIONMODEDATASTRUCT_DEF
+    internal unsafe static void SetDefaultOperationModeData(tag_OPERATIONMODEDATASTRUCT* t)
     {
         t->_ISIZE = (sizeof(tag_OPERATIONMODEDATASTRUCT));
         OperationModeData def = new OperationModeData();
@@ -259,8 +259,8 @@ internal partial class Module1
     }
     #endregion
 
-    #region ADY_EXEVENTOUTPUTWORDTYPEDATASTRUCT
-    internal unsafe static tag_EXEVENTOUTPUTWORDTYPEDATASTRUCT* ady(tag_EXEVENTOUTPUTWORDTYPEDATASTRUCT* t, OutputTypeData src)
+    #region EXEVENTOUTPUTWORDTYPEDATASTRUCT
+    internal unsafe static tag_EXEVENTOUTPUTWORDTYPEDATASTRUCT* WriteOutputTypeData(tag_EXEVENTOUTPUTWORDTYPEDATASTRUCT* t, OutputTypeData src)
     {
         OutputTypeData def = new OutputTypeData();
         t->_INUMBERCSVOUTPUTTYPE = (sbyte)def.NumberCsvOutputType;
@@ -273,18 +273,18 @@ internal partial class Module1
     }
     #endregion
 
-    #region ADZ_EXEVENTOUTPUTWORDTYPEDATASTRUCT_DEF
-    internal unsafe static void adz(tag_EXEVENTOUTPUTWORDTYPEDATASTRUCT* t)
+    #region EXEVENTOUTPUTWORDTYPEDATASTRUCT_DEF
+    internal unsafe static void SetDefaultOutputTypeData(tag_EXEVENTOUTPUTWORDTYPEDATASTRUCT* t)
     {
         OutputTypeData def = new OutputTypeData();
         t->_INUMBERCSVOUTPUTTYPE = (sbyte)def.NumberCsvOutputType;
         t->_IDIGIT = def.IDigit;
     }
     #endregion
-    #region AEA_EXEVENTCONDITIONCURRENTVALUESTRUCT
-    internal unsafe static tag_EXEVENTCONDITIONCURRENTVALUESTRUCT* aea(tag_EXEVENTCONDITIONCURRENTVALUESTRUCT* t, ExEventConditionCurrentValueData src)
+    #region EXEVENTCONDITIONCURRENTVALUESTRUCT
+    internal unsafe static tag_EXEVENTCONDITIONCURRENTVALUESTRUCT* WriteExEventConditionCurrentValueData(tag_EXEVENTCONDITIONCURRENTVALUESTRUCT* t, ExEventConditionCurrentValueData src)
     {
-        aeb(t);
+        SetDefaultExEventConditionCurrentValueData(t);
 
 
         if (src != null)
@@ -325,8 +325,8 @@ internal partial class Module1
     }
     #endregion
 
-    #region AEB_EXEVENTCONDITIONCURRENTVALUESTRUCT_DEF
-    internal unsafe static void aeb(tag_EXEVENTCONDITIONCURRENTVALUESTRUCT* t)
+    #region EXEVENTCONDITIONCURRENTVALUESTRUCT_DEF
+    internal unsafe static void SetDefaultExEventConditionCurrentValueData(tag_EXEVENTCONDITIONCURRENTVALUESTRUCT* t)
     {
         t->_ISIZE = (sizeof(tag_EXEVENTCONDITIONCURRENTVALUESTRUCT));
 
@@ -346,10 +346,10 @@ internal partial class Module1
     }
     #endregion
 
-    #region AEC_EXEVENTCONDITIONMONITORINGSTRUCT
-    internal unsafe static tag_EXEVENTCONDITIONMONITORINGSTRUCT* aec(tag_EXEVENTCONDITIONMONITORINGSTRUCT* t, ExEventConditionMonitoringData src)
+    #region EXEVENTCONDITIONMONITORINGSTRUCT
+    internal unsafe static tag_EXEVENTCONDITIONMONITORINGSTRUCT* WriteExEventConditionMonitoringData(tag_EXEVENTCONDITIONMONITORINGSTRUCT* t, ExEventConditionMonitoringData src)
     {
-        aed(t);
+        SetDefaultExEventConditionMonitoringData(t);
 
         if (src != null)
         {
@@ -371,8 +371,8 @@ internal partial class Module1
     }
     #endregion
 
-    #region AED_EXEVENTCONDITIONMONITORINGSTRUCT_DEF
-    internal unsafe static void aed(tag_EXEVENTCONDITIONMONITORINGSTRUCT* t)
+    #region EXEVENTCONDITIONMONITORINGSTRUCT_DEF
+    internal unsafe static void SetDefaultExEventConditionMonitoringData(tag_EXEVENTCONDITIONMONITORINGSTRUCT* t)
     {
         t->_ISIZE = (sizeof(tag_EXEVENTCONDITIONMONITORINGSTRUCT));
 
@@ -395,10 +395,10 @@ internal partial class Module1
     }
     #endregion
 
-    #region AEE_EXEVENTCONDITIONSTRUCT
-    internal unsafe static tag_EXEVENTCONDITIONSTRUCT* aee(tag_EXEVENTCONDITIONSTRUCT* t, ExEventConditionData src)
+    #region EXEVENTCONDITIONSTRUCT
+    internal unsafe static tag_EXEVENTCONDITIONSTRUCT* WriteExEventConditionData(tag_EXEVENTCONDITIONSTRUCT* t, ExEventConditionData src)
     {
-        aef(t);
+        SetDefaultExEventConditionData(t);
 
         if (src != null)
         {
@@ -406,8 +406,8 @@ internal partial class Module1
 
             xi((hg*)t->_SZEVENTNAME, src.EventName);
 
-            aec(&t->_MONITORDATA1, src.MonitoringData1);
-            aec(&t->_MONITORDATA2, src.MonitoringData2);
+            WriteExEventConditionMonitoringData(&t->_MONITORDATA1, src.MonitoringData1);
+            WriteExEventConditionMonitoringData(&t->_MONITORDATA2, src.MonitoringData2);
 
             for (int i = 0; i < 10; i++)
             {
@@ -419,7 +419,7 @@ internal partial class Module1
                 if (src.CurrentValueDataArray[i] != null)
                 {
 
-                    aea(ptrBuf, src.CurrentValueDataArray[i]);
+                    WriteExEventConditionCurrentValueData(ptrBuf, src.CurrentValueDataArray[i]);
                 }
 
 
@@ -429,8 +429,8 @@ internal partial class Module1
     }
     #endregion
 
-    #region AEF_EXEVENTCONDITIONSTRUCT_DEF
-    internal unsafe static void aef(tag_EXEVENTCONDITIONSTRUCT* t)
+    #region EXEVENTCONDITIONSTRUCT_DEF
+    internal unsafe static void SetDefaultExEventConditionData(tag_EXEVENTCONDITIONSTRUCT* t)
     {
         t->_ISIZE = (sizeof(tag_EXEVENTCONDITIONSTRUCT));
 
@@ -440,15 +440,15 @@ internal partial class Module1
 
         xi((hg*)t->_SZEVENTNAME, condDef.EventName);
 
-        aec(&t->_MONITORDATA1, condDef.MonitoringData1);
-        aec(&t->_MONITORDATA2, condDef.MonitoringData2);
+        WriteExEventConditionMonitoringData(&t->_MONITORDATA1, condDef.MonitoringData1);
+        WriteExEventConditionMonitoringData(&t->_MONITORDATA2, condDef.MonitoringData2);
         unsafe
         {
             tag_EXEVENTCONDITIONCURRENTVALUESTRUCT* ptrBuf = (&t->_CURRENTVALUEDATA._VALSTRUCT);
 
             for (uint uiLoop = 0; uiLoop < 10; uiLoop++)
             {
-                aeb(ptrBuf);
+                SetDefaultExEventConditionCurrentValueData(ptrBuf);
                 ptrBuf += 1;
             }
 
@@ -457,8 +457,8 @@ internal partial class Module1
     }
     #endregion
 
-    #region AEG_EXEVENTCONDITIONDEVICEBATCHREADSTRUCT
-    internal unsafe static tag_EXEVENTCONDITIONDEVICEBATCHREADSTRUCT* aeg(tag_EXEVENTCONDITIONDEVICEBATCHREADSTRUCT* t, ExEventConditionDeviceBatchReadData src)
+    #region EXEVENTCONDITIONDEVICEBATCHREADSTRUCT
+    internal unsafe static tag_EXEVENTCONDITIONDEVICEBATCHREADSTRUCT* WriteExEventConditionDeviceBatchReadData(tag_EXEVENTCONDITIONDEVICEBATCHREADSTRUCT* t, ExEventConditionDeviceBatchReadData src)
     {
         t->iBinType = 23;
 

@@ -15,7 +15,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine {
 
 unsafe internal partial class Module1
 {
-    internal static _REPORTLAYOUTDATASTRUCT* wo(_REPORTLAYOUTDATASTRUCT* t, ReportLayoutData src)
+    internal static _REPORTLAYOUTDATASTRUCT* WriteReportLayoutData(_REPORTLAYOUTDATASTRUCT* t, ReportLayoutData src)
     {
         if (src == null)
         {
@@ -24,7 +24,7 @@ unsafe internal partial class Module1
         }
         *(sbyte*)(t) = 1;
         ReportLayoutData dst = new ReportLayoutData();
-        wk((_LOGGINGLAYOUTDATASTRUCT*)((byte*)t + 1), dst.LoggingLayoutData);
+        WriteLoggingLayoutData((_LOGGINGLAYOUTDATASTRUCT*)((byte*)t + 1), dst.LoggingLayoutData);
         {
             byte* p = (byte*)t + 1072;
             PresentDataLayoutData d = dst.PresentDataLayoutData;
@@ -44,7 +44,7 @@ unsafe internal partial class Module1
         if (src.ReportSettingType == ReportSettingType.Logging)
         {
             // データ出力（ロギングファイル）の場合
-            wk((_LOGGINGLAYOUTDATASTRUCT*)((byte*)t + 1), src.LoggingLayoutData);
+            WriteLoggingLayoutData((_LOGGINGLAYOUTDATASTRUCT*)((byte*)t + 1), src.LoggingLayoutData);
             DataManager dm = DataManager.GetInstance();
             int n = src.LoggingLayoutData.ILoggingNum;
             LoggingTypeData data = dm.SettingData.LoggingSettingDataArray[n].LoggingTypeData;
@@ -53,12 +53,12 @@ unsafe internal partial class Module1
         else if (src.ReportSettingType == ReportSettingType.Event)
         {
             // データ出力（ログデータ）の場合
-            wk((_LOGGINGLAYOUTDATASTRUCT*)((byte*)t + 1), src.LoggingLayoutData);
+            WriteLoggingLayoutData((_LOGGINGLAYOUTDATASTRUCT*)((byte*)t + 1), src.LoggingLayoutData);
         }
         else if (src.ReportSettingType == ReportSettingType.PresentData)
         {
             // データ出力（現在値）の場合
-            wm((_PRESENTDATALAYOUTDATASTRUCT*)((byte*)t + 1072), src.PresentDataLayoutData);
+            WritePresentDataLayoutData((_PRESENTDATALAYOUTDATASTRUCT*)((byte*)t + 1072), src.PresentDataLayoutData);
         }
         xm((hi*)((byte*)t + 1072 + 9), src.StrSheetName);
         xk((hh*)((byte*)t + 1072 + 9 + 64), src.StrCellRange);
@@ -70,11 +70,11 @@ unsafe internal partial class Module1
         return t;
     }
 
-    internal static ReportLayoutData wp(_REPORTLAYOUTDATASTRUCT* t)
+    internal static ReportLayoutData ReadReportLayoutData(_REPORTLAYOUTDATASTRUCT* t)
     {
         if (*(sbyte*)((byte*)t + 0) == 0) return null;
         ReportLayoutData dst = new ReportLayoutData();
-        dst.LoggingLayoutData = wl((_LOGGINGLAYOUTDATASTRUCT*)((byte*)t + 1));
+        dst.LoggingLayoutData = ReadLoggingLayoutData((_LOGGINGLAYOUTDATASTRUCT*)((byte*)t + 1));
         {
             PresentDataLayoutData d = new PresentDataLayoutData();
             byte* p = (byte*)t + 1072;
@@ -94,7 +94,7 @@ unsafe internal partial class Module1
 
         return dst;
     }
-    internal static _REPORTTRIGGERDATASTRUCT* wq(_REPORTTRIGGERDATASTRUCT* t, ReportTriggerData src)
+    internal static _REPORTTRIGGERDATASTRUCT* WriteReportTriggerData(_REPORTTRIGGERDATASTRUCT* t, ReportTriggerData src)
     {
         ReportTriggerData dst = new ReportTriggerData();
         *(sbyte*)((byte*)t + 0) = (sbyte)(dst.BSynchronous ? 1 : 0);
@@ -221,7 +221,7 @@ unsafe internal partial class Module1
 
         return t;
     }
-    internal static ReportTriggerData wr(_REPORTTRIGGERDATASTRUCT* t)
+    internal static ReportTriggerData ReadReportTriggerData(_REPORTTRIGGERDATASTRUCT* t)
     {
         ReportTriggerData dst = new ReportTriggerData();
         dst.BSynchronous = (*(sbyte*)((byte*)t + 0)) != 0;
@@ -270,7 +270,7 @@ unsafe internal partial class Module1
         } while (n < 4);
         return dst;
     }
-    internal static _REPORTFILTERDATASTRUCT* ws(_REPORTFILTERDATASTRUCT* t, ReportFilterData src)
+    internal static _REPORTFILTERDATASTRUCT* WriteReportFilterData(_REPORTFILTERDATASTRUCT* t, ReportFilterData src)
     {
         ReportFilterData dst = new ReportFilterData();
 
@@ -283,7 +283,7 @@ unsafe internal partial class Module1
         p = (byte*)t + 2;
         do
         {
-            uy((_FILTERDETAILDATASTRUCT*)p, dst.FilterDetailDataArray[n]);
+            WriteFilterDetailData((_FILTERDETAILDATASTRUCT*)p, dst.FilterDetailDataArray[n]);
             ++n;
             p += 56;
         } while (n < 8);
@@ -320,7 +320,7 @@ unsafe internal partial class Module1
                 p = (byte*)t + 2;
                 do
                 {
-                    uy((_FILTERDETAILDATASTRUCT*)p, src.FilterDetailDataArray[n]);
+                    WriteFilterDetailData((_FILTERDETAILDATASTRUCT*)p, src.FilterDetailDataArray[n]);
                     ++n;
                     p += 56;
                 } while (n < 8);
@@ -329,7 +329,7 @@ unsafe internal partial class Module1
 
         return t;
     }
-    internal static ReportFilterData wt(_REPORTFILTERDATASTRUCT* t)
+    internal static ReportFilterData ReadReportFilterData(_REPORTFILTERDATASTRUCT* t)
     {
         ReportFilterData dst = new ReportFilterData();
 
@@ -369,7 +369,7 @@ unsafe internal partial class Module1
 
         return dst;
     }
-    internal static _REPORTSAVEDATASTRUCT* wu(_REPORTSAVEDATASTRUCT* t, ReportSaveData src)
+    internal static _REPORTSAVEDATASTRUCT* WriteReportSaveData(_REPORTSAVEDATASTRUCT* t, ReportSaveData src)
     {
         xi((hg*)((byte*)t + 0), src.StrFileName);
         *(sbyte*)((byte*)t + 32) = (sbyte)(src.SaveFileNameData.BAddName ? 1 : 0);
@@ -379,7 +379,7 @@ unsafe internal partial class Module1
         *(sbyte*)((byte*)t + 39) = (sbyte)src.FileExcessType;
         return t;
     }
-    internal static ReportSaveData wv(_REPORTSAVEDATASTRUCT* t)
+    internal static ReportSaveData ReadReportSaveData(_REPORTSAVEDATASTRUCT* t)
     {
         ReportSaveData dst = new ReportSaveData();
         dst.StrFileName = xj((hg*)((byte*)t + 0));
@@ -390,7 +390,7 @@ unsafe internal partial class Module1
         dst.FileExcessType = (FileExcessType)(*(sbyte*)((byte*)t + 39));
         return dst;
     }
-    internal static _REPORTTRANSFERDATASTRUCT* ww(_REPORTTRANSFERDATASTRUCT* t, ReportTransferData src)
+    internal static _REPORTTRANSFERDATASTRUCT* WriteReportTransferData(_REPORTTRANSFERDATASTRUCT* t, ReportTransferData src)
     {
         ReportTransferData dst = new ReportTransferData();
         *(sbyte*)((byte*)t + 0) = (sbyte)(dst.BFtpTransfer ? 1 : 0);
@@ -420,7 +420,7 @@ unsafe internal partial class Module1
 
         return t;
     }
-    internal static ReportTransferData wx(_REPORTTRANSFERDATASTRUCT* t)
+    internal static ReportTransferData ReadReportTransferData(_REPORTTRANSFERDATASTRUCT* t)
     {
         ReportTransferData dst = new ReportTransferData();
         dst.BFtpTransfer = (*(sbyte*)((byte*)t + 0)) != 0;

@@ -12,11 +12,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 
             var mailData = new ReportTransferData();
             var p = (tag_MAILDATASTRUCTEX*)((byte*)t + 4);
-            zi(p, mailData.MailContentData);
+            WriteMailContentData(p, mailData.MailContentData);
 
             if (src.BMailSend)
             {
-                zi(p, src.MailContentData);
+                WriteMailContentData(p, src.MailContentData);
             }
 
             return t;
@@ -44,7 +44,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             var pDtCr = (byte*)t + 94;
             do
             {
-                afh((tag_DEVICEDATASTRUCTEX*)pDtCr, src.DeviceDataArray[workInt]);
+                WriteDeviceData((tag_DEVICEDATASTRUCTEX*)pDtCr, src.DeviceDataArray[workInt]);
                 workInt++;
                 pDtCr += 8;
             } while (workInt < 256);
@@ -74,11 +74,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             var mailData = new LoggingTransferData();
             var pTrans = (tag_MAILDATASTRUCTEX*)((byte*)pLTrans + 4);
 
-            zi(pTrans, mailData.MailContentData);
+            WriteMailContentData(pTrans, mailData.MailContentData);
 
             if (transferData.BMailSend)
             {
-                zi(pTrans, transferData.MailContentData);
+                WriteMailContentData(pTrans, transferData.MailContentData);
             }
 
             ToProjectFile((tag_LOGGINGSAVEDATACONDITIONEX*)((byte*)t + 210975), src.LoggingSaveData);
@@ -149,7 +149,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             transferData.MailContentData = FromProjectFile((tag_MAILDATASTRUCTEX*)((byte*)t + 208627), transferData.MailContentData);
             src.LoggingTransferData = transferData;
 
-            src.LoggingSaveData = zt((tag_LOGGINGSAVEDATACONDITIONEX*)((byte*)t + 210975), src.LoggingSaveData);
+            src.LoggingSaveData = ReadLoggingSaveData((tag_LOGGINGSAVEDATACONDITIONEX*)((byte*)t + 210975), src.LoggingSaveData);
 
             return src;
         }
@@ -158,7 +158,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
         {
             src.LoggingSaveData = MarshalCopyToSource((tag_LOGGINGSAVEFILESWITINGTIMINGSTRUCTEX*)((byte*)t + 211659), src.LoggingSaveData);
 
-            src.LoggingSaveData = zt((tag_LOGGINGSAVEDATACONDITIONEX*)((byte*)t + 210975), src.LoggingSaveData);
+            src.LoggingSaveData = ReadLoggingSaveData((tag_LOGGINGSAVEDATACONDITIONEX*)((byte*)t + 210975), src.LoggingSaveData);
 
             return src;
         }
@@ -185,12 +185,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             var pDtCr = (byte*)t + 94;
             do
             {
-                afh((tag_DEVICEDATASTRUCTEX*)pDtCr, src.DeviceDataArray[workInt]);
+                WriteDeviceData((tag_DEVICEDATASTRUCTEX*)pDtCr, src.DeviceDataArray[workInt]);
                 workInt++;
                 pDtCr += 8;
             } while (workInt < 256);
 
-            zu((tag_EVENTINTERVALDATESTRUCT*)((byte*)t + 2142), src.EventIntervalData);
+            WriteEventIntervalData((tag_EVENTINTERVALDATESTRUCT*)((byte*)t + 2142), src.EventIntervalData);
 
             workInt = 0;
             var pDt = (byte*)t + 2157;
@@ -204,7 +204,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
                 pDt += 806;
             } while (workInt < 256);
 
-            zw((tag_EVENTSAVEDATASTRUCTEX*)((byte*)t + 208493), src.EventSaveData);
+            WriteEventSaveData((tag_EVENTSAVEDATASTRUCTEX*)((byte*)t + 208493), src.EventSaveData);
 
             var transferData = src.EventTransferData;
 
@@ -215,14 +215,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             var mailData = new EventTransferData();
             var pTrans = (tag_MAILDATASTRUCTEX*)((byte*)pLTrans + 4);
 
-            zi(pTrans, mailData.MailContentData);
+            WriteMailContentData(pTrans, mailData.MailContentData);
 
             if (transferData.BMailSend)
             {
-                zi(pTrans, transferData.MailContentData);
+                WriteMailContentData(pTrans, transferData.MailContentData);
             }
 
-            aaa((tag_EVENTMAILDATASTRUCTEX*)((byte*)t + 211529), src.EventMailData);
+            WriteEventMailData((tag_EVENTMAILDATASTRUCTEX*)((byte*)t + 211529), src.EventMailData);
 
             MarshalCopyToTag((tag_EVENTSAVEFILESWITINGTIMINGSTRUCTEX*)((byte*)t + 211554), src.EventSaveData);
 
@@ -281,13 +281,13 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
                 pDt += 806;
             } while (workInt < 256);
 
-            src.EventSaveData = zx((tag_EVENTSAVEDATASTRUCTEX*)((byte*)t + 208493), src.EventSaveData);
+            src.EventSaveData = ReadEventSaveData((tag_EVENTSAVEDATASTRUCTEX*)((byte*)t + 208493), src.EventSaveData);
 
             var evTransferData = src.EventTransferData;
             evTransferData.MailContentData = FromProjectFile((tag_MAILDATASTRUCTEX*)((byte*)t + 209181), evTransferData.MailContentData);
             src.EventTransferData = evTransferData;
 
-            src.EventMailData = aab((tag_EVENTMAILDATASTRUCTEX*)((byte*)t + 211529), src.EventMailData);
+            src.EventMailData = ReadEventMailData((tag_EVENTMAILDATASTRUCTEX*)((byte*)t + 211529), src.EventMailData);
 
             return src;
         }
@@ -296,7 +296,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
         {
             src.EventSaveData = MarshalCopyToSource((tag_EVENTSAVEFILESWITINGTIMINGSTRUCTEX*)((byte*)t + 211554), src.EventSaveData);
 
-            src.EventSaveData = zx((tag_EVENTSAVEDATASTRUCTEX*)((byte*)t + 208493), src.EventSaveData);
+            src.EventSaveData = ReadEventSaveData((tag_EVENTSAVEDATASTRUCTEX*)((byte*)t + 208493), src.EventSaveData);
 
             return src;
         }
@@ -323,12 +323,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             var pDtCr = (byte*)t + 94;
             do
             {
-                afh((tag_DEVICEDATASTRUCTEX*)pDtCr, src.DeviceDataArray[workInt]);
+                WriteDeviceData((tag_DEVICEDATASTRUCTEX*)pDtCr, src.DeviceDataArray[workInt]);
                 workInt++;
                 pDtCr += 8;
             } while (workInt < 256);
 
-            aac((tag_REPORTINTERVALDATESTRUCT*)((byte*)t + 2142), src.ReportIntervalData);
+            WriteReportIntervalData((tag_REPORTINTERVALDATESTRUCT*)((byte*)t + 2142), src.ReportIntervalData);
 
             workInt = 0;
             var pDt = (byte*)t + 2157;
@@ -342,7 +342,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
                 pDt += 806;
             } while (workInt < 256);
 
-            aae((tag_REPORTTRIGGERDATASTRUCTEX*)((byte*)t + 208493), src.ReportTriggerData);
+            WriteReportTriggerData((tag_REPORTTRIGGERDATASTRUCTEX*)((byte*)t + 208493), src.ReportTriggerData);
 
             var transferData = src.ReportTransferData;
 
@@ -353,11 +353,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             var mailData = new ReportTransferData();
             var pTrans = (tag_MAILDATASTRUCTEX*)((byte*)pLTrans + 4);
 
-            zi(pTrans, mailData.MailContentData);
+            WriteMailContentData(pTrans, mailData.MailContentData);
 
             if (transferData.BMailSend)
             {
-                zi(pTrans, transferData.MailContentData);
+                WriteMailContentData(pTrans, transferData.MailContentData);
             }
 
             return t;

@@ -31,7 +31,7 @@ internal partial class Module1
 			ptr = (ProjectFileVer2.tag_REPORTSETTINGDATASTRUCTEX*)((byte*)ptr + 806);
 		}
 		while (num < 256);
-		src.ReportTriggerData = aaf((ProjectFileVer2.tag_REPORTTRIGGERDATASTRUCTEX*)((byte*)t + 208493), src.ReportTriggerData);
+		src.ReportTriggerData = ReadReportTriggerData((ProjectFileVer2.tag_REPORTTRIGGERDATASTRUCTEX*)((byte*)t + 208493), src.ReportTriggerData);
 		ReportTransferData reportTransferData = src.ReportTransferData;
 		reportTransferData.MailContentData = FromProjectFile((ProjectFileVer2.tag_MAILDATASTRUCTEX*)((byte*)t + 208627), reportTransferData.MailContentData);
 		src.ReportTransferData = reportTransferData;

@@ -24,7 +24,7 @@ partial class Module1
         tag_DEVICEDATASTRUCTEX* pDevice = (tag_DEVICEDATASTRUCTEX*)((byte*)t + 344);
         for (i = 0; i < 256; i++)
         {
-            afh(pDevice, src.DeviceDataArray[i]);
+            WriteDeviceData(pDevice, src.DeviceDataArray[i]);
             pDevice = (tag_DEVICEDATASTRUCTEX*)((byte*)pDevice + 8);
         }
         // メール情報

@@ -118,14 +118,14 @@ internal partial class Module1
             }
         }
 
-        wi((Ver1._REPORTINTERVALDATASTRUCT*)((byte*)T + 28453), src.ReportIntervalData);
+        WriteReportIntervalData((Ver1._REPORTINTERVALDATASTRUCT*)((byte*)T + 28453), src.ReportIntervalData);
 
         // 帳票レイアウトデータ
         i = 0;
         Ver1._REPORTSETTINGDATASTRUCT* pTagReportSettingDataS = (Ver1._REPORTSETTINGDATASTRUCT*)((byte*)T + 28465);
         do
         {
-            wo((Ver1._REPORTLAYOUTDATASTRUCT*)pTagReportSettingDataS, src.ReportLayoutDataArray[i]);
+            WriteReportLayoutData((Ver1._REPORTLAYOUTDATASTRUCT*)pTagReportSettingDataS, src.ReportLayoutDataArray[i]);
             i = i + 1;
             pTagReportSettingDataS = (Ver1._REPORTSETTINGDATASTRUCT*)((byte*)pTagReportSettingDataS + 1450);
 
@@ -133,10 +133,10 @@ internal partial class Module1
         while (i < 64);
 
         // トリガ設定データを追加
-        wq((Ver1._REPORTTRIGGERDATASTRUCT*)((byte*)T + 121265), src.ReportTriggerData);
+        WriteReportTriggerData((Ver1._REPORTTRIGGERDATASTRUCT*)((byte*)T + 121265), src.ReportTriggerData);
 
         // フィルタ設定データを追加
-        ws((Ver1._REPORTFILTERDATASTRUCT*)((byte*)T + 122135), src.ReportFilterData);
+        WriteReportFilterData((Ver1._REPORTFILTERDATASTRUCT*)((byte*)T + 122135), src.ReportFilterData);
 
         // 保存設定データ
         Ver1._REPORTSAVEDATASTRUCT* pTagReportSaveDataS;
@@ -150,7 +150,7 @@ internal partial class Module1
         *((sbyte*)pTagReportSaveDataS + 32 + 1 + 2 + 4) = (sbyte)rsd.FileExcessType;
 
         // 報告書転送データ
-        ww((Ver1._REPORTTRANSFERDATASTRUCT*)((byte*)T + 122625), src.ReportTransferData);
+        WriteReportTransferData((Ver1._REPORTTRANSFERDATASTRUCT*)((byte*)T + 122625), src.ReportTransferData);
 
 
         Ver1._REPORTEXCELDATASTRUCT* pTagReportExcelDataS;
@@ -197,12 +197,12 @@ internal partial class Module1
         }
         while (i < 256);
 
-        r.ReportIntervalData = wj((Ver1._REPORTINTERVALDATASTRUCT*)((byte*)T + 28453));
+        r.ReportIntervalData = ReadReportIntervalData((Ver1._REPORTINTERVALDATASTRUCT*)((byte*)T + 28453));
         i = 0;
         pTagReportSettingDataS = (Ver1._REPORTSETTINGDATASTRUCT*)((byte*)T + 28465);
         do
         {
-            r.ReportLayoutDataArray[i] = wp((Ver1._REPORTLAYOUTDATASTRUCT*)pTagReportSettingDataS);
+            r.ReportLayoutDataArray[i] = ReadReportLayoutData((Ver1._REPORTLAYOUTDATASTRUCT*)pTagReportSettingDataS);
             i = i + 1;
             pTagReportSettingDataS = (Ver1._REPORTSETTINGDATASTRUCT*)((byte*)pTagReportSettingDataS + 1450);
 
@@ -211,17 +211,17 @@ internal partial class Module1
 
 
         // トリガ設定データ
-        r.ReportTriggerData = wr((Ver1._REPORTTRIGGERDATASTRUCT*)((byte*)T + 121265));
+        r.ReportTriggerData = ReadReportTriggerData((Ver1._REPORTTRIGGERDATASTRUCT*)((byte*)T + 121265));
 
 
         // フィルタ設定データ
-        r.ReportFilterData = wt((Ver1._REPORTFILTERDATASTRUCT*)((byte*)T + 122135));
+        r.ReportFilterData = ReadReportFilterData((Ver1._REPORTFILTERDATASTRUCT*)((byte*)T + 122135));
 
         // 保存設定データ
-        r.ReportSaveData = wv((Ver1._REPORTSAVEDATASTRUCT*)((byte*)T + 122585));
+        r.ReportSaveData = ReadReportSaveData((Ver1._REPORTSAVEDATASTRUCT*)((byte*)T + 122585));
 
         // 報告書転送データ
-        r.ReportTransferData = wx((Ver1._REPORTTRANSFERDATASTRUCT*)((byte*)T + 122625));
+        r.ReportTransferData = ReadReportTransferData((Ver1._REPORTTRANSFERDATASTRUCT*)((byte*)T + 122625));
 
         // 報告書Excelデータ
         r.ReportExcelData = structToReportExcelData((Ver1._REPORTEXCELDATASTRUCT*)((byte*)T + 122651));

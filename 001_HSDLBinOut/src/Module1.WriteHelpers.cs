@@ -9,7 +9,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
     internal partial class Module1
     {
         // メール内容 → プロジェクトファイル形式 (読出し FromProjectFile(tag_MAILDATASTRUCTEX*) の対)
-        internal static unsafe Ver2.tag_MAILDATASTRUCTEX* zi(Ver2.tag_MAILDATASTRUCTEX* t, MailContentData src)
+        internal static unsafe Ver2.tag_MAILDATASTRUCTEX* WriteMailContentData(Ver2.tag_MAILDATASTRUCTEX* t, MailContentData src)
         {
             byte* p = (byte*)t;
             *(sbyte*)(p + 4) = (sbyte)src.MailContentType;
@@ -39,7 +39,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
         }
 
         // デバイス出力形式 (先頭 1 バイト: bit7 = CSV, bit0-6 = ゼロ埋め桁数; 読出し FromProjectFile(tag_DEVICEDATASTRUCTEX*) の対)
-        internal static unsafe U2.tag_DEVICEDATASTRUCTEX* afh(U2.tag_DEVICEDATASTRUCTEX* t, DeviceData src)
+        internal static unsafe U2.tag_DEVICEDATASTRUCTEX* WriteDeviceData(U2.tag_DEVICEDATASTRUCTEX* t, DeviceData src)
         {
             byte header = 0;
             if (src != null)
@@ -58,9 +58,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
         }
 
         // デバイス出力形式 (プロジェクトファイル Ver2, ユニット用と同じ 1 バイト)
-        internal static unsafe Ver2.tag_DEVICEDATASTRUCTEX* afh(Ver2.tag_DEVICEDATASTRUCTEX* t, DeviceData src)
+        internal static unsafe Ver2.tag_DEVICEDATASTRUCTEX* WriteDeviceData(Ver2.tag_DEVICEDATASTRUCTEX* t, DeviceData src)
         {
-            afh((U2.tag_DEVICEDATASTRUCTEX*)t, src);
+            WriteDeviceData((U2.tag_DEVICEDATASTRUCTEX*)t, src);
             return t;
         }
 
