@@ -21,15 +21,15 @@ internal unsafe partial class Module1
 
         *(int*)(ptr + 1) = src.IAssertNo;
 
-        xe((he*)(ptr + 5), src.StrClassName);
+        WriteAssertText((AssertText*)(ptr + 5), src.StrClassName);
 
-        xe((he*)(ptr + 517), src.StrFunctionName);
+        WriteAssertText((AssertText*)(ptr + 517), src.StrFunctionName);
 
-        xe((he*)(ptr + 1029), src.StrFunctionProcessName);
+        WriteAssertText((AssertText*)(ptr + 1029), src.StrFunctionProcessName);
 
-        xe((he*)(ptr + 1541), src.StrAssertMessage);
+        WriteAssertText((AssertText*)(ptr + 1541), src.StrAssertMessage);
 
-        xg((hf*)(ptr + 2053), src.StrDate);
+        WriteAssertDate((AssertDateText*)(ptr + 2053), src.StrDate);
 
         return t;
     }
@@ -42,10 +42,10 @@ internal unsafe partial class Module1
             return null;
         }
 
-        AssertInfo result = new AssertInfo(xf((he*)(ptr + 5)), xf((he*)(ptr + 517)), xf((he*)(ptr + 1029)), xf((he*)(ptr + 1541)))
+        AssertInfo result = new AssertInfo(ReadAssertText((AssertText*)(ptr + 5)), ReadAssertText((AssertText*)(ptr + 517)), ReadAssertText((AssertText*)(ptr + 1029)), ReadAssertText((AssertText*)(ptr + 1541)))
         {
             IAssertNo = *(int*)(ptr + 1),
-            StrDate = xh((hf*)(ptr + 2053))
+            StrDate = ReadAssertDate((AssertDateText*)(ptr + 2053))
         };
         return result;
     }
@@ -127,11 +127,11 @@ internal unsafe partial class Module1
 
         if (src.BCertify)
         {
-            xi((hg*)ptr4, src.StrUserName);
+            WriteText32((Text32*)ptr4, src.StrUserName);
         }
         else
         {
-            xi((hg*)ptr4, defaultValue.StrUserName);
+            WriteText32((Text32*)ptr4, defaultValue.StrUserName);
         }
 
         return t;
@@ -150,7 +150,7 @@ internal unsafe partial class Module1
                 BEnabled = (*(ptr + 5 / sizeof(sbyte)) != 0)
             },
             BCertify = (*(ptr + 6 / sizeof(sbyte)) != 0),
-            StrUserName = xj((hg*)(ptr + 7 / sizeof(sbyte)))
+            StrUserName = ReadText32((Text32*)(ptr + 7 / sizeof(sbyte)))
         };
         return result;
     }

@@ -17,10 +17,10 @@ internal partial class Module1
             return t;
         }
         *((sbyte*)t) = 1;
-        xm(((hi*)((long)t + 1)), src.StrFtpServerName);
-        xi(((hg*)((long)t + 65)), src.StrLoginUserName);
-        xo(((hj*)((long)t + 97)), src.StrLoginPassword);
-        xm(((hi*)((long)t + 113)), src.StrDirectry);
+        WriteText64(((Text64*)((long)t + 1)), src.StrFtpServerName);
+        WriteText32(((Text32*)((long)t + 65)), src.StrLoginUserName);
+        WriteText16(((Text16*)((long)t + 97)), src.StrLoginPassword);
+        WriteText64(((Text64*)((long)t + 113)), src.StrDirectry);
         if ((src.FtpModeType == FtpModeType.Port))
         {
             *((sbyte*)t + 177) = ((sbyte)(1));
@@ -40,8 +40,8 @@ internal partial class Module1
             return t;
         }
         *((sbyte*)t) = 1;
-        xi(((hg*)((long)t + 1)), src.StrGroupName);
-        xk(((hh*)((long)t + 33)), src.StrMailAddress);
+        WriteText32(((Text32*)((long)t + 1)), src.StrGroupName);
+        WriteText256(((Text256*)((long)t + 33)), src.StrMailAddress);
         return t;
     }
 
@@ -60,14 +60,14 @@ internal partial class Module1
             else
             {
                 *((sbyte*)p) = 1;
-                xi(((hg*)((long)p + 33 - 32)), detail.StrGroupName);
-                xk(((hh*)((long)p + 33)), detail.StrMailAddress);
+                WriteText32(((Text32*)((long)p + 33 - 32)), detail.StrGroupName);
+                WriteText256(((Text256*)((long)p + 33)), detail.StrMailAddress);
             }
             i++;
             p = ((tagMailData*)((long)p + 289));
         }
         while ((i < 16));
-        xm(((hi*)((long)t + 4624)), src.StrSmtpServerName);
+        WriteText64(((Text64*)((long)t + 4624)), src.StrSmtpServerName);
         if ((src.ISmtpPortType == SmtpPortType.Normal))
         {
             *((int*)((long)t + 4688)) = 25;
@@ -80,12 +80,12 @@ internal partial class Module1
         {
             *((int*)((long)t + 4688)) = src.ISmtpPortOther;
         }
-        xm(((hi*)((long)t + 4692)), src.StrMailAddress);
+        WriteText64(((Text64*)((long)t + 4692)), src.StrMailAddress);
         *((sbyte*)t + 4756) = ((sbyte)(((src.BAuthentication == false) ? 0 : 1)));
         *((sbyte*)t + 4757) = ((sbyte)(src.AuthenticationType));
-        xi(((hg*)((long)t + 4758)), src.StrUserName);
-        xo(((hj*)((long)t + 4790)), src.StrPassword);
-        xm(((hi*)((long)t + 4806)), src.StrPopServerName);
+        WriteText32(((Text32*)((long)t + 4758)), src.StrUserName);
+        WriteText16(((Text16*)((long)t + 4790)), src.StrPassword);
+        WriteText64(((Text64*)((long)t + 4806)), src.StrPopServerName);
         if ((src.IPopPortType == PopPortType.Normal))
         {
             *((int*)((long)t + 4870)) = 110;
@@ -105,8 +105,8 @@ internal partial class Module1
             return t;
         }
         *((sbyte*)t) = 1;
-        xi(((hg*)((long)t + 1)), src.StrUserName);
-        xo(((hj*)((long)t + 33)), src.StrPassword);
+        WriteText32(((Text32*)((long)t + 1)), src.StrUserName);
+        WriteText16(((Text16*)((long)t + 33)), src.StrPassword);
         *((sbyte*)t + 49) = ((sbyte)(src.AuthorityType));
         *((sbyte*)t + 50) = ((sbyte)(((src.BReport == false) ? 0 : 1)));
         *((sbyte*)t + 51) = ((sbyte)(((src.BUser == false) ? 0 : 1)));
@@ -202,13 +202,13 @@ internal partial class Module1
         *((sbyte*)t) = ((sbyte)(src.BitOutputType));
         if ((src.BitOutputType == BitOutputType.Specify))
         {
-            xo(((hj*)((long)t + 1)), src.StrOn);
-            xo(((hj*)((long)t + 17)), src.StrOff);
+            WriteText16(((Text16*)((long)t + 1)), src.StrOn);
+            WriteText16(((Text16*)((long)t + 17)), src.StrOff);
         }
         else
         {
-            xo(((hj*)((long)t + 1)), "1");
-            xo(((hj*)((long)t + 17)), "0");
+            WriteText16(((Text16*)((long)t + 1)), "1");
+            WriteText16(((Text16*)((long)t + 17)), "0");
         }
         return t;
     }
@@ -229,8 +229,8 @@ internal partial class Module1
             return t;
         }
         *((sbyte*)t) = 1;
-        xi(((hg*)((long)t + 1)), src.StrDataName);
-        xo(((hj*)((long)t + 33)), src.StrDeviceStart);
+        WriteText32(((Text32*)((long)t + 1)), src.StrDataName);
+        WriteText16(((Text16*)((long)t + 33)), src.StrDeviceStart);
         *((sbyte*)t + 49) = ((sbyte)(src.IAccessCpuIndex));
         *((sbyte*)t + 50) = ((sbyte)(src.DataType));
         if (((src.DataType != DataType.String) && (src.DataType != DataType.String)))
@@ -373,7 +373,7 @@ internal partial class Module1
                     CSettingBinary._setttingType));
                 if ((dd.DataType == DataType.String))
                 {
-                    xo(((hj*)((long)t + 5)), src.StrValue);
+                    WriteText16(((Text16*)((long)t + 5)), src.StrValue);
                 }
                 else if ((dd.DataType == DataType.Bit))
                 {

@@ -32,9 +32,9 @@ internal unsafe partial class Module1
         ((sbyte*)t)[0] = 1;
         EventConditionData data = new EventConditionData();
 
-        xi((hg*)((sbyte*)t + 1), data.StrEventName);
-        xi((hg*)((sbyte*)t + 33), data.StrOccurrenceComment);
-        xi((hg*)((sbyte*)t + 65), data.StrRestorationComment);
+        WriteText32((Text32*)((sbyte*)t + 1), data.StrEventName);
+        WriteText32((Text32*)((sbyte*)t + 33), data.StrOccurrenceComment);
+        WriteText32((Text32*)((sbyte*)t + 65), data.StrRestorationComment);
         ((sbyte*)t)[97] = (sbyte)(data.BOutput ? 1 : 0);
         ((sbyte*)t)[98] = (sbyte)(data.BComplex ? 1 : 0);
         //転送失敗はありえないので戻り値はチェックしない
@@ -65,11 +65,11 @@ internal unsafe partial class Module1
             SetConditionOrderStruct((CONDITIONORDERDATASTRUCT*)((sbyte*)t + 392 + (36 * i)), data.ConditionOrderDataArray[i]);
         }
 
-        xi((hg*)((sbyte*)t + 1), src.StrEventName);
-        xi((hg*)((sbyte*)t + 33), src.StrOccurrenceComment);
+        WriteText32((Text32*)((sbyte*)t + 1), src.StrEventName);
+        WriteText32((Text32*)((sbyte*)t + 33), src.StrOccurrenceComment);
         if (DataManager.IsEventConditionLevel(src))
         {
-            xi((hg*)((sbyte*)t + 65), src.StrRestorationComment);
+            WriteText32((Text32*)((sbyte*)t + 65), src.StrRestorationComment);
         }
         ((sbyte*)t)[97] = (sbyte)(src.BOutput ? 1 : 0);
         ((sbyte*)t)[98] = (sbyte)(src.BComplex ? 1 : 0);
@@ -128,9 +128,9 @@ internal unsafe partial class Module1
 
         EventConditionData dat = new EventConditionData();
 
-        dat.StrEventName = xj((hg*)((sbyte*)t + 1));
-        dat.StrOccurrenceComment = xj((hg*)((sbyte*)t + 33));
-        dat.StrRestorationComment = xj((hg*)((sbyte*)t + 65));
+        dat.StrEventName = ReadText32((Text32*)((sbyte*)t + 1));
+        dat.StrOccurrenceComment = ReadText32((Text32*)((sbyte*)t + 33));
+        dat.StrRestorationComment = ReadText32((Text32*)((sbyte*)t + 65));
         dat.BOutput = (((sbyte*)t)[97] == 0 ? 0 : 1) != 0;
         dat.BComplex = (((sbyte*)t)[98] == 0 ? 0 : 1) != 0;
         dat.SimpleConditionData = ReadEventConditionCompareData((EVENTCONDITIONCOMPAREDATASTRUCT*)((sbyte*)t + 99));
@@ -266,22 +266,22 @@ internal unsafe partial class Module1
     {
         EventCsvData event_tmp = new EventCsvData();
         ((sbyte*)t)[0] = (sbyte)(event_tmp.BDateFormat ? 1 : 0);
-        xi((hg*)((sbyte*)t + 1), event_tmp.StrDateTitle);
+        WriteText32((Text32*)((sbyte*)t + 1), event_tmp.StrDateTitle);
 
         EventIntervalData intervalData = CSettingBinary.eventSettingData.EventIntervalData;
         if (intervalData.EventIntervalType == EventIntervalType.HighSpeed)
         {
-            xi((hg*)((sbyte*)t + 33), "YYYY/MM/DD hh:mm:ss.sss");
+            WriteText32((Text32*)((sbyte*)t + 33), "YYYY/MM/DD hh:mm:ss.sss");
         }
         else
         {
             if (intervalData.EventGeneralUnitType == EventGeneralUnitType.Interval)
             {
-                xi((hg*)((sbyte*)t + 33), "YYYY/MM/DD hh:mm:ss.s");
+                WriteText32((Text32*)((sbyte*)t + 33), "YYYY/MM/DD hh:mm:ss.s");
             }
             else if (intervalData.EventGeneralUnitType == EventGeneralUnitType.Second)
             {
-                xi((hg*)((sbyte*)t + 33), "YYYY/MM/DD hh:mm:ss");
+                WriteText32((Text32*)((sbyte*)t + 33), "YYYY/MM/DD hh:mm:ss");
             }
         }
         ((sbyte*)t)[65] = (sbyte)(event_tmp.BDataTypeOutput ? 1 : 0);
@@ -290,8 +290,8 @@ internal unsafe partial class Module1
         ((sbyte*)t)[0] = (sbyte)(src.BDateFormat ? 1 : 0);
         if (src.BDateFormat)
         {
-            xi((hg*)((sbyte*)t + 1), src.StrDateTitle);
-            xi((hg*)((sbyte*)t + 33), src.StrDateFormat);
+            WriteText32((Text32*)((sbyte*)t + 1), src.StrDateTitle);
+            WriteText32((Text32*)((sbyte*)t + 33), src.StrDateFormat);
         }
         ((sbyte*)t)[65] = (sbyte)(src.BDataTypeOutput ? 1 : 0);
         ((sbyte*)t)[66] = (sbyte)(src.BDataHeaderOutput ? 1 : 0);
@@ -304,8 +304,8 @@ internal unsafe partial class Module1
         EventCsvData dat = new EventCsvData();
 
         dat.BDateFormat = (((sbyte*)t)[0] == 0 ? 0 : 1) != 0;
-        dat.StrDateTitle = xj((hg*)((sbyte*)t + 1));
-        dat.StrDateFormat = xj((hg*)((sbyte*)t + 33));
+        dat.StrDateTitle = ReadText32((Text32*)((sbyte*)t + 1));
+        dat.StrDateFormat = ReadText32((Text32*)((sbyte*)t + 33));
 
         dat.BDataTypeOutput = (((sbyte*)t)[65] == 0 ? 0 : 1) != 0;
         dat.BDataHeaderOutput = (((sbyte*)t)[66] == 0 ? 0 : 1) != 0;
@@ -342,7 +342,7 @@ internal unsafe partial class Module1
     {
         EventSaveData event_tmp = new EventSaveData();
 
-        xi((hg*)t, event_tmp.StrFileName);
+        WriteText32((Text32*)t, event_tmp.StrFileName);
         ((sbyte*)t)[32] = (sbyte)1;
         *(int*)((sbyte*)t + 33) = event_tmp.ILineSize;
         *(int*)((sbyte*)t + 37) = event_tmp.IFileSize;
@@ -357,7 +357,7 @@ internal unsafe partial class Module1
         ((sbyte*)t)[117] = (sbyte)event_tmp.FileExcessType;
 
 
-        xi((hg*)t, src.StrFileName);
+        WriteText32((Text32*)t, src.StrFileName);
         if (src.BFileChangeLine)
         {
             ((sbyte*)t)[32] = (sbyte)1;
@@ -394,7 +394,7 @@ internal unsafe partial class Module1
     {
         EventSaveData dat = new EventSaveData();
 
-        dat.StrFileName = xj((hg*)t);
+        dat.StrFileName = ReadText32((Text32*)t);
         dat.BFileChangeLine = ((sbyte*)t)[32] == 1 ? true : false;
         dat.BFileChangeFileSize = ((sbyte*)t)[32] == 2 ? true : false;
         dat.BFileChangeCondition = ((sbyte*)t)[32] == 3 ? true : false;

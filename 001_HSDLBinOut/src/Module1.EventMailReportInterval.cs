@@ -70,11 +70,11 @@ internal partial class Module1
         var nullData = new EventMailData();
 
         *(sbyte*)t = (sbyte)(nullData.BMailSend ? 1 : 0);
-        xm((hi*)((byte*)t + 1), nullData.StrMailTitle);
+        WriteText64((Text64*)((byte*)t + 1), nullData.StrMailTitle);
         _EVENTMAILDATASTRUCT* mh = (_EVENTMAILDATASTRUCT*)((byte*)t + 65);
-        xq((hk*)mh, nullData.StrMailHeader);
+        WriteText512((Text512*)mh, nullData.StrMailHeader);
         _EVENTMAILDATASTRUCT* mf = (_EVENTMAILDATASTRUCT*)((byte*)t + 577);
-        xq((hk*)mf, nullData.StrMailFooter);
+        WriteText512((Text512*)mf, nullData.StrMailFooter);
         *(int*)((byte*)t + 1089) = nullData.IMailDetailDataIndex1;
         *(int*)((byte*)t + 1093) = nullData.IMailDetailDataIndex2;
         *(int*)((byte*)t + 1097) = nullData.IMailDetailDataIndex3;
@@ -82,9 +82,9 @@ internal partial class Module1
         *(sbyte*)t = (sbyte)(src.BMailSend ? 1 : 0);
         if (src.BMailSend)
         {
-            xm((hi*)((byte*)t + 1), src.StrMailTitle);
-            xq((hk*)mh, src.StrMailHeader);
-            xq((hk*)mf, src.StrMailFooter);
+            WriteText64((Text64*)((byte*)t + 1), src.StrMailTitle);
+            WriteText512((Text512*)mh, src.StrMailHeader);
+            WriteText512((Text512*)mf, src.StrMailFooter);
             *(int*)((byte*)t + 1089) = src.IMailDetailDataIndex1;
             *(int*)((byte*)t + 1093) = src.IMailDetailDataIndex2;
             *(int*)((byte*)t + 1097) = src.IMailDetailDataIndex3;
@@ -98,9 +98,9 @@ internal partial class Module1
         var ret = new EventMailData();
 
         ret.BMailSend = *(sbyte*)t != 0;
-        ret.StrMailTitle = xn((hi*)((byte*)t + 1));
-        ret.StrMailHeader = xr((hk*)((byte*)t + 65));
-        ret.StrMailFooter = xr((hk*)((byte*)t + 577));
+        ret.StrMailTitle = ReadText64((Text64*)((byte*)t + 1));
+        ret.StrMailHeader = ReadText512((Text512*)((byte*)t + 65));
+        ret.StrMailFooter = ReadText512((Text512*)((byte*)t + 577));
         ret.IMailDetailDataIndex1 = *(int*)((byte*)t + 1089);
         ret.IMailDetailDataIndex2 = *(int*)((byte*)t + 1093);
         ret.IMailDetailDataIndex3 = *(int*)((byte*)t + 1097);
@@ -133,7 +133,7 @@ internal partial class Module1
 
         var nullData = new EventSettingData();
 
-        xi((hg*)((byte*)t + 1), nullData.StrEventName);
+        WriteText32((Text32*)((byte*)t + 1), nullData.StrEventName);
         *(int*)((byte*)t + 33) = nullData.ISameTimeForwardGroupNo;
 
         byte* dd = (byte*)t + 37;
@@ -173,7 +173,7 @@ internal partial class Module1
         // これより
         // {値入力時の処理}
 
-        xi((hg*)((byte*)t + 1), src.StrEventName);
+        WriteText32((Text32*)((byte*)t + 1), src.StrEventName);
         *(int*)((byte*)t + 33) = src.ISameTimeForwardGroupNo;
 
         dd = (byte*)t + 37;
@@ -280,7 +280,7 @@ internal partial class Module1
 
         var ret     = new EventSettingData();
 
-        ret.StrEventName          = xj((hg*)((byte*)t + 1));
+        ret.StrEventName          = ReadText32((Text32*)((byte*)t + 1));
         ret.ISameTimeForwardGroupNo = *(int*)((byte*)t + 33);
 
 

@@ -22,7 +22,7 @@ internal partial class Module1
         *(sbyte*)(p + 4) = (sbyte)defaults.CompareConditionType;
         *(sbyte*)(p + 5) = (sbyte)defaults.CompareTargetType;
         *(int*)(p + 6) = defaults.IDeviceDataTargetIndex;
-        xo((hj*)(p + 10), defaults.StrValue);
+        WriteText16((Text16*)(p + 10), defaults.StrValue);
         *(int*)(p + 26) = defaults.IDeviceDataValueChangedIndex;
         *(sbyte*)(p + 30) = (sbyte)defaults.BitValueType;
 
@@ -66,7 +66,7 @@ internal partial class Module1
                 }
                 else
                 {
-                    xo((hj*)(p + 10), src.StrValue);
+                    WriteText16((Text16*)(p + 10), src.StrValue);
                 }
             }
         }
@@ -91,7 +91,7 @@ internal partial class Module1
         conditionData.CompareConditionType = (CompareConditionType)(*(sbyte*)(p + 4));
         conditionData.CompareTargetType = (CompareTargetType)(*(sbyte*)(p + 5));
         conditionData.IDeviceDataTargetIndex = *(int*)(p + 6);
-        conditionData.StrValue = xp((hj*)(p + 10));
+        conditionData.StrValue = ReadText16((Text16*)(p + 10));
         conditionData.IDeviceDataValueChangedIndex = *(int*)(p + 26);
         conditionData.BitValueType = (BitValueType)(*(sbyte*)(p + 30));
         return conditionData;
@@ -212,8 +212,8 @@ internal partial class Module1
 
         DeviceData deviceData = new DeviceData();
         deviceData.DeviceDataType = (DeviceDataType)(*(sbyte*)(p + 1));
-        deviceData.StrDataName = xj((hg*)(p + 2));
-        deviceData.StrDeviceStart = xp((hj*)(p + 34));
+        deviceData.StrDataName = ReadText32((Text32*)(p + 2));
+        deviceData.StrDeviceStart = ReadText16((Text16*)(p + 34));
         deviceData.IAccessCpuIndex = *(sbyte*)(p + 50);
         deviceData.DataType = (DataType)(*(sbyte*)(p + 51));
         deviceData.ISize = *(short*)(p + 52);

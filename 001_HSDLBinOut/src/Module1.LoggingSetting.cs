@@ -222,14 +222,14 @@ internal unsafe partial class Module1
 
         if (src.BDateFormat)
         {
-            xi((hg*)t->StrDateTitle, src.StrDateTitle);
+            WriteText32((Text32*)t->StrDateTitle, src.StrDateTitle);
             // 日付書式
-            xi((hg*)t->StrDateFormat, src.StrDateFormat);
+            WriteText32((Text32*)t->StrDateFormat, src.StrDateFormat);
         }
         else
         {
             LoggingCsvData tempCsvData = new LoggingCsvData();
-            xi((hg*)t->StrDateTitle, tempCsvData.StrDateTitle);
+            WriteText32((Text32*)t->StrDateTitle, tempCsvData.StrDateTitle);
 
             if (CSettingBinary._setttingType != SettingType.Logging)
             {
@@ -244,16 +244,16 @@ internal unsafe partial class Module1
                 {
                     if (intervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Interval)
                     {
-                        xi((hg*)t->StrDateFormat, "YYYY/MM/DD hh:mm:ss.s");
+                        WriteText32((Text32*)t->StrDateFormat, "YYYY/MM/DD hh:mm:ss.s");
                     }
                     else if (intervalData.LoggingGeneralUnitType == LoggingGeneralUnitType.Second)
                     {
-                        xi((hg*)t->StrDateFormat, "YYYY/MM/DD hh:mm:ss");
+                        WriteText32((Text32*)t->StrDateFormat, "YYYY/MM/DD hh:mm:ss");
                     }
                 }
                 else
                 {
-                    xi((hg*)t->StrDateFormat, "YYYY/MM/DD hh:mm:ss.sss");
+                    WriteText32((Text32*)t->StrDateFormat, "YYYY/MM/DD hh:mm:ss.sss");
                 }
 
             }
@@ -271,15 +271,15 @@ internal unsafe partial class Module1
             if (lData.LoggingType == LoggingType.Trigger)
             {
                 t->BTriggerOutput = src.BTriggerOutput ? 1 : 0;
-                xi((hg*)t->StrTriggerTitle, src.StrTriggerTitle);
-                xi((hg*)t->StrTriggerOccurrence, src.StrTriggerOccurrence);
+                WriteText32((Text32*)t->StrTriggerTitle, src.StrTriggerTitle);
+                WriteText32((Text32*)t->StrTriggerOccurrence, src.StrTriggerOccurrence);
                 if (DataManager.IsTriggerConditionLevel(CSettingBinary.loggingSettingData))
                 {
-                    xi((hg*)t->StrTriggerCancel, src.StrTriggerCancel);
+                    WriteText32((Text32*)t->StrTriggerCancel, src.StrTriggerCancel);
                 }
                 else
                 {
-                    xi((hg*)t->StrTriggerCancel, " ");
+                    WriteText32((Text32*)t->StrTriggerCancel, " ");
                 }
             }
             else if (lData.LoggingType == LoggingType.Always)
@@ -325,7 +325,7 @@ internal unsafe partial class Module1
     // 2014/06/12  日付設定変更対応
     internal static _LOGGINGSAVEDATASTRUCT* WriteLoggingSaveData(_LOGGINGSAVEDATASTRUCT* t, LoggingSaveData src)
     {
-        xi((hg*)t->StrFileName, src.StrFileName);
+        WriteText32((Text32*)t->StrFileName, src.StrFileName);
 
         // 2014/06/12  日付設定変更対応
         t->BFileChange = 1;
@@ -382,7 +382,7 @@ internal unsafe partial class Module1
         }
 
         t->BUse = 1;
-        xi((hg*)t->StrLoggingName, src.StrLoggingName);
+        WriteText32((Text32*)t->StrLoggingName, src.StrLoggingName);
         t->ISameTimeForwardGroupNo = src.ISameTimeForwardGroupNo;
         t->BIndexOutput = src.BIndexOutput ? 1 : 0;
 

@@ -40,11 +40,11 @@ internal partial class Module1
         *(sbyte*)(p + 16) = (sbyte)def.DnsServerType;
         ToNativeIpAddress((StructureDefine.ProjectFileVer1.tagIpAddressData*)(p + 17), def.PrimaryServer);
         ToNativeIpAddress((StructureDefine.ProjectFileVer1.tagIpAddressData*)(p + 22), def.SecondaryServer);
-        xi((hg*)(p + 27), def.StrHostName);
+        WriteText32((Text32*)(p + 27), def.StrHostName);
         *(sbyte*)(p + 59) = Convert.ToSByte(def.BNetworkDiagnosis);
         *(int*)(p + 60) = def.IInterval;
         *(sbyte*)(p + 64) = (sbyte)def.TargetType;
-        xi((hg*)(p + 65), def.StrTargetUnit);
+        WriteText32((Text32*)(p + 65), def.StrTargetUnit);
 
         *(sbyte*)p = (sbyte)src.IpAddressType;
         if (src.IpAddressType == Data.Common.IpAddressType.Specify)
@@ -76,7 +76,7 @@ internal partial class Module1
             *(sbyte*)((byte*)secondaryDst + 4) = Convert.ToSByte(secondary.BEnabled);
         }
 
-        xi((hg*)(p + 27), src.StrHostName);
+        WriteText32((Text32*)(p + 27), src.StrHostName);
         *(sbyte*)(p + 59) = Convert.ToSByte(src.BNetworkDiagnosis);
         if (src.BNetworkDiagnosis)
         {
@@ -84,7 +84,7 @@ internal partial class Module1
             *(sbyte*)(p + 64) = (sbyte)src.TargetType;
             if (src.TargetType == Data.Common.TargetType.OtherUnit)
             {
-                xi((hg*)(p + 65), src.StrTargetUnit);
+                WriteText32((Text32*)(p + 65), src.StrTargetUnit);
             }
         }
 
@@ -137,13 +137,13 @@ internal partial class Module1
         secondary.BEnabled = Convert.ToBoolean(b5);
         retVal.SecondaryServer = secondary;
 
-        retVal.StrHostName = xj((hg*)(p + 27));
+        retVal.StrHostName = ReadText32((Text32*)(p + 27));
 
         Byte b6 = Convert.ToByte(*(sbyte*)(p + 59) == 0 ? false : true);
         retVal.BNetworkDiagnosis = Convert.ToBoolean(b6);
         retVal.IInterval = *(int*)(p + 60);
         retVal.TargetType = (Data.Common.TargetType)(*(sbyte*)(p + 64));
-        retVal.StrTargetUnit = xj((hg*)(p + 65));
+        retVal.StrTargetUnit = ReadText32((Text32*)(p + 65));
 
         return retVal;
     }

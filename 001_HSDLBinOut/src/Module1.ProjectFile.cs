@@ -106,8 +106,8 @@ internal partial class Module1
 		byte* p = (byte*)t;
 		*(int*)p = 806;
 		*(sbyte*)(p + 5) = 0;
-		hm* pStrAlias = (hm*)(p + 6);
-		abl(pStrAlias, string.Empty);
+		Text800* pStrAlias = (Text800*)(p + 6);
+		WriteText800(pStrAlias, string.Empty);
 
 		if (src == null) {
 			return t;
@@ -118,12 +118,12 @@ internal partial class Module1
 		DeviceData data = new DeviceData();
 
 		*(sbyte*)(p + 5) = (sbyte)data.LabelRelationData.LabelRelationType;
-		abl(pStrAlias, data.LabelRelationData.StrLabelName);
+		WriteText800(pStrAlias, data.LabelRelationData.StrLabelName);
 
 		*(sbyte*)(p + 5) = (sbyte)src.LabelRelationData.LabelRelationType;
 		if (src.LabelRelationData.LabelRelationType != LabelRelationType.None)
 		{
-			abl(pStrAlias, src.LabelRelationData.StrLabelName);
+			WriteText800(pStrAlias, src.LabelRelationData.StrLabelName);
 		}
 
 		return t;
@@ -142,7 +142,7 @@ internal partial class Module1
 		//アタッチメント情報で有効/無効判定
 		if (*(sbyte*)(p + 4) != 0) {
 			src.LabelRelationData.LabelRelationType = (LabelRelationType)(*(sbyte*)(p + 5));
-			src.LabelRelationData.StrLabelName = abm((hm*)(p + 6));
+			src.LabelRelationData.StrLabelName = ReadText800((Text800*)(p + 6));
 		}
 		return src;
 	}
@@ -235,8 +235,8 @@ internal partial class Module1
 	{
 		byte* p = (byte*)t;
 		src.MailContentType = (MailContentType)(*(sbyte*)(p + 4));
-		src.StrTitle = xl((hh*)(p + 23));
-		src.StrBody = abo((hn*)(p + 279));
+		src.StrTitle = ReadText256((Text256*)(p + 23));
+		src.StrBody = ReadText2048((Text2048*)(p + 279));
 		src.BTag = (*(sbyte*)(p + 2327) == 0) ? false : true;
 
 		byte* pDeviceData = p + 2328;

@@ -30,7 +30,7 @@ unsafe partial class Module1
             *(sbyte*)t = 1;
         }
         LoggingSettingData loggingSettingData = new LoggingSettingData();
-        xi((hg*)((byte*)t + 1), loggingSettingData.StrLoggingName);
+        WriteText32((Text32*)((byte*)t + 1), loggingSettingData.StrLoggingName);
         *(int*)((byte*)t + 33) = loggingSettingData.ISameTimeForwardGroupNo;
         *(sbyte*)((byte*)t + 37) = ((sbyte)((loggingSettingData.BIndexOutput ? 1 : 0)));
         for (int i = 0; i < 256; ++i)
@@ -57,7 +57,7 @@ unsafe partial class Module1
         WriteLoggingBinaryData((ProjectFileVer1._LOGGINGBINARYDATASTRUCT*)((byte*)t + 30995), loggingSettingData.LoggingBinaryData);
         WriteLoggingSaveData((ProjectFileVer1._LOGGINGSAVEDATASTRUCT*)((byte*)t + 30999), loggingSettingData.LoggingSaveData);
         WriteLoggingTransferData((ProjectFileVer1._LOGGINGTRANSFERDATASTRUCT*)((byte*)t + 31117), loggingSettingData.LoggingTransferData);
-        xi((hg*)((byte*)t + 1), src.StrLoggingName);
+        WriteText32((Text32*)((byte*)t + 1), src.StrLoggingName);
         *(int*)((byte*)t + 33) = src.ISameTimeForwardGroupNo;
         *(sbyte*)((byte*)t + 37) = ((sbyte)((src.BIndexOutput ? 1 : 0)));
         int num = 0;
@@ -126,7 +126,7 @@ unsafe partial class Module1
     {
         if (((*(sbyte*)t)) == 0) return null;
         LoggingSettingData loggingSettingData = new LoggingSettingData();
-        loggingSettingData.StrLoggingName = xj(((hg*)((byte*)t + 1)));
+        loggingSettingData.StrLoggingName = ReadText32(((Text32*)((byte*)t + 1)));
         loggingSettingData.ISameTimeForwardGroupNo = *(int*)((byte*)t + 33);
         byte flag = ((((*(sbyte*)((byte*)t + 37))) != 0) ? (byte)1 : (byte)0);
         loggingSettingData.BIndexOutput = flag != (byte)0;
@@ -213,10 +213,10 @@ unsafe partial class Module1
         EventConditionCompareData eventConditionCompareData = new EventConditionCompareData();
         *(short*)((byte*)t + 1) = ((short)(eventConditionCompareData.IDeviceDataIndex));
         *(sbyte*)((byte*)t + 1 + 2) = (sbyte)(eventConditionCompareData.CompareConditionType);
-        xo(((hj*)((byte*)t + 1 + 2 + 1)), eventConditionCompareData.StrObservedValue);
+        WriteText16(((Text16*)((byte*)t + 1 + 2 + 1)), eventConditionCompareData.StrObservedValue);
         *(sbyte*)((byte*)t + 1 + 2 + 1 + 16) = ((sbyte)(eventConditionCompareData.BitObservedValueType));
         *(sbyte*)((byte*)t + 1 + 2 + 1 + 16 + 1) = ((sbyte)((eventConditionCompareData.BRestore ? 1 : 0)));
-        xo(((hj*)((byte*)t + 1 + 2 + 1 + 16 + 1 + 1)), eventConditionCompareData.StrRestoredValue);
+        WriteText16(((Text16*)((byte*)t + 1 + 2 + 1 + 16 + 1 + 1)), eventConditionCompareData.StrRestoredValue);
         if (src.IDeviceDataIndex == -1)
         {
             return t;
@@ -253,7 +253,7 @@ unsafe partial class Module1
             }
             else
             {
-                xo(((hj*)((byte*)t + 1 + 2 + 1)), src.StrObservedValue);
+                WriteText16(((Text16*)((byte*)t + 1 + 2 + 1)), src.StrObservedValue);
                 if (src.CompareConditionType == CompareConditionType.NotEqual
                             || src.CompareConditionType == CompareConditionType.GreaterThanOrEqual
                             || src.CompareConditionType == CompareConditionType.LessThanOrEqual
@@ -262,7 +262,7 @@ unsafe partial class Module1
                     *(sbyte*)((byte*)t + 1 + 2 + 1 + 16 + 1) = ((sbyte)((src.BRestore ? 1 : 0)));
                     if (src.BRestore)
                     {
-                        xo(((hj*)((byte*)t + 1 + 2 + 1 + 16 + 1 + 1)), src.StrRestoredValue);
+                        WriteText16(((Text16*)((byte*)t + 1 + 2 + 1 + 16 + 1 + 1)), src.StrRestoredValue);
                     }
                 }
             }
@@ -275,11 +275,11 @@ unsafe partial class Module1
         EventConditionCompareData eventConditionCompareData = new EventConditionCompareData();
         eventConditionCompareData.IDeviceDataIndex = ((int)(*(short*)((byte*)t + 1)));
         eventConditionCompareData.CompareConditionType = (CompareConditionType)((*(sbyte*)((byte*)t + 1 + 2)));
-        eventConditionCompareData.StrObservedValue = xp(((hj*)((byte*)t + 1 + 2 + 1)));
+        eventConditionCompareData.StrObservedValue = ReadText16(((Text16*)((byte*)t + 1 + 2 + 1)));
         eventConditionCompareData.BitObservedValueType = (BitValueType)((*(sbyte*)((byte*)t + 1 + 2 + 1 + 16)));
         byte flag = ((((*(sbyte*)((byte*)t + 1 + 2 + 1 + 16 + 1))) != 0) ? (byte)1 : (byte)0);
         eventConditionCompareData.BRestore = flag != (byte)0;
-        eventConditionCompareData.StrRestoredValue = xp(((hj*)((byte*)t + 1 + 2 + 1 + 16 + 1 + 1)));
+        eventConditionCompareData.StrRestoredValue = ReadText16(((Text16*)((byte*)t + 1 + 2 + 1 + 16 + 1 + 1)));
         return eventConditionCompareData;
     }
 }

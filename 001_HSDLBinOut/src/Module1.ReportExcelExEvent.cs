@@ -145,7 +145,7 @@ internal partial class Module1
     #region REPORTSAVEDATA
     internal unsafe static _REPORTSAVEDATASTRUCT* WriteReportSaveData(_REPORTSAVEDATASTRUCT* t, ReportSaveData src)
     {
-        xi((hg*)t->_SZFILENAME, src.StrFileName);
+        WriteText32((Text32*)t->_SZFILENAME, src.StrFileName);
 
         t->_FILENAMEDATA._BADDNAME = src.SaveFileNameData.BAddName ? (sbyte)1 : (sbyte)0;
         t->_FILENAMEDATA._IRESERVE1 = 0;
@@ -202,7 +202,7 @@ internal partial class Module1
     #region REPORTSETTINGDATA
     internal unsafe static _REPORTSETTINGDATASTRUCT* WriteReportSettingData(_REPORTSETTINGDATASTRUCT* t, ReportSettingData src)
     {
-        xi((hg*)t->_SZREPORTNAME, src.StrReportName);
+        WriteText32((Text32*)t->_SZREPORTNAME, src.StrReportName);
         t->_ISAMETIMEFORWARDGROUPNO = src.ISameTimeForwardGroupNo;
 
         for (int i = 0; i < 256; i++)
@@ -295,7 +295,7 @@ internal partial class Module1
             DeviceData DevDataBuf = src.DeviceData;
 
             // デバイス指定
-            xo((hj*)t->_DEVICESTR, DevDataBuf.StrDeviceStart);
+            WriteText16((Text16*)t->_DEVICESTR, DevDataBuf.StrDeviceStart);
 
             // データタイプ
             t->_IDATATYPE = (sbyte)DevDataBuf.DataType;
@@ -335,7 +335,7 @@ internal partial class Module1
         DeviceData DevDef = currentValDef.DeviceData;
         OutputTypeData OutDef = DevDef.OutputTypeData;
 
-        xo((hj*)t->_DEVICESTR, DevDef.StrDeviceStart);
+        WriteText16((Text16*)t->_DEVICESTR, DevDef.StrDeviceStart);
 
         t->_IDATATYPE = (sbyte)DevDef.DataType;
         t->_ISTRLEN = (short)DevDef.ISize;
@@ -353,13 +353,13 @@ internal partial class Module1
 
         if (src != null)
         {
-            xo((hj*)t->_DEVICESTR, src.DeviceData.StrDeviceStart);
+            WriteText16((Text16*)t->_DEVICESTR, src.DeviceData.StrDeviceStart);
             t->_IDATATYPE = (sbyte)src.DeviceData.DataType;
             t->_ICOMPARECONDITIONTYPE = (sbyte)src.CompareConditionType;
             t->_IWORDVAL = src.WordValue;
             t->_IBITVALUETYPE = (sbyte)src.BitValueType;
 
-            xi((hg*)t->_SZCOMMENT, src.Comment);
+            WriteText32((Text32*)t->_SZCOMMENT, src.Comment);
 
             t->_IMONITORINGDEVICEREADTYPE = (sbyte)src.DeviceTypeData.MonitoringDeviceReadType;
             t->_IRANDOMREADGROUPREFERENCEINDEX = (short)src.DeviceTypeData.RandomReadGroupReferenceIndex;
@@ -378,14 +378,14 @@ internal partial class Module1
 
         ExEventConditionMonitoringData monitorDataDef = new ExEventConditionMonitoringData();
 
-        xo((hj*)t->_DEVICESTR, monitorDataDef.DeviceData.StrDeviceStart);
+        WriteText16((Text16*)t->_DEVICESTR, monitorDataDef.DeviceData.StrDeviceStart);
 
         t->_IDATATYPE = (sbyte)monitorDataDef.DeviceData.DataType;
         t->_ICOMPARECONDITIONTYPE = (sbyte)monitorDataDef.CompareConditionType;
         t->_IWORDVAL = monitorDataDef.WordValue;
         t->_IBITVALUETYPE = (sbyte)monitorDataDef.BitValueType;
 
-        xi((hg*)t->_SZCOMMENT, monitorDataDef.Comment);
+        WriteText32((Text32*)t->_SZCOMMENT, monitorDataDef.Comment);
 
         t->_IMONITORINGDEVICEREADTYPE = (sbyte)monitorDataDef.DeviceTypeData.MonitoringDeviceReadType;
         t->_IRANDOMREADGROUPREFERENCEINDEX = (short)monitorDataDef.DeviceTypeData.RandomReadGroupReferenceIndex;
@@ -404,7 +404,7 @@ internal partial class Module1
         {
             t->_BUSED = 1;
 
-            xi((hg*)t->_SZEVENTNAME, src.EventName);
+            WriteText32((Text32*)t->_SZEVENTNAME, src.EventName);
 
             WriteExEventConditionMonitoringData(&t->_MONITORDATA1, src.MonitoringData1);
             WriteExEventConditionMonitoringData(&t->_MONITORDATA2, src.MonitoringData2);
@@ -438,7 +438,7 @@ internal partial class Module1
 
         ExEventConditionData condDef = new ExEventConditionData();
 
-        xi((hg*)t->_SZEVENTNAME, condDef.EventName);
+        WriteText32((Text32*)t->_SZEVENTNAME, condDef.EventName);
 
         WriteExEventConditionMonitoringData(&t->_MONITORDATA1, condDef.MonitoringData1);
         WriteExEventConditionMonitoringData(&t->_MONITORDATA2, condDef.MonitoringData2);
@@ -466,14 +466,14 @@ internal partial class Module1
 
         t->bEventRangeUseType = 0;
 
-        xo((hj*)t->stTargetDeviceData.chDeviceHead, dataDef.ExDeviceInfo.DeviceHead);
+        WriteText16((Text16*)t->stTargetDeviceData.chDeviceHead, dataDef.ExDeviceInfo.DeviceHead);
 
         t->sEventRangeDataCnt = (short)dataDef.Count;
 
         if (src != null)
         {
             t->bEventRangeUseType = 1;
-            xo((hj*)t->stTargetDeviceData.chDeviceHead, src.ExDeviceInfo.DeviceHead);
+            WriteText16((Text16*)t->stTargetDeviceData.chDeviceHead, src.ExDeviceInfo.DeviceHead);
             t->sEventRangeDataCnt = (short)src.Count;
         }
 

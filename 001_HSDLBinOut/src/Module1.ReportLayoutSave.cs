@@ -32,13 +32,13 @@ unsafe internal partial class Module1
             *(sbyte*)(p + 4) = (sbyte)d.OutputDirectionType;
             *(int*)(p + 5) = d.IOutputCount;
         }
-        xm((hi*)((byte*)t + 1072 + 9), dst.StrSheetName);
-        xk((hh*)((byte*)t + 1072 + 9 + 64), dst.StrCellRange);
+        WriteText64((Text64*)((byte*)t + 1072 + 9), dst.StrSheetName);
+        WriteText256((Text256*)((byte*)t + 1072 + 9 + 64), dst.StrCellRange);
         *(int*)((byte*)t + 1072 + 9 + 64 + 256) = dst.ICellRangeRowStart;
         *(int*)((byte*)t + 1072 + 9 + 64 + 256 + 4) = dst.ICellRangeColStart;
         *(int*)((byte*)t + 1072 + 9 + 64 + 256 + 8) = dst.ICellRangeRowCount;
         *(int*)((byte*)t + 1072 + 9 + 64 + 256 + 12) = dst.ICellRangeColCount;
-        xi((hg*)((byte*)t + 1072 + 9 + 64 + 256 + 16), dst.StrComment);
+        WriteText32((Text32*)((byte*)t + 1072 + 9 + 64 + 256 + 16), dst.StrComment);
         *(sbyte*)((byte*)t + 1072 + 9 + 64 + 256 + 16 + 32) = (sbyte)dst.ReportSettingType;
         *(sbyte*)((byte*)t + 1072 + 9 + 64 + 256 + 16 + 32) = (sbyte)src.ReportSettingType;
         if (src.ReportSettingType == ReportSettingType.Logging)
@@ -60,13 +60,13 @@ unsafe internal partial class Module1
             // データ出力（現在値）の場合
             WritePresentDataLayoutData((_PRESENTDATALAYOUTDATASTRUCT*)((byte*)t + 1072), src.PresentDataLayoutData);
         }
-        xm((hi*)((byte*)t + 1072 + 9), src.StrSheetName);
-        xk((hh*)((byte*)t + 1072 + 9 + 64), src.StrCellRange);
+        WriteText64((Text64*)((byte*)t + 1072 + 9), src.StrSheetName);
+        WriteText256((Text256*)((byte*)t + 1072 + 9 + 64), src.StrCellRange);
         *(int*)((byte*)t + 1072 + 9 + 64 + 256) = src.ICellRangeRowStart;
         *(int*)((byte*)t + 1072 + 9 + 64 + 256 + 4) = src.ICellRangeColStart;
         *(int*)((byte*)t + 1072 + 9 + 64 + 256 + 8) = src.ICellRangeRowCount;
         *(int*)((byte*)t + 1072 + 9 + 64 + 256 + 12) = src.ICellRangeColCount;
-        xi((hg*)((byte*)t + 1072 + 9 + 64 + 256 + 16), src.StrComment);
+        WriteText32((Text32*)((byte*)t + 1072 + 9 + 64 + 256 + 16), src.StrComment);
         return t;
     }
 
@@ -83,13 +83,13 @@ unsafe internal partial class Module1
             d.IOutputCount = *(int*)(p + 5);
             dst.PresentDataLayoutData = d;
         }
-        dst.StrSheetName = xn((hi*)((byte*)t + 1072 + 9));
-        dst.StrCellRange = xl((hh*)((byte*)t + 1072 + 9 + 64));
+        dst.StrSheetName = ReadText64((Text64*)((byte*)t + 1072 + 9));
+        dst.StrCellRange = ReadText256((Text256*)((byte*)t + 1072 + 9 + 64));
         dst.ICellRangeRowStart = *(int*)((byte*)t + 1072 + 9 + 64 + 256);
         dst.ICellRangeColStart = *(int*)((byte*)t + 1072 + 9 + 64 + 256 + 4);
         dst.ICellRangeRowCount = *(int*)((byte*)t + 1072 + 9 + 64 + 256 + 8);
         dst.ICellRangeColCount = *(int*)((byte*)t + 1072 + 9 + 64 + 256 + 12);
-        dst.StrComment = xj((hg*)((byte*)t + 1072 + 9 + 64 + 256 + 16));
+        dst.StrComment = ReadText32((Text32*)((byte*)t + 1072 + 9 + 64 + 256 + 16));
         dst.ReportSettingType = (ReportSettingType)(*(sbyte*)((byte*)t + 1072 + 9 + 64 + 256 + 16 + 32));
 
         return dst;
@@ -371,7 +371,7 @@ unsafe internal partial class Module1
     }
     internal static _REPORTSAVEDATASTRUCT* WriteReportSaveData(_REPORTSAVEDATASTRUCT* t, ReportSaveData src)
     {
-        xi((hg*)((byte*)t + 0), src.StrFileName);
+        WriteText32((Text32*)((byte*)t + 0), src.StrFileName);
         *(sbyte*)((byte*)t + 32) = (sbyte)(src.SaveFileNameData.BAddName ? 1 : 0);
         *(sbyte*)((byte*)t + 33) = 0;
         *(sbyte*)((byte*)t + 34) = 0;
@@ -382,7 +382,7 @@ unsafe internal partial class Module1
     internal static ReportSaveData ReadReportSaveData(_REPORTSAVEDATASTRUCT* t)
     {
         ReportSaveData dst = new ReportSaveData();
-        dst.StrFileName = xj((hg*)((byte*)t + 0));
+        dst.StrFileName = ReadText32((Text32*)((byte*)t + 0));
         dst.SaveFileNameData.BAddName = (*(sbyte*)((byte*)t + 32)) != 0;
         dst.SaveFileNameData.BAddDate = false;
         dst.SaveFileNameData.BAddTime = false;

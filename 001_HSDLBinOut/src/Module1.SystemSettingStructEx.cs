@@ -126,9 +126,9 @@ partial class Module1
     internal static unsafe tagFTPSettingTransCompleteDataStruct* SetFtpTransCompleteStruct(tagFTPSettingTransCompleteDataStruct* t, FtpCommonData src)
     {
         *((int*)t) = 56;
-        xo((hj*)((byte*)t + 8), ".CTC");
-        xo((hj*)((byte*)t + 24), ".BTC");
-        xo((hj*)((byte*)t + 40), ".XTC");
+        WriteText16((Text16*)((byte*)t + 8), ".CTC");
+        WriteText16((Text16*)((byte*)t + 24), ".BTC");
+        WriteText16((Text16*)((byte*)t + 40), ".XTC");
         if (src == null)
         {
             return t;

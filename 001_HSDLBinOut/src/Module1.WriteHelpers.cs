@@ -13,8 +13,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
         {
             byte* p = (byte*)t;
             *(sbyte*)(p + 4) = (sbyte)src.MailContentType;
-            xk((hh*)(p + 23), src.StrTitle);
-            abn((hn*)(p + 279), src.StrBody);
+            WriteText256((Text256*)(p + 23), src.StrTitle);
+            WriteText2048((Text2048*)(p + 279), src.StrBody);
             *(sbyte*)(p + 2327) = (sbyte)(src.BTag ? 1 : 0);
             byte* pDeviceData = p + 2328;
             for (int iCount = 0; iCount < 2; iCount++)

@@ -5,16 +5,16 @@ using System.Text;
 // 構造体内の固定長文字列領域 (終端 NUL 付き, 1バイト境界)
 namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 {
-    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 512)] internal struct he { }
-    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 64)] internal struct hf { }
-    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 32)] internal struct hg { }
-    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 256)] internal struct hh { }
-    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 64)] internal struct hi { }
-    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 16)] internal struct hj { }
-    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 512)] internal struct hk { }
+    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 512)] internal struct AssertText { }
+    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 64)] internal struct AssertDateText { }
+    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 32)] internal struct Text32 { }
+    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 256)] internal struct Text256 { }
+    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 64)] internal struct Text64 { }
+    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 16)] internal struct Text16 { }
+    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 512)] internal struct Text512 { }
     [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 32)] internal struct CString { }
-    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 800)] internal struct hm { }
-    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 2048)] internal struct hn { }
+    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 800)] internal struct Text800 { }
+    [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 2048)] internal struct Text2048 { }
     [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 16)] internal struct String16Struct { }
     [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 32)] internal struct String32Struct { }
     [StructLayout(LayoutKind.Sequential, Pack = 1, Size = 16)] internal struct tag_AD_STR_16 { }
@@ -53,24 +53,24 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             return Encoding.Default.GetString(src, length);
         }
 
-        internal static void xe(he* t, string s) { WriteText((byte*)t, 512, s); }
-        internal static string xf(he* t) { return ReadText((byte*)t, 512); }
-        internal static void xg(hf* t, string s) { WriteText((byte*)t, 64, s); }
-        internal static string xh(hf* t) { return ReadText((byte*)t, 64); }
-        internal static void xi(hg* t, string s) { WriteText((byte*)t, 32, s); }
-        internal static string xj(hg* t) { return ReadText((byte*)t, 32); }
-        internal static void xk(hh* t, string s) { WriteText((byte*)t, 256, s); }
-        internal static string xl(hh* t) { return ReadText((byte*)t, 256); }
-        internal static void xm(hi* t, string s) { WriteText((byte*)t, 64, s); }
-        internal static string xn(hi* t) { return ReadText((byte*)t, 64); }
-        internal static void xo(hj* t, string s) { WriteText((byte*)t, 16, s); }
-        internal static string xp(hj* t) { return ReadText((byte*)t, 16); }
-        internal static void xq(hk* t, string s) { WriteText((byte*)t, 512, s); }
-        internal static string xr(hk* t) { return ReadText((byte*)t, 512); }
-        internal static void abl(hm* t, string s) { WriteText((byte*)t, 800, s); }
-        internal static string abm(hm* t) { return ReadText((byte*)t, 800); }
-        internal static void abn(hn* t, string s) { WriteText((byte*)t, 2048, s); }
-        internal static string abo(hn* t) { return ReadText((byte*)t, 2048); }
+        internal static void WriteAssertText(AssertText* t, string s) { WriteText((byte*)t, 512, s); }
+        internal static string ReadAssertText(AssertText* t) { return ReadText((byte*)t, 512); }
+        internal static void WriteAssertDate(AssertDateText* t, string s) { WriteText((byte*)t, 64, s); }
+        internal static string ReadAssertDate(AssertDateText* t) { return ReadText((byte*)t, 64); }
+        internal static void WriteText32(Text32* t, string s) { WriteText((byte*)t, 32, s); }
+        internal static string ReadText32(Text32* t) { return ReadText((byte*)t, 32); }
+        internal static void WriteText256(Text256* t, string s) { WriteText((byte*)t, 256, s); }
+        internal static string ReadText256(Text256* t) { return ReadText((byte*)t, 256); }
+        internal static void WriteText64(Text64* t, string s) { WriteText((byte*)t, 64, s); }
+        internal static string ReadText64(Text64* t) { return ReadText((byte*)t, 64); }
+        internal static void WriteText16(Text16* t, string s) { WriteText((byte*)t, 16, s); }
+        internal static string ReadText16(Text16* t) { return ReadText((byte*)t, 16); }
+        internal static void WriteText512(Text512* t, string s) { WriteText((byte*)t, 512, s); }
+        internal static string ReadText512(Text512* t) { return ReadText((byte*)t, 512); }
+        internal static void WriteText800(Text800* t, string s) { WriteText((byte*)t, 800, s); }
+        internal static string ReadText800(Text800* t) { return ReadText((byte*)t, 800); }
+        internal static void WriteText2048(Text2048* t, string s) { WriteText((byte*)t, 2048, s); }
+        internal static string ReadText2048(Text2048* t) { return ReadText((byte*)t, 2048); }
         internal static void WriteCString(CString* t, string s) { WriteText((byte*)t, 32, s); }
         internal static string ReadCString(CString* t) { return ReadText((byte*)t, 32); }
         internal static void SetString16(String16Struct* t, string s) { WriteText((byte*)t, 16, s); }
