@@ -11,7 +11,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
     public unsafe class CSettingBinary : IDisposable
     {
         /// <summary>変換中の設定種別</summary>
-        internal static SettingType _setttingType;
+        internal static SettingType _settingType;
 
         /// <summary>変換中のロギング設定</summary>
         internal static LoggingSettingData loggingSettingData;
@@ -51,7 +51,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 
         public static byte[] SystemSettingDatatoBINForProject(SystemSettingData src, byte version)
         {
-            _setttingType = SettingType.None;
+            _settingType = SettingType.None;
             int ver1 = sizeof(ProjectFileVer1.tagSystemSettingData);
             byte[] bin = NewBlock(ver1, sizeof(ProjectFileVer2.tag_SYSTEMSETTINGDATAEX), version);
             fixed (byte* p = bin)
@@ -90,7 +90,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 
         public static byte[] LoggingSettingDatatoBINForProject(LoggingSettingData src, byte version)
         {
-            _setttingType = SettingType.Logging;
+            _settingType = SettingType.Logging;
             loggingSettingData = src;
             int ver1 = sizeof(ProjectFileVer1._LOGGINGSETTINGDATASTRUCT);
             byte[] bin = NewBlock(ver1, sizeof(ProjectFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX), version);
@@ -107,7 +107,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 
         public static LoggingSettingData BINtoLoggingSettingData(byte[] bin, byte version)
         {
-            _setttingType = SettingType.Logging;
+            _settingType = SettingType.Logging;
             int ver1 = sizeof(ProjectFileVer1._LOGGINGSETTINGDATASTRUCT);
             fixed (byte* p = bin)
             {
@@ -135,7 +135,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 
         public static byte[] EventSettingDatatoBINForProject(EventSettingData src, byte version)
         {
-            _setttingType = SettingType.Event;
+            _settingType = SettingType.Event;
             eventSettingData = src;
             int ver1 = sizeof(ProjectFileVer1._EVENTSETTINGDATASTRUCT);
             byte[] bin = NewBlock(ver1, sizeof(ProjectFileVer2.tag_EVENTSETTINGDATASTRUCTEX), version);
@@ -152,7 +152,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 
         public static EventSettingData BINtoEventSettingData(byte[] bin, byte version)
         {
-            _setttingType = SettingType.Event;
+            _settingType = SettingType.Event;
             int ver1 = sizeof(ProjectFileVer1._EVENTSETTINGDATASTRUCT);
             fixed (byte* p = bin)
             {
@@ -180,7 +180,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 
         public static byte[] ReportSettingDatatoBINForProject(ReportSettingData src, byte version)
         {
-            _setttingType = SettingType.Report;
+            _settingType = SettingType.Report;
             reportSettingData = src;
             int ver1 = sizeof(ProjectFileVer1._REPORTSETTINGDATASTRUCT);
             byte[] bin = NewBlock(ver1, sizeof(ProjectFileVer2.tag_REPORTSETTINGDATASTRUCTEX), version);
@@ -197,7 +197,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 
         public static ReportSettingData BINtoReportSettingData(byte[] bin, byte version)
         {
-            _setttingType = SettingType.Report;
+            _settingType = SettingType.Report;
             int ver1 = sizeof(ProjectFileVer1._REPORTSETTINGDATASTRUCT);
             fixed (byte* p = bin)
             {
@@ -217,7 +217,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 
         public static byte[] ExEventSettingDatatoBINForProject(ExEventSettingData src, byte version)
         {
-            _setttingType = SettingType.ExEvent;
+            _settingType = SettingType.ExEvent;
             byte[] bin = new byte[sizeof(ProjectFileVer2.tag_EXEVENTSETTINGDATASTRUCT) + 10000 * sizeof(ProjectFileVer2.tag_EXEVENTCONDITIONSTRUCT)];
             fixed (byte* p = bin)
             {
@@ -228,7 +228,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 
         public static ExEventSettingData BINtoExEventSettingData(byte[] bin, byte version)
         {
-            _setttingType = SettingType.ExEvent;
+            _settingType = SettingType.ExEvent;
             fixed (byte* p = bin)
             {
                 return Module1.structToExEventSettingData((ProjectFileVer2.tag_EXEVENTSETTINGDATASTRUCT*)p);
@@ -276,7 +276,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
         // ファイル = Ver1 構造体, 設定バージョン 2 以上はその後に Ver2 拡張構造体 (先頭 4 バイトが自分の大きさ) が続く
         public static byte[] SystemSettingDatatoBINForUnit(SystemSettingData src, string comment, byte version)
         {
-            _setttingType = SettingType.None;
+            _settingType = SettingType.None;
             byte[] bin = NewBlock(sizeof(UnitFileVer1.tagSystemSettingData), sizeof(UnitFileVer2.tag_SYSTEMSETTINGDATAEX), version);
             fixed (byte* p = bin)
             {
@@ -290,7 +290,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 
         public static byte[] LoggingSettingDatatoBINForUnit(LoggingSettingData src, byte version)
         {
-            _setttingType = SettingType.Logging;
+            _settingType = SettingType.Logging;
             loggingSettingData = src;
             byte[] bin = NewBlock(sizeof(UnitFileVer1._LOGGINGSETTINGDATASTRUCT), sizeof(UnitFileVer2.tag_LOGGINGSETTINGDATASTRUCTEX), version);
             fixed (byte* p = bin)
@@ -304,7 +304,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 
         public static byte[] EventSettingDatatoBINForUnit(EventSettingData src, byte version)
         {
-            _setttingType = SettingType.Event;
+            _settingType = SettingType.Event;
             eventSettingData = src;
             byte[] bin = NewBlock(sizeof(UnitFileVer1._EVENTSETTINGDATASTRUCT), sizeof(UnitFileVer2.tag_EVENTSETTINGDATASTRUCTEX), version);
             fixed (byte* p = bin)
@@ -318,7 +318,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
 
         public static byte[] ReportSettingDatatoBINForUnit(ReportSettingData src, byte version)
         {
-            _setttingType = SettingType.Report;
+            _settingType = SettingType.Report;
             reportSettingData = src;
             byte[] bin = NewBlock(sizeof(UnitFileVer1._REPORTSETTINGDATASTRUCT), sizeof(UnitFileVer2.tag_REPORTSETTINGDATASTRUCTEX), version);
             fixed (byte* p = bin)
@@ -333,10 +333,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
         /// <summary>拡張イベント: イベント設定 + 拡張イベント条件 10000 件 + 一括読出しデバイス 16 件</summary>
         public static byte[] ExEventSettingDatatoBINForUnit(ExEventSettingData src, byte version)
         {
-            _setttingType = SettingType.ExEvent;
+            _settingType = SettingType.ExEvent;
             eventSettingData = src.EventSettingData;
             byte[] eventBin = EventSettingDatatoBINForUnit(src.EventSettingData, version);
-            _setttingType = SettingType.ExEvent;
+            _settingType = SettingType.ExEvent;
             int conditionSize = sizeof(UnitFileVer2.tag_EXEVENTCONDITIONSTRUCT);
             int batchReadSize = sizeof(UnitFileVer2.tag_EXEVENTCONDITIONDEVICEBATCHREADSTRUCT);
             byte[] bin = new byte[eventBin.Length + src.ExEventConditionDataArray.Length * conditionSize + src.ExEventBatchReadDataArray.Length * batchReadSize];

@@ -271,7 +271,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
             t->NumberBinaryOutputType = (sbyte)dst.NumberBinaryOutputType;
 
             FileTypeData fileTypeData = null;
-            switch ((SettingType)StructureDefine.CSettingBinary._setttingType)
+            switch (StructureDefine.CSettingBinary._settingType)
             {
             case SettingType.Logging:
                 //ロギングの出力形式

@@ -347,8 +347,8 @@ internal partial class Module1
             {
                 DeviceData dd = null;
                 Trace.WriteLine(string.Format("Device Get Start.. [SettingType:{0}]", 
-                    CSettingBinary._setttingType));
-                switch (((SettingType)(CSettingBinary._setttingType)))
+                    CSettingBinary._settingType));
+                switch (CSettingBinary._settingType)
                 {
                     case SettingType.Logging:
                         using (loggingSetting = new CSettingBinary())
@@ -370,7 +370,7 @@ internal partial class Module1
                         break;
                 }
                 Trace.WriteLine(string.Format("Device Get End.. [SettingType:{0}]",
-                    CSettingBinary._setttingType));
+                    CSettingBinary._settingType));
                 if ((dd.DataType == DataType.String))
                 {
                     WriteText16(((Text16*)((long)t + 5)), src.StrValue);

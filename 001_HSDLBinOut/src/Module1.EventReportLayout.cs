@@ -26,7 +26,7 @@ internal partial class Module1
         DeviceData deviceData = null;
         if (src.CompareConditionType != CompareConditionType.ValueChanged)
         {
-            switch ((SettingType)CSettingBinary._setttingType)
+            switch (CSettingBinary._settingType)
             {
                 case SettingType.Report:
 
@@ -266,7 +266,7 @@ internal partial class Module1
             EventCsvData infEvent = new EventCsvData();
             ModBuf.SetString(t->strDateTitle, infEvent.StrDateTitle);
 
-            switch ((SettingType)CSettingBinary._setttingType)
+            switch (CSettingBinary._settingType)
             {
                 case SettingType.Event:
                 case SettingType.Logging:

@@ -11,9 +11,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.StructureDefine
         internal static unsafe Ver2.tag_EXEVENTSETTINGDATASTRUCT* ExEventSettingDataTostruct(Ver2.tag_EXEVENTSETTINGDATASTRUCT* T, ExEventSettingData src)
         {
             CSettingBinary.eventSettingData = src.EventSettingData;
-            CSettingBinary._setttingType = SettingType.Event;
+            CSettingBinary._settingType = SettingType.Event;
             WriteEventSettingData((Ver1._EVENTSETTINGDATASTRUCT*)T, src.EventSettingData);
-            CSettingBinary._setttingType = SettingType.ExEvent;
+            CSettingBinary._settingType = SettingType.ExEvent;
             Ver2.tag_EXEVENTCONDITIONSTRUCT* p = (Ver2.tag_EXEVENTCONDITIONSTRUCT*)((byte*)T + sizeof(Ver1._EVENTSETTINGDATASTRUCT));
             for (int i = 0; i < src.ExEventConditionDataArray.Length; i++, p++)
             {

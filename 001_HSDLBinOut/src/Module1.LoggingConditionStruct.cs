@@ -48,7 +48,7 @@ internal partial class Module1
             else if (src.CompareTargetType == CompareTargetType.Constant)
             {
                 DeviceData deviceData = null;
-                switch ((SettingType)CSettingBinary._setttingType)
+                switch (CSettingBinary._settingType)
                 {
                     case SettingType.Logging:
                         deviceData = CSettingBinary.loggingSettingData.DeviceDataArray[src.IDeviceDataIndex];

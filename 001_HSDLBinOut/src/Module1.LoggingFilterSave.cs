@@ -220,7 +220,7 @@ internal partial class Module1
                 Module1.WriteCString((CString*)((byte*)t + 34), src.StrDateFormat);
             }
         }
-        if (CSettingBinary._setttingType != SettingType.Logging)
+        if (CSettingBinary._settingType != SettingType.Logging)
         {
             AssertInfo assertInfo = new AssertInfo("LOGGINGCSVDATASTRUCT", "this setting is Trigger ", "", "not logging");
             DataManager.GetInstance().AddAssertInfo(assertInfo);

@@ -231,7 +231,7 @@ internal unsafe partial class Module1
             LoggingCsvData tempCsvData = new LoggingCsvData();
             WriteText32((Text32*)t->StrDateTitle, tempCsvData.StrDateTitle);
 
-            if (CSettingBinary._setttingType != SettingType.Logging)
+            if (CSettingBinary._settingType != SettingType.Logging)
             {
                 AssertInfo add = new AssertInfo("LOGGINGCSVDATASTRUCT", "StrDateFormat output", "", "illegal setttingtype");
                 DataManager.GetInstance().AddAssertInfo(add);
@@ -260,7 +260,7 @@ internal unsafe partial class Module1
 
         }
 
-        if (CSettingBinary._setttingType != SettingType.Logging)
+        if (CSettingBinary._settingType != SettingType.Logging)
         {
             AssertInfo add = new AssertInfo("LOGGINGCSVDATASTRUCT", "BTrigger output", "", "illegal setttingtype");
             DataManager.GetInstance().AddAssertInfo(add);
@@ -301,7 +301,7 @@ internal unsafe partial class Module1
         t->UnitType = (sbyte)src.UnitType;
         t->BIndexOutput = src.BIndexOutput ? 1 : 0;
 
-        if (CSettingBinary._setttingType != SettingType.Logging)
+        if (CSettingBinary._settingType != SettingType.Logging)
         {
             AssertInfo add = new AssertInfo("LOGGINGBINARYDATASTRUCT", "BTrigger output", "", "illegal setttingtype");
             DataManager.GetInstance().AddAssertInfo(add);

@@ -226,21 +226,21 @@ unsafe partial class Module1
         if (src.CompareConditionType != CompareConditionType.None)
         {
             DeviceData deviceData = null;
-            switch ((int)(sbyte)(SettingType)CSettingBinary._setttingType)
+            switch (CSettingBinary._settingType)
             {
-                case (int)SettingType.Logging:
+                case SettingType.Logging:
                     using (cSettingBinary3 = new CSettingBinary())
                     {
                         deviceData = CSettingBinary.loggingSettingData.DeviceDataArray[src.IDeviceDataIndex];
                     }
                     break;
-                case (int)SettingType.Event:
+                case SettingType.Event:
                     using (cSettingBinary2 = new CSettingBinary())
                     {
                         deviceData = CSettingBinary.eventSettingData.DeviceDataArray[src.IDeviceDataIndex];
                     }
                     break;
-                case (int)SettingType.Report:
+                case SettingType.Report:
                     using (cSettingBinary = new CSettingBinary())
                     {
                         deviceData = CSettingBinary.reportSettingData.DeviceDataArray[src.IDeviceDataIndex];
