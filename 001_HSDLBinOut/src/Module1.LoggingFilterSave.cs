@@ -23,32 +23,19 @@ internal partial class Module1
             filterDetailData = new FilterDetailData();
             filterDetailData.FilterType = (GalleRex.QD81DL96.HSDLUtil.Data.Common.FilterType)(*((sbyte*)t + 1));
             filterDetailData.ConditionData = GetConditionData((_CONDITIONDATASTRUCT*)((byte*)t + 2));
-            byte num = (*((sbyte*)t + 33) != 0 ? (byte)1 : (byte)0);
-            filterDetailData.BMonday = (bool)(num != 0);
-            byte num1 = (*((sbyte*)t + 34) != 0 ? (byte)1 : (byte)0);
-            filterDetailData.BTuesday = (bool)(num1 != 0);
-            byte num2 = (*((sbyte*)t + 35) != 0 ? (byte)1 : (byte)0);
-            filterDetailData.BWednesday = (bool)(num2 != 0);
-            byte num3 = (*((sbyte*)t + 36) != 0 ? (byte)1 : (byte)0);
-            filterDetailData.BThursday = (bool)(num3 != 0);
-            byte num4 = (*((sbyte*)t + 37) != 0 ? (byte)1 : (byte)0);
-            filterDetailData.BFriday = (bool)(num4 != 0);
-            byte num5 = (*((sbyte*)t + 38) != 0 ? (byte)1 : (byte)0);
-            filterDetailData.BSaturday = (bool)(num5 != 0);
-            byte num6 = (*((sbyte*)t + 39) != 0 ? (byte)1 : (byte)0);
-            filterDetailData.BSunday = (bool)(num6 != 0);
-            byte num7 = (*((sbyte*)t + 40) != 0 ? (byte)1 : (byte)0);
-            filterDetailData.BWeek = (bool)(num7 != 0);
-            byte num8 = (*((sbyte*)t + 41) != 0 ? (byte)1 : (byte)0);
-            filterDetailData.BWeek1 = (bool)(num8 != 0);
-            byte num9 = (*((sbyte*)t + 42) != 0 ? (byte)1 : (byte)0);
-            filterDetailData.BWeek2 = (bool)(num9 != 0);
-            byte num10 = (*((sbyte*)t + 43) != 0 ? (byte)1 : (byte)0);
-            filterDetailData.BWeek3 = (bool)(num10 != 0);
-            byte num11 = (*((sbyte*)t + 44) != 0 ? (byte)1 : (byte)0);
-            filterDetailData.BWeek4 = (bool)(num11 != 0);
-            byte num12 = (*((sbyte*)t + 45) != 0 ? (byte)1 : (byte)0);
-            filterDetailData.BWeek5 = (bool)(num12 != 0);
+            filterDetailData.BMonday = *((sbyte*)t + 33) != 0;
+            filterDetailData.BTuesday = *((sbyte*)t + 34) != 0;
+            filterDetailData.BWednesday = *((sbyte*)t + 35) != 0;
+            filterDetailData.BThursday = *((sbyte*)t + 36) != 0;
+            filterDetailData.BFriday = *((sbyte*)t + 37) != 0;
+            filterDetailData.BSaturday = *((sbyte*)t + 38) != 0;
+            filterDetailData.BSunday = *((sbyte*)t + 39) != 0;
+            filterDetailData.BWeek = *((sbyte*)t + 40) != 0;
+            filterDetailData.BWeek1 = *((sbyte*)t + 41) != 0;
+            filterDetailData.BWeek2 = *((sbyte*)t + 42) != 0;
+            filterDetailData.BWeek3 = *((sbyte*)t + 43) != 0;
+            filterDetailData.BWeek4 = *((sbyte*)t + 44) != 0;
+            filterDetailData.BWeek5 = *((sbyte*)t + 45) != 0;
             dateRangeData = new DateRangeData();
             dateRangeData.MonthType = (GalleRex.QD81DL96.HSDLUtil.Data.Common.MonthType)(*((sbyte*)t + 46));
             dateRangeData.DayType = (GalleRex.QD81DL96.HSDLUtil.Data.Common.DayType)(*((sbyte*)t + 46 + 1));
@@ -174,8 +161,7 @@ internal partial class Module1
     internal static unsafe LoggingLineData ReadLoggingLineData(_LOGGINGLINEDATASTRUCT* t)
     {
         LoggingLineData loggingLineDatum = new LoggingLineData();
-        byte num = (*(sbyte*)t != 0 ? (byte)1 : (byte)0);
-        loggingLineDatum.BAfterCancel = (bool)(num != 0);
+        loggingLineDatum.BAfterCancel = *(sbyte*)t != 0;
         loggingLineDatum.IBufferSize = *(int*)((byte*)t + 1);
         loggingLineDatum.IBeforeTrigger = *(int*)((byte*)t + 5);
         loggingLineDatum.IAfterTirgger = *(int*)((byte*)t + 9);
@@ -247,23 +233,17 @@ internal partial class Module1
     internal static unsafe LoggingCsvData ReadLoggingCsvData(_LOGGINGCSVDATASTRUCT* t)
     {
         LoggingCsvData loggingCsvDatum = new LoggingCsvData();
-        byte num = (*(sbyte*)t != 0 ? (byte)1 : (byte)0);
-        loggingCsvDatum.BDateOutput = (bool)(num != 0);
-        byte num1 = (*((sbyte*)t + 1) != 0 ? (byte)1 : (byte)0);
-        loggingCsvDatum.BDateFormat = (bool)(num1 != 0);
+        loggingCsvDatum.BDateOutput = *(sbyte*)t != 0;
+        loggingCsvDatum.BDateFormat = *((sbyte*)t + 1) != 0;
         loggingCsvDatum.StrDateTitle = Module1.ReadCString((CString*)((byte*)t + 2));
         loggingCsvDatum.StrDateFormat = Module1.ReadCString((CString*)((byte*)t + 34));
-        byte num2 = (*((sbyte*)t + 66) != 0 ? (byte)1 : (byte)0);
-        loggingCsvDatum.BTriggerOutput = (bool)(num2 != 0);
+        loggingCsvDatum.BTriggerOutput = *((sbyte*)t + 66) != 0;
         loggingCsvDatum.StrTriggerTitle = Module1.ReadCString((CString*)((byte*)t + 67));
         loggingCsvDatum.StrTriggerOccurrence = Module1.ReadCString((CString*)((byte*)t + 99));
         loggingCsvDatum.StrTriggerCancel = Module1.ReadCString((CString*)((byte*)t + 131));
-        byte num3 = (*((sbyte*)t + 163) != 0 ? (byte)1 : (byte)0);
-        loggingCsvDatum.BDataTypeOutput = (bool)(num3 != 0);
-        byte num4 = (*((sbyte*)t + 164) != 0 ? (byte)1 : (byte)0);
-        loggingCsvDatum.BDataHeaderOutput = (bool)(num4 != 0);
-        byte num5 = (*((sbyte*)t + 165) != 0 ? (byte)1 : (byte)0);
-        loggingCsvDatum.BIndexOutput = (bool)(num5 != 0);
+        loggingCsvDatum.BDataTypeOutput = *((sbyte*)t + 163) != 0;
+        loggingCsvDatum.BDataHeaderOutput = *((sbyte*)t + 164) != 0;
+        loggingCsvDatum.BIndexOutput = *((sbyte*)t + 165) != 0;
         return loggingCsvDatum;
     }
 
@@ -287,13 +267,10 @@ internal partial class Module1
     internal static unsafe LoggingBinaryData ReadLoggingBinaryData(_LOGGINGBINARYDATASTRUCT* t)
     {
         LoggingBinaryData loggingBinaryDatum = new LoggingBinaryData();
-        byte num = (*(sbyte*)t != 0 ? (byte)1 : (byte)0);
-        loggingBinaryDatum.BDateOutput = (bool)(num != 0);
+        loggingBinaryDatum.BDateOutput = *(sbyte*)t != 0;
         loggingBinaryDatum.UnitType = (GalleRex.QD81DL96.HSDLUtil.Data.Common.UnitType)(*((sbyte*)t + 1));
-        byte num1 = (*((sbyte*)t + 2) != 0 ? (byte)1 : (byte)0);
-        loggingBinaryDatum.BIndexOutput = (bool)(num1 != 0);
-        byte num2 = (*((sbyte*)t + 3) != 0 ? (byte)1 : (byte)0);
-        loggingBinaryDatum.BTriggerOutput = (bool)(num2 != 0);
+        loggingBinaryDatum.BIndexOutput = *((sbyte*)t + 2) != 0;
+        loggingBinaryDatum.BTriggerOutput = *((sbyte*)t + 3) != 0;
         return loggingBinaryDatum;
     }
 
@@ -351,19 +328,14 @@ internal partial class Module1
     {
         LoggingSaveData loggingSaveDatum = new LoggingSaveData();
         loggingSaveDatum.StrFileName = Module1.ReadCString((CString*)t);
-        byte num = (*((sbyte*)t + 32) == 1 ? (byte)1 : (byte)0);
-        loggingSaveDatum.BFileChangeLine = (bool)(num != 0);
-        byte num1 = (*((sbyte*)t + 32) == 2 ? (byte)1 : (byte)0);
-        loggingSaveDatum.BFileChangeFileSize = (bool)(num1 != 0);
-        byte num2 = (*((sbyte*)t + 32) == 3 ? (byte)1 : (byte)0);
-        loggingSaveDatum.BFileChangeCondition = (bool)(num2 != 0);
-        byte num3 = (*((sbyte*)t + 32) == 4 ? (byte)1 : (byte)0);
-        loggingSaveDatum.BFileChangeTriggerLogging = (bool)(num3 != 0);
+        loggingSaveDatum.BFileChangeLine = *((sbyte*)t + 32) == 1;
+        loggingSaveDatum.BFileChangeFileSize = *((sbyte*)t + 32) == 2;
+        loggingSaveDatum.BFileChangeCondition = *((sbyte*)t + 32) == 3;
+        loggingSaveDatum.BFileChangeTriggerLogging = *((sbyte*)t + 32) == 4;
         loggingSaveDatum.ILineSize = *(int*)((byte*)t + 33);
         loggingSaveDatum.IFileSize = *(int*)((byte*)t + 37);
         loggingSaveDatum.SimpleConditionData = GetTriggerConditionCompareData((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)((byte*)t + 41));
-        byte num4 = (*((sbyte*)t + 110) != 0 ? (byte)1 : (byte)0);
-        loggingSaveDatum.SaveFileNameData.BAddName = (bool)(num4 != 0);
+        loggingSaveDatum.SaveFileNameData.BAddName = *((sbyte*)t + 110) != 0;
         loggingSaveDatum.SaveFileNameData.BAddDate = false;
         loggingSaveDatum.SaveFileNameData.BAddTime = false;
         loggingSaveDatum.IFileCount = *(int*)((byte*)t + 113);

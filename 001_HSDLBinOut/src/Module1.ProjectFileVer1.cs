@@ -128,8 +128,7 @@ unsafe partial class Module1
         LoggingSettingData loggingSettingData = new LoggingSettingData();
         loggingSettingData.StrLoggingName = ReadText32(((Text32*)((byte*)t + 1)));
         loggingSettingData.ISameTimeForwardGroupNo = *(int*)((byte*)t + 33);
-        byte flag = ((((*(sbyte*)((byte*)t + 37))) != 0) ? (byte)1 : (byte)0);
-        loggingSettingData.BIndexOutput = flag != (byte)0;
+        loggingSettingData.BIndexOutput = *(sbyte*)((byte*)t + 37) != 0;
         for (int i = 0; i < (256); ++i)
         {
             loggingSettingData.DeviceDataArray[i] = GetDeviceData(((ProjectFileVer1._DEVICEDATASTRUCT*)((byte*)t + 38 + 111 * i)));
@@ -145,8 +144,7 @@ unsafe partial class Module1
         loggingSettingData.LoggingTriggerData = ReadLoggingTriggerData(((ProjectFileVer1._LOGGINGTRIGGERDATASTRUCT*)((byte*)t + 29493)));
         loggingSettingData.LoggingFilterData = ReadLoggingFilterData(((ProjectFileVer1._LOGGINGFILTERDATASTRUCT*)((byte*)t + 30362)));
         LoggingLineData loggingLineData = new LoggingLineData();
-        byte flag2 = ((((*(sbyte*)((byte*)t + 30812))) != 0) ? (byte)1 : (byte)0);
-        loggingLineData.BAfterCancel = flag2 != (byte)0;
+        loggingLineData.BAfterCancel = *(sbyte*)((byte*)t + 30812) != 0;
         loggingLineData.IBufferSize = *(int*)((byte*)t + 30812 + 1);
         loggingLineData.IBeforeTrigger = *(int*)((byte*)t + 30812 + 5);
         loggingLineData.IAfterTirgger = *(int*)((byte*)t + 30812 + 9);
@@ -190,8 +188,7 @@ unsafe partial class Module1
         eventIntervalData.EventIntervalType = (EventIntervalType)((*(sbyte*)t));
         eventIntervalData.EventUnitType = (EventUnitType)((*(sbyte*)((byte*)t + 1)));
         eventIntervalData.IMilliSecond = *(int*)((byte*)t + 1 + 1);
-        byte flag = ((((*(sbyte*)((byte*)t + 1 + 1 + 4))) != 0) ? (byte)1 : (byte)0);
-        eventIntervalData.BContinuous = flag != (byte)0;
+        eventIntervalData.BContinuous = *(sbyte*)((byte*)t + 1 + 1 + 4) != 0;
         eventIntervalData.ISecond = *(int*)((byte*)t + 1 + 1 + 4 + 1);
         eventIntervalData.CheckIntervalType = (CheckIntervalType)((*(sbyte*)((byte*)t + 1 + 1 + 4 + 1 + 4)));
         return eventIntervalData;
@@ -277,8 +274,7 @@ unsafe partial class Module1
         eventConditionCompareData.CompareConditionType = (CompareConditionType)((*(sbyte*)((byte*)t + 1 + 2)));
         eventConditionCompareData.StrObservedValue = ReadText16(((Text16*)((byte*)t + 1 + 2 + 1)));
         eventConditionCompareData.BitObservedValueType = (BitValueType)((*(sbyte*)((byte*)t + 1 + 2 + 1 + 16)));
-        byte flag = ((((*(sbyte*)((byte*)t + 1 + 2 + 1 + 16 + 1))) != 0) ? (byte)1 : (byte)0);
-        eventConditionCompareData.BRestore = flag != (byte)0;
+        eventConditionCompareData.BRestore = *(sbyte*)((byte*)t + 1 + 2 + 1 + 16 + 1) != 0;
         eventConditionCompareData.StrRestoredValue = ReadText16(((Text16*)((byte*)t + 1 + 2 + 1 + 16 + 1 + 1)));
         return eventConditionCompareData;
     }
