@@ -686,13 +686,13 @@ namespace GalleRex.QD81DL96.HSDLFileCnvUtil.Util
                 {
                     if (binFileInfo.FileType == 1)
                     {
-                        AppResult result1 = SaveCsvFileDataVer1(csvFilePath, binFileInfo, optionInfo);
-                        return result1;
+                        AppResult result = SaveCsvFileDataVer1(csvFilePath, binFileInfo, optionInfo);
+                        return result;
                     }
                     else if (binFileInfo.FileType == 2)
                     {
-                        AppResult result2 = SaveCsvFileEventVer1(csvFilePath, binFileInfo, optionInfo);
-                        return result2;
+                        AppResult result = SaveCsvFileEventVer1(csvFilePath, binFileInfo, optionInfo);
+                        return result;
                     }
                 }
                 return new AppResult(new AppError());
@@ -1609,8 +1609,8 @@ namespace GalleRex.QD81DL96.HSDLFileCnvUtil.Util
                 case DataType.Bcd32:
                     // BCD32型
 
-                    AppResult result2 = GetBcdValue(bytes, 0, 8, out dataBcd32Value);
-                    if (result2.IsError)
+                    AppResult bcd32Result = GetBcdValue(bytes, 0, 8, out dataBcd32Value);
+                    if (bcd32Result.IsError)
                     {
                         dataValue = NaNText;
                     }
@@ -2454,8 +2454,8 @@ namespace GalleRex.QD81DL96.HSDLFileCnvUtil.Util
             if (m.Success)
             {
                 string onText = m.Groups[1].Value;
-                AppResult result1 = textBox1.CheckKey(onText);
-                if (result1.IsError)
+                AppResult onTextResult = textBox1.CheckKey(onText);
+                if (onTextResult.IsError)
                 {
                     return new AppResult(new OutputFormatCheckError());
                 }
@@ -2467,8 +2467,8 @@ namespace GalleRex.QD81DL96.HSDLFileCnvUtil.Util
                 }
 
                 string offText = m.Groups[2].Value;
-                AppResult result2 = textBox2.CheckKey(offText);
-                if (result2.IsError)
+                AppResult offTextResult = textBox2.CheckKey(offText);
+                if (offTextResult.IsError)
                 {
                     return new AppResult(new OutputFormatCheckError());
                 }

@@ -217,8 +217,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 if (select == 0)
                 {
                     path += Properties.Resources.OnlineDiagnosisCsvExtension;
-                    DialogResult result1 = this.saveFileDialogLoggin.ShowDialog();
-                    if (result1 != DialogResult.OK)
+                    DialogResult dialogResultLogging = this.saveFileDialogLoggin.ShowDialog();
+                    if (dialogResultLogging != DialogResult.OK)
                     {
                         return;
                     }
@@ -231,8 +231,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                 else
                 {
                     path += Properties.Resources.OnlineDiagnosisBinExtension;
-                    DialogResult result2 = this.saveFileDialogLoggingBin.ShowDialog();
-                    if (result2 != DialogResult.OK)
+                    DialogResult dialogResultLoggingBin = this.saveFileDialogLoggingBin.ShowDialog();
+                    if (dialogResultLoggingBin != DialogResult.OK)
                     {
                         return;
                     }

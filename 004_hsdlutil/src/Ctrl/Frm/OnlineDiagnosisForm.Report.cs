@@ -232,7 +232,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
 
             String directoryPath = null;//ディレクトリパス
-            int flag2 = 0;//0：イベントファイルのみ　1：配信ファイルのみ
+            int select = 0;//0：イベントファイルのみ　1：配信ファイルのみ
 
             //どのファイルも全部ある場合
             if ((eventFileFlag == 1) && (reportFileFlag == 1))
@@ -242,7 +242,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     DialogResult d = onlineFileSelectForm.ShowDialog(this);
                     if (d == DialogResult.OK)
                     {
-                        flag2 = onlineFileSelectForm.ISelectfile;
+                        select = onlineFileSelectForm.ISelectfile;
                     }
                     else
                     {
@@ -252,11 +252,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
             else if (eventFileFlag == 1)
             {
-                flag2 = 0;
+                select = 0;
             }
             else if (reportFileFlag == 1)
             {
-                flag2 = 1;
+                select = 1;
             }
             else
             {
@@ -264,7 +264,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
             }
 
             //イベントファイルを指定した場合　　CSVファイルで保存する
-            if (flag2 == 0)
+            if (select == 0)
             {
 
                 eventFileName = eventFileName + Resources.OnlineDiagnosisCsvExtension;
@@ -426,14 +426,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     byte[] reciveBytes = new byte[8192];
                     int reciveBytesNo = 0;
 
-                    ushort getFileCode = comForLoggingList.repuestExecute(eventName, sendBytes, reciveBytes, instructionNOCount, out reciveBytesNo, out bool result2);
+                    ushort getFileCode = comForLoggingList.repuestExecute(eventName, sendBytes, reciveBytes, instructionNOCount, out reciveBytesNo, out bool getFileResultError);
 
                     //取得ファイルの確認で異常が発生した場合
-                    if (result2)
+                    if (getFileResultError)
                     {
                         LoggingControlResult loggingResult = new LoggingControlResult();
                         //機種名確認エラー場合
-                        loggingResult.bModelNameCheckError = result2;
+                        loggingResult.bModelNameCheckError = getFileResultError;
                         loggingResult.communication = comForLoggingList;
 
                         e.Result = loggingResult;
@@ -464,14 +464,14 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
                     sendBytesOneshot = BitConverter.GetBytes(instructionNo);
                     int reciveOneshotBytesNo = 0;
 
-                    ushort oneshotCode = comForDiaOneShot.repuestExecute(Oneshot, sendBytesOneshot, reciveBytesOneshot, instructionNOOneshotCount, out reciveOneshotBytesNo, out bool result3);
+                    ushort oneshotCode = comForDiaOneShot.repuestExecute(Oneshot, sendBytesOneshot, reciveBytesOneshot, instructionNOOneshotCount, out reciveOneshotBytesNo, out bool oneshotResultError);
 
                     //取得ファイルの確認で異常が発生した場合
-                    if (result3)
+                    if (oneshotResultError)
                     {
                         LoggingControlResult oneshotResult = new LoggingControlResult();
                         //機種名確認エラー場合
-                        oneshotResult.bModelNameCheckError = result3;
+                        oneshotResult.bModelNameCheckError = oneshotResultError;
                         oneshotResult.communication = comForDiaOneShot;
 
                         e.Result = oneshotResult;

@@ -604,16 +604,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			else
 			{
 				LoggingSaveData loggingSaveData = GetLoggingSaveData();
-				int num = 0;
+				int count = 0;
 				TriggerConditionCompareData[] conditionCompareDataArray = loggingSaveData.ConditionCompareDataArray;
 				foreach (TriggerConditionCompareData triggerConditionCompareData in conditionCompareDataArray)
 				{
 					if (triggerConditionCompareData != null)
 					{
-						num++;
+						count++;
 					}
 				}
-				if (num == 0)
+				if (count == 0)
 				{
 					list.Add(new DataRequiredError(CLASS_CODE, 0, grdComplexCompare.ItemName));
 				}
@@ -921,10 +921,10 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				bool flag = false;
 				if (grdDeviceData[1, 0] != null && (int)grdDeviceData[1, 0] != -1 && (int)grdDeviceData[1, 0] != int.MaxValue)
 				{
-					int num = (int)grdDeviceData[1, 0];
+					int deviceDataIndex = (int)grdDeviceData[1, 0];
 					DataManager instance = DataManager.GetInstance();
 					DeviceData[] deviceDataArray = DataManager.GetDeviceDataArray(_settingType, _settingIndex);
-					DeviceData deviceData = deviceDataArray[num];
+					DeviceData deviceData = deviceDataArray[deviceDataIndex];
 					if (DataManager.GetDeviceType(deviceData.StrDeviceStart) == DeviceType.Bit)
 					{
 						flag = true;
@@ -963,7 +963,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				{
 					using (DeviceDataForm deviceDataForm = new DeviceDataForm())
 					{
-						int num = (int)grdDeviceData[1, 0];
+						int deviceDataIndex = (int)grdDeviceData[1, 0];
 						if ((int)grdDeviceData[1, 0] == int.MaxValue)
 						{
 							if (_settingType != SettingType.Report && DataManager.GetDeviceDataContinuous(_settingType, _settingIndex))
@@ -972,7 +972,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 								ctrlError.ShowMessageBox();
 								return;
 							}
-							AppCheckResult appCheckResult = DataManager.CheckAddDeviceDataCount(_settingType, _settingIndex, out num);
+							AppCheckResult appCheckResult = DataManager.CheckAddDeviceDataCount(_settingType, _settingIndex, out deviceDataIndex);
 							if (appCheckResult.IsError)
 							{
 								appCheckResult.ShowMessageBox(CLASS_CODE, 0);
@@ -981,7 +981,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						}
 						deviceDataForm.SettingType = _settingType;
 						deviceDataForm.SettingIndex = _settingIndex;
-						deviceDataForm.DeviceDataIndex = num;
+						deviceDataForm.DeviceDataIndex = deviceDataIndex;
 						deviceDataForm.DeviceConditionInfo = new DeviceConditionInfo
 						{
 							DeviceConditionType = DeviceConditionType.Save,
@@ -993,7 +993,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						{
 							isChanged = true;
 							RedrawComboList();
-							grdDeviceData[1, 0] = num;
+							grdDeviceData[1, 0] = deviceDataIndex;
 							RedrawTargetValue();
 						}
 					}
@@ -1004,7 +1004,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			{
 				using (DeviceDataForm deviceDataForm2 = new DeviceDataForm())
 				{
-					int num2 = (int)grdDeviceData[1, 4];
+					int deviceDataTargetIndex = (int)grdDeviceData[1, 4];
 					if ((int)grdDeviceData[1, 4] == int.MaxValue)
 					{
 						if (_settingType != SettingType.Report && DataManager.GetDeviceDataContinuous(_settingType, _settingIndex))
@@ -1013,7 +1013,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 							ctrlError2.ShowMessageBox();
 							return;
 						}
-						AppCheckResult appCheckResult2 = DataManager.CheckAddDeviceDataCount(_settingType, _settingIndex, out num2);
+						AppCheckResult appCheckResult2 = DataManager.CheckAddDeviceDataCount(_settingType, _settingIndex, out deviceDataTargetIndex);
 						if (appCheckResult2.IsError)
 						{
 							appCheckResult2.ShowMessageBox(CLASS_CODE, 0);
@@ -1022,7 +1022,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					}
 					deviceDataForm2.SettingType = _settingType;
 					deviceDataForm2.SettingIndex = _settingIndex;
-					deviceDataForm2.DeviceDataIndex = num2;
+					deviceDataForm2.DeviceDataIndex = deviceDataTargetIndex;
 					deviceDataForm2.DeviceConditionInfo = new DeviceConditionInfo
 					{
 						DeviceConditionType = DeviceConditionType.Save,
@@ -1034,7 +1034,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					{
 						isChanged = true;
 						RedrawComboList();
-						grdDeviceData[1, 4] = num2;
+						grdDeviceData[1, 4] = deviceDataTargetIndex;
 					}
 				}
 			}
@@ -1046,7 +1046,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			{
 				using (DeviceDataForm deviceDataForm = new DeviceDataForm())
 				{
-					int num = (int)grdValueChanged[1, 0];
+					int deviceDataIndex = (int)grdValueChanged[1, 0];
 					if ((int)grdValueChanged[1, 0] == int.MaxValue)
 					{
 						if (_settingType != SettingType.Report && DataManager.GetDeviceDataContinuous(_settingType, _settingIndex))
@@ -1055,7 +1055,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 							ctrlError.ShowMessageBox();
 							return;
 						}
-						AppCheckResult appCheckResult = DataManager.CheckAddDeviceDataCount(_settingType, _settingIndex, out num);
+						AppCheckResult appCheckResult = DataManager.CheckAddDeviceDataCount(_settingType, _settingIndex, out deviceDataIndex);
 						if (appCheckResult.IsError)
 						{
 							appCheckResult.ShowMessageBox(CLASS_CODE, 0);
@@ -1064,7 +1064,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					}
 					deviceDataForm.SettingType = _settingType;
 					deviceDataForm.SettingIndex = _settingIndex;
-					deviceDataForm.DeviceDataIndex = num;
+					deviceDataForm.DeviceDataIndex = deviceDataIndex;
 					deviceDataForm.DeviceConditionInfo = new DeviceConditionInfo
 					{
 						DeviceConditionType = DeviceConditionType.Save,
@@ -1076,7 +1076,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					{
 						isChanged = true;
 						RedrawComboList();
-						grdValueChanged[1, 0] = num;
+						grdValueChanged[1, 0] = deviceDataIndex;
 					}
 				}
 			}
@@ -1260,33 +1260,33 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			btnDown.Enabled = (selectedRows.Count > 0);
 			for (int i = 0; i < selectedRows.Count; i++)
 			{
-				int num = selectedRows[i] - grdComplexCompare.Rows.Fixed;
+				int index = selectedRows[i] - grdComplexCompare.Rows.Fixed;
 				if (DataManager.GetDeviceDataHighSpeed(_settingType, _settingIndex))
 				{
-					if (num < 0 || num >= 4)
+					if (index < 0 || index >= 4)
 					{
 						btnDelete.Enabled = false;
 					}
-					if (num < 1 || num >= 4)
+					if (index < 1 || index >= 4)
 					{
 						btnUp.Enabled = false;
 					}
-					if (num < 0 || num >= 3)
+					if (index < 0 || index >= 3)
 					{
 						btnDown.Enabled = false;
 					}
 				}
 				else
 				{
-					if (num < 0 || num >= conditionCompareDataArray.Length)
+					if (index < 0 || index >= conditionCompareDataArray.Length)
 					{
 						btnDelete.Enabled = false;
 					}
-					if (num < 1 || num >= conditionCompareDataArray.Length)
+					if (index < 1 || index >= conditionCompareDataArray.Length)
 					{
 						btnUp.Enabled = false;
 					}
-					if (num < 0 || num >= conditionCompareDataArray.Length - 1)
+					if (index < 0 || index >= conditionCompareDataArray.Length - 1)
 					{
 						btnDown.Enabled = false;
 					}
@@ -1348,17 +1348,17 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			LoggingSaveData loggingSaveData = GetLoggingSaveData();
 			if (loggingSaveData.BComplex)
 			{
-				int num = 0;
+				int count = 0;
 				List<int> selectedRows = grdComplexCompare.SelectedRows;
 				for (int i = 0; i < selectedRows.Count; i++)
 				{
-					int num3 = selectedRows[i] - grdComplexCompare.Rows.Fixed;
-					if (loggingSaveData.ConditionCompareDataArray[num3] != null)
+					int index = selectedRows[i] - grdComplexCompare.Rows.Fixed;
+					if (loggingSaveData.ConditionCompareDataArray[index] != null)
 					{
-						num++;
+						count++;
 					}
 				}
-				if (num == 0)
+				if (count == 0)
 				{
 					CtrlError ctrlError = new DeleteDataNoneError(CLASS_CODE, 0);
 					ctrlError.ShowMessageBox();
@@ -1372,8 +1372,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 						selectedRows = grdComplexCompare.SelectedRows;
 						for (int j = 0; j < selectedRows.Count; j++)
 						{
-							int num4 = selectedRows[j] - grdComplexCompare.Rows.Fixed;
-							loggingSaveData.ConditionCompareDataArray[num4] = null;
+							int index = selectedRows[j] - grdComplexCompare.Rows.Fixed;
+							loggingSaveData.ConditionCompareDataArray[index] = null;
 						}
 						DataManager.OptimizeDeviceData(_settingType, _settingIndex);
 						AppManager.GetInstance().CopyDataInfo = null;
@@ -1393,9 +1393,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				List<int> selectedRows = grdComplexCompare.SelectedRows;
 				for (int i = 0; i < selectedRows.Count; i++)
 				{
-					int num = selectedRows[i] - grdComplexCompare.Rows.Fixed;
+					int index = selectedRows[i] - grdComplexCompare.Rows.Fixed;
 					TriggerConditionCompareData[] conditionCompareDataArray = loggingSaveData.ConditionCompareDataArray;
-					AppUtil.Swap(ref conditionCompareDataArray[num], ref conditionCompareDataArray[num - 1]);
+					AppUtil.Swap(ref conditionCompareDataArray[index], ref conditionCompareDataArray[index - 1]);
 					selectedRows[i] = selectedRows[i] - 1;
 				}
 				AppManager.GetInstance().CopyDataInfo = null;
@@ -1413,12 +1413,12 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 			if (loggingSaveData.BComplex)
 			{
 				List<int> selectedRows = grdComplexCompare.SelectedRows;
-				for (int num = selectedRows.Count - 1; num >= 0; num--)
+				for (int i = selectedRows.Count - 1; i >= 0; i--)
 				{
-					int num2 = selectedRows[num] - grdComplexCompare.Rows.Fixed;
+					int index = selectedRows[i] - grdComplexCompare.Rows.Fixed;
 					TriggerConditionCompareData[] conditionCompareDataArray = loggingSaveData.ConditionCompareDataArray;
-					AppUtil.Swap(ref conditionCompareDataArray[num2], ref conditionCompareDataArray[num2 + 1]);
-					selectedRows[num] = selectedRows[num] + 1;
+					AppUtil.Swap(ref conditionCompareDataArray[index], ref conditionCompareDataArray[index + 1]);
+					selectedRows[i] = selectedRows[i] + 1;
 				}
 				AppManager.GetInstance().CopyDataInfo = null;
 				AppManager.GetInstance().RedrawToolBar();
@@ -1445,8 +1445,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				List<int> selectedRows = grdComplexCompare.SelectedRows;
 				for (int i = 0; i < selectedRows.Count; i++)
 				{
-					int num = selectedRows[i] - grdComplexCompare.Rows.Fixed;
-					if (num < 0 || num >= 4)
+					int index = selectedRows[i] - grdComplexCompare.Rows.Fixed;
+					if (index < 0 || index >= 4)
 					{
 						return false;
 					}
@@ -1471,8 +1471,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 				List<int> selectedRows = grdComplexCompare.SelectedRows;
 				for (int i = 0; i < selectedRows.Count; i++)
 				{
-					int num = selectedRows[i] - grdComplexCompare.Rows.Fixed;
-					if (num < 0 || num >= 4)
+					int index = selectedRows[i] - grdComplexCompare.Rows.Fixed;
+					if (index < 0 || index >= 4)
 					{
 						return false;
 					}
@@ -1554,16 +1554,16 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm
 					TriggerConditionCompareData[] conditionCompareDataArray = loggingSaveData.ConditionCompareDataArray;
 					for (int i = 0; i < list.Count; i++)
 					{
-						int num = i + (grdComplexCompare.SelectedTopRow - grdComplexCompare.Rows.Fixed);
-						if ((!DataManager.GetDeviceDataHighSpeed(_settingType, _settingIndex) || num < 4) && num < conditionCompareDataArray.Length)
+						int index = i + (grdComplexCompare.SelectedTopRow - grdComplexCompare.Rows.Fixed);
+						if ((!DataManager.GetDeviceDataHighSpeed(_settingType, _settingIndex) || index < 4) && index < conditionCompareDataArray.Length)
 						{
 							if (list[i] == null)
 							{
-								conditionCompareDataArray[num] = null;
+								conditionCompareDataArray[index] = null;
 							}
 							else
 							{
-								conditionCompareDataArray[num] = (TriggerConditionCompareData)list[i].Clone();
+								conditionCompareDataArray[index] = (TriggerConditionCompareData)list[i].Clone();
 							}
 						}
 					}

@@ -465,33 +465,33 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
 
                             if (sourceCurrentValueData != null || targetCurrentValueData != null)
                             {
-                                string text2 = null;
+                                string partString = null;
                                 if (sourceCurrentValueData == null || targetCurrentValueData == null)
                                 {
-                                    text2 = string.Format("{0:D2}", j + 1);
+                                    partString = string.Format("{0:D2}", j + 1);
                                 }
                                 if (sourceCurrentValueData != null && !string.IsNullOrEmpty(sourceCurrentValueData.DeviceData.StrDeviceStart))
                                 {
-                                    text2 = string.Format("{0:D2}", j + 1) + Resources.CompareText_colon + sourceCurrentValueData.DeviceData.StrDeviceStart;
+                                    partString = string.Format("{0:D2}", j + 1) + Resources.CompareText_colon + sourceCurrentValueData.DeviceData.StrDeviceStart;
                                 }
 
                                 if (sourceCurrentValueData == null || targetCurrentValueData == null)
                                 {
                                     // Error デバイス現在値データ配列
-                                    lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString + Resources.CompareText_StrExEventSettingDataCurrentValue + Resources.PartString + text2));
+                                    lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString + Resources.CompareText_StrExEventSettingDataCurrentValue + Resources.PartString + partString));
                                 }
                                 else
                                 {
                                     // デバイス開始番号
                                     if (sourceCurrentValueData.DeviceData.StrDeviceStart != targetCurrentValueData.DeviceData.StrDeviceStart)
                                     {
-                                        lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString + Resources.CompareText_StrExEventSettingDataCurrentValue + Resources.PartString + text2 + Resources.PartString + Resources.CompareText_StrExEventSettingDataDeviceStart));
+                                        lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString + Resources.CompareText_StrExEventSettingDataCurrentValue + Resources.PartString + partString + Resources.PartString + Resources.CompareText_StrExEventSettingDataDeviceStart));
                                     }
 
                                     // データ種別
                                     if (sourceCurrentValueData.DeviceData.DataType != targetCurrentValueData.DeviceData.DataType)
                                     {
-                                        lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString + Resources.CompareText_StrExEventSettingDataCurrentValue + Resources.PartString + text2 + Resources.PartString + Resources.CompareText_StrExEventSettingDataDataType));
+                                        lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString + Resources.CompareText_StrExEventSettingDataCurrentValue + Resources.PartString + partString + Resources.PartString + Resources.CompareText_StrExEventSettingDataDataType));
                                     }
 
                                     // 文字列の場合には「サイズ」と「出力形式」
@@ -501,7 +501,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                                         if (sourceCurrentValueData.DeviceData.ISize != targetCurrentValueData.DeviceData.ISize)
                                         {
                                             // Error サイズ
-                                            lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString + Resources.CompareText_StrExEventSettingDataCurrentValue + Resources.PartString + text2 + Resources.PartString + Resources.CompareText_StrExEventSettingDataSize));
+                                            lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString + Resources.CompareText_StrExEventSettingDataCurrentValue + Resources.PartString + partString + Resources.PartString + Resources.CompareText_StrExEventSettingDataSize));
                                         }
                                     }
                                     else if (sourceCurrentValueData.DeviceData.DataType != DataType.String && targetCurrentValueData.DeviceData.DataType != DataType.String)
@@ -512,7 +512,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                                         if (sourceType != targetType)
                                         {
                                             // Error 出力形式
-                                            lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString + Resources.CompareText_StrExEventSettingDataCurrentValue + Resources.PartString + text2 + Resources.PartString + Resources.CompareText_StrExEventSettingDataOutputType));
+                                            lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString + Resources.CompareText_StrExEventSettingDataCurrentValue + Resources.PartString + partString + Resources.PartString + Resources.CompareText_StrExEventSettingDataOutputType));
                                         }
 
                                         // 出力形式の比較が同じで「固定小数点」「任意小数桁」場合は、「小数桁数」を比較する
@@ -522,7 +522,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Compare
                                             if (sourceCurrentValueData.DeviceData.OutputTypeData.IDigit != targetCurrentValueData.DeviceData.OutputTypeData.IDigit)
                                             {
                                                 // Error 小数桁数
-                                                lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString + Resources.CompareText_StrExEventSettingDataCurrentValue + Resources.PartString + text2 + Resources.PartString + Resources.CompareText_StrExEventSettingDataOutputType + Resources.PartString + Resources.CompareText_IDigit));
+                                                lstCompareErrorItem.Add(new CompareErrorItem(parentName + Resources.PartString + Resources.CompareText_StrExEventSettingDataCurrentValue + Resources.PartString + partString + Resources.PartString + Resources.CompareText_StrExEventSettingDataOutputType + Resources.PartString + Resources.CompareText_IDigit));
                                             }
                                         }
                                     }

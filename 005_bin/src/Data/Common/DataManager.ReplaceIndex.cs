@@ -17,7 +17,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
         /// <param name="settingIndex">設定値のインデックス</param>
         private static void SortDeviceData(SettingType settingType, int settingIndex) {
             DataManager.GetInstance();
-            int num = 0;
+            int newIndex = 0;
             Dictionary<int, int> map = new Dictionary<int, int>();
             DeviceData[] deviceDataArray = DataManager.GetDeviceDataArray(settingType, settingIndex);
             if (deviceDataArray == null) {
@@ -37,7 +37,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                                 newDeviceDataArray[idx] = deviceDataArray[i];
                             }
                             map.Add(i, idx);
-                            num++;
+                            newIndex++;
                             break;
                         default:
                             break;
@@ -49,9 +49,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     DeviceDataInfo deviceDataInfo = DataManager.GetDeviceDataInfo(settingType, settingIndex, i);
                     if (deviceDataInfo.DeviceDataType == DeviceDataType.Condition) {
                         if (!String.IsNullOrEmpty(deviceDataInfo.StrDeviceDataUse)) {
-                            newDeviceDataArray[num] = deviceDataArray[i];
-                            map.Add(i, num);
-                            num++;
+                            newDeviceDataArray[newIndex] = deviceDataArray[i];
+                            map.Add(i, newIndex);
+                            newIndex++;
                         } else {
                             map.Add(i, -1);
                         }
@@ -63,9 +63,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     DeviceDataInfo deviceDataInfo = DataManager.GetDeviceDataInfo(settingType, settingIndex, i);
                     if (deviceDataInfo.DeviceDataType == DeviceDataType.SaveFileName) {
                         if (!String.IsNullOrEmpty(deviceDataInfo.StrDeviceDataUse)) {
-                            newDeviceDataArray[num] = deviceDataArray[i];
-                            map.Add(i, num);
-                            num++;
+                            newDeviceDataArray[newIndex] = deviceDataArray[i];
+                            map.Add(i, newIndex);
+                            newIndex++;
                         } else {
                             map.Add(i, -1);
                         }
@@ -77,9 +77,9 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     DeviceDataInfo deviceDataInfo = DataManager.GetDeviceDataInfo(settingType, settingIndex, i);
                     if (deviceDataInfo.DeviceDataType == DeviceDataType.MailContent) {
                         if (!String.IsNullOrEmpty(deviceDataInfo.StrDeviceDataUse)) {
-                            newDeviceDataArray[num] = deviceDataArray[i];
-                            map.Add(i, num);
-                            num++;
+                            newDeviceDataArray[newIndex] = deviceDataArray[i];
+                            map.Add(i, newIndex);
+                            newIndex++;
                         } else {
                             map.Add(i, -1);
                         }
@@ -415,8 +415,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     // サンプリングトリガー設定
                     LoggingTriggerData lastTriggerData = data.LoggingTriggerData;
                     if (lastTriggerData.SimpleConditionData != null) {
-                        int num2 = lastTriggerData.SimpleConditionData.IEventSettingDataIndex;
-                        if (num2 == settingIndex) {
+                        int eventSettingDataIndex = lastTriggerData.SimpleConditionData.IEventSettingDataIndex;
+                        if (eventSettingDataIndex == settingIndex) {
                             int idx = lastTriggerData.SimpleConditionData.IEventConditionDataIndex;
                             if (map.ContainsKey(idx)) {
                                 lastTriggerData.SimpleConditionData.IEventConditionDataIndex = map[idx];
@@ -428,8 +428,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     for (int j = 0; j < compareDataArray.Length; j++) {
                         TriggerConditionCompareData data2 = compareDataArray[j];
                         if (data2 != null) {
-                            int num2 = data2.IEventSettingDataIndex;
-                            if (num2 == settingIndex) {
+                            int eventSettingDataIndex = data2.IEventSettingDataIndex;
+                            if (eventSettingDataIndex == settingIndex) {
                                 int idx = data2.IEventConditionDataIndex;
                                 if (map.ContainsKey(idx)) {
                                     data2.IEventConditionDataIndex = map[idx];
@@ -447,8 +447,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     // 帳票トリガー設定
                     ReportTriggerData reportTriggerData = data.ReportTriggerData;
                     if (reportTriggerData.SimpleConditionData != null) {
-                        int num2 = reportTriggerData.SimpleConditionData.IEventSettingDataIndex;
-                        if (num2 == settingIndex) {
+                        int eventSettingDataIndex = reportTriggerData.SimpleConditionData.IEventSettingDataIndex;
+                        if (eventSettingDataIndex == settingIndex) {
                             int idx = reportTriggerData.SimpleConditionData.IEventConditionDataIndex;
                             if (map.ContainsKey(idx)) {
                                 reportTriggerData.SimpleConditionData.IEventConditionDataIndex = map[idx];
@@ -460,8 +460,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Data.Common
                     for (int j = 0; j < compareDataArray.Length; j++) {
                         TriggerConditionCompareData data2 = compareDataArray[j];
                         if (data2 != null) {
-                            int num2 = data2.IEventSettingDataIndex;
-                            if (num2 == settingIndex) {
+                            int eventSettingDataIndex = data2.IEventSettingDataIndex;
+                            if (eventSettingDataIndex == settingIndex) {
                                 int idx = data2.IEventConditionDataIndex;
                                 if (map.ContainsKey(idx)) {
                                     data2.IEventConditionDataIndex = map[idx];
