@@ -81,10 +81,10 @@ internal partial class Module1
                         {
                             if (src.CompareConditionType == CompareConditionType.GreaterThan || src.CompareConditionType == CompareConditionType.LessThan)
                             {
-                                double num = 0;
-                                if (double.TryParse(src.StrObservedValue, out num))
+                                double observedValue = 0;
+                                if (double.TryParse(src.StrObservedValue, out observedValue))
                                 {
-                                    t->dObservedValue = num;
+                                    t->dObservedValue = observedValue;
                                 }
                                 else
                                 {
@@ -109,10 +109,10 @@ internal partial class Module1
                                 if (src.CompareConditionType == CompareConditionType.LessThanOrEqual)
                                 {
                                     t->dObservedValue = CSettingBinary.GetLowerValue(src.StrObservedValue);
-                                    double num2 = 0;
-                                    if (double.TryParse(src.StrRestoredValue, out num2))
+                                    double restoredValue = 0;
+                                    if (double.TryParse(src.StrRestoredValue, out restoredValue))
                                     {
-                                        t->dRestoredValue = num2;
+                                        t->dRestoredValue = restoredValue;
                                     }
                                     else
                                     {
@@ -126,10 +126,10 @@ internal partial class Module1
                                     if (src.CompareConditionType == CompareConditionType.GreaterThanOrEqual)
                                     {
                                         t->dObservedValue = CSettingBinary.GetUpperValue(src.StrObservedValue);
-                                        double num3 = 0;
-                                        if (double.TryParse(src.StrRestoredValue, out num3))
+                                        double restoredValue = 0;
+                                        if (double.TryParse(src.StrRestoredValue, out restoredValue))
                                         {
-                                            t->dRestoredValue = num3;
+                                            t->dRestoredValue = restoredValue;
                                         }
                                         else
                                         {

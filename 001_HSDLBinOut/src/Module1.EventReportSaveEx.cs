@@ -28,21 +28,21 @@ internal partial class Module1
                 {
                     src.ConditionCompareDataArray[i] = GetTriggerConditionCompareData((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)(p + 20 + i * 69));
                 }
-                int num = 0;
+                int j = 0;
                 byte* ptr = p + 580;
                 do
                 {
-                    if (src.ConditionCompareDataArray[num] != null)
+                    if (src.ConditionCompareDataArray[j] != null)
                     {
-                        TriggerConditionCompareData triggerConditionCompareData = src.ConditionCompareDataArray[num];
+                        TriggerConditionCompareData triggerConditionCompareData = src.ConditionCompareDataArray[j];
                         triggerConditionCompareData.IIntervalTime = *(int*)(ptr - 4);
                         triggerConditionCompareData.IntervalTimeUnitType = (TimeUnitType)(*(sbyte*)ptr);
-                        src.ConditionCompareDataArray[num] = triggerConditionCompareData;
+                        src.ConditionCompareDataArray[j] = triggerConditionCompareData;
                     }
-                    num++;
+                    j++;
                     ptr += 14;
                 }
-                while (num < 8);
+                while (j < 8);
             }
         }
         return src;
@@ -138,21 +138,21 @@ internal partial class Module1
                 {
                     src.ConditionCompareDataArray[i] = GetTriggerConditionCompareData((_TRIGGERCONDITIONCOMPAREDATASTRUCT*)(p + 20 + i * 69));
                 }
-                int num = 0;
+                int j = 0;
                 byte* ptr = p + 580;
                 do
                 {
-                    if (src.ConditionCompareDataArray[num] != null)
+                    if (src.ConditionCompareDataArray[j] != null)
                     {
-                        TriggerConditionCompareData triggerConditionCompareData = src.ConditionCompareDataArray[num];
+                        TriggerConditionCompareData triggerConditionCompareData = src.ConditionCompareDataArray[j];
                         triggerConditionCompareData.IIntervalTime = *(int*)(ptr - 4);
                         triggerConditionCompareData.IntervalTimeUnitType = (TimeUnitType)(*(sbyte*)ptr);
-                        src.ConditionCompareDataArray[num] = triggerConditionCompareData;
+                        src.ConditionCompareDataArray[j] = triggerConditionCompareData;
                     }
-                    num++;
+                    j++;
                     ptr += 14;
                 }
-                while (num < 8);
+                while (j < 8);
             }
         }
         return src;

@@ -60,32 +60,32 @@ internal partial class Module1
 
     internal static unsafe _LOGGINGFILTERDATASTRUCT* WriteLoggingFilterData(_LOGGINGFILTERDATASTRUCT* t, LoggingFilterData src)
     {
-        int num;
+        int i;
         _LOGGINGFILTERDATASTRUCT* _LOGGINGFILTERDATASTRUCTPointer;
         LoggingFilterData loggingFilterDatum = new LoggingFilterData();
         *(sbyte*)t = (sbyte)loggingFilterDatum.ExeType;
         *((sbyte*)t + 1) = (sbyte)loggingFilterDatum.FilterCombinationType;
-        num = 0;
+        i = 0;
         _LOGGINGFILTERDATASTRUCTPointer = (_LOGGINGFILTERDATASTRUCT*)((byte*)t + 2);
         do
         {
-            WriteFilterDetailData((_FILTERDETAILDATASTRUCT*)_LOGGINGFILTERDATASTRUCTPointer, loggingFilterDatum.FilterDetailDataArray[num]);
-            num++;
+            WriteFilterDetailData((_FILTERDETAILDATASTRUCT*)_LOGGINGFILTERDATASTRUCTPointer, loggingFilterDatum.FilterDetailDataArray[i]);
+            i++;
             _LOGGINGFILTERDATASTRUCTPointer = (_LOGGINGFILTERDATASTRUCT*)((byte*)_LOGGINGFILTERDATASTRUCTPointer + 56);
         }
-        while (num < 8);
+        while (i < 8);
         if (!src.BFilter)
         {
             *(sbyte*)t = 2;
         }
         else
         {
-            int num1 = 0;
-            while (num1 < 8 && src.FilterDetailDataArray[num1] == null)
+            int firstFilterIndex = 0;
+            while (firstFilterIndex < 8 && src.FilterDetailDataArray[firstFilterIndex] == null)
             {
-                num1++;
+                firstFilterIndex++;
             }
-            if (num1 >= 8)
+            if (firstFilterIndex >= 8)
             {
                 AssertInfo assertInfo = new AssertInfo("LOGGINGFILTERDATASTRUCT", "FILTER DATA OUTPUT", "", "CONDITION NOT FOUNT");
                 DataManager.GetInstance().AddAssertInfo(assertInfo);
@@ -94,14 +94,14 @@ internal partial class Module1
             {
                 *(sbyte*)t = (sbyte)src.ExeType;
                 *((sbyte*)t + 1) = (sbyte)src.FilterCombinationType;
-                int num2 = 0;
+                int filterIndex = 0;
                 _LOGGINGFILTERDATASTRUCTPointer = (_LOGGINGFILTERDATASTRUCT*)((byte*)t + 2);
                 while (true)
                 {
-                    WriteFilterDetailData((_FILTERDETAILDATASTRUCT*)_LOGGINGFILTERDATASTRUCTPointer, src.FilterDetailDataArray[num2]);
-                    num2++;
+                    WriteFilterDetailData((_FILTERDETAILDATASTRUCT*)_LOGGINGFILTERDATASTRUCTPointer, src.FilterDetailDataArray[filterIndex]);
+                    filterIndex++;
                     _LOGGINGFILTERDATASTRUCTPointer = (_LOGGINGFILTERDATASTRUCT*)((byte*)_LOGGINGFILTERDATASTRUCTPointer + 56);
-                    if (num2 >= 8)
+                    if (filterIndex >= 8)
                     {
                         break;
                     }
@@ -114,16 +114,16 @@ internal partial class Module1
     internal static unsafe LoggingFilterData ReadLoggingFilterData(_LOGGINGFILTERDATASTRUCT* t)
     {
         LoggingFilterData loggingFilterDatum = new LoggingFilterData();
-        int num;
+        int i;
         _LOGGINGFILTERDATASTRUCT* _LOGGINGFILTERDATASTRUCTPointer;
-        int num1 = 0;
+        int firstFilterIndex = 0;
         _LOGGINGFILTERDATASTRUCT* _LOGGINGFILTERDATASTRUCTPointer1 = (_LOGGINGFILTERDATASTRUCT*)((byte*)t + 2);
         _LOGGINGFILTERDATASTRUCT* _LOGGINGFILTERDATASTRUCTPointer2 = _LOGGINGFILTERDATASTRUCTPointer1;
         while (*(sbyte*)_LOGGINGFILTERDATASTRUCTPointer2 == 0)
         {
-            num1++;
+            firstFilterIndex++;
             _LOGGINGFILTERDATASTRUCTPointer2 = (_LOGGINGFILTERDATASTRUCT*)((byte*)_LOGGINGFILTERDATASTRUCTPointer2 + 56);
-            if (num1 >= 8)
+            if (firstFilterIndex >= 8)
             {
                 return loggingFilterDatum;
             }
@@ -131,15 +131,15 @@ internal partial class Module1
         loggingFilterDatum.BFilter = true;
         loggingFilterDatum.ExeType = (GalleRex.QD81DL96.HSDLUtil.Data.Common.ExeType)(*(sbyte*)t);
         loggingFilterDatum.FilterCombinationType = (GalleRex.QD81DL96.HSDLUtil.Data.Common.FilterCombinationType)(*((sbyte*)t + 1));
-        num = 0;
+        i = 0;
         _LOGGINGFILTERDATASTRUCTPointer = _LOGGINGFILTERDATASTRUCTPointer1;
         do
         {
-            loggingFilterDatum.FilterDetailDataArray[num] = ReadFilterDetailData((_FILTERDETAILDATASTRUCT*)_LOGGINGFILTERDATASTRUCTPointer);
-            num++;
+            loggingFilterDatum.FilterDetailDataArray[i] = ReadFilterDetailData((_FILTERDETAILDATASTRUCT*)_LOGGINGFILTERDATASTRUCTPointer);
+            i++;
             _LOGGINGFILTERDATASTRUCTPointer = (_LOGGINGFILTERDATASTRUCT*)((byte*)_LOGGINGFILTERDATASTRUCTPointer + 56);
         }
-        while (num < 8);
+        while (i < 8);
         return loggingFilterDatum;
     }
 

@@ -60,15 +60,15 @@ unsafe partial class Module1
         WriteText32((Text32*)((byte*)t + 1), src.StrLoggingName);
         *(int*)((byte*)t + 33) = src.ISameTimeForwardGroupNo;
         *(sbyte*)((byte*)t + 37) = ((sbyte)((src.BIndexOutput ? 1 : 0)));
-        int num = 0;
+        int deviceIndex = 0;
         byte* ptr = (byte*)t + 38;
         do
         {
-            SetDeviceData((ProjectFileVer1._DEVICEDATASTRUCT*)ptr, src.DeviceDataArray[num]);
-            ++num;
+            SetDeviceData((ProjectFileVer1._DEVICEDATASTRUCT*)ptr, src.DeviceDataArray[deviceIndex]);
+            ++deviceIndex;
             ptr = ptr + 111;
         }
-        while (num < 256);
+        while (deviceIndex < 256);
         LoggingTransferData loggingTransferData = src.LoggingTransferData;
         if (loggingTransferData.BMailSend && loggingTransferData.MailContentData.BTag)
         {

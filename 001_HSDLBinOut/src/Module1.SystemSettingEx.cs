@@ -13,24 +13,24 @@ internal partial class Module1
 		reportIntervalData.IIntervalTime = *(int*)((byte*)t + 2147);
 		reportIntervalData.IntervalTimeUnitType = (TimeUnitType)(*((sbyte*)t + 2151));
 		src.ReportIntervalData = reportIntervalData;
-		int num = 0;
+		int i = 0;
 		ProjectFileVer2.tag_REPORTSETTINGDATASTRUCTEX* ptr = (ProjectFileVer2.tag_REPORTSETTINGDATASTRUCTEX*)((byte*)t + 2162);
 		do
 		{
-			if (src.DeviceDataArray[num] != null)
+			if (src.DeviceDataArray[i] != null)
 			{
-				DeviceData deviceData = src.DeviceDataArray[num];
+				DeviceData deviceData = src.DeviceDataArray[i];
 				if (*((sbyte*)ptr - 1) != 0)
 				{
 					deviceData.LabelRelationData.LabelRelationType = (LabelRelationType)(*(sbyte*)ptr);
 					deviceData.LabelRelationData.StrLabelName = ReadLabelName((LabelNameText*)((byte*)ptr + 1));
 				}
-				src.DeviceDataArray[num] = deviceData;
+				src.DeviceDataArray[i] = deviceData;
 			}
-			num++;
+			i++;
 			ptr = (ProjectFileVer2.tag_REPORTSETTINGDATASTRUCTEX*)((byte*)ptr + 806);
 		}
-		while (num < 256);
+		while (i < 256);
 		src.ReportTriggerData = ReadReportTriggerData((ProjectFileVer2.tag_REPORTTRIGGERDATASTRUCTEX*)((byte*)t + 208493), src.ReportTriggerData);
 		ReportTransferData reportTransferData = src.ReportTransferData;
 		reportTransferData.MailContentData = FromProjectFile((ProjectFileVer2.tag_MAILDATASTRUCTEX*)((byte*)t + 208627), reportTransferData.MailContentData);
@@ -137,10 +137,10 @@ internal partial class Module1
 		src.BLabel = ((*((sbyte*)t + 4) != 0) ? true : false);
 		src.StrLabelGd2ProjectPath = ReadProjectPath((ProjectPathText*)((byte*)t + 5));
 		src.BComment = ((*((sbyte*)t + 2053) != 0) ? true : false);
-		int num = *((sbyte*)t + 2054);
-		if (num != 1)
+		int commentProjectType = *((sbyte*)t + 2054);
+		if (commentProjectType != 1)
 		{
-			if (num == 2)
+			if (commentProjectType == 2)
 			{
 				src.CommentProjectType = CommentProjectType.Gd2;
 			}
@@ -180,34 +180,34 @@ internal partial class Module1
 	{
 		*(int*)t = 394210;
 		WriteCapacitySetting((ProjectFileVer2.tag_CAPACITYSETTINGDATASTRUCT*)((byte*)t + 4), src.CompactFlashData);
-		int num = 0;
+		int i = 0;
 		ProjectFileVer2.tag_SYSTEMSETTINGDATAEX* ptr = (ProjectFileVer2.tag_SYSTEMSETTINGDATAEX*)((byte*)t + 18);
 		do
 		{
-			if (src.AccessCpuDataArray[num] != null)
+			if (src.AccessCpuDataArray[i] != null)
 			{
-				WriteAccessCpuLabelData((ProjectFileVer2.tagAccessCpuLabelDataStruct*)ptr, src.AccessCpuDataArray[num].AccessCpuLabelRelationData);
+				WriteAccessCpuLabelData((ProjectFileVer2.tagAccessCpuLabelDataStruct*)ptr, src.AccessCpuDataArray[i].AccessCpuLabelRelationData);
 			}
-			num++;
+			i++;
 			ptr = (ProjectFileVer2.tag_SYSTEMSETTINGDATAEX*)((byte*)ptr + 6152);
 		}
-		while (num < 64);
+		while (i < 64);
 		WriteMailSetting((ProjectFileVer2.tagMailSettingDataStruct*)((byte*)t + 393746), src.MailData);
 		WriteFtpSetting((ProjectFileVer2.tagFTPSettingDataStruct*)((byte*)t + 394014), src.FtpCommonData);
 		if (src.AccountData.BAuthentication)
 		{
-			num = 0;
+			i = 0;
 			ptr = (ProjectFileVer2.tag_SYSTEMSETTINGDATAEX*)((byte*)t + 394074);
 			do
 			{
-				if (src.AccountData.AccountDetailDataArray[num] != null)
+				if (src.AccountData.AccountDetailDataArray[i] != null)
 				{
-					WriteAccountDetail((ProjectFileVer2.tagAccountDetailData*)ptr, src.AccountData.AccountDetailDataArray[num]);
+					WriteAccountDetail((ProjectFileVer2.tagAccountDetailData*)ptr, src.AccountData.AccountDetailDataArray[i]);
 				}
-				num++;
+				i++;
 				ptr = (ProjectFileVer2.tag_SYSTEMSETTINGDATAEX*)((byte*)ptr + 8);
 			}
-			while (num < 16);
+			while (i < 16);
 		}
 		OperationModeData operationModeData = src.OperationModeData;
 		*(int*)((byte*)t + 394202) = 8;
@@ -225,18 +225,18 @@ internal partial class Module1
 
 	internal static unsafe SystemSettingData ReadSystemSettingDetail(ProjectFileVer2.tag_SYSTEMSETTINGDATAEX* t, SystemSettingData src)
 	{
-		int num = 0;
+		int i = 0;
 		ProjectFileVer2.tag_SYSTEMSETTINGDATAEX* ptr = (ProjectFileVer2.tag_SYSTEMSETTINGDATAEX*)((byte*)t + 18);
 		do
 		{
-			if (src.AccessCpuDataArray[num] != null)
+			if (src.AccessCpuDataArray[i] != null)
 			{
-				src.AccessCpuDataArray[num].AccessCpuLabelRelationData = ReadAccessCpuLabelData((ProjectFileVer2.tagAccessCpuLabelDataStruct*)ptr, src.AccessCpuDataArray[num].AccessCpuLabelRelationData);
+				src.AccessCpuDataArray[i].AccessCpuLabelRelationData = ReadAccessCpuLabelData((ProjectFileVer2.tagAccessCpuLabelDataStruct*)ptr, src.AccessCpuDataArray[i].AccessCpuLabelRelationData);
 			}
-			num++;
+			i++;
 			ptr = (ProjectFileVer2.tag_SYSTEMSETTINGDATAEX*)((byte*)ptr + 6152);
 		}
-		while (num < 64);
+		while (i < 64);
 		MailData mailData = src.MailData;
 		mailData.BResend = ((*((sbyte*)t + 393746 + 4) != 0) ? true : false);
 		mailData.IResendBuffer = *(int*)((byte*)t + 393746 + 8);
@@ -248,21 +248,21 @@ internal partial class Module1
 		src.FtpCommonData = ftpCommonData;
 		if (src.AccountData.BAuthentication)
 		{
-			num = 0;
+			i = 0;
 			ptr = (ProjectFileVer2.tag_SYSTEMSETTINGDATAEX*)((byte*)t + 394079);
 			do
 			{
-				if (src.AccountData.AccountDetailDataArray[num] != null)
+				if (src.AccountData.AccountDetailDataArray[i] != null)
 				{
-					AccountDetailData accountDetailData = src.AccountData.AccountDetailDataArray[num];
+					AccountDetailData accountDetailData = src.AccountData.AccountDetailDataArray[i];
 					accountDetailData.BRecipe = ((*((sbyte*)ptr - 1) != 0) ? true : false);
 					accountDetailData.BExEvent = ((*(sbyte*)ptr != 0) ? true : false);
-					src.AccountData.AccountDetailDataArray[num] = accountDetailData;
+					src.AccountData.AccountDetailDataArray[i] = accountDetailData;
 				}
-				num++;
+				i++;
 				ptr = (ProjectFileVer2.tag_SYSTEMSETTINGDATAEX*)((byte*)ptr + 8);
 			}
-			while (num < 16);
+			while (i < 16);
 		}
 		return src;
 	}
