@@ -45,17 +45,24 @@ namespace HSDL.Tests.P001
             AssertTrailingBlock(bin, 10816);
         }
 
-        [Fact]
-        public void EventUnitFileHasSizedBlock()
+        /// <summary>An event whose first condition compares device 3 (Level, D10) of the given type with the observed value.</summary>
+        private static EventSettingData EventWithCondition(DataType dataType, string observedValue)
         {
             EventSettingData src = new EventSettingData();
             src.StrEventName = "EVT01";
-            src.DeviceDataArray[3] = new DeviceData { StrDataName = "Level", StrDeviceStart = "D10", DataType = DataType.Int };
+            src.DeviceDataArray[3] = new DeviceData { StrDataName = "Level", StrDeviceStart = "D10", DataType = dataType };
             EventConditionData condition = new EventConditionData { StrEventName = "High" };
             condition.SimpleConditionData.IDeviceDataIndex = 3;
             condition.SimpleConditionData.CompareConditionType = CompareConditionType.GreaterThan;
-            condition.SimpleConditionData.StrObservedValue = "100";
+            condition.SimpleConditionData.StrObservedValue = observedValue;
             src.EventConditionDataArray[0] = condition;
+            return src;
+        }
+
+        [Fact]
+        public void EventUnitFileHasSizedBlock()
+        {
+            EventSettingData src = EventWithCondition(DataType.Int, "100");
 
             byte[] bin = CSettingBinary.EventSettingDatatoBINForUnit(src, 2);
 
@@ -65,14 +72,7 @@ namespace HSDL.Tests.P001
         [Fact]
         public void EventUnitFileKeepsTheObservedValueOfAWordDevice()
         {
-            EventSettingData src = new EventSettingData();
-            src.StrEventName = "EVT01";
-            src.DeviceDataArray[3] = new DeviceData { StrDataName = "Level", StrDeviceStart = "D10", DataType = DataType.Word };
-            EventConditionData condition = new EventConditionData { StrEventName = "High" };
-            condition.SimpleConditionData.IDeviceDataIndex = 3;
-            condition.SimpleConditionData.CompareConditionType = CompareConditionType.GreaterThan;
-            condition.SimpleConditionData.StrObservedValue = "1234.5";
-            src.EventConditionDataArray[0] = condition;
+            EventSettingData src = EventWithCondition(DataType.Word, "1234.5");
 
             byte[] bin = CSettingBinary.EventSettingDatatoBINForUnit(src, 2);
 

@@ -23,16 +23,28 @@ namespace HSDL.Tests.P004Files
             }
         }
 
-        [Fact]
-        public void UnitSettingFilesAreWrittenToTheCardDrive()
+        /// <summary>Runs the body with a card drive: under Mono a drive is a mount point (of a disk file system), and the form picks the one named QD81DL96.</summary>
+        private static void OnCardDrive(Action<string> body)
         {
-            // a card drive: under Mono a drive is a mount point (of a disk file system), and the form picks the one named QD81DL96
             string card = Path.Combine(Path.GetTempPath(), "p004files-QD81DL96"), disk = Path.Combine(Path.GetTempPath(), "p004files-disk");
             if (Directory.Exists(disk)) Directory.Delete(disk, true);
             Directory.CreateDirectory(disk);
             Directory.CreateDirectory(card);
             Run("mount", "--bind " + disk + " " + card);
             try
+            {
+                body(disk);
+            }
+            finally
+            {
+                Run("umount", card);
+            }
+        }
+
+        [Fact]
+        public void UnitSettingFilesAreWrittenToTheCardDrive()
+        {
+            OnCardDrive(disk =>
             {
                 SettingData settings = ProjectFileTests.Sample("U");
                 // the report's workbook, as the Excel linkage leaves it: the program's template beside the exe
@@ -65,23 +77,14 @@ namespace HSDL.Tests.P004Files
                 string cfg = Path.Combine(disk, "SYSTEM", "CFG");
                 Assert.Equal(new[] { "EVENT/EVT03.CFG", "EXCEL/REP01.XLS", "FILES.LST", "LOGGING/LOG01.CFG", "PROJECT.DLP", "REPORT/REP01.CFG", "SYSTEM.CFG" },
                     Directory.GetFiles(cfg, "*", SearchOption.AllDirectories).Select(f => f.Substring(cfg.Length + 1)).OrderBy(f => f, StringComparer.Ordinal));
-            }
-            finally
-            {
-                Run("umount", card);
-            }
+            });
         }
 
         /// <summary>A report never laid out has no workbook, so the files cannot be made: the form says the export failed.</summary>
         [Fact]
         public void ExportThatFailsSaysSoInsteadOfSuccess()
         {
-            string card = Path.Combine(Path.GetTempPath(), "p004files-QD81DL96"), disk = Path.Combine(Path.GetTempPath(), "p004files-disk");
-            if (Directory.Exists(disk)) Directory.Delete(disk, true);
-            Directory.CreateDirectory(disk);
-            Directory.CreateDirectory(card);
-            Run("mount", "--bind " + disk + " " + card);
-            try
+            OnCardDrive(disk =>
             {
                 string project = Path.Combine(Path.GetTempPath(), "p004files-unitfail.dlp");
                 ProjectFileTests.Save(ProjectFileTests.Sample("F"), project);
@@ -105,11 +108,7 @@ namespace HSDL.Tests.P004Files
                         Assert.Equal(FileMenuTests.Text("UnitFileExportFailedInDriveMessage"), ui.Messages.Last());
                     }
                 });
-            }
-            finally
-            {
-                Run("umount", card);
-            }
+            });
         }
     }
 }
