@@ -187,31 +187,20 @@ namespace HSDL.Tests.P004Files
         [Fact]
         public void ExEventProjectExportedAsCsvImportsToTheSameSettings()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "p004files-excsv");
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
-            Directory.CreateDirectory(dir);
             AppBaseManager.GetInstance().IsExEventEnabled = true;
-            DataManager dm = DataManager.GetInstance();
             try
             {
-                dm.Initilize();
-                dm.StartChange();
-                dm.SettingData = ProjectFileTests.ExEventSample();
-                dm.Commit();
-                new CsvFileExport(null, dir).ExportMain();
+                string dir = Export(ProjectFileTests.ExEventSample(), "p004files-excsv");
                 Assert.True(File.Exists(Path.Combine(dir, "CFG_EXEVT01.csv")) && File.Exists(Path.Combine(dir, "OPERATIONMODE.csv")));
-                object[] args = { dir, null };
-                object result = typeof(CsvFileExport).Assembly.GetType("GalleRex.QD81DL96.HSDLUtil.ComLib.CsvImportUtil")
-                    .GetMethod("Import", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
-                Assert.Equal("OK", result.GetType().GetProperty("ReturnCode").GetValue(result).ToString());
-                SettingData imported = ((ProjectFileData)args[1]).SettingData;
+                SettingData imported;
+                Assert.Equal("OK", Import(dir, out imported));
                 ProjectFileTests.AssertSame(ProjectFileTests.ExEventSample().ExEventSettingDataArray, imported.ExEventSettingDataArray, "ExEvent");
                 Assert.True(imported.SystemSettingData.OperationModeData.BExEventMode);
             }
             finally
             {
                 AppBaseManager.GetInstance().IsExEventEnabled = false;
-                dm.Initilize();
+                DataManager.GetInstance().Initilize();
             }
         }
     }
