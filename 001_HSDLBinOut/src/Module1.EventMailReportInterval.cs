@@ -325,13 +325,13 @@ internal partial class Module1
         var nullData = new ReportIntervalData();
 
         *((sbyte*)t + 0) = (sbyte)nullData.CollectionIntervalType;
-        *((sbyte*)t + 1) = (sbyte)nullData.CollectionIntervalType;
+        *((sbyte*)t + 1) = (sbyte)nullData.CheckIntervalType;
         *((sbyte*)t + 2) = (sbyte)nullData.CollectionUnitType;
         *(int*)((byte*)t + 3) = nullData.IMilliSecond;
         *((sbyte*)t + 11) = (sbyte)(nullData.BContinuous ? 1 : 0);
         *(int*)((byte*)t + 7) = nullData.ISecond;
 
-        *((sbyte*)t + 1) = (sbyte)src.CollectionIntervalType;
+        *((sbyte*)t + 1) = (sbyte)src.CheckIntervalType;
         *((sbyte*)t + 0) = (sbyte)src.CollectionIntervalType;
 
         if (src.CollectionIntervalType == Common.CollectionIntervalType.HighSpeed)

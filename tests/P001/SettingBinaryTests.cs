@@ -144,6 +144,7 @@ namespace HSDL.Tests.P001
             src.ReportLayoutDataArray[0] = new ReportLayoutData { ReportSettingType = ReportSettingType.PresentData, StrSheetName = "Sheet1", StrCellRange = "A1:B2" };
             src.ReportLayoutDataArray[0].PresentDataLayoutData.IDeviceDataIndex = 1;
             src.ReportSaveData.SaveFileNameData.BAddDate = true;        // Ver2 拡張ブロックだけが持つ
+            src.ReportIntervalData.CheckIntervalType = CheckIntervalType.HighSpeed; // 収集間隔(通常)と異なる判定間隔
 
             byte[] bin = CSettingBinary.ReportSettingDatatoBINForProject(src, 3);
 
