@@ -162,6 +162,36 @@ namespace HSDL.Tests.P004Files
             }
         }
 
+        /// <summary>A trigger logging whose trigger combines two device compares with AND (TRGCOMPTYPE AND).</summary>
+        private static SettingData AndTriggerSample()
+        {
+            SettingData s = Sample();
+            s.LoggingSettingDataArray[0].LoggingTypeData.LoggingType = LoggingType.Trigger;
+            LoggingTriggerData trigger = s.LoggingSettingDataArray[0].LoggingTriggerData;
+            trigger.BComplex = true;
+            trigger.CombinationType = CombinationType.And;
+            for (int i = 0; i < 2; i++)
+                trigger.ConditionCompareDataArray[i] = new TriggerConditionCompareData { TriggerConditionType = TriggerConditionType.Device,
+                    ConditionData = new ConditionData { CompareType = CompareType.Compare, IDeviceDataIndex = 0, CompareConditionType = CompareConditionType.GreaterThan, CompareTargetType = CompareTargetType.Constant, StrValue = "5" } };
+            return s;
+        }
+
+        [Fact]
+        public void AndTriggerExportedAsCsvImportsAsAnd()
+        {
+            string dir = Export(AndTriggerSample(), "p004files-andcsv");
+            try
+            {
+                SettingData imported;
+                Assert.Equal("OK", Import(dir, out imported));
+                ProjectFileTests.AssertSame(AndTriggerSample().LoggingSettingDataArray, imported.LoggingSettingDataArray, "Logging");
+            }
+            finally
+            {
+                DataManager.GetInstance().Initilize();
+            }
+        }
+
         /// <summary>A CSV file saved by another program: its last field quoted and no line end after it.</summary>
         [Fact]
         public void CsvFileEndingInAQuotedFieldImportsToTheSameSettings()

@@ -219,11 +219,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                                     break;
                                 default:
                                     loggingSettingData.LoggingTriggerData.ComplexType = GalleRex.QD81DL96.HSDLUtil.Data.Common.ComplexType.Compare;
-                                    loggingSettingData.LoggingTriggerData.CombinationType = GalleRex.QD81DL96.HSDLUtil.Data.Common.CombinationType.And;
+                                    loggingSettingData.LoggingTriggerData.CombinationType = GalleRex.QD81DL96.HSDLUtil.Data.Common.CombinationType.Or;
                                     break;
                                 case ConditionDataType.CombineAnd:
                                     loggingSettingData.LoggingTriggerData.ComplexType = GalleRex.QD81DL96.HSDLUtil.Data.Common.ComplexType.Compare;
-                                    loggingSettingData.LoggingTriggerData.CombinationType = GalleRex.QD81DL96.HSDLUtil.Data.Common.CombinationType.Or;
+                                    loggingSettingData.LoggingTriggerData.CombinationType = GalleRex.QD81DL96.HSDLUtil.Data.Common.CombinationType.And;
                                     break;
                             }
                             break;
