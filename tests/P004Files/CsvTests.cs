@@ -192,6 +192,27 @@ namespace HSDL.Tests.P004Files
             }
         }
 
+        /// <summary>An access CPU that imports comments from a GX Works2 (Gd2) project keeps that project's path.</summary>
+        [Fact]
+        public void Gd2CommentPathExportedAsCsvImportsToTheSameSettings()
+        {
+            SettingData s = Sample();
+            AccessCpuLabelRelationData relation = s.SystemSettingData.AccessCpuDataArray[0].AccessCpuLabelRelationData;
+            relation.BComment = true;
+            relation.StrCommentGd2ProjectPath = "/tmp/line1.gxw";
+            string dir = Export(s, "p004files-gd2csv");
+            try
+            {
+                SettingData imported;
+                Assert.Equal("OK", Import(dir, out imported));
+                Assert.Equal("/tmp/line1.gxw", imported.SystemSettingData.AccessCpuDataArray[0].AccessCpuLabelRelationData.StrCommentGd2ProjectPath);
+            }
+            finally
+            {
+                DataManager.GetInstance().Initilize();
+            }
+        }
+
         /// <summary>A CSV file saved by another program: its last field quoted and no line end after it.</summary>
         [Fact]
         public void CsvFileEndingInAQuotedFieldImportsToTheSameSettings()

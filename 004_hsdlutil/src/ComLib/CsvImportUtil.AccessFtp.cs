@@ -267,11 +267,11 @@ namespace GalleRex.QD81DL96.HSDLUtil.ComLib
                 {
                     if (accessCpuDataArray[index].AccessCpuLabelRelationData.CommentProjectType == CommentProjectType.Gd2)
                     {
-                        accessCpuDataArray[index].AccessCpuLabelRelationData.StrCommentGd2ProjectPath = "";
+                        accessCpuDataArray[index].AccessCpuLabelRelationData.StrCommentGd1ProjectPath = "";
                     }
                     else if (accessCpuDataArray[index].AccessCpuLabelRelationData.CommentProjectType == CommentProjectType.Gd1)
                     {
-                        accessCpuDataArray[index].AccessCpuLabelRelationData.StrCommentGd1ProjectPath = "";
+                        accessCpuDataArray[index].AccessCpuLabelRelationData.StrCommentGd2ProjectPath = "";
                     }
                 }
             }
