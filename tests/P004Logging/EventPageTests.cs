@@ -7,6 +7,7 @@ using GalleRex.QD81DL96.HSDLUtil.Ctrl.Component;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm;
 using GalleRex.QD81DL96.HSDLUtil.Ctrl.FrmCtrl;
 using GalleRex.QD81DL96.HSDLUtil.Data.Common;
+using GalleRex.QD81DL96.HSDLUtil.Data.Detail;
 using HSDL.Tests.P004;
 using Xunit;
 using static HSDL.Tests.P004Logging.LoggingPageTests;
@@ -110,6 +111,48 @@ namespace HSDL.Tests.P004Logging
                         Page<EventSummaryControl>(f);
                         Assert.Equal(700, DataManager.GetInstance().SettingData.EventSettingDataArray[0].EventIntervalData.ISecond);
                         Assert.True(AppManager.GetInstance().IsChanged);
+                    });
+                }
+            });
+        }
+
+        /// <summary>Pasting two compare rows when only one device data slot is free: the second is refused with the
+        /// program's message and the paste is taken back whole, the slot the first row took included.</summary>
+        [Fact]
+        public void CompareRowsPasteRefusedForWantOfSlotsTakesNoSlot()
+        {
+            Ui.Run(() =>
+            {
+                using (Ui ui = new Ui())
+                {
+                    int used = -1;
+                    ui.On<EventConditionForm>(d =>
+                    {
+                        int setting = Ui.Get<int>(d, "_settingIndex");
+                        DeviceData[] devices = DataManager.GetDeviceDataArray(SettingType.Event, setting);
+                        for (int i = 0; i < 255; i++) devices[i] = new DeviceData { StrDeviceStart = "D" + i, DataType = DataType.Int, DeviceDataType = DeviceDataType.Condition };
+                        EventConditionData condition = (EventConditionData)Ui.Call(d, "GetEventConditionData");
+                        for (int i = 0; i < 2; i++) condition.ConditionCompareDataArray[i] = new EventConditionCompareData { IDeviceDataIndex = i, StrObservedValue = "1" };
+                        Ui.Get<RadioButton>(d, "rdoEventTypeComplex").Checked = true;
+                        CustomFlexGrid grid = Ui.Get<CustomFlexGrid>(d, "grdComplexCompare");
+                        grid.SelectedRows = new List<int> { grid.Rows.Fixed, grid.Rows.Fixed + 1 };
+                        Ui.Call(d, "MenuCopySetting");
+                        grid.SelectedRows = new List<int> { grid.Rows.Fixed + 2 };
+                        Ui.Call(d, "MenuPasteSetting");
+                        used = DataManager.GetDeviceDataArray(SettingType.Event, setting).Count(x => x != null);
+                        Ui.Get<Button>(d, "btnCancel").PerformClick();
+                    });
+                    MainWindow.Open(ui, f =>
+                    {
+                        SelectNode(f, FormType.EventSummary);
+                        Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
+                        EventControl editor = Page<EventControl>(f);
+                        while (editor.ActivePageType != PageType.EventCondition) Click(editor, "btnNext");
+                        Control data = Ui.All(editor).First(c => c.Name == "ctrlEventData");
+                        Ui.Get<CustomFlexGrid>(data, "grdEventConditionList").Select(2, 1);
+                        Click(data, "btnEdit");
+                        Assert.Equal(2, ui.Messages.Count); // the slots' limit, then Cancel's question
+                        Assert.Equal(255, used);
                     });
                 }
             });

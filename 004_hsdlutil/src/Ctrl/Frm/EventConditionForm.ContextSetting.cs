@@ -497,6 +497,8 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
 
             // ロールバック用当該事象条件情報をクローン
             EventConditionData cloneForRollback = (EventConditionData)eventConditionData.Clone();
+            // ロールバック用デバイスデータ配列をコピー
+            DeviceData[] deviceDataForRollback = (DeviceData[])DataManager.GetDeviceDataArray(_settingType, _settingIndex).Clone();
 
             // コピー事象条件情報
             CopyDataInfo copyData = AppManager.GetInstance().CopyDataInfo;
@@ -559,6 +561,7 @@ namespace GalleRex.QD81DL96.HSDLUtil.Ctrl.Frm {
                                         acr.ShowMessageBox((ushort)777, (ushort)0);
                                         // 当初のデータに置き換え
                                         SetEventConditionData(cloneForRollback);
+                                        DataManager.SetDeviceDataArray(_settingType, _settingIndex, deviceDataForRollback);
                                         return;
                                     }
 
