@@ -14,7 +14,7 @@ namespace HSDL.Tests.P004Logging
     /// <summary>The report pages as BaseForm shows them from its settings tree.</summary>
     public class ReportPageTests
     {
-        /// <summary>From the tree: a new report setting in the tabbed editor, its trigger through the condition dialog (an
+        /// <summary>From the tree: a new report setting in the tabbed editor, its device list, its trigger through the condition dialog (an
         /// empty interval refused with the program's message), the save page's dialogs, an empty name refused, and the
         /// written setting shown again after leaving the page.</summary>
         [Fact]
@@ -37,6 +37,7 @@ namespace HSDL.Tests.P004Logging
                     });
                     ui.On<SaveFileNameForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
                     ui.On<TransferForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
+                    ui.On<DeviceDataListForm>(d => { opened.Add(d.GetType().Name); d.DialogResult = DialogResult.Cancel; });
                     MainWindow.Open(ui, f =>
                     {
                         SelectNode(f, FormType.ReportSummary);
@@ -44,6 +45,7 @@ namespace HSDL.Tests.P004Logging
                         Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
                         ReportControl editor = Page<ReportControl>(f);
                         Assert.Equal(6, editor.TabControl.TabCount);
+                        Click(editor, "btnDevice");
 
                         while (editor.ActivePageType != PageType.ReportTrigger) Click(editor, "btnNext");
                         Click(Ui.All(editor).First(c => c.Name == "ctrlReportTrigger"), "btnEditSimple");
@@ -54,7 +56,7 @@ namespace HSDL.Tests.P004Logging
                         Control save = Ui.All(editor).First(c => c.Name == "ctrlReportSave");
                         Click(save, "btnSaveFileNameEdit");
                         Click(save, "btnTransfer");
-                        Assert.Equal(new[] { "SaveFileNameForm", "TransferForm" }, opened);
+                        Assert.Equal(new[] { "DeviceDataListForm", "SaveFileNameForm", "TransferForm" }, opened);
 
                         Click(editor, "btnNext");
                         Control complete = Ui.All(editor).First(c => c.Name == "ctrlReportComplete");
