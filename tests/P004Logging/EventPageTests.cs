@@ -144,13 +144,7 @@ namespace HSDL.Tests.P004Logging
                     });
                     MainWindow.Open(ui, f =>
                     {
-                        SelectNode(f, FormType.EventSummary);
-                        Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
-                        EventControl editor = Page<EventControl>(f);
-                        while (editor.ActivePageType != PageType.EventCondition) Click(editor, "btnNext");
-                        Control data = Ui.All(editor).First(c => c.Name == "ctrlEventData");
-                        Ui.Get<CustomFlexGrid>(data, "grdEventConditionList").Select(2, 1);
-                        Click(data, "btnEdit");
+                        EditFirstCondition(f);
                         Assert.Equal(2, ui.Messages.Count); // the slots' limit, then Cancel's question
                         Assert.Equal(255, used);
                     });
@@ -170,6 +164,13 @@ namespace HSDL.Tests.P004Logging
                 Ui.Get<CustomDeviceDataTextBox>(d, "txtDeviceStart").StringValue = "D100";
                 Ui.Get<Button>(d, "btnOk").PerformClick();
             });
+            return EditFirstCondition(f);
+        }
+
+        /// <summary>Adds an event setting from the tree and opens its first condition's dialog; returns the editor, on the
+        /// condition page.</summary>
+        private static EventControl EditFirstCondition(BaseForm f)
+        {
             SelectNode(f, FormType.EventSummary);
             Ui.Get<ToolStripButton>(f, "btnAddItem").PerformClick();
             EventControl editor = Page<EventControl>(f);
