@@ -146,20 +146,27 @@ namespace HSDL.Tests.P004Files
             return s;
         }
 
-        [Fact]
-        public void ValueChangedTriggerExportedAsCsvImportsToTheSameSettings()
+        /// <summary>Exports the sample's settings as CSV, imports the folder and compares the logging settings with a
+        /// fresh sample.</summary>
+        private static void AssertLoggingImportedAsExported(Func<SettingData> sample, string name)
         {
-            string dir = Export(ValueChangedTriggerSample(), "p004files-trgcsv");
+            string dir = Export(sample(), name);
             try
             {
                 SettingData imported;
                 Assert.Equal("OK", Import(dir, out imported));
-                ProjectFileTests.AssertSame(ValueChangedTriggerSample().LoggingSettingDataArray, imported.LoggingSettingDataArray, "Logging");
+                ProjectFileTests.AssertSame(sample().LoggingSettingDataArray, imported.LoggingSettingDataArray, "Logging");
             }
             finally
             {
                 DataManager.GetInstance().Initilize();
             }
+        }
+
+        [Fact]
+        public void ValueChangedTriggerExportedAsCsvImportsToTheSameSettings()
+        {
+            AssertLoggingImportedAsExported(ValueChangedTriggerSample, "p004files-trgcsv");
         }
 
         /// <summary>A trigger logging whose trigger combines two device compares with AND (TRGCOMPTYPE AND).</summary>
@@ -179,17 +186,7 @@ namespace HSDL.Tests.P004Files
         [Fact]
         public void AndTriggerExportedAsCsvImportsAsAnd()
         {
-            string dir = Export(AndTriggerSample(), "p004files-andcsv");
-            try
-            {
-                SettingData imported;
-                Assert.Equal("OK", Import(dir, out imported));
-                ProjectFileTests.AssertSame(AndTriggerSample().LoggingSettingDataArray, imported.LoggingSettingDataArray, "Logging");
-            }
-            finally
-            {
-                DataManager.GetInstance().Initilize();
-            }
+            AssertLoggingImportedAsExported(AndTriggerSample, "p004files-andcsv");
         }
 
         /// <summary>An access CPU that imports comments from a GX Works2 (Gd2) project keeps that project's path.</summary>
