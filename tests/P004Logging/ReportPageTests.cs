@@ -14,9 +14,9 @@ namespace HSDL.Tests.P004Logging
     /// <summary>The report pages as BaseForm shows them from its settings tree.</summary>
     public class ReportPageTests
     {
-        /// <summary>From the tree: a new report setting in the tabbed editor, its device list, its trigger through the condition dialog (an
-        /// empty interval refused with the program's message), the save page's dialogs, an empty name refused, and the
-        /// written setting shown again after leaving the page.</summary>
+        /// <summary>From the tree: a new report setting in the tabbed editor, its device list, its trigger through the
+        /// condition dialog (an empty interval refused with the program's message), the save page's dialogs, an empty name
+        /// refused, and the written setting shown again after leaving the page.</summary>
         [Fact]
         public void ReportSettingIsAddedEditedKeptAndCheckedFromTheTree()
         {
